@@ -1,0 +1,82 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace eInvoice
+{
+    [Serializable]
+    [GeneratedCode("XmlSchemaClassGenerator", "2.1.1057.0")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(AnonymousType = true, Namespace = "urn:un:unece:uncefact:data:standard:ReusableAggregateBusinessInformationEntity:100")]
+    public class ApplicableHeaderTradeAgreementBuyerTradeParty
+    {
+        #region Fields
+
+        [XmlIgnore]
+        private Collection<DefinedTradeContact> _definedTradeContact;
+
+        [XmlIgnore]
+        private Collection<PostalTradeAddress> _postalTradeAddress;
+
+        #endregion
+
+        [XmlElement("ID")]
+        public string Id { get; set; }
+
+        [XmlElement("Name")]
+        public string Name { get; set; }
+
+        [XmlElement("DefinedTradeContact")]
+        public Collection<DefinedTradeContact> DefinedTradeContact
+        {
+            get
+            {
+                return _definedTradeContact;
+            }
+            private set
+            {
+                _definedTradeContact = value;
+            }
+        }
+
+        [XmlIgnore]
+        public bool DefinedTradeContactSpecified
+        {
+            get
+            {
+                return DefinedTradeContact.Count != 0;
+            }
+        }
+        public ApplicableHeaderTradeAgreementBuyerTradeParty()
+        {
+            _definedTradeContact = new Collection<DefinedTradeContact>();
+            _postalTradeAddress = new Collection<PostalTradeAddress>();
+        }
+
+        [XmlElement("PostalTradeAddress")]
+        public Collection<PostalTradeAddress> PostalTradeAddress
+        {
+            get
+            {
+                return _postalTradeAddress;
+            }
+            private set
+            {
+                _postalTradeAddress = value;
+            }
+        }
+
+        [XmlIgnore]
+        public bool PostalTradeAddressSpecified
+        {
+            get
+            {
+                return PostalTradeAddress.Count != 0;
+            }
+        }
+    }
+}

@@ -1,0 +1,16 @@
+namespace CAMT53
+{
+    using System.Xml.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XmlSchemaClassGenerator", "2.1.1057.0")]
+    [System.Xml.Serialization.XmlTypeAttribute("InterestType1Code", Namespace= "urn:iso:std:iso:20022:tech:xsd:camt.053.001.08")]
+    public enum InterestType1Code {
+        
+        [System.Xml.Serialization.XmlEnumAttribute("INDY")]
+        Indy,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("OVRN")]
+        Ovrn,
+    }
+}

@@ -1,0 +1,30 @@
+namespace CAMT53_AT {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.1")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="ISO:camt.053.001.02:APC:STUZZA:payments:003")]
+    public enum BalanceType12Code {
+        
+        XPCD,
+        
+        OPAV,
+        
+        ITAV,
+        
+        CLAV,
+        
+        FWAV,
+        
+        CLBD,
+        
+        ITBD,
+        
+        OPBD,
+        
+        PRCD,
+        
+        INFO,
+    }
+}

@@ -1,0 +1,33 @@
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System.Xml.Schema;
+using System;
+
+namespace BELDALIO.ServicePaypal
+{
+	[XmlType(Namespace = "urn:ebay:api:PayPalAPI")]
+	[DebuggerStepThrough]
+	[DesignerCategory("code")]
+	[GeneratedCode("System.Xml", "4.8.9032.0")]
+	[Serializable]
+	public class SetExpressCheckoutRequestType : AbstractRequestType
+	{
+		private SetExpressCheckoutRequestDetailsType setExpressCheckoutRequestDetailsField;
+
+		[XmlElement(Namespace = "urn:ebay:apis:eBLBaseComponents", Order = 0)]
+		public SetExpressCheckoutRequestDetailsType SetExpressCheckoutRequestDetails
+		{
+			get
+			{
+				return this.setExpressCheckoutRequestDetailsField;
+			}
+			set
+			{
+				this.setExpressCheckoutRequestDetailsField = value;
+				this.RaisePropertyChanged("SetExpressCheckoutRequestDetails");
+			}
+		}
+	}
+}
