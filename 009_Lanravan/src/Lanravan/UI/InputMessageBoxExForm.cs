@@ -112,7 +112,7 @@ namespace Lanravan.UI
 		/// <summary>
 		/// Focus and select all on Shown so the user can type straight over the starting value.
 		/// </summary>
-		private void InputMessageBoxExForm_Shown(object sender, EventArgs e)
+		private void InputMessageBoxExForm_Shown(object sender, System.EventArgs e)
 		{
 			textBox.Focus();
 			textBox.SelectAll();

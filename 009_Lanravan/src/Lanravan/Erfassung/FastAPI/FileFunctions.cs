@@ -11,35 +11,33 @@ namespace Lanravan.Erfassung.FastAPI
     #region SafeFindHandle
 
     /// <summary>
-    /// Find handle released through FindClose. Zero and -1 (INVALID_HANDLE_VALUE) count as invalid,
-    /// so a failed FindFirstFile is never closed.
+    /// Find handle of FindFirstFile: holds the entries FindNextFile has not handed out yet. A
+    /// search that found nothing keeps the handle value zero and counts as invalid.
     /// </summary>
     sealed class SafeFindHandle : SafeHandleZeroOrMinusOneIsInvalid
     {
-        #region P/Invoke
-
-        [DllImport("kernel32.dll", CallingConvention = CallingConvention.Winapi)]
-        [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
-        static extern bool FindClose(IntPtr handle);
-
-        #endregion P/Invoke
+        internal IEnumerator<FileSystemInfo> Entries;
 
         #region Constructors
 
         /// <summary>
         /// base(true) means this wrapper owns the handle and releases it once.
         /// </summary>
-        [System.Security.Permissions.SecurityPermission(System.Security.Permissions.SecurityAction.LinkDemand, UnmanagedCode = true)]
         internal SafeFindHandle() : base(true) { }
 
         #endregion Constructors
+
+        internal void SetFound()
+        {
+            SetHandle(new IntPtr(1));
+        }
 
         #region Overrides
 
         protected override bool ReleaseHandle()
         {
-            // Find handles must be closed with FindClose, not CloseHandle.
-            return FindClose(this.handle);
+            Entries.Dispose();
+            return true;
         }
 
         #endregion Overrides
@@ -76,8 +74,37 @@ namespace Lanravan.Erfassung.FastAPI
 
         #region P/Invoke Pinvoke declarations
 
-        [DllImport("kernel32.dll", SetLastError=true, CharSet=CharSet.Auto)]
-        static extern SafeFindHandle FindFirstFile(string fileName, [In, Out] WIN32_FIND_DATA data);
+        /// <summary>
+        /// Lists the folder of fileName through System.IO and fills data with the first entry whose
+        /// name matches the wildcard after the last separator, ignoring case like Windows does.
+        /// </summary>
+        static SafeFindHandle FindFirstFile(string fileName, [In, Out] WIN32_FIND_DATA data)
+        {
+            SafeFindHandle hndFindFile = new SafeFindHandle();
+            int iSplit = fileName.LastIndexOfAny(new char[] { '\\', '/' });
+            string folder = iSplit < 0 ? "." : fileName.Substring(0, iSplit + 1).Replace('\\', Path.DirectorySeparatorChar);
+            string filter = fileName.Substring(iSplit + 1);
+            if (filter == "*.*")
+                filter = "*";
+            Regex pattern = new Regex("^" + Regex.Escape(filter).Replace(@"\*", ".*").Replace(@"\?", ".") + "$", RegexOptions.IgnoreCase);
+
+            try
+            {
+                hndFindFile.Entries = new DirectoryInfo(folder).EnumerateFileSystemInfos().Where(entry => pattern.IsMatch(entry.Name)).GetEnumerator();
+            }
+            catch (IOException)
+            {
+                return hndFindFile;
+            }
+            catch (UnauthorizedAccessException)
+            {
+                return hndFindFile;
+            }
+
+            if (FindNextFile(hndFindFile, data))
+                hndFindFile.SetFound();
+            return hndFindFile;
+        }
 
         [DllImport("kernel32.dll", SetLastError = true, CharSet = CharSet.Auto)]
         static extern SafeFindHandle FindFirstFileEx(string fileName, FINDEX_INFO_LEVELS fInfoLevelId, out WIN32_FIND_DATA lpFindFileData, FINDEX_SEARCH_OPS fSearchOp, IntPtr lpSearchFilter, int dwAdditionalFlags);
@@ -86,19 +113,43 @@ namespace Lanravan.Erfassung.FastAPI
         /// Refills the same WIN32_FIND_DATA instance on every call and returns false when no
         /// entries are left.
         /// </summary>
-        [DllImport("kernel32.dll", SetLastError=true, CharSet=CharSet.Auto)]
-        static extern bool FindNextFile(SafeFindHandle hndFindFile, [In, Out, MarshalAs(UnmanagedType.LPStruct)] WIN32_FIND_DATA lpFindFileData);
+        static bool FindNextFile(SafeFindHandle hndFindFile, [In, Out] WIN32_FIND_DATA lpFindFileData)
+        {
+            try
+            {
+                if (!hndFindFile.Entries.MoveNext())
+                    return false;
+            }
+            catch (IOException)
+            {
+                return false;
+            }
+            catch (UnauthorizedAccessException)
+            {
+                return false;
+            }
+
+            lpFindFileData.dwFileAttributes = hndFindFile.Entries.Current.Attributes;
+            lpFindFileData.cFileName = hndFindFile.Entries.Current.Name;
+            return true;
+        }
 
         #region File System Redirector
         /// <summary>
         /// Disabling WOW64 redirection makes a 32-bit process see the real system folders. The
         /// value from Disable must be passed unchanged to Revert on the same thread.
         /// </summary>
-        [DllImport("kernel32.dll", SetLastError = true)]
-        public static extern bool Wow64DisableWow64FsRedirection(ref IntPtr ptr);
+        public static bool Wow64DisableWow64FsRedirection(ref IntPtr ptr)
+        {
+            // Only a 32-bit process on 64-bit Windows has a redirected file system; here there is
+            // none to disable, which the call reports as false.
+            return false;
+        }
 
-        [DllImport("kernel32.dll", SetLastError = true)]
-        public static extern bool Wow64RevertWow64FsRedirection(IntPtr ptr);
+        public static bool Wow64RevertWow64FsRedirection(IntPtr ptr)
+        {
+            return false;
+        }
         #endregion File System Redirector
 
         #endregion P/Invoke declarations
@@ -211,7 +262,8 @@ namespace Lanravan.Erfassung.FastAPI
                 m_hndFindFile = FindFirstFile(path + "*", m_fileData);
 
                 // do-while handles the entry returned by FindFirstFile before FindNextFile is
-                // called.
+                // called; a folder that is missing or empty gives an invalid handle and no entry.
+                if (!m_hndFindFile.IsInvalid)
                 do
                 {
                     // Directories and hidden files are left out.
@@ -266,6 +318,7 @@ namespace Lanravan.Erfassung.FastAPI
             try
             {
                 m_hndFindFile = FindFirstFile(path + "*", m_fileData);
+                if (!m_hndFindFile.IsInvalid)
                 do
                 {
                     // Only visible real directories are kept. Junctions and symbolic links

@@ -169,7 +169,7 @@ namespace Lanravan.UI.Controls
 		/// While focused the date is shown as ddMMyy so it can be edited in the short form, for
 		/// example 050324.
 		/// </summary>
-		protected virtual void OnEnter(object sender, EventArgs e)
+		protected virtual void OnEnter(object sender, System.EventArgs e)
 		{
 			m_bShowFormated = false;
 			FormatString();
@@ -180,7 +180,7 @@ namespace Lanravan.UI.Controls
 		/// Turns the typed short form into Value; on any parse failure the value becomes null and
 		/// focus returns here.
 		/// </summary>
-		protected virtual void OnLeave(object sender, EventArgs e)
+		protected virtual void OnLeave(object sender, System.EventArgs e)
 		{
 			m_bShowFormated = true;
 

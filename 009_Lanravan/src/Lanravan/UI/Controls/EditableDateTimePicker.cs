@@ -170,7 +170,7 @@ namespace Lanravan.UI.Controls
 			}
 		}
 
-		protected virtual void OnValueChanged(object sender, EventArgs e)
+		protected virtual void OnValueChanged(object sender, System.EventArgs e)
 		{
 			// Keeps the null flag in step when the user picks a date from the drop-down calendar.
 			this.ControlValue = Value;
@@ -189,7 +189,7 @@ namespace Lanravan.UI.Controls
 			return base.ProcessCmdKey(ref msg, keyData);
 		}
 
-		protected virtual void OnEnter(object sender, EventArgs e)
+		protected virtual void OnEnter(object sender, System.EventArgs e)
 		{
 			m_bShowUnformated = true;
 			textBox.Focus();
@@ -197,7 +197,7 @@ namespace Lanravan.UI.Controls
 			textBox.SelectAll();
 		}
 
-		protected virtual void OnLeave(object sender, EventArgs e)
+		protected virtual void OnLeave(object sender, System.EventArgs e)
 		{
 			m_bShowUnformated = false;
 
@@ -321,7 +321,7 @@ namespace Lanravan.UI.Controls
 
 		#region private methods
 
-		private void OnSizeChanged(object sender, EventArgs e)
+		private void OnSizeChanged(object sender, System.EventArgs e)
 		{
 			// Leaves 16 pixels on the right so the drop-down button stays visible and clickable.
 			textBox.Size = new Size(this.Width - 16, this.Height);
@@ -331,7 +331,7 @@ namespace Lanravan.UI.Controls
 		/// Focus given to the picker is passed straight on to the text box so typing always goes
 		/// there.
 		/// </summary>
-		private void OnGotFocus(object sender, EventArgs e)
+		private void OnGotFocus(object sender, System.EventArgs e)
 		{
 			textBox.Focus();
 		}

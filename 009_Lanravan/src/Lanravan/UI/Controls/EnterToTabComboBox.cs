@@ -127,19 +127,19 @@ namespace Lanravan.UI.Controls
 		/// <summary>
 		/// Focus changes and resizing invalidate the control so the flat border is painted again.
 		/// </summary>
-		protected override void OnLostFocus(EventArgs e)
+		protected override void OnLostFocus(System.EventArgs e)
 		{
 			base.OnLostFocus(e);
 			this.Invalidate();
 		}
 
-		protected override void OnGotFocus(EventArgs e)
+		protected override void OnGotFocus(System.EventArgs e)
 		{
 			base.OnGotFocus(e);
 			this.Invalidate();
 		}
 
-		protected override void OnResize(EventArgs e)
+		protected override void OnResize(System.EventArgs e)
 		{
 			base.OnResize(e);
 			this.Invalidate();
@@ -153,7 +153,7 @@ namespace Lanravan.UI.Controls
 		/// Widens the list to the widest item text, never narrower than the control; scroll bar
 		/// width is added only when the items exceed MaxDropDownItems.
 		/// </summary>
-		private void OnDropDown(object sender, EventArgs e)
+		private void OnDropDown(object sender, System.EventArgs e)
     	{
     	    int maxwidth = this.Width;
 			Font dropfont = this.Font; 

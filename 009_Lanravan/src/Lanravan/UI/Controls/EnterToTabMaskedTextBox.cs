@@ -140,12 +140,12 @@ namespace Lanravan.UI.Controls
 
 		#region protected overloads
 		// perform the tasks in the function only when this boolean variable is true else ignore that
-		protected override void OnLeave(EventArgs e)
+		protected override void OnLeave(System.EventArgs e)
 		{
 			if (m_bThrowFocusEvent)
 				base.OnLeave(e);
 		}
-		protected override void OnEnter(EventArgs e)
+		protected override void OnEnter(System.EventArgs e)
 		{
 			if (m_bThrowFocusEvent)
 				base.OnEnter(e);

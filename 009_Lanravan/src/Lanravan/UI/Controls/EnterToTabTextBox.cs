@@ -96,13 +96,13 @@ namespace Lanravan.UI.Controls
 		#region protected overload methods
 		
 		// perform the tasks in the function only when this boolean variable is true else ignore that
-		protected override void OnLeave(EventArgs e)
+		protected override void OnLeave(System.EventArgs e)
 		{
 			if (m_bThrowFocusEvent)
 				base.OnLeave(e);
 		}
 		
-		protected override void OnEnter(EventArgs e)
+		protected override void OnEnter(System.EventArgs e)
 		{
 			if (m_bThrowFocusEvent)
 				base.OnEnter(e);

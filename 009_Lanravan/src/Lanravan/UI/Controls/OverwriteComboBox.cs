@@ -176,7 +176,7 @@ namespace Lanravan.UI.Controls
 			}
 		}
 
-		protected override void OnResize(EventArgs e)
+		protected override void OnResize(System.EventArgs e)
 		{
 			base.OnResize (e);
 
@@ -200,7 +200,7 @@ namespace Lanravan.UI.Controls
 				// control, so the selection stays.
 				m_bDeleteOldValue = !m_bDeleteOldValue;
 				Refresh();
-				OnTextChanged(EventArgs.Empty);
+				OnTextChanged(System.EventArgs.Empty);
 				return;
 			}
 
@@ -297,7 +297,7 @@ namespace Lanravan.UI.Controls
 					{
 						myCB.m_bDeleteOldValue = !myCB.m_bDeleteOldValue;
 						myCB.Refresh();
-						myCB.OnTextChanged(EventArgs.Empty);
+						myCB.OnTextChanged(System.EventArgs.Empty);
 						return;
 					}
 				}

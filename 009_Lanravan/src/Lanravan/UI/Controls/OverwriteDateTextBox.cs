@@ -87,7 +87,7 @@ namespace Lanravan.UI.Controls
 			GC.WaitForFullGCComplete();
 		}
 
-		protected override void OnLeave (object sender, EventArgs e)
+		protected override void OnLeave (object sender, System.EventArgs e)
 		{
 			// Leaving an empty box while deleted stores the zero-tick marker rather than letting
 			// the base parse the empty text.
@@ -112,7 +112,7 @@ namespace Lanravan.UI.Controls
 						else
 							m_bDeleteOldValue = true;
 						Refresh();
-						OnTextChanged(EventArgs.Empty);
+						OnTextChanged(System.EventArgs.Empty);
 						return;
 					}
 				}

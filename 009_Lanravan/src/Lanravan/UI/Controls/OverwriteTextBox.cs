@@ -96,7 +96,7 @@ namespace Lanravan.UI.Controls
 					{
 						m_bDeleteOldValue = !m_bDeleteOldValue;
 						Refresh();
-						OnTextChanged(EventArgs.Empty);
+						OnTextChanged(System.EventArgs.Empty);
 						return;
 					}
 				}

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Lanravan.UI.EventArgs;
-using Lanravan.UI.UI;
 
 namespace Lanravan.UI.Controls
 {

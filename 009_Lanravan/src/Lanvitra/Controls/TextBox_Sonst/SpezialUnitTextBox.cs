@@ -150,17 +150,27 @@ namespace Lanvitra.Controls.TextBox_Sonst
         #region OnKeyDown(object sender, KeyEventArgs e)
         protected virtual void OnKeyDown(object sender, KeyEventArgs e)
 		{
-			m_bKeyAllowed	= false;
+			m_bKeyAllowed	= IsAmountKey(e);
+		}
+
+		/// <summary>
+		/// Digits, Back, Delete, Left, Right, Return and Ctrl+V/C/X/A may be typed into an amount.
+		/// </summary>
+		internal static bool IsAmountKey(KeyEventArgs e)
+		{
+			bool	bKeyAllowed	= false;
 
 			Keys	key	= e.KeyCode;
 			if ((key >= Keys.D0 && key <= Keys.D9) || (key >= Keys.NumPad0 && key <= Keys.NumPad9) || (key == Keys.Back) || (key == Keys.Delete)
 				|| (key == Keys.Left) || (key == Keys.Right) || (e.Control && key == Keys.V) || (e.Control && key == Keys.C) || (e.Control && key == Keys.X)
 				|| (e.Control && key == Keys.A) || (key == Keys.Return))
-				m_bKeyAllowed = true;
+				bKeyAllowed = true;
 
 			if ((e.Shift || e.Control || e.Alt) && !(e.Control && key == Keys.V) && !(e.Control && key == Keys.C) && !(e.Control && key == Keys.X)
 				&& !(e.Control && key == Keys.A))
-				m_bKeyAllowed = false;
+				bKeyAllowed = false;
+
+			return bKeyAllowed;
 		}
         #endregion
 
@@ -226,17 +236,7 @@ namespace Lanvitra.Controls.TextBox_Sonst
             {
                 try
                 {
-                    string strTemp;
-
-                    // Text without a separator is always read as cents, whatever EnteringCents
-                    // says. The last two digits become the fraction: "1250" gives "12,50" and "50"
-                    // gives ",50". A single character makes Substring throw, which clears Value.
-                    if (Text.Contains(DecimalSeparator))
-                        strTemp = Text;
-                    else
-                        strTemp = Text.Substring(0, Text.Length - 2) + DecimalSeparator + Text.Substring(Text.Length - 2, 2);
-
-                    Value = strTemp;
+                    Value = ToValueText(Text, DecimalSeparator, m_bEnteringCents);
                 }
                 catch (Exception)
                 {
@@ -260,15 +260,7 @@ namespace Lanvitra.Controls.TextBox_Sonst
             {
                 try
                 {
-                    string strTemp;
-
-                    if (Text.Contains(DecimalSeparator))
-                        strTemp = Text;
-                    else
-                        strTemp = Text.Substring(0, Text.Length - 2) + DecimalSeparator +
-                                  Text.Substring(Text.Length - 2, 2);
-
-                    Value = strTemp;
+                    Value = ToValueText(Text, DecimalSeparator, m_bEnteringCents);
                 }
 
                 catch (Exception)
@@ -280,6 +272,23 @@ namespace Lanvitra.Controls.TextBox_Sonst
                 Value = null;
 
             FormatString();
+        }
+        #endregion
+
+        #region ToValueText(string strText, string strDecimalSeparator, bool bEnteringCents)
+        /// <summary>
+        /// The typed text as value text. In cents mode a text without decimal separator is read as
+        /// cents, its last two digits becoming the fraction: "1250" gives "12,50", "5" gives "0,05"
+        /// and "-1250" gives "-12,50". Text with a separator, or typed outside cents mode, stays.
+        /// </summary>
+        internal static string ToValueText(string strText, string strDecimalSeparator, bool bEnteringCents)
+        {
+            if (!bEnteringCents || strText.Contains(strDecimalSeparator))
+                return strText;
+
+            string strSign = strText.StartsWith("-") ? "-" : "";
+            string strDigits = strText.Substring(strSign.Length).PadLeft(3, '0');
+            return strSign + strDigits.Substring(0, strDigits.Length - 2) + strDecimalSeparator + strDigits.Substring(strDigits.Length - 2, 2);
         }
         #endregion
 
