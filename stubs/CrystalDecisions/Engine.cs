@@ -46,7 +46,7 @@ namespace CrystalDecisions.CrystalReports.Engine
 		/// <summary>The report's name: the file name without folder and extension, or the sub-report's name.</summary>
 		public string Name { get { return m_sName; } }
 
-		public bool IsLoaded { get { return m_hParent != null ? m_hParent.IsLoaded : m_bLoaded; } }
+		internal bool IsLoaded { get { return m_hParent != null ? m_hParent.IsLoaded : m_bLoaded; } }
 
 		public DataDefinition DataDefinition { get { return m_hDataDefinition; } }
 		public Database Database { get { return m_hDatabase; } }
