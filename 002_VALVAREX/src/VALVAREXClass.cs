@@ -889,7 +889,7 @@ namespace VALVAREX
                             (int)(docPage.Rotation.Value + rotationAngle) % 360;
 
                         PageRotationDegrees newRotationDeg = new PageRotationDegrees(newRotation);
-                        PdfDocumentBuilder.AddedPage page = cpy.AddPage(doc, docPage.Number);
+                        PdfPageBuilder page = cpy.AddPage(doc, docPage.Number);
 
                         page.SetRotation(newRotationDeg);
                     }
