@@ -18,7 +18,7 @@ namespace Lanravan.UI
 
 
 		#region Constructor
-		public InputMessageBoxExForm(Form hOwner, bool numOnly = false)
+		public InputMessageBoxExForm(Form hOwner, bool numOnly = false) : base(hOwner)
 		{
 			InitializeComponent();
 

@@ -50,8 +50,8 @@ namespace Lanravan.UI
 			// The duration is set last, after the content and buttons are set.
 			m_hForm.CloseTimerDuration = closeDuration;
 
-			// Modal call; control comes back here only after the form closes, whether by button or
-			// by timer.
+			// Modal call; control comes back here only after the form closes by a button, Esc or
+			// the close label, which the countdown holds back until it has run out.
 			DialogResult dr = m_hForm.ShowDialog();
 
 			if (hOwner != null)

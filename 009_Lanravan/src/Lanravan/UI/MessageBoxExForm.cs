@@ -313,6 +313,9 @@ namespace Lanravan.UI
             this.labelClose.Name = "labelClose";
             this.labelClose.Size = new System.Drawing.Size(19, 21);
             this.labelClose.TabIndex = 11;
+            this.labelClose.MouseLeave += new System.EventHandler(this.OnMouseLeaveClose);
+            this.labelClose.Click += new System.EventHandler(this.OnCancel);
+            this.labelClose.MouseEnter += new System.EventHandler(this.OnMouseEnterClose);
             // 
             // labelTitle
             // 
@@ -328,6 +331,9 @@ namespace Lanravan.UI
             this.labelTitle.TabIndex = 10;
             this.labelTitle.Text = "Dialog";
             this.labelTitle.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.labelTitle.MouseMove += new System.Windows.Forms.MouseEventHandler(this.OnMouseMove);
+            this.labelTitle.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnMouseDown);
+            this.labelTitle.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnMouseUp);
             // 
             // m_CloseTimer
             // 
@@ -349,6 +355,9 @@ namespace Lanravan.UI
             this.Name = "MessageBoxExForm";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
+            this.Shown += new System.EventHandler(this.OnShown);
+            this.SizeChanged += new System.EventHandler(this.OnSizeChanged);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnFormClosing);
             this.tableLayoutPanelTitle.ResumeLayout(false);
             this.tableLayoutPanelTitle.PerformLayout();
             this.ResumeLayout(false);
@@ -384,10 +393,10 @@ namespace Lanravan.UI
 			iScreenWidth = System.Windows.Forms.SystemInformation.WorkingArea.Width;
 			iScreenHeight = System.Windows.Forms.SystemInformation.WorkingArea.Height;
 
-			// Only the working-area size is used, never its origin or the owner. Example: a
-			// 1920x1040 area and a 600x200 form give the location (660, 420).
-			iDialogLeft = (iScreenWidth - this.Width) / 2;
-			iDialogTop = (iScreenHeight - this.Height) / 2;
+			// Centred in the working area, never on the owner. Example: a 1920x1040 area at the
+			// origin and a 600x200 form give the location (660, 420).
+			iDialogLeft = System.Windows.Forms.SystemInformation.WorkingArea.Left + (iScreenWidth - this.Width) / 2;
+			iDialogTop = System.Windows.Forms.SystemInformation.WorkingArea.Top + (iScreenHeight - this.Height) / 2;
 
 			this.Location = new System.Drawing.Point(iDialogLeft, iDialogTop);
 		}
@@ -1039,8 +1048,8 @@ namespace Lanravan.UI
 			// Adapt window size to content; Center form on screen
 			CenterForm();
 
-            // Closing is allowed until the first timer tick clears this flag.
-            canCloseMessageBox = true;
+            // Closing is blocked while a countdown runs.
+            canCloseMessageBox = (m_iCloseTimerDuration <= 0);
 
             // This runs only for a positive duration. With -1 or 0 the timer never starts.
             if (m_iCloseTimerDuration > 0)
@@ -1128,10 +1137,9 @@ namespace Lanravan.UI
         /// </summary>
         private void CloseTimer_Tick(object sender, System.EventArgs e)
         {
-            // Example with a duration of 3: "3" shows at load, then "2" and "1" after ticks. The
-            // captions return on the third tick, but closing stays blocked until the fifth tick,
-            // when the counter is -1.
-            if (m_iCloseTimerDuration >= 0)
+            // Example with a duration of 3: "3" shows at load, then "2" and "1" after ticks. On
+            // the third tick the captions return and closing is allowed again.
+            if (m_iCloseTimerDuration > 1)
             {
                 canCloseMessageBox = false;
                 m_iCloseTimerDuration--;
@@ -1142,6 +1150,7 @@ namespace Lanravan.UI
             {
                 // Closing is allowed again and the timer stops, so later ticks cannot reset the
                 // flag.
+                m_iCloseTimerDuration = 0;
                 canCloseMessageBox = true;                
                 m_CloseTimer.Stop();
 

@@ -101,7 +101,6 @@ namespace Lanravan.UI.Controls
         ~BlockHeader()
         {
             GC.Collect();
-            GC.WaitForFullGCComplete();
         }
 
         protected override void OnPaint(PaintEventArgs e)

@@ -33,7 +33,6 @@ namespace Lanravan.UI.Controls
         ~BorderColorPanel()
         {
             GC.Collect();
-            GC.WaitForFullGCComplete();
         }
 
         // Paints a border in a different color

@@ -18,7 +18,6 @@ namespace Lanravan.UI.Controls
         ~BorderlessTextBox()
         {
             GC.Collect();
-            GC.WaitForFullGCComplete();
         }
 
 

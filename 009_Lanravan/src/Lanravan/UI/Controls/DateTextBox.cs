@@ -96,7 +96,6 @@ namespace Lanravan.UI.Controls
 			this.Enter -= new EventHandler(this.OnEnter);
 
 			GC.Collect();
-			GC.WaitForFullGCComplete();
 		}
 
 		#region protected methods

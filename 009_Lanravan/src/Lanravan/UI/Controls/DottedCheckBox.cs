@@ -22,7 +22,6 @@ namespace Lanravan.UI.Controls
 		~DottedCheckBox()
 		{
 			GC.Collect();
-			GC.WaitForFullGCComplete();
 		}
 
 		#endregion

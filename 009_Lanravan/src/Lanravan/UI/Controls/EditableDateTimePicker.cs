@@ -134,7 +134,6 @@ namespace Lanravan.UI.Controls
 			this.GotFocus -= new EventHandler(OnGotFocus);
 
 			GC.Collect();
-			GC.WaitForFullGCComplete();
 		}
 
 		#region protected methods

@@ -81,7 +81,6 @@ namespace Lanravan.UI.Controls
 			this.DropDown -= new EventHandler(OnDropDown);
 
 			GC.Collect();
-			GC.WaitForFullGCComplete();
 		}
 
 		#region protected methods

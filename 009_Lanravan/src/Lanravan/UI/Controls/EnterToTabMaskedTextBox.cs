@@ -80,7 +80,6 @@ namespace Lanravan.UI.Controls
 		~EnterToTabMaskedTextBox()
 		{
 			GC.Collect();
-			GC.WaitForFullGCComplete();
 		}
 
 		#region protected methods

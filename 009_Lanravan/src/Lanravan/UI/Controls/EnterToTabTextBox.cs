@@ -75,7 +75,6 @@ namespace Lanravan.UI.Controls
 		~EnterToTabTextBox()
 		{
 			GC.Collect();
-			GC.WaitForFullGCComplete();
 		}
 
 		#region protected methods

@@ -16,7 +16,6 @@ namespace Lanravan.UI.Controls
 		~FlickerFreeTableLayout()
 		{
 			GC.Collect();
-			GC.WaitForFullGCComplete();
 		}
 
 		/// <summary>

@@ -217,7 +217,6 @@ namespace Lanravan.UI.Controls
 			MouseLeave -= new EventHandler(OnMouseLeave);
 
 			GC.Collect();
-			GC.WaitForFullGCComplete();
 		}
 
 		private void InitializeComponent()

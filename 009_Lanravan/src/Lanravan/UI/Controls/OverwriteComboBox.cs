@@ -114,7 +114,6 @@ namespace Lanravan.UI.Controls
 		~OverwriteComboBox()
 		{
 			GC.Collect();
-			GC.WaitForFullGCComplete();
 		}
 
 		/// <summary>

@@ -84,7 +84,6 @@ namespace Lanravan.UI.Controls
 		~OverwriteDateTextBox()
 		{
 			GC.Collect();
-			GC.WaitForFullGCComplete();
 		}
 
 		protected override void OnLeave (object sender, System.EventArgs e)

@@ -83,7 +83,6 @@ namespace Lanravan.UI.Controls
 		~OverwriteTextBox()
 		{
 			GC.Collect();
-			GC.WaitForFullGCComplete();
 		}
 
 		protected override void WndProc(ref System.Windows.Forms.Message m)

@@ -82,7 +82,6 @@ namespace Lanravan.UI.Controls
 		~OverwriteUnitTextBox()
 		{
 			GC.Collect();
-			GC.WaitForFullGCComplete();
 		}
 
 		protected override void OnLeave (object sender, System.EventArgs e)

@@ -107,7 +107,6 @@ namespace Lanravan.UI.Controls
             Leave -= new EventHandler(OnLeave);
             Enter -= new EventHandler(OnEnter);
             GC.Collect();
-            GC.WaitForFullGCComplete();
         }
 
         #endregion

@@ -184,7 +184,6 @@ namespace Lanravan.UI.Controls
 			Leave -= new EventHandler(this.OnLeave);
             Enter -= new EventHandler(this.OnEnter);
             GC.Collect();
-            GC.WaitForFullGCComplete();
         }
         
         #endregion
@@ -310,7 +309,9 @@ namespace Lanravan.UI.Controls
         {
             if (m_iValue == null)
             {
-                Text = "";
+                // Empties the box itself: OverwriteTextBox.Text would take "" as "old value
+                // deleted" and null as "not deleted", and either would change the mark.
+                ((TextBox)this).Text = "";
             }
             else
             {

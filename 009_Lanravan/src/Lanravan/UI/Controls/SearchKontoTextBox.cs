@@ -174,7 +174,6 @@ namespace Lanravan.UI.Controls
 			Leave -= new EventHandler(this.OnLeave);
             Enter -= new EventHandler(this.OnEnter);
             GC.Collect();
-            GC.WaitForFullGCComplete();
         }
         
         #endregion

@@ -129,7 +129,6 @@ namespace Lanravan.UI.Controls
 			KeyPress -= new KeyPressEventHandler(this.OnKeyPress);
 			Leave -= new EventHandler(this.OnLeave);
             GC.Collect();
-            GC.WaitForFullGCComplete();
         }
         
         #endregion

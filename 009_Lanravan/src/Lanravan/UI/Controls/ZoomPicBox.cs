@@ -154,12 +154,10 @@ namespace Lanravan.UI.Controls
 				{
 					value = 0.1;
 				}
-				else
-				{
-					// Ratio of new zoom to old. For example, 1.0 to 2.0 gives 2.
-					ratio = value / this.m_dZoom;
-					this.m_dZoom = value;
-				}
+
+				// Ratio of new zoom to old. For example, 1.0 to 2.0 gives 2.
+				ratio = value / this.m_dZoom;
+				this.m_dZoom = value;
 
 				// AutoScrollPosition reads back negative but is set with positive values, hence
 				// the * -1. When shrinking, the position is set before the scroll range shrinks.
@@ -216,7 +214,6 @@ namespace Lanravan.UI.Controls
 		{
 			this.Resize -= new EventHandler(this.OnResize);
 			GC.Collect();
-			GC.WaitForFullGCComplete();
 		}
 
 		/// <summary>

@@ -141,7 +141,6 @@ namespace Lanvitra.Controls.TextBox_Sonst
             Enter		-= new EventHandler(OnEnter);
             TextChanged -= new EventHandler(OnTextChanged);
             System.GC.Collect();
-            System.GC.WaitForFullGCComplete();
         }
         #endregion
         #endregion
