@@ -5,6 +5,7 @@ using Xunit;
 
 namespace Lanvitra.Tests.Part009
 {
+	[Collection("Part009 WinForms")]
 	public class PaintTests
 	{
 		private const int WM_MOUSEMOVE = 0x0200;

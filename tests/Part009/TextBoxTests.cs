@@ -7,6 +7,7 @@ using Xunit;
 
 namespace Lanvitra.Tests.Part009
 {
+	[Collection("Part009 WinForms")]
 	public class TextBoxTests
 	{
 		[Fact]

@@ -9,6 +9,15 @@ using System.Windows.Forms;
 namespace Lanvitra.Tests.Part009
 {
 	/// <summary>
+	/// Windows Forms under Mono keeps one focus and one list of open forms for all threads, so
+	/// the UI tests run one at a time and apart from every other test.
+	/// </summary>
+	[Xunit.CollectionDefinition("Part009 WinForms", DisableParallelization = true)]
+	public class WinFormsCollection
+	{
+	}
+
+	/// <summary>
 	/// Runs a test body on its own STA thread and drives controls with the window messages a
 	/// keyboard or mouse would bring (SendKeys needs an active window, which Xvfb without a window
 	/// manager never has).
@@ -43,7 +52,7 @@ namespace Lanvitra.Tests.Part009
 				}
 				finally
 				{
-					foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+					foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList())
 						form.Dispose();
 				}
 			});
@@ -140,7 +149,7 @@ namespace Lanvitra.Tests.Part009
 			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
 			timer.Tick += (s, e) =>
 			{
-				T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+				T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.GetType() == typeof(T) && f.Visible && !f.InvokeRequired);
 				if (form == null)
 					return;
 				timer.Stop();
