@@ -75,5 +75,60 @@ namespace Lanvitra.Tests.Part009
 				Assert.Equal(Color.Red.ToArgb(), ScreenPixel(combo, 0, combo.Height / 2).ToArgb());
 			});
 		}
+
+		[Fact]
+		public void BlockHeaderShowsItsRightTextAndCornersInTheSurfaceColour()
+		{
+			Ui.Sta(() =>
+			{
+				BlockHeader header = new BlockHeader
+				{
+					Text = "Konto",
+					TextRight = "Saldo 1.250,00",
+					SurfaceColor = Color.Red,
+					BackColor = Color.White,
+					ForeColor = Color.Black,
+					AutoSize = false,
+					Size = new Size(300, 20)
+				};
+				Ui.Show(header);
+
+				using (Bitmap bmp = new Bitmap(header.Width, header.Height))
+				{
+					header.DrawToBitmap(bmp, new Rectangle(Point.Empty, header.Size));
+					Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(0, 0).ToArgb());
+					Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(header.Width - 1, 0).ToArgb());
+
+					bool bRightTextDrawn = false;
+					for (int x = header.Width - 60; x < header.Width - 2; x++)
+						for (int y = 2; y < header.Height - 2; y++)
+							bRightTextDrawn |= bmp.GetPixel(x, y).R < 128;
+					Assert.True(bRightTextDrawn);
+				}
+			});
+		}
+
+		[Fact]
+		public void FlickerFreeTableLayoutPaintsOnlyAfterResume()
+		{
+			Ui.Sta(() =>
+			{
+				FlickerFreeTableLayout table = new FlickerFreeTableLayout { Size = new Size(100, 50) };
+				int iPaints = 0;
+				table.Paint += (s, e) => iPaints++;
+				Ui.Show(table);
+
+				table.SuspendLayout();
+				iPaints = 0;
+				table.Invalidate();
+				table.Update();
+				Application.DoEvents();
+				Assert.Equal(0, iPaints);
+
+				table.ResumeLayout();
+				Application.DoEvents();
+				Assert.True(iPaints > 0);
+			});
+		}
 	}
 }
