@@ -1,12 +1,9 @@
 using System;
 using System.ComponentModel;
-using Lanvitra.Basis.Analytics;
 using Lanvitra.Basis.Objekte;
-using Lanvitra.Basis.Objekte.Auswertungen;
 using Lanvitra.Basis.Objekte.Buchungen;
 using Lanvitra.Basis.Objekte.Konten;
 using Lanvitra.Basis.Objekte.OPWesen;
-using Lanvitra.Basis.Objekte.KAMon;
 using Lanvitra.Basis.Objekte.Kassenbuch;
 using Lanvitra.Basis.Importe.Bank;
 using Lanvitra.Basis.Enums;

@@ -1,11 +1,7 @@
 using System;
-using Lanvitra.Basis.Analytics;
-using Lanvitra.Basis.Controls;
 using System.Collections.Generic;
-using Lanvitra.Basis.Objekte.KAMon;
 using Lanvitra.Basis.UI;
 using Lanvitra.Basis.Util;
-using Lanvitra.Basis.Util.XML;
 using Lanvitra.Controls;
 using MySql.Data.MySqlClient;
 using System.Windows.Forms;

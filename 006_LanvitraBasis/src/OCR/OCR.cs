@@ -1,11 +1,9 @@
 using System.Windows.Forms;
-using Lanvitra.Basis.Buchungen;
 using Lanvitra.Basis.Objekte.Buchungen;
 using System.Collections.Generic;
 using iTextSharp.text.pdf;
 using iTextSharp.text;
 using Newtonsoft.Json;
-using Lanvitra.Basis.ElsterXML.AUSXML;
 
 namespace Lanvitra.Basis.OCR
 {

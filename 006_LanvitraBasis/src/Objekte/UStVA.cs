@@ -1,6 +1,5 @@
 using Lanvitra.Basis;
 using Lanvitra.Basis.Objekte;
-using Lanvitra.Basis.Structures;
 using System;
 
 namespace Lanvitra.Basis.Objekte

@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Lanvitra.Datenbank;
-using Lanvitra.InternetUpdate;
-using Lanvitra.Infrastruktur;
 
 namespace Lanvitra.Basis.Optionen
 {

@@ -10,10 +10,7 @@ using System.Drawing.Text;
 using System.Linq;
 using System.Windows.Forms;
 using Lanvitra.Basis.Properties;
-using Lanvitra.Common.Interfaces.Services;
 using Lanvitra.Controls;
-using Lanvitra.LoginDialog.Services;
-using LANVITRA.UI.NewDashboard;
 
 namespace Lanvitra.Basis.UI
 {
@@ -82,7 +79,7 @@ namespace Lanvitra.Basis.UI
 			this.Load += this.KnowSomethingAboutD24_Load;
 		}
 
-		private void KnowSomethingAboutD24_Load(object sender, EventArgs e)
+		private void KnowSomethingAboutD24_Load(object sender, System.EventArgs e)
 		{
 			// The timer starts on Load rather than in the constructor. The first item is shown at
 			// once, not after 25 s. This WinForms timer ticks on the UI thread.
@@ -95,7 +92,7 @@ namespace Lanvitra.Basis.UI
 		/// <summary>
 		/// /// Methode für die OnTimerTick.
 		/// /// </summary>
-		private void Timer_Tick(object sender, EventArgs e)
+		private void Timer_Tick(object sender, System.EventArgs e)
 		{
 			this.ShowRandomItem();
 		}
@@ -188,7 +185,7 @@ namespace Lanvitra.Basis.UI
 		/// <summary>
 		/// /// Methode für den OnActionClick.
 		/// /// </summary>
-		private void OnActionClick(object sender, EventArgs e)
+		private void OnActionClick(object sender, System.EventArgs e)
 		{
 			try
 			{

@@ -121,7 +121,7 @@ namespace Lanvitra.Basis.UI
         /// </summary>
         /// <param name="sender">System</param>
         /// <param name="e">System</param>
-        private void timer_Tick(object sender, EventArgs e)
+        private void timer_Tick(object sender, System.EventArgs e)
         {
             // Stopping here makes the panel hide only once per SetInfoText call.
             this.Visible = false;

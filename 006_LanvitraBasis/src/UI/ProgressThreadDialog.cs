@@ -6,17 +6,10 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
-using ekt.data;
-using Lanvitra.Basis.Controller;
-using Lanvitra.Basis.Model;
-using Lanvitra.Basis.Service;
-using Lanvitra.Basis.UI.View;
 using Lanvitra.Basis.Util;
 using Lanravan.UI;
-using Lanvitra.CollectionService;
 using Lanravan.UI.Controls;
 using System.Runtime.CompilerServices;
-using Lanvitra.Basis.Log;
 
 namespace Lanvitra.Basis.UI
 {
@@ -118,7 +111,7 @@ namespace Lanvitra.Basis.UI
                 }
 
 
-                StatusChanged?.Invoke(this, EventArgs.Empty);
+                StatusChanged?.Invoke(this, System.EventArgs.Empty);
             }
         }
 
@@ -467,7 +460,7 @@ namespace Lanvitra.Basis.UI
         }
 
         // Instanz
-        private void ProgressThreadDialog_Shown(object sender, EventArgs e)
+        private void ProgressThreadDialog_Shown(object sender, System.EventArgs e)
         {
             // 1.Status
             m_Status = ProgressThreadStatus.Running;
@@ -487,7 +480,7 @@ namespace Lanvitra.Basis.UI
         private delegate void ExceptionDelegate(object sender, Exception e);
 
         // Cancel Button
-        private void buttonCancel_Click(object sender, EventArgs e)
+        private void buttonCancel_Click(object sender, System.EventArgs e)
         {
             // Cancel only sets the status. The start method has to check Status and return by
             // itself; until then the dialog stays open.
@@ -680,7 +673,7 @@ namespace Lanvitra.Basis.UI
 
         }
 
-        private void timerRemaining_Tick(object sender, EventArgs e)
+        private void timerRemaining_Tick(object sender, System.EventArgs e)
         {
 
             DateTime now = DateTime.Now;

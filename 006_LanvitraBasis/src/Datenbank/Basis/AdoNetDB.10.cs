@@ -4,9 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.Common;
-using Lanvitra.Basis.Nachrichten;
 using Lanvitra.Basis.Objekte;
-using Lanvitra.Basis.BL.PSP;
 using Lanvitra.Basis.Objekte.Konten;
 using Lanvitra.Basis.Util;
 

@@ -1,6 +1,7 @@
 namespace Lanvitra.Basis.Datenbank.Basis;
 
 using System;
+using AppContext = Lanvitra.Basis.AppContext;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
@@ -11,17 +12,13 @@ using System.Linq.Expressions;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using Lanravan;
-using Lanravan.Collections;
 using Lanravan.Controls;
 using Lanravan.UI;
 using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.Objekte.Konten;
 using Lanvitra.Basis.Objekte.OPWesen;
-using Lanvitra.Basis.Objekte.Post;
-using Lanvitra.Basis.Objekte.WithholdingTax;
 using Lanvitra.Basis.Util;
 using Objekte;
-using Objekte.System;
 
 public abstract partial class AdoNetDB : DatabaseBridge
 {

@@ -3,29 +3,19 @@ using System.Collections.Generic;
 using System.Data.Common;
 using System.Security;
 using System.Text;
-using Lanvitra.Basis.Objekte.Anstellung;
-using Lanvitra.Basis.Objekte.Bewegungsdaten;
-using Lanvitra.Basis.Objekte.Bewegungsdaten.Call;
 using Lanvitra.Basis.Objekte.Buchungen;
-using Lanvitra.Basis.Objekte.Daten.Offen.ZDE;
-using Lanvitra.Basis.Objekte.Kalender;
 using Lanvitra.Basis.Objekte.Kassenbuch;
 using Lanvitra.Basis.Objekte.Konten;
 using Lanvitra.Basis.Objekte.OPWesen;
-using Lanvitra.Basis.Objekte.Stammdaten;
 using Lanvitra.Basis.Util;
 using MySql.Data.MySqlClient;
 using System.Windows.Forms;
 using System.Linq;
-using Lanvitra.Basis.Objekte.Artikel;
 using System.Data;
 using Lanvitra.Basis.Enums;
 using System.Net.NetworkInformation;
 using VALVAREX;
 using Lanvitra.Basis.Objekte;
-using Lanvitra.Basis.Exceptions;
-using Lanvitra.Basis.Processes;
-using Lanvitra.Basis.Objekte.Basis;
 
 namespace Lanvitra.Basis.Datenbank.Basis
 {

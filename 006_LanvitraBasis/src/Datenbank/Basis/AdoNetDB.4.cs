@@ -9,7 +9,6 @@ using Lanvitra.Basis;
 using Lanvitra.Basis.Objekte;
 using Lanvitra.Basis.Objekte.Mahnen;
 using Lanvitra.Basis.Optionen;
-using Lanvitra.Basis.Schluessel;
 using Lanravan.UI;
 using Lanvitra.Basis.Enums;
 

@@ -6,7 +6,6 @@ using System.Data.OleDb;
 using System.Data.Common;
 using System.IO;
 using System.Windows.Forms;
-using TIFFParser;
 
 using Lanvitra.Controls;
 
@@ -16,9 +15,6 @@ using Lanvitra.Basis.Util;
 using Lanvitra.Basis.Objekte;
 using Lanvitra.Basis.Objekte.Buchungen;
 using Lanvitra.Basis.Objekte.Konten;
-using Lanvitra.Basis.Objekte.Dokumente;
-using Lanvitra.Basis.Suchfunktionen;
-using Lanvitra.Basis.Parameter.Exchanges;
 
 namespace Lanvitra.Basis.Datenbank.Basis
 {

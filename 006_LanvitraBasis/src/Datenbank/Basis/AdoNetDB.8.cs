@@ -1,17 +1,7 @@
 using Lanvitra.Basis.Datenbank.Basis;
-using Lanvitra.Basis.Datenbank.Zahlungen;
 using Lanvitra.Basis.Enums;
-using Lanvitra.Basis.Objekte.Archiv;
-using Lanvitra.Basis.Objekte.Artikel;
-using Lanvitra.Basis.Objekte.Bearbeiter;
 using Lanvitra.Basis.Objekte.Buchungen;
 using Lanvitra.Basis.Objekte.Konten;
-using Lanvitra.Basis.Objekte.Optionen;
-using Lanvitra.Basis.Objekte.Stapelverarbeitung;
-using Lanvitra.Basis.Objekte.Vorlagen;
-using Lanvitra.Basis.Objekte.Zahlungsdaten;
-using Lanvitra.Basis.Objekte.Zahlungsdaten.SEPA;
-using Lanvitra.Basis.SEPA;
 using Lanvitra.Basis.Util;
 using System;
 using System.Collections.Generic;

@@ -16,16 +16,10 @@ using Lanvitra.Basis.Datenbank;
 using Lanvitra.Basis.Datenbank.Basis;
 
 using Lanvitra.Basis.Objekte;
-using Lanvitra.Basis.Objekte.Fibu;
 using Lanvitra.Basis.Objekte.Konten;
-using Lanvitra.Basis.Objekte.Stammdaten;
-using Lanvitra.Basis.Objekte.Kassenvorgaenge;
-using Lanvitra.Basis.Objekte.LODAS;
-using Lanvitra.Controls.TreeGridView;
 
 using Lanvitra.Basis.Enums;
 
-using Lanvitra.Basis.Forms;
 using System.Data.Common;
 using System.Runtime.ExceptionServices;
 using System.Security;

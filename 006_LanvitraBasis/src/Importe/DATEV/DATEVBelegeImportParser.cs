@@ -3,6 +3,7 @@ namespace Lanvitra.Basis.Importe.DATEV
     using Lanvitra.Basis.Objekte.Buchungen;
     using Lanvitra.Basis.Util;
     using System;
+    using AppContext = Lanvitra.Basis.AppContext;
     using System.Collections.Generic;
     using System.Linq;
     using System.Text.RegularExpressions;

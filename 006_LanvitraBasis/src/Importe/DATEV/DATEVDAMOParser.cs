@@ -11,7 +11,6 @@ using Lanvitra.Basis.Objekte.Konten;
 using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.Util;
 using Lanravan.UI;
-using Lanvitra.Basis.Objekte.Funktionen;
 using ICSharpCode.SharpZipLib.Zip;
 using ICSharpCode.SharpZipLib.Core;
 

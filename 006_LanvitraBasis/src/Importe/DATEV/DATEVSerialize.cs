@@ -3,7 +3,6 @@ using System.IO;
 using System;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
-using Lanvitra.Basis.Auswertung;
 
 namespace Lanvitra.Basis.Importe.DATEV
 {

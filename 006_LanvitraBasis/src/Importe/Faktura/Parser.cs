@@ -7,9 +7,6 @@ using Lanravan.UI;
 using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.Objekte.Buchungen;
 using Lanvitra.Basis.Objekte.Konten;
-using Lanvitra.Basis.Exceptions;
-using Lanvitra.Basis.Concrete;
-using Lanvitra.Basis.ClientService;
 using Lanvitra.Basis.Util;
 using Lanvitra.Basis.Importe.Base;
 

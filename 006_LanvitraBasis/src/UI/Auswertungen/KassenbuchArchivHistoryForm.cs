@@ -83,7 +83,7 @@ namespace Lanvitra.Basis.UI.Auswertungen
         #endregion
 
         #region private functions
-        private void KassenbuchArchivHistoryForm_Resize(object sender, EventArgs e)
+        private void KassenbuchArchivHistoryForm_Resize(object sender, System.EventArgs e)
         {
         }
 
@@ -140,7 +140,7 @@ namespace Lanvitra.Basis.UI.Auswertungen
             }
         }
 
-        private void listView1_Resize(object sender, EventArgs e)
+        private void listView1_Resize(object sender, System.EventArgs e)
         {
         }
 
@@ -291,7 +291,7 @@ namespace Lanvitra.Basis.UI.Auswertungen
             }
         }
 
-        private void toolStripMenuItemShowAll_Click(object sender, EventArgs e)
+        private void toolStripMenuItemShowAll_Click(object sender, System.EventArgs e)
         {
             listView1.Items.Clear();
             // This uses the year, month and cash box of the booking last passed to

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Lanravan;
 using Lanvitra.Basis.Objekte.Kassenbuch;
-using Lanvitra.Basis.Objekte.Patient;
 
 namespace Lanvitra.Basis.UI.Auswertungen
 {
@@ -223,7 +222,7 @@ namespace Lanvitra.Basis.UI.Auswertungen
         }
 
 
-        private void KassenbuchArchivListForm_Resize(object sender, EventArgs e)
+        private void KassenbuchArchivListForm_Resize(object sender, System.EventArgs e)
         {
             // The list fills the height below the block header and the column header row, e.g. 353
             // - 21 - 21 = 311 as in the designer.
@@ -232,7 +231,7 @@ namespace Lanvitra.Basis.UI.Auswertungen
             labelBuchText.Width = this.Width - labelBuchText.Location.X;
         }
 
-        private void listBox_Resize(object sender, EventArgs e)
+        private void listBox_Resize(object sender, System.EventArgs e)
         {
         }
 

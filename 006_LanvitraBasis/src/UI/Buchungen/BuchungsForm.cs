@@ -5,12 +5,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using CrystalDecisions.Shared;
 using Lanravan.UI;
-using Lanravan.UI.Buchungen;
 using Lanravan.UI.Controls;
 using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.Objekte;
-using Lanvitra.DATACSTORAGE;
-using SepaGenLib;
 
 namespace Lanvitra.Basis.UI.Buchungen
 {

@@ -359,7 +359,7 @@ namespace Lanvitra.Basis.UI.Buchungen
             AppContext.Context.DBContext.SaveBearbeiter(bearbeiter);
         }
 
-        private void OnShown(object sender, EventArgs e)
+        private void OnShown(object sender, System.EventArgs e)
         {
             // -1 means no bank account is chosen yet. Setting SelectedIndex to 0 raises
             // OnKontoChanged, which checks locks and rights before the account is accepted.
@@ -380,7 +380,7 @@ namespace Lanvitra.Basis.UI.Buchungen
             {
                 // An account was already chosen earlier, so it is taken from the context instead
                 // of being asked for again.
-                OnCurrentFinanzkontoChanged(this, EventArgs.Empty);
+                OnCurrentFinanzkontoChanged(this, System.EventArgs.Empty);
             }
 
             if(m_hCurrentBuchung.ID == -1)
@@ -418,7 +418,7 @@ namespace Lanvitra.Basis.UI.Buchungen
             CheckForInterim(this, new BuchungEventArg(AppContext.Context.CurrentBuchung));
         }
 
-        private void OnCurrentFinanzkontoChanged(object sender, EventArgs e)
+        private void OnCurrentFinanzkontoChanged(object sender, System.EventArgs e)
         {
             // The context is the source of the current account. ReloadCurrentBuchung runs after
             // m_iFinanzkonto is updated, so the reload uses the new account.
@@ -454,7 +454,7 @@ namespace Lanvitra.Basis.UI.Buchungen
             }
         }
 
-        private void OnKontoChanged(object sender, EventArgs e)
+        private void OnKontoChanged(object sender, System.EventArgs e)
         {
             HausbankKonto konto = comboKonto.SelectedItem as HausbankKonto;
             if(konto == null)

@@ -437,7 +437,7 @@ namespace Lanvitra.Basis.UI.Buchungen
         /// The first tab's button only advances to the next tab, so its text reads "Next". On the
         /// other tabs it saves.
         /// </summary>
-        private void OnTabChanged(object sender, EventArgs e)
+        private void OnTabChanged(object sender, System.EventArgs e)
         {
 			if(flatTab.SelectedIndex==0)
 				buttonSave.Text = Global.RES("IDS_NEXT");
@@ -953,7 +953,7 @@ namespace Lanvitra.Basis.UI.Buchungen
             comboDate.Items.Clear();
 		}
 
-        private void OnShown(object sender, EventArgs e)
+        private void OnShown(object sender, System.EventArgs e)
         {
 			editName.Focus();
         }

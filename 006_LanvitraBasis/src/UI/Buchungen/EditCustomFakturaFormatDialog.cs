@@ -714,7 +714,7 @@ namespace Lanvitra.Basis.UI.Buchungen
 			comboAmount.Items.Clear();
 		}
 
-		private void OnShown(object sender, EventArgs e)
+		private void OnShown(object sender, System.EventArgs e)
 		{
 			editName.Focus();
 		}

@@ -1,13 +1,10 @@
 using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.EventArgs;
-using Lanvitra.Basis.Exceptions;
-using Lanvitra.Basis.Extensions;
 using Lanvitra.Basis.Objekte;
 using Lanvitra.Basis.Objekte.Buchungen;
 using Lanvitra.Basis.Objekte.Konten;
 using Lanvitra.Basis.Sonstige;
 using Lanvitra.Basis.UI.Dialogs;
-using Lanvitra.Basis.UI.Forms;
 using Lanvitra.Basis.Util;
 using Lanravan.UI;
 using Lanravan.UI.Controls;
@@ -16,13 +13,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using System.Runtime.CompilerServices;
-using Lanvitra.Basis.UI.FiBu.Kontenpflege;
-using Lanvitra.Basis.UI.Util;
 using System.Collections.Concurrent;
-using Lanvitra.Basis.UI.FiBu.Buchungseingabe;
-using Lanvitra.Basis.MandantEN;
 using System.ComponentModel;
-using Lanvitra.Basis.Objekte.Auftraege;
 
 namespace Lanvitra.Basis.UI.Buchungen
 {

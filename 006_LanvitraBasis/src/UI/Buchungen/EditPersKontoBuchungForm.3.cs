@@ -1,27 +1,19 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using Lanvitra.CSCC;
 using Lanvitra.Basis;
 using Lanvitra.Basis.Objekte;
 using Lanvitra.Basis.Objekte.Buchungen;
-using Lanvitra.Basis.Objekte.Collections;
 using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.Objekte.Konten;
 using Lanvitra.Basis.Util;
 using Lanvitra.Basis.UI;
-using Lanvitra.Basis.UI.Lists;
 using Lanvitra.Basis.UI.Dialogs;
-using Lanvitra.Basis.Attributes;
-using Lanvitra.Basis.Interfaces;
 using Lanvitra.Basis.EventArgs;
-using Lanvitra.Basis.PDF.iTextSharp;
-using Lanvitra.Controls.UnitTextbox;
 using Lanravan.UI;
 using Lanravan.UI.EventArgs;
 using Lanravan.UI.Controls;
 using VALVAREX;
-using Lanvitra.Rechnungserkennung;
 
 namespace Lanvitra.Basis.UI.Buchungen
 {

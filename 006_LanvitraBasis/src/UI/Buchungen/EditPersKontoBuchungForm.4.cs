@@ -663,12 +663,12 @@ namespace Lanvitra.Basis.UI.Buchungen
 
 		#region Context Menu BuchungsText
 
-		private void OnEnterSearchModeText(object sender, EventArgs e)
+		private void OnEnterSearchModeText(object sender, System.EventArgs e)
 		{
 			this.editBuchungstext.AutoCompleteMode = AutoCompleteMode.None;
 		}
 
-		private void OnLeavingSearchModeText(object sender, EventArgs e)
+		private void OnLeavingSearchModeText(object sender, System.EventArgs e)
 		{
 			this.editBuchungstext.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
 		}

@@ -3,10 +3,6 @@ using System.Windows.Forms;
 using Lanvitra.Basis.Objekte.Buchungen;
 using Lanvitra.Basis.Util;
 using Lanravan.UI.Controls;
-using WIA;
-using Lanvitra.Basis.Report;
-using Lanvitra.Basis.FileHandling;
-using Lanvitra.Basis.Pdf;
 using Lanvitra.Basis.UI.Dialogs;
 
 namespace Lanvitra.Basis.UI.Buchungen
@@ -186,7 +182,7 @@ namespace Lanvitra.Basis.UI.Buchungen
 					}
 		}
 
-		private void OnRefNrEnter(Object sender, EventArgs e)
+		private void OnRefNrEnter(Object sender, System.EventArgs e)
 		{
 			InputReferenznumberDialog dlg = new InputReferenznumberDialog(AppContext.Context.CurrentBuchung);
 			dlg.ShowDialog();
@@ -195,7 +191,7 @@ namespace Lanvitra.Basis.UI.Buchungen
 			ReloadCurrentBuchung();
 		}
 
-		private void OnDoubleClickRefNr(Object sender, EventArgs e)
+		private void OnDoubleClickRefNr(Object sender, System.EventArgs e)
 		{
 			InputReferenznumberDialog dlg = new InputReferenznumberDialog(AppContext.Context.CurrentBuchung);
 			dlg.ShowDialog();

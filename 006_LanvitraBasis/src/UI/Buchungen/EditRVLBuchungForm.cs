@@ -5,10 +5,6 @@ using System.Windows.Forms;
 using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.Objekte.Konten;
 using Lanvitra.Basis.Objekte;
-using Lanvitra.Basis.UI.Controls;
-using LanravanConnect;
-using LanravanMessageCore;
-using Lanvitra.Basis.UI.Controls;
 
 namespace Lanvitra.Basis.UI.Buchungen
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Lanravan.UI;
 using Lanravan.UI.Controls;
 using Lanvitra.Basis;
-using Lanvitra.Basis.Controls;
 using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.EventArgs;
 

@@ -1,7 +1,6 @@
 using Lanravan.UI;
 using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.EventArgs;
-using Lanvitra.Basis.Functions;
 using Lanvitra.Basis.Objekte.Buchungen;
 using Lanvitra.Basis.Objekte.Konten;
 using Lanvitra.Basis.UI.Dialogs;

@@ -9,7 +9,6 @@ using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.EventArgs;
 using Lanvitra.Basis.UI.Buchungen;
 using Lanvitra.Basis.UI.Dialogs.D_Box.EMail;
-using Lanvitra.Basis.UI.Dialogs.Stamm;
 using Lanvitra.Basis.Objekte;
 using Lanvitra.Basis.Properties;
 

@@ -61,7 +61,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 			}
 		}
 
-		private void textFilter_TextChanged(object sender, EventArgs e)
+		private void textFilter_TextChanged(object sender, System.EventArgs e)
 		{
 			this.UpdateList();
 		}
@@ -137,7 +137,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 			}
 		}
 
-		private void BankSearchDialog_Shown(object sender, EventArgs e)
+		private void BankSearchDialog_Shown(object sender, System.EventArgs e)
 		{
 			this.UpdateList();
 			if (((BindingSource)this.dataGrid.DataSource).SupportsSorting)

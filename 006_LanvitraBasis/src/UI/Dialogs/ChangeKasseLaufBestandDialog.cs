@@ -60,7 +60,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 			editBestand.Value = hPool.KasseKonto.LastBestand;
 		}
 
-		private void buttonSave_Click(object sender, EventArgs e)
+		private void buttonSave_Click(object sender, System.EventArgs e)
 		{
 			_currentPool.KasseKonto.LastBestand = editBestand.Value;
 			// int.Parse throws on an empty or non-numeric box; NummericsOnly limits the characters
@@ -82,7 +82,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 			AppContext.Context.DBContext.SaveKasseKonto(_currentPool.KasseKonto);
 		}
 
-		private void buttonSEPAMandat_Click(object sender, EventArgs e)
+		private void buttonSEPAMandat_Click(object sender, System.EventArgs e)
 		{
 			// Reloads both fields from the database; nothing is stored until Save is pressed.
 			var year = AppContext.Context.GetAbwYearForPeriode(_currentPool.Monat.ToString()) / 100;

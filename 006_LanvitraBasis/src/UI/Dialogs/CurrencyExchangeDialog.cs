@@ -4,13 +4,10 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Lanravan;
-using Lanravan.UI.ComponentModel;
 using Lanravan.UI.Controls;
 using Lanvitra.Basis;
 using Lanvitra.Basis.Objekte;
 using Lanvitra.Basis.Objekte.Buchungen;
-using Lanvitra.Basis.UI.Controls;
-using Lanvitra.Basis.UI.EventArgs;
 
 namespace Lanvitra.Basis.UI.Dialogs
 {

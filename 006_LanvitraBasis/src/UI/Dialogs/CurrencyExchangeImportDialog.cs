@@ -69,7 +69,7 @@ namespace Lanvitra.Basis.UI.Dialogs
       InitializeLists();
     }
 
-    private void OnCancel(object sender, EventArgs e)
+    private void OnCancel(object sender, System.EventArgs e)
     {
       // Cancel leaves Kurs at 1, so the caller always receives a rate.
       this.Kurs = 1;
@@ -110,7 +110,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 
     }
 
-    protected override void OnOK(object sender, EventArgs e)
+    protected override void OnOK(object sender, System.EventArgs e)
     {
       // An empty field yields a rate of 1 only while Kurs is still unset; otherwise the text is
       // parsed with the current culture.
@@ -125,16 +125,16 @@ namespace Lanvitra.Basis.UI.Dialogs
     }
 
 
-    protected override void OnVonIndexChanged(object sender, EventArgs e)
+    protected override void OnVonIndexChanged(object sender, System.EventArgs e)
     {
       DisplayKurs();
     }
 
-    protected override void OnNachIndexChanged(object sender, EventArgs e)
+    protected override void OnNachIndexChanged(object sender, System.EventArgs e)
     { 
     }
 
-    protected override void OnEditKursLeave(object sender, EventArgs e)
+    protected override void OnEditKursLeave(object sender, System.EventArgs e)
     {
     }
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Lanvitra.Basis.Objekte.Konten;
 using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.Util;
-using Lanvitra.Basis.Objekte.Stammdaten;
 using Lanvitra.Controls;
 using Lanravan.UI;
 
@@ -75,7 +74,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 			}
 			// This loads whatever number editMainKonto holds now. Init relies on it to fill and
 			// enable the fields.
-			OnLeaveMainKonto(this, EventArgs.Empty);
+			OnLeaveMainKonto(this, System.EventArgs.Empty);
 
 			if (AppContext.Context.FibuIsCH())
 			{
@@ -88,7 +87,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 			}
 		}
 
-		protected override void OnLeaveMainKonto(object sender, EventArgs e)
+		protected override void OnLeaveMainKonto(object sender, System.EventArgs e)
 		{
 			if (m_hPersKonto != null || editMainKonto.Value != null)
 			{
@@ -294,7 +293,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 				return;
 			}
 			editMainKonto.Value = nextDeb.ID;
-			OnLeaveMainKonto(this, EventArgs.Empty);
+			OnLeaveMainKonto(this, System.EventArgs.Empty);
 			this.buttonNext.Focus();
 		}
 
@@ -310,7 +309,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 				return;
 			}
 			editMainKonto.Value = prevDeb.ID;
-			OnLeaveMainKonto(this, EventArgs.Empty);
+			OnLeaveMainKonto(this, System.EventArgs.Empty);
 			this.buttonPrevious.Focus();
 		}
 
@@ -329,7 +328,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 			}
 		}
 
-		private void OnLeaveMahn1(object sender, EventArgs e)
+		private void OnLeaveMahn1(object sender, System.EventArgs e)
 		{
 			// Convert.ToInt32 turns an empty field (null) into 0, so clearing a period stores 0
 			// days.
@@ -341,7 +340,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 		}
 
 
-		private void OnLeaveMahn2(object sender, EventArgs e)
+		private void OnLeaveMahn2(object sender, System.EventArgs e)
 		{
 			if (m_hDebitor.MahnTage2 != Convert.ToInt32(editMahn2.Value))
 			{
@@ -351,7 +350,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 		}
 
 
-		private void OnLeaveMahn3(object sender, EventArgs e)
+		private void OnLeaveMahn3(object sender, System.EventArgs e)
 		{
 			if (m_hDebitor.MahnTage3 != Convert.ToInt32(editMahn3.Value))
 			{
@@ -361,7 +360,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 		}
 
 
-		private void OnLeaveLimit(object sender, EventArgs e)
+		private void OnLeaveLimit(object sender, System.EventArgs e)
 		{
 			// Null and 0 compare equal here, so clearing a zero limit is not treated as a change.
 			if (m_hDebitor.Limit.GetValueOrDefault() != editLimit.Value.GetValueOrDefault())
@@ -372,7 +371,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 		}
 
 
-		private void OnCheckEinmalChanged(object sender, EventArgs e)
+		private void OnCheckEinmalChanged(object sender, System.EventArgs e)
 		{
 			// Only a user click on the focused box counts. LoadValues setting Checked must not
 			// mark the account as changed.
@@ -383,7 +382,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 			}
 		}
 
-		private void OnCheckPrivatChanged(object sender, EventArgs e)
+		private void OnCheckPrivatChanged(object sender, System.EventArgs e)
 		{
 			if (this.cbPrivat.Focused && m_hDebitor != null)
 			{
@@ -393,7 +392,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 		}
 
 
-		private void OnLeaveZahlungsart(object sender, EventArgs e)
+		private void OnLeaveZahlungsart(object sender, System.EventArgs e)
 		{
 			// Index 0 or no selection maps to ALLE_NULL.
 			Lanvitra.Basis.Enums.Zahlungsart zahlungsart = Lanvitra.Basis.Enums.Zahlungsart.ALLE_NULL;
@@ -410,21 +409,21 @@ namespace Lanvitra.Basis.UI.Dialogs
 		}
 
 
-		private void OnZahlungsartChanged(object sender, EventArgs e)
+		private void OnZahlungsartChanged(object sender, System.EventArgs e)
 		{
 			SetSEPAMandatButton();
 		}
 
 
-		private void OnNew(object sender, EventArgs e)
+		private void OnNew(object sender, System.EventArgs e)
 		{
 			this.editMainKonto.Value = AppContext.Context.DBContext.GetNextFreeKonto(KontoType.Debitor);
-			OnLeaveMainKonto(this, EventArgs.Empty);
+			OnLeaveMainKonto(this, System.EventArgs.Empty);
 			editName1.Focus();
 		}
 
 
-		private void OnSEPAMandatClick(object sender, EventArgs e)
+		private void OnSEPAMandatClick(object sender, System.EventArgs e)
 		{
 			if (m_hDebitor == null) return;
 
@@ -467,7 +466,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 		}
 
 
-		private void OnLeaveKontoinhaber(object sender, EventArgs e)
+		private void OnLeaveKontoinhaber(object sender, System.EventArgs e)
 		{
 			if (m_hDebitor.Kontoinhaber != editKontoinhaber.Text)
 			{

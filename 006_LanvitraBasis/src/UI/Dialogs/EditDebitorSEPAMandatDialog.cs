@@ -86,7 +86,7 @@ namespace Lanvitra.Basis.UI.Dialogs
             }
         }
 
-        private void OnSave(object sender, EventArgs e)
+        private void OnSave(object sender, System.EventArgs e)
         {
             // Reference and creation time are set only when the mandate is first attached; an
             // already attached mandate keeps them.
@@ -114,7 +114,7 @@ namespace Lanvitra.Basis.UI.Dialogs
             AppContext.Context.SaveDebitorSEPAMandat(this.m_hDebitor, false);
         }
 
-        private void OnLeaveRQDate(object sender, EventArgs e)
+        private void OnLeaveRQDate(object sender, System.EventArgs e)
         {
             // A signing date disables printing; without it, printing needs a reference.
             if (this.editRQDate.Value.HasValue)
@@ -123,7 +123,7 @@ namespace Lanvitra.Basis.UI.Dialogs
                 this.buttonDrucken.Enabled = true;
         }
 
-        private void OnClickDelete(object sender, EventArgs e)
+        private void OnClickDelete(object sender, System.EventArgs e)
         {
             // Deleting only deactivates the stored mandate, then detaches it from the debtor and
             // closes with Cancel.
@@ -152,7 +152,7 @@ namespace Lanvitra.Basis.UI.Dialogs
             return true;
         }
 
-        private void OnLoad(object sender, EventArgs e)
+        private void OnLoad(object sender, System.EventArgs e)
         {
             this.editRQDate.Value = this.m_hDebitorSEPAM.Unterschrieben;
             this.editMandatID.Text = this.m_hDebitorSEPAM.MandatReferenz;
@@ -190,10 +190,10 @@ namespace Lanvitra.Basis.UI.Dialogs
             this.buttonVorschlag.Enabled = string.IsNullOrEmpty(this.editMandatID.Text);
             if (!this.buttonVorschlag.Enabled)
                 return;
-            this.OnVorschlagClick((object)null, EventArgs.Empty);
+            this.OnVorschlagClick((object)null, System.EventArgs.Empty);
         }
 
-        private void OnVorschlagClick(object sender, EventArgs e)
+        private void OnVorschlagClick(object sender, System.EventArgs e)
         {
             // Suggested reference is debtor ID, a country letter and the time down to
             // milliseconds. Example: debtor 4711 at 05.03.2024 12:00:07.123 gives "4711D05032024"
@@ -201,14 +201,14 @@ namespace Lanvitra.Basis.UI.Dialogs
             // box and built only from allowed characters.
             string str = this.m_hDebitor.ID.ToString() + (AppContext.Context.FibuIsAT() ? "A" : "D") + DateTime.Now.ToString("ddMMyyyyssfff");
             this.editMandatID.Text = str;
-            this.OnLeaveMandatID((object)this, EventArgs.Empty);
+            this.OnLeaveMandatID((object)this, System.EventArgs.Empty);
         }
 
-        private void OnEinzugDrucken(object sender, EventArgs e)
+        private void OnEinzugDrucken(object sender, System.EventArgs e)
         {
             // Saves first so the report reads the stored reference and debit type; a new mandate
             // is attached to the debtor here.
-            this.OnSave((object)null, EventArgs.Empty);
+            this.OnSave((object)null, System.EventArgs.Empty);
             CrystalReportsDocument reportsDocument = new CrystalReportsDocument();
             // Existing direct-debit customers choosing recurring get the conversion letter, which
             // needs full name, address and bank data; all others get the mandate form.
@@ -275,8 +275,8 @@ namespace Lanvitra.Basis.UI.Dialogs
             if (!this.radioWieder.Checked || this.m_hDebitor.Zahlungsart != (byte)16 && (int)this.m_hDebitor.Zahlungsart != 64 || this.editRQDate.Value.HasValue)
                 return;
             this.editRQDate.Value = new DateTime?(DateTime.Now);
-            this.OnLeaveRQDate((object)null, EventArgs.Empty);
-            this.OnSave((object)null, EventArgs.Empty);
+            this.OnLeaveRQDate((object)null, System.EventArgs.Empty);
+            this.OnSave((object)null, System.EventArgs.Empty);
             this.m_bOldOne = true;
             if (this.editRQDate.Value.HasValue)
             {
@@ -295,7 +295,7 @@ namespace Lanvitra.Basis.UI.Dialogs
             }
         }
 
-        private void OnLeaveMandatID(object sender, EventArgs e)
+        private void OnLeaveMandatID(object sender, System.EventArgs e)
         {
             // For a new mandate any existing row with this reference under this debtor counts as a
             // duplicate; for a saved one only a changed reference is checked, so re-leaving the

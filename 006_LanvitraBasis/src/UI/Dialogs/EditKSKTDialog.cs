@@ -1,6 +1,7 @@
 namespace Lanvitra.Basis.UI.Dialogs
 {
 	using System;
+	using AppContext = Lanvitra.Basis.AppContext;
 	using System.Drawing;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -10,8 +11,6 @@ namespace Lanvitra.Basis.UI.Dialogs
 	using Lanvitra.Basis.Objekte.Buchungen;
     using Lanvitra.Basis.Util;
 
-	using Lanravan.Util;
-	using Lanravan.Types;
 	using Lanravan.UI;
 	using Lanravan.UI.Controls;
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Lanravan.UI;
 using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.Objekte.Mahnen;
-using Lanvitra.Basis.UI.AppWidgets;
 using Lanvitra.Basis.Util;
 
 namespace Lanvitra.Basis.UI.Dialogs
@@ -121,7 +120,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 			toolTip.SetToolTip(buttonCancel, Global.RES("IDS_CANCEL_TOOLTIP"));
 		}
 
-		private void OnSave(object sender, EventArgs e)
+		private void OnSave(object sender, System.EventArgs e)
 		{
 			// A fresh object is built, so only the fields set here are saved.
 			MahntextPosition position = new MahntextPosition();
@@ -259,7 +258,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 			labelKoordinaten.Visible = true;
 		}
 
-		private void OnLeave(object sender, EventArgs e)
+		private void OnLeave(object sender, System.EventArgs e)
 		{
 			labelKoordinaten.Visible = false;
 		}
@@ -301,7 +300,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 			}
 		}
 
-		private void OnScan(object sender, EventArgs e)
+		private void OnScan(object sender, System.EventArgs e)
 		{
 			ScanDialog scanDialog = new ScanDialog(ScanType.SimpleScan);
 			if (((Form)scanDialog).ShowDialog() == DialogResult.OK)
@@ -324,7 +323,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 			}
 		}
 
-		private void buttonImportBrief_Click(object sender, EventArgs e)
+		private void buttonImportBrief_Click(object sender, System.EventArgs e)
 		{
 			if (openFileDialog.ShowDialog() == DialogResult.OK)
 			{
@@ -349,12 +348,12 @@ namespace Lanvitra.Basis.UI.Dialogs
 			}
 		}
 
-		private void OnCancel(object sender, EventArgs e)
+		private void OnCancel(object sender, System.EventArgs e)
 		{
 			UtilCol.DeleteTempScans();
 		}
 
-		private void OnReset(object sender, EventArgs e)
+		private void OnReset(object sender, System.EventArgs e)
 		{
 			// The reset restores only the element positions. The Firmenpapier flag and the
 			// letterhead file stay as they are.
@@ -366,7 +365,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 			labelFuss.Location = new Point(10, 1);
 		}
 
-		private void OnShown(object sender, EventArgs e)
+		private void OnShown(object sender, System.EventArgs e)
 		{
 			if (!AppContext.Context.CurrentBearbeiter.OptionShowTooltips)
 			{
@@ -395,7 +394,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 			}
 		}
 
-		private void buttonDeletePaper_Click(object sender, EventArgs e)
+		private void buttonDeletePaper_Click(object sender, System.EventArgs e)
 		{
 			string text = AppContext.Context.MandantPath + "\\Briefpapier.png";
 			try
@@ -417,7 +416,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 			ShowPaper();
 		}
 
-		private void checkBox1_CheckedChanged(object sender, EventArgs e)
+		private void checkBox1_CheckedChanged(object sender, System.EventArgs e)
 		{
 			// A checked Firmenpapier hides header and footer and disables every letterhead action.
 			bool visible = checkBox1.CheckState != CheckState.Checked;

@@ -198,12 +198,12 @@ namespace Lanvitra.Basis.UI.Dialogs
 			}
 		}
 
-		private void OnMahnstufeChanged(object sender, EventArgs e)
+		private void OnMahnstufeChanged(object sender, System.EventArgs e)
 		{
 			LoadValues();
 		}
 
-		private void OnSelectionChanged(object sender, EventArgs e)
+		private void OnSelectionChanged(object sender, System.EventArgs e)
 		{
 			LoadValues();
 		}
@@ -214,7 +214,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 		/// at level 1, where LoadValues enables them. At levels 2 and 3 only the level's upper and
 		/// lower text is stored.
 		/// </summary>
-		private void OnLeaveEditField(object sender, EventArgs e)
+		private void OnLeaveEditField(object sender, System.EventArgs e)
 		{
 			Mahntext mahntext = (Mahntext)listBox.SelectedItem;
 
@@ -251,7 +251,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 			}
 		}
 
-		private void OnSave(object sender, EventArgs e)
+		private void OnSave(object sender, System.EventArgs e)
 		{
 			// m_list is rebuilt from the list box, so sets removed in this dialog are not in the
 			// list handed to SaveMahntexte. Add throws ArgumentException on a duplicate LK, which
@@ -267,7 +267,7 @@ namespace Lanvitra.Basis.UI.Dialogs
             AppContext.Context.DBContext.SaveMahntexte(m_list);
 		}
 
-		private void OnDelete(object sender, EventArgs e)
+		private void OnDelete(object sender, System.EventArgs e)
 		{
 			// A list box with no selection reports -1.
 			if (listBox.SelectedIndex < 0)
@@ -284,7 +284,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 			listBox.SelectedIndex = index;
 		}
 
-		private void OnNew(object sender, EventArgs e)
+		private void OnNew(object sender, System.EventArgs e)
 		{
 			// A new set starts with the texts of "(STANDARD)"; without a default entry every text
 			// stays at the Mahntext defaults.
@@ -336,7 +336,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 			editLK.Focus();
 		}
 
-		private void OnLeaveLK(object sender, EventArgs e)
+		private void OnLeaveLK(object sender, System.EventArgs e)
 		{
 			// Leaving editLK toward Cancel or Delete skips validation, so the user can discard or
 			// delete a "(NEU)" entry without being forced to first enter a code.
@@ -403,7 +403,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 		/// <summary>
 		/// Selects the whole text on entry so that typing replaces it.
 		/// </summary>
-		private void OnEnter(object sender, EventArgs e)
+		private void OnEnter(object sender, System.EventArgs e)
 		{
 			((TextBox)sender).SelectAll();
 		}

@@ -10,6 +10,7 @@ using Lanvitra.Basis.Objekte.Konten;
 using Lanvitra.Basis.UI;
 using Lanvitra.Basis.Util;
 using System;
+using AppContext = Lanvitra.Basis.AppContext;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -9,7 +9,6 @@ using Lanravan.UI;
 using Lanravan.UI.Controls;
 using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.Objekte.Konten;
-using Lanvitra.Basis.Objekte.Misc;
 
 using Lanvitra.Basis.Util;
 
@@ -852,7 +851,7 @@ namespace Lanvitra.Basis.UI.Dialogs
         /// right. After the dialog closes, the lists are reloaded from the database, so a new
         /// account appears, and the current filter text is then applied locally.
         /// </summary>
-        private void OnNewKonto(object sender, EventArgs e)
+        private void OnNewKonto(object sender, System.EventArgs e)
         {
             EditPersKontoDialog editPersKontoDialog = null;
             if (tabKonten.SelectedTab == tabDebitor)
@@ -882,7 +881,7 @@ namespace Lanvitra.Basis.UI.Dialogs
         /// empty edit dialog opens, just as for a new account. The reload after closing makes
         /// changed names or addresses visible in the grid.
         /// </summary>
-        private void OnEditKonto(object sender, EventArgs e)
+        private void OnEditKonto(object sender, System.EventArgs e)
         {
             EditPersKontoDialog editPersKontoDialog = null;
             if (tabKonten.SelectedTab == tabDebitor)
@@ -923,7 +922,7 @@ namespace Lanvitra.Basis.UI.Dialogs
         /// This runs on every keystroke. After the first load, it filters the cache in memory
         /// instead of querying the database again.
         /// </summary>
-        private void OnTextChanged(object sender, EventArgs e)
+        private void OnTextChanged(object sender, System.EventArgs e)
         {
             UpdateList(bForce: false, bWithoutText: false);
         }
@@ -971,13 +970,13 @@ namespace Lanvitra.Basis.UI.Dialogs
         /// Pairs with OnMouseEnterClose. The image index is moved back down by one so the hover
         /// image is undone. Each enter must be matched by a leave, or the index drifts.
         /// </summary>
-        private void OnMouseLeaveClose(object sender, EventArgs e)
+        private void OnMouseLeaveClose(object sender, System.EventArgs e)
         {
             Label label = (Label)sender;
             label.ImageIndex--;
         }
 
-        private void OnMouseEnterClose(object sender, EventArgs e)
+        private void OnMouseEnterClose(object sender, System.EventArgs e)
         {
             Label label = (Label)sender;
             label.ImageIndex++;
@@ -987,7 +986,7 @@ namespace Lanvitra.Basis.UI.Dialogs
         /// This closes the dialog with Cancel, the same way as the Cancel button, which has
         /// DialogResult.Cancel.
         /// </summary>
-        private void OnClose(object sender, EventArgs e)
+        private void OnClose(object sender, System.EventArgs e)
         {
             base.DialogResult = DialogResult.Cancel;
             Close();
@@ -1047,7 +1046,7 @@ namespace Lanvitra.Basis.UI.Dialogs
         /// the ID column in all six grids. This is also called again when the last-year check box
         /// changes. The Edit and New buttons exist only for customers and suppliers.
         /// </summary>
-        private void OnShown(object sender, EventArgs e)
+        private void OnShown(object sender, System.EventArgs e)
         {
             UpdateList(bForce: true, bWithoutText: true);
             if (((BindingSource)dataGridDebitor.DataSource).SupportsSorting)
@@ -1084,7 +1083,7 @@ namespace Lanvitra.Basis.UI.Dialogs
         /// may have been sized while hidden. The Edit and New buttons are shown only on the
         /// customer and supplier tabs.
         /// </summary>
-        private void OnTabChanged(object sender, EventArgs e)
+        private void OnTabChanged(object sender, System.EventArgs e)
         {
             if (tabKonten.SelectedTab == tabDebitor)
             {
@@ -1227,7 +1226,7 @@ namespace Lanvitra.Basis.UI.Dialogs
         /// also runs during construction whenever the stored value differs from the designer
         /// default of checked.
         /// </summary>
-        private void OnHideUnusedChanged(object sender, EventArgs e)
+        private void OnHideUnusedChanged(object sender, System.EventArgs e)
         {
             AppContext.Context.CurrentBearbeiter.ShowUnusedKonten = !checkHideUnused.Checked;
             AppContext.Context.SaveCurrentBearbeiter();
@@ -1240,10 +1239,10 @@ namespace Lanvitra.Basis.UI.Dialogs
         /// button visibility. Clearing the text raises TextChanged first, so a filtered pass runs
         /// before the forced one.
         /// </summary>
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void checkBox1_CheckedChanged(object sender, System.EventArgs e)
         {
             textFilter.Text = string.Empty;
-            OnShown(this, EventArgs.Empty);
+            OnShown(this, System.EventArgs.Empty);
         }
 
         protected override void Dispose(bool disposing)

@@ -128,7 +128,7 @@ namespace Lanvitra.Basis.UI.Dialogs
             m_dtBookDate = dtBookDate;
         }
 
-        private void OnLoad(object sender, EventArgs e)
+        private void OnLoad(object sender, System.EventArgs e)
         {
             editName1.Text = m_hPers.Name1;
             editName2.Text = m_hPers.Name2;
@@ -172,19 +172,19 @@ namespace Lanvitra.Basis.UI.Dialogs
         /// fees. Leaving the debit amount or the fees field recomputes the invoice amount, and
         /// leaving the invoice amount recomputes the debit amount. An empty field counts as 0.
         /// </summary>
-        private void OnLeaveFees(object sender, EventArgs e)
+        private void OnLeaveFees(object sender, System.EventArgs e)
         {
             // Nothing here stops the result from going below zero. With a debit of 10.00 and fees
             // of 12.00 this writes -2.00, even though the field has AllowNegative set to false.
             editInvoiceAmount.Value = editLSAmount.Value.GetValueOrDefault() - editFees.Value.GetValueOrDefault();
         }
 
-        private void OnLeaveInvoiceAmount(object sender, EventArgs e)
+        private void OnLeaveInvoiceAmount(object sender, System.EventArgs e)
         {
             editLSAmount.Value = editInvoiceAmount.Value.GetValueOrDefault() + editFees.Value.GetValueOrDefault();
         }
 
-        private void OnLeaveLSAmount(object sender, EventArgs e)
+        private void OnLeaveLSAmount(object sender, System.EventArgs e)
         {
             editInvoiceAmount.Value = editLSAmount.Value.GetValueOrDefault() - editFees.Value.GetValueOrDefault();
         }
@@ -193,7 +193,7 @@ namespace Lanvitra.Basis.UI.Dialogs
         /// These menu items set the deadline relative to the letter date. Nothing happens while the
         /// letter date is empty.
         /// </summary>
-        private void On8Days(object sender, EventArgs e)
+        private void On8Days(object sender, System.EventArgs e)
         {
             if (editDate.Value.HasValue)
             {
@@ -201,7 +201,7 @@ namespace Lanvitra.Basis.UI.Dialogs
             }
         }
 
-        private void On10Days(object sender, EventArgs e)
+        private void On10Days(object sender, System.EventArgs e)
         {
             if (editDate.Value.HasValue)
             {
@@ -209,7 +209,7 @@ namespace Lanvitra.Basis.UI.Dialogs
             }
         }
 
-        private void On14Days(object sender, EventArgs e)
+        private void On14Days(object sender, System.EventArgs e)
         {
             if (editDate.Value.HasValue)
             {
@@ -217,7 +217,7 @@ namespace Lanvitra.Basis.UI.Dialogs
             }
         }
 
-        private void OnPrint(object sender, EventArgs e)
+        private void OnPrint(object sender, System.EventArgs e)
         {
             if (!editDate.Value.HasValue)
             {

@@ -26,7 +26,7 @@ namespace Lanvitra.Basis.UI.Dialogs {
       InitializeComponent();
     }
 
-    private void OnSendClick(object sender, EventArgs e) {
+    private void OnSendClick(object sender, System.EventArgs e) {
       var m = AppContext.Context.Mandant;
       // The subject carries the Mandant's display name and FiBuID, so the receiver can identify
       // the company without reading the body.
@@ -43,7 +43,7 @@ namespace Lanvitra.Basis.UI.Dialogs {
       Close();
     }
 
-    private void MailActivateOPArchivDialog_Load(object sender, EventArgs e) {
+    private void MailActivateOPArchivDialog_Load(object sender, System.EventArgs e) {
       var defaultMailContent = new StringBuilder();
 
       // Overwrites the designer default recipient with the configured customer mail, even if that

@@ -151,7 +151,7 @@ namespace Lanvitra.Basis.UI.Dialogs {
       Close();
     }
 
-    private void OnShown(object sender, EventArgs e) {
+    private void OnShown(object sender, System.EventArgs e) {
       TreeNode node;
       TreeNode yearNode = null;
       TreeNode monthNode = null;
@@ -205,14 +205,14 @@ namespace Lanvitra.Basis.UI.Dialogs {
       treeView.Focus();
     }
 
-    private void OnSave(object sender, EventArgs e) {
+    private void OnSave(object sender, System.EventArgs e) {
       // Unlike double-click, this requires a selected node; OnShown always sets one.
       SelectedPeriode = treeView.SelectedNode.Name;
       DialogResult = DialogResult.OK;
       Close();
     }
 
-    private void OnCancel(object sender, EventArgs e) {
+    private void OnCancel(object sender, System.EventArgs e) {
       SelectedPeriode = null;
       DialogResult = DialogResult.Cancel;
       Close();

@@ -397,7 +397,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 			}
 		}
 
-		private void buttonReset_Click(object sender, EventArgs e)
+		private void buttonReset_Click(object sender, System.EventArgs e)
 		{
 			// A new OPFilter takes its defaults from its own class. The preset selection is
 			// cleared afterwards, so a later save asks for a new name.
@@ -406,7 +406,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 			comboBoxFilter.SelectedItem = null;
 		}
 
-		private void buttonSave_Click(object sender, EventArgs e)
+		private void buttonSave_Click(object sender, System.EventArgs e)
 		{
 			string filterName = "";
 			OPFilter prevFilter = (OPFilter)comboBoxFilter.SelectedItem;
@@ -461,7 +461,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 
 		}
 
-		private void buttonDelete_Click(object sender, EventArgs e)
+		private void buttonDelete_Click(object sender, System.EventArgs e)
 		{
 			if (comboBoxFilter.SelectedItem == null)
 				return;
@@ -477,7 +477,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 			comboBoxFilter.Items.Remove(toDelete);
 		}
 
-		private void comboBoxFilter_SelectedIndexChanged(object sender, EventArgs e)
+		private void comboBoxFilter_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			// A null selection, from reset, delete or no match, leaves the controls as they are.
 			if (comboBoxFilter.SelectedItem == null)
@@ -506,7 +506,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 		/// This is wired to the edit events of every filter control and marks the state as
 		/// differing from the applied preset.
 		/// </summary>
-		private void ChangeMade(object sender, EventArgs e)
+		private void ChangeMade(object sender, System.EventArgs e)
 		{
 			m_bChangesMade = true;
 		}

@@ -87,7 +87,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 
         #region Event Handler
 
-        public void OnShown(object sender, EventArgs e)
+        public void OnShown(object sender, System.EventArgs e)
         {
             // Start stays disabled unless the loop below adds at least one house bank.
             buttonStart.Enabled = false;
@@ -126,7 +126,7 @@ namespace Lanvitra.Basis.UI.Dialogs
             }
         }
 
-        private void OnStart(object sender, EventArgs e)
+        private void OnStart(object sender, System.EventArgs e)
         {
             AppContext.Context.CurrentReport = null;
 
@@ -199,7 +199,7 @@ namespace Lanvitra.Basis.UI.Dialogs
             this.Close();
         }
 
-        private void OnBankChanged(object sender, EventArgs e)
+        private void OnBankChanged(object sender, System.EventArgs e)
         {
             HausbankKonto bank = (HausbankKonto)comboBank.SelectedItem;
 
@@ -217,7 +217,7 @@ namespace Lanvitra.Basis.UI.Dialogs
                 e.Handled = true;
             }
         }
-        private void OnCheckedChanged(object sender, EventArgs e)
+        private void OnCheckedChanged(object sender, System.EventArgs e)
         {
             // The express option is offered only for the two listed SEPA versions.
             if (Payment.GetSEPAVersion(AppContext.Context.Options.SEPAVersion) == ALVOTRO.ALVOTROCreator.SEPAVersion.SepaV30 ||
@@ -258,7 +258,7 @@ namespace Lanvitra.Basis.UI.Dialogs
                 m_bAlreadySet = false;
             }
         }
-        private void OnDateOptionsChanged(object sender, EventArgs e)
+        private void OnDateOptionsChanged(object sender, System.EventArgs e)
         {
             // CheckOnClick has already toggled Checked when Click fires, so this reads the new
             // state.
@@ -331,7 +331,7 @@ namespace Lanvitra.Basis.UI.Dialogs
         }
         #endregion
 
-        private void checkBoxHBCI_CheckedChanged(object sender, EventArgs e)
+        private void checkBoxHBCI_CheckedChanged(object sender, System.EventArgs e)
         {
             dateExecute.Visible = (checkBoxHBCI.Checked == false && checkBoxHBCI.Visible) || !checkBoxHBCI.Visible;
             label3.Visible = (checkBoxHBCI.Checked == false && checkBoxHBCI.Visible) || !checkBoxHBCI.Visible;

@@ -15,8 +15,6 @@ using System.Net.Mail;
 
 using Lanravan.Controls.UI;
 
-using bibValvaRex;
-using Lanravan.MultiFrame.Basis.Enum;
 using Lanvitra.Basis;
 using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.Objekte.Konten;
@@ -242,7 +240,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 
 		checkBookFees.Checked		  = AppContext.Context.Options.BookMahnFees;
 		checkFees.Checked = AppContext.Context.Options.UseMahnFees;
-		OnCheckFee(checkFees, EventArgs.Empty);
+		OnCheckFee(checkFees, System.EventArgs.Empty);
 
 		// Type 1 means a collective reminder. Any other stored value falls back to standard.
 		radioButtonStandard.Checked  	  = AppContext.Context.Options.LastUsedMahnType != 1;
@@ -276,7 +274,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 
 //_________________________________________________ EVENT HANDLERS _________________________________________________
 
-	private void OnStart(object sender, EventArgs e)
+	private void OnStart(object sender, System.EventArgs e)
 	{
 		// Booking fees needs a current pool that has no cash account. Either failure cancels and
 		// closes the dialog instead of letting the user correct the input.
@@ -875,7 +873,7 @@ namespace Lanvitra.Basis.UI.Dialogs
     private void OnKeyDownRadio(object sender, System.Windows.Forms.KeyEventArgs e)
 	{
 		if (e.KeyCode == Keys.Return)
-			OnStart(this, EventArgs.Empty);
+			OnStart(this, System.EventArgs.Empty);
 	}
 
 	private void OnKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -893,7 +891,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 	/// 185 must stay in step with the designer layout. This method is also called from the
 	/// constructor so the initial layout matches the stored option.
 	/// </summary>
-	private void OnCheckFee(object sender, EventArgs e)
+	private void OnCheckFee(object sender, System.EventArgs e)
 	{
 		if (checkFees.Checked)
 		{
@@ -912,7 +910,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 	/// The checkbox cannot remain checked without a Briefpapier.png in the client path. Unchecking
 	/// it here fires this handler again, but that call does nothing.
 	/// </summary>
-	private void checkBoxPaper_CheckedChanged(object sender, EventArgs e)
+	private void checkBoxPaper_CheckedChanged(object sender, System.EventArgs e)
 	{
 		if (this.checkBoxPaper.Checked)
 		{

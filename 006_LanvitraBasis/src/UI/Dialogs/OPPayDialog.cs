@@ -114,7 +114,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 		/// The start button stays disabled unless at least one house bank is loaded. The suggested
 		/// bank is preselected when it is present; otherwise the first bank is used.
 		/// </summary>
-		public void OnShown(object sender, EventArgs e)
+		public void OnShown(object sender, System.EventArgs e)
 		{
 			this.buttonStart.Enabled = false;
 			List<HausbankKonto> list = AppContext.Context.GetHausbanken();
@@ -166,7 +166,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 		/// A checked menu item stores preference 2 and sets the date to today. An unchecked item
 		/// stores 1 and clears the date. Each branch acts only if the stored value differs.
 		/// </summary>
-		private void OnDateOptionsChanged(object sender, EventArgs e)
+		private void OnDateOptionsChanged(object sender, System.EventArgs e)
 		{
 			if (this.menuItemUseNowDatum.Checked && this.GetContextDateOptions() != 2)
 			{
@@ -256,7 +256,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 		/// Shared handler for both SEPA radio buttons. The execution date is shown unless the HBCI
 		/// box is both visible and checked.
 		/// </summary>
-		private void OnCheckedChangedSEPA(object sender, EventArgs e)
+		private void OnCheckedChangedSEPA(object sender, System.EventArgs e)
 		{
 			if (!AppContext.Context.FibuIsCH())
 			{
@@ -375,7 +375,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 		/// Loads the last cheque number of the chosen house bank into the number field and
 		/// remembers the bank for the Hausbank property.
 		/// </summary>
-		private void OnBankChanged(object sender, EventArgs e)
+		private void OnBankChanged(object sender, System.EventArgs e)
 		{
 			HausbankKonto hausbankKonto = (HausbankKonto)this.comboBank.SelectedItem;
 			this.buttonStart.Enabled = true;
@@ -383,7 +383,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 			this.m_hHausbankkonto = hausbankKonto;
 		}
 
-		private void OnCheckedChanged(object sender, EventArgs e)
+		private void OnCheckedChanged(object sender, System.EventArgs e)
 		{
 			this.labelCheckNumber.Visible = this.radioButtonScheck.Checked;
 			this.editCheckNumber.Visible = this.radioButtonScheck.Checked;
@@ -414,7 +414,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 			}
 		}
 
-		private void OnStart(object sender, EventArgs e)
+		private void OnStart(object sender, System.EventArgs e)
 		{
 			AppContext.Context.CurrentReport = null;
 			if (this.comboBank.SelectedItem == null)
@@ -773,7 +773,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 			base.Close();
 		}
 
-		private void checkBoxHBCI_CheckedChanged(object sender, EventArgs e)
+		private void checkBoxHBCI_CheckedChanged(object sender, System.EventArgs e)
 		{
 			this.dateExecute.Visible = ((!this.checkBoxHBCI.Checked && this.checkBoxHBCI.Visible) || !this.checkBoxHBCI.Visible);
 			this.labelExecutionDate.Visible = ((!this.checkBoxHBCI.Checked && this.checkBoxHBCI.Visible) || !this.checkBoxHBCI.Visible);
@@ -783,7 +783,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 		/// Acts only when the box is being checked: the execution date and its label are then
 		/// hidden.
 		/// </summary>
-		private void checkBoxInstant_CheckedChanged(object sender, EventArgs e)
+		private void checkBoxInstant_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (this.checkBoxInstant.Checked)
 			{

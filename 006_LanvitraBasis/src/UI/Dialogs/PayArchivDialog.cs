@@ -131,7 +131,7 @@ namespace Lanvitra.Basis.UI.Dialogs
       this.buttonDelete.Enabled = (this.listBox.Items.Count > 0);
 		}
 
-		private void OnShow(object sender, EventArgs e)
+		private void OnShow(object sender, System.EventArgs e)
 		{
 			PayArchivFile paf = this.listBox.SelectedItem as PayArchivFile;
 		  // The archive holds encrypted files, so viewing opens a decrypted temp copy with the
@@ -140,7 +140,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 		  UtilCol.StartProcess(tempFile, ".txt");
 		}
 
-		private void OnSave(object sender, EventArgs e)
+		private void OnSave(object sender, System.EventArgs e)
 		{
 			PayArchivFile paf = this.listBox.SelectedItem as PayArchivFile;
 		  if (m_bUseSEPA)
@@ -167,7 +167,7 @@ namespace Lanvitra.Basis.UI.Dialogs
       }
 		}
 
-		private void OnDelete(object sender, EventArgs e)
+		private void OnDelete(object sender, System.EventArgs e)
 		{
 			PayArchivFile paf = this.listBox.SelectedItem as PayArchivFile;
 			try

@@ -17,7 +17,6 @@ using Lanvitra.Basis.Objekte;
 using Lanvitra.Basis.Objekte.Buchungen;
 using Lanvitra.Basis.Objekte.Konten;
 using Lanvitra.Basis.Util;
-using Lanravan.Controls.Util;
 
 namespace Lanvitra.Basis.UI.Dialogs
 {

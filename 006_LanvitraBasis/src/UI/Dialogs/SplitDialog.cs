@@ -9,18 +9,13 @@ using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.Objekte;
 using Lanvitra.Basis.Objekte.Buchungen;
 using Lanvitra.Basis.Objekte.Konten;
-using Lanvitra.Basis.Okay;
 using Lanvitra.Basis.Sonstige;
-using Lanvitra.Basis.UI.Sonstige;
-using Lanvitra.Basis.UI.Verarbeitung;
 using Lanvitra.Basis.Util;
 using Lanravan;
 using Lanravan.Controls.UI;
 using Lanravan.UI;
 using Lanravan.UI.Controls;
 using Lanravan.UI.EventArgs;
-using Lanravan.UI.OwnerDrawn;
-using ALVOTRO.Entities;
 
 #endregion
 
@@ -457,7 +452,7 @@ namespace Lanvitra.Basis.UI.Dialogs
         /// </summary>
         private void OnLeaveAmount(
             object sender,
-            EventArgs e)
+            System.EventArgs e)
         {
             int rowid = (int) ((UnitTextBox) sender).Tag;
             if (rowid == hEditAmountList.Count - 1 && GetCurrentTotalAmount() != GetSplitBetrag())
@@ -473,7 +468,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 
         private void OnLeaveKonto(
             object sender,
-            EventArgs e)
+            System.EventArgs e)
         {
             var box = (SearchKontoTextBox) sender;
             int rowid = (int) ((SearchKontoTextBox) sender).Tag;
@@ -549,7 +544,7 @@ namespace Lanvitra.Basis.UI.Dialogs
                         hEditTaxPercentList[rowid].Value =
                             ChangeTaxPercentageCoronaPaket(hEditTaxPercentList[rowid].Value, hEditKontoList[rowid].Value,
                                 m_hBuchung.Datum, false);
-                        OnLeaveTaxPercent(sender, EventArgs.Empty);
+                        OnLeaveTaxPercent(sender, System.EventArgs.Empty);
                     }
 
                     // Autotext is only offered when the row has no text yet. With one candidate it
@@ -722,7 +717,7 @@ namespace Lanvitra.Basis.UI.Dialogs
         /// is, and rows without an account or tax are left unchanged. Only the Brutto radio is
         /// wired, which is enough because radio buttons in a group switch together.
         /// </summary>
-        private void OnBruttoNettoChanged(object sender, EventArgs e)
+        private void OnBruttoNettoChanged(object sender, System.EventArgs e)
         {
             // This runs while InitializeComponent and the constructor set the radio, before the
             // lists exist.
@@ -881,7 +876,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 
         private void OnLeaveTaxPercent(
             object sender,
-            EventArgs e)
+            System.EventArgs e)
         {
             int rowid = (int) ((Control) sender).Tag;
 
@@ -895,7 +890,7 @@ namespace Lanvitra.Basis.UI.Dialogs
         /// </summary>
         private void OnLeaveTax(
             object sender,
-            EventArgs e)
+            System.EventArgs e)
         {
             int rowid = (int) ((UnitTextBox) sender).Tag;
 
@@ -987,7 +982,7 @@ namespace Lanvitra.Basis.UI.Dialogs
         /// </summary>
         private void OnOK(
             object sender,
-            EventArgs e)
+            System.EventArgs e)
         {
             decimal amount = GetCurrentTotalAmount();
             amount -= GetSplitBetrag();
@@ -1237,7 +1232,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 
         private void OnDelete(
             object sender,
-            EventArgs e)
+            System.EventArgs e)
         {
             if (MessageBoxEx.Show(
                 this,
@@ -1277,7 +1272,7 @@ namespace Lanvitra.Basis.UI.Dialogs
         /// into the first row, with account, rate and tax cleared. If the sum is 0, that row is
         /// removed too.
         /// </summary>
-        private void OnCombine(object sender, EventArgs e)
+        private void OnCombine(object sender, System.EventArgs e)
         {
             int iFirstRow = Int32.MaxValue;
             decimal amAmount;
@@ -1406,7 +1401,7 @@ namespace Lanvitra.Basis.UI.Dialogs
         /// rows above. This keeps the selection a block that OnCombine can shrink from the bottom.
         /// The flag stops the re-entry caused by setting Checked in the loops.
         /// </summary>
-        private void OnCheckedChanged(object sender, EventArgs e)
+        private void OnCheckedChanged(object sender, System.EventArgs e)
         {
             if (m_bIgnoreCheckChange)
             {
@@ -1435,7 +1430,7 @@ namespace Lanvitra.Basis.UI.Dialogs
         /// before parsing. Cancelling clears the rate. Focus then moves on to the text field (rate)
         /// or back to the account (tax).
         /// </summary>
-        private void OnEnterTax(object sender, EventArgs e)
+        private void OnEnterTax(object sender, System.EventArgs e)
         {
             var rowid = (int) ((UnitTextBox) sender).Tag;
             // This returns when the assert result is true, so whether the picker opens depends on
@@ -1458,7 +1453,7 @@ namespace Lanvitra.Basis.UI.Dialogs
                 hEditTaxPercentList[rowid].Value = null;
             }
 
-            OnLeaveTaxPercent(sender, EventArgs.Empty);
+            OnLeaveTaxPercent(sender, System.EventArgs.Empty);
 
             if ((((UnitTextBox) sender).Name == "editTaxPercent"))
             {
@@ -1470,7 +1465,7 @@ namespace Lanvitra.Basis.UI.Dialogs
             }
         }
 
-        private void OnLeaveBuchungstext(object sender, EventArgs e)
+        private void OnLeaveBuchungstext(object sender, System.EventArgs e)
         {
             int iRowid = (int) ((SearchTextBox) sender).Tag;
             if ((hEditBuchungstextList.Count - 1 > iRowid) &&
@@ -1485,7 +1480,7 @@ namespace Lanvitra.Basis.UI.Dialogs
         /// The setting is saved on the user's profile right away and affects new rows and
         /// OnLeaveBuchungstext.
         /// </summary>
-        private void OnBuchtextSchleppenChanged(object sender, EventArgs e)
+        private void OnBuchtextSchleppenChanged(object sender, System.EventArgs e)
         {
             var menuItem = (ToolStripMenuItem) sender;
             Bearbeiter hBear = AppContext.Context.CurrentBearbeiter;
@@ -1495,14 +1490,14 @@ namespace Lanvitra.Basis.UI.Dialogs
 
         // Method to manage the tax percent field in the event the
         // corona package 2020 is active
-        private void ChangeTaxCoronaPaket(object sender, EventArgs e)
+        private void ChangeTaxCoronaPaket(object sender, System.EventArgs e)
         {
             var rowid = (int) ((Control) sender).Tag;
 
             hEditTaxPercentList[rowid].Value = ChangeTaxPercentageCoronaPaket(hEditTaxPercentList[rowid].Value,
                 hEditKontoList[rowid].Value,
                 m_hBuchung.Datum, true);
-            OnLeaveTaxPercent(sender, EventArgs.Empty);
+            OnLeaveTaxPercent(sender, System.EventArgs.Empty);
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 namespace Lanvitra.Basis.UI.Extras
 {
     using System;
+    using AppContext = Lanvitra.Basis.AppContext;
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Drawing;

@@ -182,7 +182,7 @@ namespace Lanvitra.Basis.UI.Extras
         /// Copies the entered bank data to the info object only after all fields pass, then either
         /// collects a signed mandate and registers, or offers to repeat an earlier registration.
         /// </summary>
-        private void buttonNextSave_Click(object sender, EventArgs e)
+        private void buttonNextSave_Click(object sender, System.EventArgs e)
         {
             if (ValidateAll())
             {
@@ -319,7 +319,7 @@ namespace Lanvitra.Basis.UI.Extras
             }
         }
 
-        private void buttonReadAGB_Click(object sender, EventArgs e)
+        private void buttonReadAGB_Click(object sender, System.EventArgs e)
         {
             Process.Start(Application.StartupPath + "\\Hotline\\HotlineAGB.pdf");
         }

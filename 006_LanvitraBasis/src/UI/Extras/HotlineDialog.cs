@@ -109,7 +109,7 @@ namespace Lanvitra.Basis.UI.Extras
 			return result;
 		}
 
-		private void buttonNextSave_Click(object sender, EventArgs e)
+		private void buttonNextSave_Click(object sender, System.EventArgs e)
 		{
 			if (ValidateAll())
 			{
@@ -144,13 +144,13 @@ namespace Lanvitra.Basis.UI.Extras
 			}
 		}
 
-		private void buttonReadAGB_Click(object sender, EventArgs e)
+		private void buttonReadAGB_Click(object sender, System.EventArgs e)
 		{
 			// The terms file is expected under a Hotline folder beside the executable.
 			Process.Start(Application.StartupPath + "\\Hotline\\HotlineAGB.pdf");
 		}
 
-		private void button1_Click(object sender, EventArgs e)
+		private void button1_Click(object sender, System.EventArgs e)
 		{
 			string intext = string.Empty;
 			if (InputMessageBoxEx.Show(this, ref intext, "Bitte geben Sie hier den Hotline-Code ein!", "Hotline-Codeeingabe", MessageBoxButtons.OKCancel) == DialogResult.OK)

@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Lanvitra.Basis.Comparer;
-using Lanvitra.Basis.Controls;
-using Lanvitra.Basis.Controls.Standard;
 using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.Objekte;
 using Lanvitra.Basis.Objekte.Konten;

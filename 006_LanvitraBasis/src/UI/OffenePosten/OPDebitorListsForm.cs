@@ -404,7 +404,7 @@ namespace Lanvitra.Basis.UI.OffenePosten
             return true;
         }
 
-        void OnClickShow(object sender, EventArgs e)
+        void OnClickShow(object sender, System.EventArgs e)
         {
             using (new WaitCursor())
             {
@@ -502,14 +502,14 @@ namespace Lanvitra.Basis.UI.OffenePosten
             }
         }
 
-        void OnJumpChanged(object sender, EventArgs e)
+        void OnJumpChanged(object sender, System.EventArgs e)
         {
             // Runs on every keystroke. The field turns salmon while the text matches nothing.
             bool valid = AppContext.Context.JumpToOP(textBoxJump.Text);
             textBoxJump.BackColor = valid ? Color.FromArgb(239, 243, 231) : Color.Salmon;
         }
 
-        private void buttonAdvanced_Click(object sender, EventArgs e)
+        private void buttonAdvanced_Click(object sender, System.EventArgs e)
         {
             // The print filter is kept apart from the list filter. Each dialog opens with the last
             // filter accepted for its own purpose.
@@ -536,7 +536,7 @@ namespace Lanvitra.Basis.UI.OffenePosten
             }
         }
 
-        private void buttonFilter_Click(object sender, EventArgs e)
+        private void buttonFilter_Click(object sender, System.EventArgs e)
         {
             OPFilterDialog dlg = new OPFilterDialog(true, m_CurrentListFilter);
             if (dlg.ShowDialog(this) == DialogResult.OK)
@@ -577,7 +577,7 @@ namespace Lanvitra.Basis.UI.OffenePosten
         /// <summary>
         /// Clicking a customer field or its label switches to the customer-range list.
         /// </summary>
-        private void OnOPeditClick(object sender, EventArgs e)
+        private void OnOPeditClick(object sender, System.EventArgs e)
         {
             radioOP.Checked = true;
         }
@@ -585,7 +585,7 @@ namespace Lanvitra.Basis.UI.OffenePosten
         /// <summary>
         /// Clicking a date field or its label switches to the due-date list.
         /// </summary>
-        private void OnClickFaellig(object sender, EventArgs e)
+        private void OnClickFaellig(object sender, System.EventArgs e)
         {
             radioFaellig.Checked = true;
         }

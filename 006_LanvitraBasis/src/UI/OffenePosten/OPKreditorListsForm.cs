@@ -102,7 +102,7 @@ namespace Lanvitra.Basis.UI.OffenePosten
         /// Clicking a supplier field or its label switches to the open-items list, so typed bounds
         /// are the ones used.
         /// </summary>
-        private void OnOPeditClick(object sender, EventArgs e)
+        private void OnOPeditClick(object sender, System.EventArgs e)
         {
             this.radioOP.Checked = true;
         }
@@ -110,12 +110,12 @@ namespace Lanvitra.Basis.UI.OffenePosten
         /// <summary>
         /// Clicking a date field or its label switches to the due-date list in the same way.
         /// </summary>
-        private void OnClickFaellig(object sender, EventArgs e)
+        private void OnClickFaellig(object sender, System.EventArgs e)
         {
             this.radioFaellig.Checked = true;
         }
 
-        private void OnClickShow(object sender, EventArgs e)
+        private void OnClickShow(object sender, System.EventArgs e)
         {
             // Disposing the WaitCursor restores the cursor on every exit, including the early
             // return after the input error.
@@ -206,7 +206,7 @@ namespace Lanvitra.Basis.UI.OffenePosten
             }
         }
 
-        private void OnJumpChanged(object sender, EventArgs e)
+        private void OnJumpChanged(object sender, System.EventArgs e)
         {
             // Jumps on every keystroke. Enter moves on to the next match for the same text.
             bool flag = AppContext.Context.JumpToOP(this.textBoxJump.Text);
@@ -215,7 +215,7 @@ namespace Lanvitra.Basis.UI.OffenePosten
             this.textBoxJump.BackColor = (flag ? Color.FromArgb(239, 243, 231) : Color.Salmon);
         }
 
-        private void buttonAdvanced_Click(object sender, EventArgs e)
+        private void buttonAdvanced_Click(object sender, System.EventArgs e)
         {
             // Opened with the previous print filter, which is null on first use. The stored filter
             // changes only on OK.
@@ -241,7 +241,7 @@ namespace Lanvitra.Basis.UI.OffenePosten
             }
         }
 
-        private void buttonFilter_Click(object sender, EventArgs e)
+        private void buttonFilter_Click(object sender, System.EventArgs e)
         {
             OPFilterDialog oPFilterDialog = new OPFilterDialog(false, this.m_CurrentListFilter);
             if (oPFilterDialog.ShowDialog(this) == DialogResult.OK)

@@ -1,6 +1,7 @@
 namespace Lanvitra.Basis.UI.OffenePosten;
 
 using System;
+using AppContext = Lanvitra.Basis.AppContext;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;

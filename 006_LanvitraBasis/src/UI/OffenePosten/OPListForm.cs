@@ -6,22 +6,16 @@ using System.Text;
 using System.Windows.Forms;
 using Lanravan.UI;
 using Lanravan.UI.Controls;
-using Lanravan.UI.Controls.Contents;
 
 using Lanvitra.Basis.EventArgs;
 using Lanvitra.Basis.Delegates;
 using Lanvitra.Basis.Enums;
-using Lanvitra.Basis.LoadLibrary;
 using Lanvitra.Basis.Objekte;
 using Lanvitra.Basis.Objekte.Buchungen;
 using Lanvitra.Basis.Objekte.Finanzen;
 using Lanvitra.Basis.Objekte.Konten;
-using Lanvitra.Basis.Objekte.Pools;
 using Lanvitra.Basis.Objekte.OPWesen;
-using Lanvitra.Basis.Objekte.Rechte;
 using Lanvitra.Basis.UI.Dialogs;
-using Lanvitra.Basis.UI.Dialogs.Exports;
-using Lanvitra.Basis.UI.Dialogs.Mahnung;
 using Lanvitra.Basis.Util;
 using Lanvitra.Controls;
 

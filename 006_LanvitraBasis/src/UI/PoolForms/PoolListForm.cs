@@ -247,12 +247,12 @@ namespace Lanvitra.Basis.UI.PoolForms
             //wenn pool nicht gelöscht wurde einfach weitermachen
         }
 
-        private void OnSizeChanged(object sender, EventArgs e)
+        private void OnSizeChanged(object sender, System.EventArgs e)
         {
             this.SetColumnWidths();
         }
 
-        private void OnShown(object sender, EventArgs e)
+        private void OnShown(object sender, System.EventArgs e)
         {
             this.SetColumnWidths();
 

@@ -15,7 +15,6 @@ using Lanvitra.Basis.Objekte.Buchungen;
 using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.EventArgs;
 using Lanvitra.Basis.UI.Dialogs;
-using Lanvitra.Basis.UI.Dialogs.Print;
 
 namespace Lanvitra.Basis.UI.PoolForms
 {

@@ -7,6 +7,7 @@ namespace Lanvitra.Basis.UI.PoolForms
     using Lanvitra.Basis.Objekte;
     using Lanvitra.Basis.Util;
     using System;
+    using AppContext = Lanvitra.Basis.AppContext;
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Drawing;

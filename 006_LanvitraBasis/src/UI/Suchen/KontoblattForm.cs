@@ -6,19 +6,14 @@ using System.Windows.Forms;
 
 using Lanravan.UI;
 using Lanravan.UI.Controls;
-using Lanravan.UI.Crystal;
 using Lanravan.UI.EventArgs;
-using Lanvitra.Sonstige;
-using Lanvitra.Basis.Db;
 using Lanvitra.Basis.Objekte;
 using Lanvitra.Basis.Delegates;
 using Lanvitra.Basis.Objekte.Buchungen;
 using Lanvitra.Basis.Objekte.Konten;
 using Lanvitra.Basis.UI.Dialogs;
 using Lanvitra.Basis.Enums;
-using Lanvitra.Basis.Listen;
 using Lanvitra.Basis.Util;
-using Lanvitra.Sonstige.Liste;
 
 namespace Lanvitra.Basis.UI.Suchen {
     /// <summary>
@@ -198,7 +193,7 @@ namespace Lanvitra.Basis.UI.Suchen {
         }
         #region Persönliche Streuung in den Funktionen
 
-        private void OnSizeChanged(object sender, EventArgs e) {
+        private void OnSizeChanged(object sender, System.EventArgs e) {
             SetColumnWidths();
         }
 
@@ -206,7 +201,7 @@ namespace Lanvitra.Basis.UI.Suchen {
         /// Typing a date switches the period choice to custom, so OnShow uses the typed dates
         /// instead of year or month.
         /// </summary>
-        private void OnDateChanged(object sender, EventArgs e) {
+        private void OnDateChanged(object sender, System.EventArgs e) {
             radioCustom.Checked = true;
         }
 
@@ -264,7 +259,7 @@ namespace Lanvitra.Basis.UI.Suchen {
         /// Builds the date range from the period choice, runs the search and updates header and
         /// paging. The grid itself is filled later in OnSearchResultsChanged.
         /// </summary>
-        private void OnShow(object sender, EventArgs e) {
+        private void OnShow(object sender, System.EventArgs e) {
             // With no account entered the click does nothing and shows no message.
             if (editKonto.Value == null) {
                 return;
@@ -435,7 +430,7 @@ namespace Lanvitra.Basis.UI.Suchen {
         /// Sorting by ID gives entry order; it is only attempted when the bound list supports
         /// sorting. Markers are refilled in either case.
         /// </summary>
-        private void OnOrderByBuchungClicked(object sender, EventArgs e) {
+        private void OnOrderByBuchungClicked(object sender, System.EventArgs e) {
             if ((buchungBindingSource.DataSource as IBindingList) != null) {
                 if ((buchungBindingSource.DataSource as IBindingList).SupportsSorting) {
                     dataGridView.Sort(IDColumn, ListSortDirection.Ascending);
@@ -446,7 +441,7 @@ namespace Lanvitra.Basis.UI.Suchen {
             }
         }
 
-        private void OnColumnMenuClick(object sender, EventArgs e) {
+        private void OnColumnMenuClick(object sender, System.EventArgs e) {
             ToolStripMenuItem item = (ToolStripMenuItem)sender;
             DataGridViewColumn column = (DataGridViewColumn)item.Tag;
             column.Visible = item.Checked;
@@ -479,7 +474,7 @@ namespace Lanvitra.Basis.UI.Suchen {
         /// Fills the grid from the shared search results, sorts them, computes totals and fills the
         /// balance labels.
         /// </summary>
-        private void OnSearchResultsChanged(object sender, EventArgs e) {
+        private void OnSearchResultsChanged(object sender, System.EventArgs e) {
             using (new WaitCursor()) {
                 buchungBindingSource.DataSource = AppContext.Context.SearchResults;
                 if (buchungBindingSource.DataSource as IBindingList != null) {
@@ -624,7 +619,7 @@ namespace Lanvitra.Basis.UI.Suchen {
         /// no account, landing on Show jumps back to the year choice. A NullReferenceException here
         /// is ignored so leaving the box never fails.
         /// </summary>
-        private void OnLeaveKonto(object sender, EventArgs e) {
+        private void OnLeaveKonto(object sender, System.EventArgs e) {
             try {
                 if (editKonto.Value != null) {
                     if ((this.radioYear == this.ActiveControl) ||
@@ -643,7 +638,7 @@ namespace Lanvitra.Basis.UI.Suchen {
         /// <summary>
         /// Keeps the shared current posting in step with the grid selection for other views.
         /// </summary>
-        private void OnSelectionChanged(object sender, EventArgs e) {
+        private void OnSelectionChanged(object sender, System.EventArgs e) {
             Buchung current = (Buchung)buchungBindingSource.Current;
             AppContext.Context.SetCurrentBuchung(current, false);
         }
@@ -715,7 +710,7 @@ namespace Lanvitra.Basis.UI.Suchen {
         /// A four-character period is a whole year, e.g. 2024 gives 1.1.–31.12.2024. Longer values
         /// are yyyyMM, e.g. 202402 gives 1.2.–29.2.2024.
         /// </summary>
-        private void OnPeriode(object sender, EventArgs e) {
+        private void OnPeriode(object sender, System.EventArgs e) {
             MonthListDialog listDlg = new MonthListDialog();
             if (listDlg.ShowDialog() == DialogResult.OK) {
                 if (listDlg.SelectedPeriode.Length == 4) {
@@ -743,7 +738,7 @@ namespace Lanvitra.Basis.UI.Suchen {
         /// A failure of the print dialog is logged and reported, and printing still runs with the
         /// current settings. Printer errors raised as Win32Exception are logged and reported.
         /// </summary>
-        private void OnClickPrint(object sender, EventArgs e) {
+        private void OnClickPrint(object sender, System.EventArgs e) {
             printDialog.Document = printDocument;
             try {
                 if (printDialog.ShowDialog() != DialogResult.OK) {
@@ -1032,7 +1027,7 @@ namespace Lanvitra.Basis.UI.Suchen {
             }
         }
 
-        private void OnClickPrintPreview(object sender, EventArgs e) {
+        private void OnClickPrintPreview(object sender, System.EventArgs e) {
             printPreviewDialog.Document = printDocument;
             printPreviewDialog.ShowDialog(this);
         }
@@ -1041,7 +1036,7 @@ namespace Lanvitra.Basis.UI.Suchen {
         /// The dialog is given the margins converted from display units to tenths of a millimetre.
         /// On cancel the unconverted margins saved before are put back.
         /// </summary>
-        private void OnClickPageSettings(object sender, EventArgs e) {
+        private void OnClickPageSettings(object sender, System.EventArgs e) {
             pageSetupDialog.Document = printDocument;
 
             System.Drawing.Printing.Margins hSave = pageSetupDialog.Document.DefaultPageSettings.Margins;
@@ -1053,7 +1048,7 @@ namespace Lanvitra.Basis.UI.Suchen {
             }
         }
 
-        private void OnClickButtonPrint(object sender, EventArgs e) {
+        private void OnClickButtonPrint(object sender, System.EventArgs e) {
             // The print menu opens only when at least one printer is installed.
             if (System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count > 0) {
                 contextPrint.Show(buttonPrint, 25, 25);
@@ -1210,7 +1205,7 @@ namespace Lanvitra.Basis.UI.Suchen {
         /// </summary>
         /// <param name="sender">der Absender muss ein MenuItem sein, welches im Tag die Referenz auf die Buchung speichert</param>
         /// <param name="e">Die Argumente des Events </param>
-        private void menuItemShowSplitt_Click(object sender, EventArgs e) {
+        private void menuItemShowSplitt_Click(object sender, System.EventArgs e) {
             ShowSplitDialog dlg = new ShowSplitDialog(m_hRightClickedOnBuchung);
             dlg.ShowDialog();
         }
@@ -1218,7 +1213,7 @@ namespace Lanvitra.Basis.UI.Suchen {
         /// <summary>
         /// Imports files as receipts for the right-clicked posting.
         /// </summary>
-        private void OnImportBeleg(object sender, EventArgs e) {
+        private void OnImportBeleg(object sender, System.EventArgs e) {
             if (!IsBelegAttachingPossible(m_hRightClickedOnBuchung)) {
                 return;
             }
@@ -1293,7 +1288,7 @@ namespace Lanvitra.Basis.UI.Suchen {
         /// After a scan, all "~scan*" files in the temp folder are attached. Each scan file is
         /// deleted only after it was attached; a failing file stays in place.
         /// </summary>
-        private void OnNachscannen(object sender, EventArgs e) {
+        private void OnNachscannen(object sender, System.EventArgs e) {
             if (!IsBelegAttachingPossible(m_hRightClickedOnBuchung)) {
                 return;
             }
@@ -1322,7 +1317,7 @@ namespace Lanvitra.Basis.UI.Suchen {
             }
         }
 
-        private void OnShowBeleg(object sender, EventArgs e) {
+        private void OnShowBeleg(object sender, System.EventArgs e) {
             if (m_hRightClickedOnBuchung == null) {
                 return;
             }
@@ -1367,7 +1362,7 @@ namespace Lanvitra.Basis.UI.Suchen {
         /// <summary>
         /// Macht das nachträgliche Hinzufügen von Belege im Kassabucheintrag rückgängig
         /// </summary>
-        private void OnUndoAddBelege(object sender, EventArgs e) {
+        private void OnUndoAddBelege(object sender, System.EventArgs e) {
             // The shared current receipt index is reset to 0 after the receipts are removed.
             AppContext.Context.RemoveBelegeFromFibuBuchung(m_hRightClickedOnBuchung);
             dataGridView.InvalidateRow(dataGridView.SelectedRows[0].Index);
@@ -1383,7 +1378,7 @@ namespace Lanvitra.Basis.UI.Suchen {
         /// Focus passes through the account box so its Leave handler runs with the new number
         /// before Show is clicked. Without a previous account nothing happens.
         /// </summary>
-        private void buttonPrevious_Click(object sender, EventArgs e) {
+        private void buttonPrevious_Click(object sender, System.EventArgs e) {
             // gehe zum vorherigen
             Konto previous = AppContext.Context.DBContext.GetPreviousUsedKonto(m_iCurrentKonto);
             if (previous != null) {
@@ -1398,7 +1393,7 @@ namespace Lanvitra.Basis.UI.Suchen {
         /// Same sequence as previous: the account box is focused, the value set, then Show is
         /// clicked.
         /// </summary>
-        private void buttonNext_Click(object sender, EventArgs e) {
+        private void buttonNext_Click(object sender, System.EventArgs e) {
             // Gehe zum Nächsten
             Konto next = AppContext.Context.DBContext.GetNextUsedKonto(m_iCurrentKonto);
             if (next != null) {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Lanvitra.Basis.Objekte.Buchungen;
 using Lanvitra.Basis.Util;
 using Lanvitra.Basis.Delegates;
-using Lanvitra.Basis.UI.Edit;
 using Lanvitra.Basis.UI.Dialogs;
 
 namespace Lanvitra.Basis.UI.Suchen
@@ -44,7 +43,7 @@ namespace Lanvitra.Basis.UI.Suchen
       return true;
     }
 
-    private void OnClientSizeChangedGrid(object sender, EventArgs e)
+    private void OnClientSizeChangedGrid(object sender, System.EventArgs e)
     {
       SetColumnWidths();
     }
@@ -101,7 +100,7 @@ namespace Lanvitra.Basis.UI.Suchen
     /// <summary>
     /// Sorting by ID ascending stands for the order in which bookings were entered.
     /// </summary>
-    private void OnOrderByBuchungClicked(object sender, EventArgs e)
+    private void OnOrderByBuchungClicked(object sender, System.EventArgs e)
     {
       if (this.buchungBindingSource.DataSource is System.ComponentModel.IBindingList &&
           ((System.ComponentModel.IBindingList)this.buchungBindingSource.DataSource).SupportsSorting)
@@ -110,7 +109,7 @@ namespace Lanvitra.Basis.UI.Suchen
       }
     }
 
-    private void OnColumnMenuClick(object sender, EventArgs e)
+    private void OnColumnMenuClick(object sender, System.EventArgs e)
     {
       ToolStripMenuItem menuItem = (ToolStripMenuItem)sender;
       DataGridViewColumn col = (DataGridViewColumn)menuItem.Tag;
@@ -179,7 +178,7 @@ namespace Lanvitra.Basis.UI.Suchen
     /// Selection events are detached while the data source is swapped and re-sorted, so the
     /// intermediate positions do not each become the current booking.
     /// </summary>
-    private void OnSearchResultsChanged(object sender, EventArgs e)
+    private void OnSearchResultsChanged(object sender, System.EventArgs e)
     {
       dataGridView.SelectionChanged -= new EventHandler(OnSelectionChanged);
 
@@ -199,10 +198,10 @@ namespace Lanvitra.Basis.UI.Suchen
       // After the rebind, the current row is pushed once by hand, and only while the form is
       // shown.
       if (Visible)
-        OnSelectionChanged(this, EventArgs.Empty);
+        OnSelectionChanged(this, System.EventArgs.Empty);
     }
 
-    private void OnSelectionChanged(object sender, EventArgs e)
+    private void OnSelectionChanged(object sender, System.EventArgs e)
     {
       if (buchungBindingSource.Current == null)
         return;
@@ -336,7 +335,7 @@ namespace Lanvitra.Basis.UI.Suchen
         dataGridView.Invalidate(new System.Drawing.Rectangle(e.OldValue - e.NewValue, 0, e.OldValue - e.NewValue + 1, dataGridView.Height));
     }
 
-    private void menuItemShowSplitt_Click(object sender, EventArgs e)
+    private void menuItemShowSplitt_Click(object sender, System.EventArgs e)
     {
       ShowSplitDialog b = new ShowSplitDialog(m_hRightClickedBuchung);
       b.ShowDialog();

@@ -1,6 +1,7 @@
 namespace Lanvitra.Basis.UI.USt
 {
     using System;
+    using AppContext = Lanvitra.Basis.AppContext;
     using System.Collections.Generic;
     using System.Drawing;
     using System.Drawing.Drawing2D;

@@ -2,11 +2,9 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using System.Windows.Forms;
-using LANRAVAN;
 using Lanravan.UI;
 using System.Collections.Specialized;
 using Lanvitra.Basis.Objekte.Konten;
-using Lanvitra.Basis.Utility;
 using Lanvitra.Basis.Objekte.Buchungen;
 
 namespace Lanvitra.Basis.Importe.Bank.Formate

@@ -5,12 +5,9 @@ using System.Globalization;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using Lanravan;
-using Lanravan.Eingabe;
 using Lanravan.UI;
 using System.Collections.Specialized;
-using Lanvitra.Basis.Constants;
 using Lanvitra.Basis.Enums;
-using Lanvitra.Basis.Objekte.Kontakte;
 using Lanvitra.Basis.Objekte.Konten;
 using Lanvitra.Basis.Objekte.Buchungen;
 

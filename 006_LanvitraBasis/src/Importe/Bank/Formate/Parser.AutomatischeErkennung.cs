@@ -7,7 +7,6 @@ using System.Text.RegularExpressions;
 using Lanvitra.Basis.Objekte.Buchungen;
 using Lanvitra.Basis.Objekte.Konten;
 using Lanvitra.Basis.Util;
-using Lanvitra.Basis.IO;
 using Lanravan.UI;
 using ALVOTRO;
 using System.IO;

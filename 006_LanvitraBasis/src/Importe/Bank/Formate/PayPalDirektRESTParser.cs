@@ -4,12 +4,12 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
     using Lanvitra.Basis.Enums;
     using Lanvitra.Basis.Importe.Bank;
     using Lanvitra.Basis.Importe.Bank.Formate.Online;
-    using Lanvitra.Basis.Models;
     using Lanvitra.Basis.Objekte.Buchungen;
     using Lanvitra.Basis.Objekte.Konten;
     using Lanvitra.Basis.UI.Dialogs;
     using Lanvitra.Basis.Util;
     using System;
+    using AppContext = Lanvitra.Basis.AppContext;
     using System.Collections.Generic;
     using System.Collections.Specialized;
     using System.Dynamic;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.Importe.Base;
 using Lanvitra.Basis.Objekte.Konten;
-using Lanvitra.Basis.Zahlung;
 using Lanravan.UI;
 
 namespace Lanvitra.Basis.Importe.Stammdaten.Format

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Lanvitra.Basis.Objekte.OnlineAPI;
 using Lanvitra.Basis.Objekte.Buchungen;
 using Lanvitra.Basis.Objekte.Konten;
-using Lanvitra.Basis.Importe.Bank.Formate.Transform;
 using Lanvitra.Basis.Enums;
 using System.Windows.Forms;
 using Lanravan.UI;
