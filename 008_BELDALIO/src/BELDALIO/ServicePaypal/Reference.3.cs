@@ -792,6 +792,7 @@ namespace BELDALIO.ServicePaypal {
     [System.ServiceModel.ServiceContractAttribute(Namespace="urn:ebay:api:PayPalAPI", ConfigurationName="ServicePaypal.PayPalAPIInterface")]
     public interface PayPalAPIInterface {
         
+#if PAYPAL_MESSAGE_CONTRACTS_MISSING
         // CODEGEN: Generating message contract since the operation RefundTransaction is neither RPC nor document wrapped.
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(AbstractResponseType))]
@@ -832,6 +833,7 @@ namespace BELDALIO.ServicePaypal {
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
         System.Threading.Tasks.Task<BELDALIO.ServicePaypal.CancelRecoupResponse> CancelRecoupAsync(BELDALIO.ServicePaypal.CancelRecoupRequest request);
         
+#endif
         // CODEGEN: Generating message contract since the operation GetTransactionDetails is neither RPC nor document wrapped.
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(AbstractResponseType))]
@@ -841,6 +843,7 @@ namespace BELDALIO.ServicePaypal {
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
         System.Threading.Tasks.Task<BELDALIO.ServicePaypal.GetTransactionDetailsResponse> GetTransactionDetailsAsync(BELDALIO.ServicePaypal.GetTransactionDetailsRequest request);
+#if PAYPAL_MESSAGE_CONTRACTS_MISSING
         
         // CODEGEN: Generating message contract since the operation BMCreateButton is neither RPC nor document wrapped.
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
@@ -922,6 +925,7 @@ namespace BELDALIO.ServicePaypal {
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
         System.Threading.Tasks.Task<BELDALIO.ServicePaypal.BillUserResponse> BillUserAsync(BELDALIO.ServicePaypal.BillUserRequest request);
         
+#endif
         // CODEGEN: Generating message contract since the operation TransactionSearch is neither RPC nor document wrapped.
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(AbstractResponseType))]
@@ -931,6 +935,7 @@ namespace BELDALIO.ServicePaypal {
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
         System.Threading.Tasks.Task<BELDALIO.ServicePaypal.TransactionSearchResponse> TransactionSearchAsync(BELDALIO.ServicePaypal.TransactionSearchRequest request);
+#if PAYPAL_MESSAGE_CONTRACTS_MISSING
         
         // CODEGEN: Generating message contract since the operation MassPay is neither RPC nor document wrapped.
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
@@ -1041,5 +1046,6 @@ namespace BELDALIO.ServicePaypal {
         
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
         System.Threading.Tasks.Task<BELDALIO.ServicePaypal.GetPalDetailsResponse> GetPalDetailsAsync(BELDALIO.ServicePaypal.GetPalDetailsRequest request);
+#endif
     }
 }

@@ -1,4 +1,4 @@
-namespace Galvira.ServicePaypal {
+namespace BELDALIO.ServicePaypal {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
     [System.SerializableAttribute()]

@@ -1,4 +1,4 @@
-namespace Galvira.ServicePaypal
+namespace BELDALIO.ServicePaypal
 {
 using System.Xml.Serialization;
 
