@@ -272,7 +272,7 @@ namespace BELDALIO
                 // block with -1.
                 SepaDocument sepaDocument = SepaDocument.NewDocumentXml(XmlReader.Create((TextReader)new StringReader(xmlSepa)));
                 // Transaction PIN
-                if (contact.SecurityMediaType == FinSecurityMediaType.HardwareToken || contact.SecurityMediaType == FinSecurityMediaType.SoftwareToken)
+                if (contact.SecurityMediaType == FinSecurityMediaType.PinTanMediaIndexed || contact.SecurityMediaType == FinSecurityMediaType.PinTanIndexed)
                     contact.PIN = sPIN;
                 // The order type is taken from the SEPA document itself, not chosen by the caller.
                 FinSepaOrderBuilder orderBuilder = FinSepaOrderBuilder.Create(contact, sepaDocument.HbciSegmentType);
