@@ -19,6 +19,12 @@ namespace BELDALIO
     {
         private const string PayPalApiBaseLive = "https://api-m.paypal.com";
         private const string PayPalApiBaseSandbox = "https://api-m.sandbox.paypal.com";
+        /// <summary>
+        /// Basisadressen der REST-API: Einstellung "PayPalApiBaseLive" bzw. "PayPalApiBaseSandbox"
+        /// (appSettings des Hosts), sonst die PayPal-Hosts.
+        /// </summary>
+        public static string ApiBaseLive { get; set; } = System.Configuration.ConfigurationManager.AppSettings["PayPalApiBaseLive"] ?? PayPalApiBaseLive;
+        public static string ApiBaseSandbox { get; set; } = System.Configuration.ConfigurationManager.AppSettings["PayPalApiBaseSandbox"] ?? PayPalApiBaseSandbox;
         private const int MaxDaysPerRequest = 31;
         private const int PageSize = 500;
 
@@ -255,7 +261,7 @@ namespace BELDALIO
                 bool Sandbox = !String.IsNullOrWhiteSpace(signature) && signature.Trim().Equals("sandbox", StringComparison.OrdinalIgnoreCase);
                 // The signature argument has no other use on this path. Any value other than
                 // "sandbox" (any case, trimmed) selects the live service.
-                string apiBase = Sandbox ? PayPalApiBaseSandbox : PayPalApiBaseLive;
+                string apiBase = Sandbox ? ApiBaseSandbox : ApiBaseLive;
 
                 paypalProgress = new FormPaypalProgress();
                 paypalProgress.StartPosition = FormStartPosition.CenterScreen;
