@@ -11,10 +11,15 @@ namespace Lanvitra.Tests.Part008
 {
     /// <summary>HBCI entry points of BELDALIO.LANRAVAN_HBCI against the stand-in bank of Part008/Daten.</summary>
     [Collection("Part008")]
-    public class HbciTests
+    public class HbciTests : IDisposable
     {
         private const string Konto = "DE45120300001234567890";
         private readonly string m_sDaten = Dialoge.DatenKopieren();
+
+        public void Dispose()
+        {
+            Directory.Delete(m_sDaten, true);
+        }
 
         private void Init()
         {
