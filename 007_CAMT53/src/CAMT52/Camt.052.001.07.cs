@@ -309,11 +309,11 @@ namespace CAMT52 {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("CRDT")]
-        Crdt,
+        CRDT,
         
         /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("DBIT")]
-        Dbit,
+        DBIT,
     }
     
     /// <remarks/>

@@ -8,9 +8,9 @@ namespace CAMT53
     public enum CreditDebitCode {
         
         [System.Xml.Serialization.XmlEnumAttribute("CRDT")]
-        Crdt,
+        CRDT,
         
         [System.Xml.Serialization.XmlEnumAttribute("DBIT")]
-        Dbit,
+        DBIT,
     }
 }
