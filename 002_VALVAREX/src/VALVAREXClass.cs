@@ -556,7 +556,10 @@ namespace VALVAREX
                     if (content.Length == 0)
                         return false;
 
-                    string url = "https://einvoice-renderer.example/v1/erechnung";
+                    // The renderer's address comes from the appSettings entry ERechnungVisualisierungURL;
+                    // without one it is the service's own address.
+                    string url = System.Configuration.ConfigurationManager.AppSettings["ERechnungVisualisierungURL"]
+                        ?? "https://einvoice-renderer.example/v1/erechnung";
                     // Turn intoWaitCusor aktueller Cursor sanduhr
                     Cursor.Current = Cursors.WaitCursor;
                     using (var client = new HttpClient())
@@ -851,10 +854,9 @@ namespace VALVAREX
                 reader = new PdfReader(pdfSource);
 
             string pdfToFill = pdfOutput;
-            // With no output path, ".pdf" is replaced in the lowercased source path, so the output
-            // path is all lowercase.
+            // With no output path, the source's extension is replaced by ".filled.pdf".
             if (string.IsNullOrWhiteSpace(pdfToFill))
-                pdfToFill = pdfSource.ToLower().Replace(".pdf", ".filled.pdf");
+                pdfToFill = Path.ChangeExtension(pdfSource, ".filled.pdf");
             PdfStamper pdfStamper = new PdfStamper(reader, new FileStream(pdfToFill, FileMode.Create));
 
             AcroFields pdfFormFields = pdfStamper.AcroFields;

@@ -288,13 +288,18 @@ public class AppArgs
 							iState = exQuotedToken;
 						}
 					}
+					//end of command-line finishes off the backslashes and any preceding characters
+					else if(ch == -1)
+					{
+						oToken.Append('\\', cBackslashes);
+						__AddToken(true);
+						iState = exSpace;
+					}
 					//not an escaped quote
 					else
 					{
 						//move backslashes without looking for escapes
 						oToken.Append('\\', cBackslashes);
-						// When the line ends here, ch is -1 and is appended as a char, and the
-						// state machine then stops without flushing this token.
 						oToken.Append((char)ch);
 						iState = exQuotedToken;
 					}
