@@ -599,7 +599,12 @@ namespace VALVAREX
                 MessageBox.Show("Datei " + pathPDFFileIn + " nicht gefunden!");
                 return -1;
             }
-            string gsPath = gsDir + "\\gswin32c.exe";
+            // Ghostscript's console program is gswin32c.exe on Windows and gs (Debian's ghostscript)
+            // on Linux, where it is taken from /usr/bin when gsDir holds none.
+            bool unix = Environment.OSVersion.Platform == PlatformID.Unix;
+            string gsPath = Path.Combine(gsDir, unix ? "gs" : "gswin32c.exe");
+            if (unix && !File.Exists(gsPath))
+                gsPath = "/usr/bin/gs";
             if (!File.Exists(gsPath))
             {
                 MessageBox.Show(gsPath + " nicht gefunden!");
@@ -609,11 +614,12 @@ namespace VALVAREX
             {
                 // The fixed name temp.pdf in the output folder is deleted first, so concurrent
                 // calls writing to the same folder would collide.
-                String tempFile = Path.GetDirectoryName(pathPDFFileOut) + "\\temp.pdf";
+                String tempFile = Path.Combine(Path.GetDirectoryName(pathPDFFileOut), "temp.pdf");
                 if (File.Exists(tempFile))
                     File.Delete(tempFile);
                 // Ghostscript converts the PDF to PDF/A-3 and embeds the XML under the name
-                // factur-x.xml using PDFA_def_attach.ps, which has to be found in gsDir.
+                // factur-x.xml using PDFA_def_attach.ps, which has to be found in gsDir (it ships
+                // beside VALVAREX.dll).
                 string arguments = "-dPDFA=3 -sColorConversionStrategy=RGB -sDEVICE=pdfwrite -dPDFACompatibilityPolicy=1 -dPDFSETTINGS=/default -dAutoRotatePages=/All -sMyFileToEmbed=" + QuoteArgument(embeddedFile) + " -sMyMimeType=application/xml -sMyFileName=\"factur-x.xml\" -dNOPAUSE -dBATCH -dQUIET -o " + QuoteArgument(tempFile) + " PDFA_def_attach.ps " + QuoteArgument(pathPDFFileIn);
                 var gsInfo = new ProcessStartInfo()
                 {

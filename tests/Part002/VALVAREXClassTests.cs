@@ -157,6 +157,29 @@ namespace Lanvitra.Tests.Part002
         }
 
         [Fact]
+        public void AddAttachment_MakesAPdfA3WithTheInvoiceThroughGhostscript()
+        {
+            using (var pdfs = new TestPdf())
+            {
+                string source = pdfs.Write("rechnung.pdf", new[] { "Rechnung R-4711" });
+                string xml = pdfs.PathOf("rechnung.xml");
+                File.WriteAllText(xml, Rechnung);
+                string output = pdfs.PathOf("zugferd.pdf");
+
+                // PDFA_def_attach.ps ships beside VALVAREX.dll; gs comes from /usr/bin.
+                int result = VALVAREXClass.AddAttachment(source, output, xml, AppDomain.CurrentDomain.BaseDirectory);
+
+                Assert.Equal(0, result);
+                Assert.Equal("factur-x.xml", VALVAREXClass.ListAttachmentFilesCodepage(output, -1));
+                IntPtr length = IntPtr.Zero;
+                Assert.True(VALVAREXClass.IsERechnung(output, new StringBuilder(), ref length));
+                var reader = new PdfReader(output);
+                Assert.Contains("pdfaid:part=\"3\"", Encoding.UTF8.GetString(reader.Metadata));
+                reader.Close();
+            }
+        }
+
+        [Fact]
         public void FillPDFwithValues_FillsTheFieldIntoTheFilledCopyBesideTheTemplate()
         {
             using (var pdfs = new TestPdf())
