@@ -114,7 +114,6 @@ namespace Lanravan.UI.Controls
 		~OverwriteComboBox()
 		{
 			GC.Collect();
-			GC.WaitForFullGCComplete();
 		}
 
 		/// <summary>
@@ -176,7 +175,7 @@ namespace Lanravan.UI.Controls
 			}
 		}
 
-		protected override void OnResize(EventArgs e)
+		protected override void OnResize(System.EventArgs e)
 		{
 			base.OnResize (e);
 
@@ -200,7 +199,7 @@ namespace Lanravan.UI.Controls
 				// control, so the selection stays.
 				m_bDeleteOldValue = !m_bDeleteOldValue;
 				Refresh();
-				OnTextChanged(EventArgs.Empty);
+				OnTextChanged(System.EventArgs.Empty);
 				return;
 			}
 
@@ -297,7 +296,7 @@ namespace Lanravan.UI.Controls
 					{
 						myCB.m_bDeleteOldValue = !myCB.m_bDeleteOldValue;
 						myCB.Refresh();
-						myCB.OnTextChanged(EventArgs.Empty);
+						myCB.OnTextChanged(System.EventArgs.Empty);
 						return;
 					}
 				}

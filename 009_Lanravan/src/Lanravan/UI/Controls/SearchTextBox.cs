@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Lanravan.UI.EventArgs;
-using Lanravan.UI.UI;
 
 namespace Lanravan.UI.Controls
 {
@@ -130,7 +129,6 @@ namespace Lanravan.UI.Controls
 			KeyPress -= new KeyPressEventHandler(this.OnKeyPress);
 			Leave -= new EventHandler(this.OnLeave);
             GC.Collect();
-            GC.WaitForFullGCComplete();
         }
         
         #endregion
