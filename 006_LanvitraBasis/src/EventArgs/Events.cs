@@ -5,7 +5,6 @@ using Lanvitra.Basis.Objekte.Buchungen;
 using Lanvitra.Basis.Objekte.Konten;
 using Lanvitra.Basis.Objekte.OPWesen;
 using Lanvitra.Basis.Objekte.Kassenbuch;
-using Lanvitra.Basis.Importe.Bank;
 using Lanvitra.Basis.Enums;
 using System.Collections.Generic;
 

@@ -25,7 +25,7 @@ namespace Lanvitra.Basis.Sonstige
             Text = "";
             BackColor = Color.Transparent;
             Location = new Point(parent.Location.X, parent.Location.Y);
-            BackgroundImage = Resources.ChangeArrows;
+            BackgroundImage = Properties.Resources.ChangeArrows;
             BackgroundImageLayout = ImageLayout.Stretch;
             FlatStyle = FlatStyle.Flat;
             FlatAppearance.BorderColor = Color.FromArgb(239, 243, 231);

@@ -10,7 +10,6 @@ using System.Data.SqlTypes;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
-using CrystalDecisions.CrystalReports.Engine;
 using Lanravan;
 using Lanravan.Controls;
 using Lanravan.UI;

@@ -14,7 +14,6 @@ using System.Linq;
 using System.Data;
 using Lanvitra.Basis.Enums;
 using System.Net.NetworkInformation;
-using VALVAREX;
 using Lanvitra.Basis.Objekte;
 
 namespace Lanvitra.Basis.Datenbank.Basis

@@ -932,7 +932,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
 
                     try
                     {
-                        cmd.CommandText = "SELECT NAME FROM FIL_D24 WHERE D24ID = " + GetSqlInt32(GetD24ID());
+                        cmd.CommandText = "SELECT NAME FROM FIL_D24 WHERE D24ID = " + GetSqlIntCast(GetD24ID());
                         using (DbDataReader readerFibu = cmd.ExecuteReader())
                         {
                             if (readerFibu.Read() && !readerFibu.IsDBNull(0))

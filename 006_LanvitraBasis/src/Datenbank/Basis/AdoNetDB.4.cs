@@ -18,15 +18,8 @@ namespace Lanvitra.Basis.Datenbank.Basis
 	/// This is a shared ADO.NET implementation for returns, options and dunning texts. Subclasses
 	/// supply the SQL literal formatting, connections and commands for a specific database.
 	/// </summary>
-	public abstract class AdoNetDB : DatabaseBridge
+	public abstract partial class AdoNetDB : DatabaseBridge
 	{
-		public override string Name
-		{
-			get
-			{
-				return "AdoNetDB";
-			}
-		}
 
 		public override List<UStVA> GetUStVAforYear(int year)
 		{
@@ -705,21 +698,5 @@ namespace Lanvitra.Basis.Datenbank.Basis
 			return sortedlistMahntexte;
 		}
 
-		protected abstract String GetSqlString(String str, Int32 iMaxLength);
-		protected abstract String GetSqlBoolean(Boolean value);
-		protected abstract String GetSqlDateTime(DateTime dt);
-		protected abstract String GetSqlDateTime(DateTime? dt);
-		protected abstract String GetSqlDecimal(Decimal dec);
-		protected abstract String GetSqlDecimal(Decimal? dec);
-		protected abstract String GetSqlInt32(Int32 num);
-		protected abstract String GetSqlInt32(Int32? num);
-		protected abstract String GetSqlIntCast(String str);
-		protected abstract String GetSqlLeftOuterJoin(String table1, String table2, String clause);
-		protected abstract String GetSqlLeft(String str, Int32 count);
-		protected abstract String GetSqlRight(String str, Int32 count);
-		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions, System.Security.SecurityCritical]
-		protected abstract DbConnection OpenConnection(String strDbName);
-		protected abstract DbCommand GetNewCommandObject();
-		protected abstract DbDataAdapter GetDbDataAdapter(String strSQL, DbConnection hCon);
 	}
 }

@@ -20,47 +20,8 @@ namespace Lanvitra.Basis.Datenbank.Basis
     /// connections by logical database name ("pool", "fibu" plus year, "Kassenbuch\\Kassenbuch").
     /// Subclasses supply the dialect-specific quoting and joins.
     /// </summary>
-    public abstract class AdoNetDB : DatabaseBridge
+    public abstract partial class AdoNetDB : DatabaseBridge
     {
-        // === Abstract Member dieser Klasse ===
-
-        public override string Name
-        {
-            get
-            {
-                return "ADO";
-            }
-        }
-
-        /// <summary>
-        /// Returns a SQL literal for the string; iMaxLength is the column limit the subclass may
-        /// truncate to. The one-argument GetSqlString calls used below resolve to an overload on
-        /// the base type.
-        /// </summary>
-        protected abstract string GetSqlString(string str, int iMaxLength);
-        protected abstract string GetSqlBoolean(bool value);
-        protected abstract string GetSqlDateTime(DateTime dt);
-        /// <summary>
-        /// Nullable overloads must yield a SQL NULL literal for null so INSERT statements stay
-        /// valid.
-        /// </summary>
-        protected abstract string GetSqlDateTime(DateTime? dt);
-        protected abstract string GetSqlDecimal(decimal dec);
-        protected abstract string GetSqlDecimal(decimal? dec);
-        protected abstract string GetSqlInt32(int num);
-        protected abstract string GetSqlInt32(int? num);
-        protected abstract string GetSqlLeftJoin(string table1, string table2, string clause);
-        protected abstract string GetSqlLeftOuterJoin(string table1, string table2, string clause);
-
-        /// <summary>
-        /// Marked so a subclass can catch corrupted-state exceptions raised by a native provider
-        /// while opening.
-        /// </summary>
-        [HandleProcessCorruptedStateExceptions, SecurityCritical]
-        protected abstract DbConnection OpenConnection(string strDbName);
-        protected abstract DbCommand GetNewCommandObject();
-        protected abstract DbDataAdapter GetDbDataAdapter(string strSQL, DbConnection hCon);
-
         // === Virtual ===
 
         public override void SaveMahntexte(SortedList<string, Mahntext> list)

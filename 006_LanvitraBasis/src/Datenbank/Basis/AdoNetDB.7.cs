@@ -408,7 +408,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
 				iPerTo = 1;
 
 			// Get DB Names of years from and to
-			int[] iYearsFibu = GetAvailableFibuYears();
+			int[] iYearsFibu = GetAvailableFibuYears().ToArray();
 			if (iPerFrom != 1 && iPerTo != -1)
 			{
 				foreach (int iFibuYear in iYearsFibu)

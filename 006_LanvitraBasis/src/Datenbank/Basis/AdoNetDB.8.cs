@@ -18,44 +18,6 @@ namespace Lanvitra.Basis.Datenbank.Basis
     /// </summary>
     public abstract partial class AdoNetDB : DatabaseBridge
     {
-        /// <summary>
-        /// Hashtable OPDEB, OPKRED, FIBUBUCHUNG
-        /// </summary>
-        protected Dictionary<string, string[]> m_htOPDEBFibuBuchung;
-
-        /// <summary>
-        /// Hashtable OPDEB, OPKRED, FIBUBUCHUNG
-        /// </summary>
-        protected Dictionary<string, string[]> m_htOPKREDFibuBuchung;
-
-        /// <summary>
-        /// Erstellt einen LEFT JOIN-Ausdruck beim überschreibenden Provider
-        /// </summary>
-        /// <param name="table1"></param>
-        /// <param name="table2"></param>
-        /// <param name="clause"></param>
-        /// <returns></returns>
-        protected abstract string GetSqlLeftJoin(string table1, string table2, string clause);
-
-        #region Connections, Commands
-
-        /// <summary>
-        /// Baut die Verbindung zur angegebenen Datenbank auf
-        /// </summary>
-        /// <param name="strDbName">Es wird das Suffix zum DBName übergeben</param>
-        /// <returns></returns>
-        [System.Security.SecurityCritical]
-        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        protected abstract System.Data.Common.DbConnection OpenConnection(string strDbName);
-
-        /// <summary>
-        /// Erzeugt ein neues DbCommand-Objekt
-        /// </summary>
-        /// <returns></returns>
-        protected abstract System.Data.Common.DbCommand GetNewCommandObject();
-
-        #endregion Connections, Commands
-
         #region Buchungen
 
         /// <summary>

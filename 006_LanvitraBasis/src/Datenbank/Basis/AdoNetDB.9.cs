@@ -204,7 +204,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
             }
             // The document lookup is built from the archive folder of the requested year. It is
             // passed on when the movements are created.
-            Dictionary<string, List<string>> dictDebitor = this.GetDictBelege(AppContext.Context.Options.ArchivPath + "Belege\\" + year.ToString());
+            Dictionary<string, List<string>> dictDebitor = GetDictBelege(AppContext.Context.Options.ArchivPath + "Belege\\" + year.ToString());
             using (DbConnection dbConnection = this.OpenConnection("fibu" + year.ToString()))
             {
                 // If the ledger database of this year cannot be opened, only the pool results

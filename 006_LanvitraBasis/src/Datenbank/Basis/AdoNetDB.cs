@@ -9,8 +9,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.ComponentModel.DataAnnotations;
 
-using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
 
 using Lanvitra.Basis.Datenbank;
 using Lanvitra.Basis.Datenbank.Basis;

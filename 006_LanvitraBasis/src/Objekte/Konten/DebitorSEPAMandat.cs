@@ -1,4 +1,3 @@
-using ALVOTRO;
 using System;
 
 namespace Lanvitra.Basis.Objekte.Konten

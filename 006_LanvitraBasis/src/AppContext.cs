@@ -1,0 +1,914 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Resources;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Lanvitra.Basis.Delegates;
+using Lanvitra.Basis.Enums;
+using Lanvitra.Basis.EventArgs;
+using Lanvitra.Basis.Objekte;
+using Lanvitra.Basis.Objekte.Buchungen;
+using Lanvitra.Basis.Objekte.Kassenbuch;
+using Lanvitra.Basis.Objekte.Konten;
+using Lanvitra.Basis.Objekte.OPWesen;
+using Lanvitra.Basis.Optionen;
+using Lanvitra.Basis.UI;
+using Lanvitra.Basis.Util;
+
+namespace Lanvitra.Basis
+{
+    /// <summary>
+    /// The running program's state (AppContext.Context): the client and its databases, the user,
+    /// options, the open pool and booking, selections of the open-item screens, and the events the
+    /// screens use to tell each other of changes. The event fields are raised through
+    /// UtilCol.InvokeEventHandler.
+    /// </summary>
+    public class AppContext
+    {
+        private static AppContext s_hContext;
+
+        #region Static members
+
+        /// <summary>
+        /// The program's one context.
+        /// </summary>
+        public static AppContext Context
+        {
+            get
+            {
+                if (s_hContext == null)
+                    s_hContext = new AppContext();
+                return s_hContext;
+            }
+        }
+
+        /// <summary>Background text recognition; null while no OCR engine is installed.</summary>
+        public static OCR.OCRErfassung OCRErfassung;
+
+        /// <summary>The thread of the automatic import, when it runs.</summary>
+        public static Thread AutomaticImportService;
+
+        /// <summary>The account sheet also lists the bookings of open pools.</summary>
+        public static bool KontoblattWithPool;
+
+        /// <summary>Imports read the receipt text only (no images).</summary>
+        public static bool ImportModeTEXT;
+
+        /// <summary>The start panel with tips is shown.</summary>
+        public static bool UseKnowSometing = true;
+
+        /// <summary>
+        /// Saves a picture of the screen as screenshot.jpg in the log folder (for a bug report).
+        /// </summary>
+        public static void CreateScreenshot()
+        {
+            try
+            {
+                Rectangle bounds = Screen.PrimaryScreen.Bounds;
+                using (Bitmap hBitmap = new Bitmap(bounds.Width, bounds.Height))
+                {
+                    using (Graphics g = Graphics.FromImage(hBitmap))
+                        g.CopyFromScreen(bounds.Location, Point.Empty, bounds.Size);
+                    hBitmap.Save(Path.Combine(UtilCol.Log.Path, "screenshot.jpg"), ImageFormat.Jpeg);
+                }
+            }
+            catch (Exception exc)
+            {
+                UtilCol.LogException(exc);
+            }
+        }
+
+        /// <summary>
+        /// Sends the log (and screenshot) to the service as a bug report.
+        /// </summary>
+        public static void SendBugReport(bool bShowErrorText)
+        {
+            throw new NotImplementedException("issue 8");
+        }
+
+        #endregion
+
+        #region Events (delegate fields, raised with UtilCol.InvokeEventHandler)
+
+        public CurrentBuchungChangedEventHandler OnCurrentBuchungChanged;
+        public BuchungSavedEventHandler OnBuchungSaved;
+        public BuchungSavedEventHandler OnBuchungReloaded;
+        public InputErrorEventHandler OnInputError;
+        public CurrentFinanzkontoChangedEventHandler OnCurrentFinanzkontoChanged;
+        public CurrentDboxPoolChangedEventHandler OnDboxPoolChanged;
+        public UpdateDboxPoolOCREventHandler UpdateDboxPoolOCR;
+        public EventHandler UpdateDboxContent;
+        public FinishDragAndDropVorabscan DragAndDropVorabFinished;
+        public CurrentReportChangedEventHandler OnCurrentReportChanged;
+        public CurrentBelegChangedEventHandler OnBelegChanged;
+        public CurrentAuswertungChangedEventHandler OnCurrentAuswertungChanged;
+        public CurrentAuswertungPageChangedEventHandler OnAuswertungPageChanged;
+        public CurrentAuswertungenPeriodeChanged OnCurrentAuswertungenPeriodeChanged;
+        public UStVAStatusChangedEventHandler OnUStVAStatusChanged;
+        public SearchResultsChangedHandler OnSearchResultsChanged;
+        public EventHandler ReloadPools;
+        public TaskChanged OnTaskChanged;
+        public TaskProgressChanged OnTaskProgressChanged;
+        public TaskProgressMaximumChanged OnTaskProgressMaximumChanged;
+        public SubTaskChanged OnSubTaskChanged;
+        public SubTaskProgressChanged OnSubTaskProgressChanged;
+        public SubTaskProgressMaximumChanged OnSubTaskProgressMaximumChanged;
+
+        /// <summary>The live archive forms and open-item jumps, registered at start.</summary>
+        public GetArchivOPFormHandler GetArchivOPForm;
+        public GetArchivOPListFormHandler GetArchivOPListForm;
+        public JumpToOPHandler JumpToOP;
+        public JumpToNextOPHandler JumpToNextOP;
+
+        /// <summary>Runs the import of a folder's files (thread start with the folder).</summary>
+        public ParameterizedThreadStart ImportFilesFromDirectoryDelegate;
+
+        #endregion
+
+        #region State
+
+        private Buchung m_hCurrentBuchung;
+        private Pool m_hCurrentPool;
+        private CrystalReportsDocument m_hCurrentReport;
+        private int m_iCurrentBeleg;
+        private Auswertung m_hCurrentAuswertung;
+        private int m_iCurrentAuswertungPage;
+        private string m_strCurrentAuswertungenPeriode;
+        private UStVA m_hCurrentUStVA;
+        private SortableBindingList<KontoBuchung> m_listSearchResults;
+        private int m_iCurrentBankKonto;
+        private string m_strOCRStatusText;
+        private bool m_bOCRRunning;
+
+        protected AppContext()
+        {
+            OpenBuchungen = new LinkedList<Buchung>();
+            Pools = new LinkedList<Pool>();
+            DBoxPools = new LinkedList<Pool>();
+            BearbeiterList = new LinkedList<Bearbeiter>();
+            Auswertungen = new Dictionary<string, List<Auswertung>>();
+            AuswertungenListen = new Dictionary<string, List<Auswertung>>();
+            AuswertungenKassen = new Dictionary<string, List<Auswertung>>();
+            m_iCurrentBankKonto = -1;
+        }
+
+        /// <summary>The client's databases.</summary>
+        public DatabaseBridge DBContext { get; set; }
+        public Mandant Mandant { get; set; }
+        public Bearbeiter CurrentBearbeiter { get; set; }
+        public LinkedList<Bearbeiter> BearbeiterList { get; set; }
+        public Options Options { get; set; }
+        public AdministratorOptions AdminOptions { get; set; }
+        public Kontenrahmen KtoRahmen { get; set; }
+        /// <summary>The user's registry key of the program.</summary>
+        public RegistryKey RegKeyUser { get; set; }
+        /// <summary>The program's string resources.</summary>
+        public ResourceManager ResManager { get; set; }
+        /// <summary>The main window.</summary>
+        public Form MainForm { get; set; }
+        public int CurrentStammdatenPoolID { get; set; }
+
+        /// <summary>The folder of the client's databases.</summary>
+        public string MandantPath
+        {
+            get { return DBContext == null ? null : DBContext.MandantPath; }
+        }
+
+        /// <summary>All pools of the client.</summary>
+        public IEnumerable<Pool> Pools { get; set; }
+        /// <summary>The D-Box baskets.</summary>
+        public IEnumerable<Pool> DBoxPools { get; set; }
+        /// <summary>The pool the pre-scanned receipts go to.</summary>
+        public Pool CurrentPreScanPool { get; set; }
+
+        public Pool CurrentPool
+        {
+            get { return m_hCurrentPool; }
+            set { m_hCurrentPool = value; }
+        }
+
+        /// <summary>The bookings of the open pool.</summary>
+        public LinkedList<Buchung> OpenBuchungen { get; set; }
+
+        public Buchung CurrentBuchung
+        {
+            get { return m_hCurrentBuchung; }
+            set { m_hCurrentBuchung = value; }
+        }
+
+        /// <summary>The current booking has unsaved changes.</summary>
+        public bool CurrentBuchungChanged { get; set; }
+
+        /// <summary>While set, property changes of the booking do not mark it changed.</summary>
+        public bool m_bIgnorePropertyOfBuchungChanged;
+
+        /// <summary>The shown receipt page of the current booking.</summary>
+        public int CurrentBeleg
+        {
+            get { return m_iCurrentBeleg; }
+            set
+            {
+                m_iCurrentBeleg = value;
+                UtilCol.InvokeEventHandler(OnBelegChanged, this, System.EventArgs.Empty);
+            }
+        }
+
+        /// <summary>The bank account (Sachkonto) of the open bank pool, -1 for none.</summary>
+        public int CurrentBankKonto
+        {
+            get { return m_iCurrentBankKonto; }
+            set
+            {
+                m_iCurrentBankKonto = value;
+                UtilCol.InvokeEventHandler(OnCurrentFinanzkontoChanged, this, System.EventArgs.Empty);
+            }
+        }
+
+        /// <summary>The cash account (Sachkonto) of the open pool, -1 for none.</summary>
+        public int CurrentKasseKonto
+        {
+            get { return (CurrentPool != null && CurrentPool.KasseKonto != null) ? CurrentPool.KasseKonto.Sachkonto : -1; }
+        }
+
+        public KassenbuchBuchung CurrentKassenbuchBuchung { get; set; }
+
+        /// <summary>The shown report; setting it shows it.</summary>
+        public CrystalReportsDocument CurrentReport
+        {
+            get { return m_hCurrentReport; }
+            set
+            {
+                m_hCurrentReport = value;
+                UtilCol.InvokeEventHandler(OnCurrentReportChanged, this, System.EventArgs.Empty);
+            }
+        }
+
+        public Auswertung CurrentAuswertung
+        {
+            get { return m_hCurrentAuswertung; }
+            set
+            {
+                m_hCurrentAuswertung = value;
+                UtilCol.InvokeEventHandler(OnCurrentAuswertungChanged, this, new AuswertungEventArg(value));
+            }
+        }
+
+        public int CurrentAuswertungPage
+        {
+            get { return m_iCurrentAuswertungPage; }
+            set
+            {
+                m_iCurrentAuswertungPage = value;
+                UtilCol.InvokeEventHandler(OnAuswertungPageChanged, this, System.EventArgs.Empty);
+            }
+        }
+
+        public string CurrentAuswertungenPeriode
+        {
+            get { return m_strCurrentAuswertungenPeriode; }
+            set
+            {
+                m_strCurrentAuswertungenPeriode = value;
+                UtilCol.InvokeEventHandler(OnCurrentAuswertungenPeriodeChanged, this, new EventArgs<string>(value));
+            }
+        }
+
+        public UStVA CurrentUStVA
+        {
+            get { return m_hCurrentUStVA; }
+            set
+            {
+                m_hCurrentUStVA = value;
+                UtilCol.InvokeEventHandler(OnUStVAStatusChanged, this, new UStVAEventArg(value));
+            }
+        }
+
+        /// <summary>Evaluations per period (key yyyyMM).</summary>
+        public Dictionary<string, List<Auswertung>> Auswertungen { get; set; }
+        public Dictionary<string, List<Auswertung>> AuswertungenListen { get; set; }
+        public Dictionary<string, List<Auswertung>> AuswertungenKassen { get; set; }
+
+        /// <summary>The result of the last search.</summary>
+        public SortableBindingList<KontoBuchung> SearchResults
+        {
+            get { return m_listSearchResults; }
+            set
+            {
+                m_listSearchResults = value;
+                UtilCol.InvokeEventHandler(OnSearchResultsChanged, this, System.EventArgs.Empty);
+            }
+        }
+
+        public LinkedList<Buchung> FakturaImportBuchungen { get; set; }
+        public LinkedList<Buchung> FakturaImportNonKassenbuchugen { get; set; }
+        public LinkedList<Buchung> BankImportBuchungen { get; set; }
+
+        public SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> OPPaySelection { get; set; }
+        public SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> OPMahnSelection { get; set; }
+        public SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> OPLastschriftSelection { get; set; }
+        public SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> OPDebitorSelection { get; set; }
+        public SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> OPKreditorSelection { get; set; }
+        public OPPaySelectionSettings OPPaySelectionSettings { get; set; }
+        public OPMahnSelectionSettings OPMahnSelectionSettings { get; set; }
+        public OPLSSelectionSettings OPLSSelectionSettings { get; set; }
+        public DateTime? LastOPPayDate { get; set; }
+
+        /// <summary>The OCR thread is running (last reported).</summary>
+        public bool OCRRunning
+        {
+            get { return m_bOCRRunning; }
+        }
+
+        /// <summary>The OCR status text (last reported).</summary>
+        public string OCRStatusText
+        {
+            get { return m_strOCRStatusText; }
+        }
+
+        #endregion
+
+        #region Start
+
+        /// <summary>
+        /// The program after the checks of Erfassung.Start: login, client, main window.
+        /// </summary>
+        public void StartFibu24Programm(string[] args)
+        {
+            throw new NotImplementedException("issue 8");
+        }
+
+        /// <summary>
+        /// Forgets the state of the open client (pool, booking, selections) before another
+        /// client or user is opened.
+        /// </summary>
+        public void ResetProgramState()
+        {
+            SetCurrentBuchung(null, false);
+            CurrentPool = null;
+            CurrentPreScanPool = null;
+            CurrentKassenbuchBuchung = null;
+            CurrentReport = null;
+            OpenBuchungen = new LinkedList<Buchung>();
+            OPPaySelection = null;
+            OPMahnSelection = null;
+            OPLastschriftSelection = null;
+            OPDebitorSelection = null;
+            OPKreditorSelection = null;
+            OPPaySelectionSettings = null;
+            OPMahnSelectionSettings = null;
+            OPLSSelectionSettings = null;
+            FakturaImportBuchungen = null;
+            FakturaImportNonKassenbuchugen = null;
+            BankImportBuchungen = null;
+            SearchResults = null;
+        }
+
+        /// <summary>
+        /// The program version as "yyyy.nn" (from the assembly version).
+        /// </summary>
+        public string GetCurrentVersion()
+        {
+            Version version = typeof(AppContext).Assembly.GetName().Version;
+            return version.Major.ToString() + "." + version.Minor.ToString("00");
+        }
+
+        public bool IsFibuNeededVersion()
+        {
+            throw new NotImplementedException("issue 8");
+        }
+
+        public string getAccessCode()
+        {
+            throw new NotImplementedException("issue 14");
+        }
+
+        public void CheckForDataOnline()
+        {
+            throw new NotImplementedException("issue 14");
+        }
+
+        #endregion
+
+        #region Ledger country and accounts
+
+        public bool FibuIsCH()
+        {
+            return DBContext != null && DBContext.FibuIsSwitzerland();
+        }
+
+        public bool FibuIsAT()
+        {
+            return DBContext != null && DBContext.FibuIsAustria();
+        }
+
+        public bool FibuIsDE()
+        {
+            return !FibuIsCH() && !FibuIsAT();
+        }
+
+        /// <summary>
+        /// Personal account ranges of the chart of accounts with personal accounts of length L:
+        /// customers 10^(L-1) to 7·10^(L-1)-1, suppliers 7·10^(L-1) to 10^L-1.
+        /// </summary>
+        public int GetMinDebitor()
+        {
+            return PersonenkontoBase();
+        }
+
+        public int GetMaxDebitor()
+        {
+            return 7 * PersonenkontoBase() - 1;
+        }
+
+        public int GetMinKreditor()
+        {
+            return 7 * PersonenkontoBase();
+        }
+
+        public int GetMaxKreditor()
+        {
+            return 10 * PersonenkontoBase() - 1;
+        }
+
+        private int PersonenkontoBase()
+        {
+            int iLength = (KtoRahmen != null && KtoRahmen.m_iPersonenkontoLength > 0) ? KtoRahmen.m_iPersonenkontoLength : 5;
+            int iBase = 1;
+            for (int i = 1; i < iLength; i++)
+                iBase *= 10;
+            return iBase;
+        }
+
+        /// <summary>
+        /// Name of an account: personal accounts from the customer/supplier master data, other
+        /// accounts from the chart of accounts; empty when unknown.
+        /// </summary>
+        public string GetKontoBezeichnung(int iKonto)
+        {
+            if (iKonto >= GetMinDebitor() && iKonto <= GetMaxDebitor())
+            {
+                Debitor hDebitor = DBContext.GetDebitor(iKonto);
+                return hDebitor == null ? string.Empty : hDebitor.DisplayName;
+            }
+            if (iKonto >= GetMinKreditor() && iKonto <= GetMaxKreditor())
+            {
+                Kreditor hKreditor = DBContext.GetKreditor(iKonto);
+                return hKreditor == null ? string.Empty : hKreditor.DisplayName;
+            }
+            Sachkonto hSachkonto = DBContext.GetSachkonto(iKonto);
+            return hSachkonto == null ? string.Empty : hSachkonto.ToString();
+        }
+
+        public List<HausbankKonto> GetHausbanken()
+        {
+            return DBContext.GetHausbanken();
+        }
+
+        /// <summary>
+        /// The house bank whose ledger account is the given one; null when there is none.
+        /// </summary>
+        public HausbankKonto GetHausbank(int iSachkonto)
+        {
+            return GetHausbanken().FirstOrDefault(h => h.Sachkonto == iSachkonto);
+        }
+
+        /// <summary>
+        /// The fiscal year of a period (yyyymm) as yyyymm of its year; callers divide by 100.
+        /// The ledger's fiscal year is the calendar year.
+        /// </summary>
+        public int GetAbwYearForPeriode(string strPeriode)
+        {
+            return Convert.ToInt32(strPeriode);
+        }
+
+        public void SaveDebitor(Debitor hDebitor)
+        {
+            DBContext.SaveDebitor(hDebitor);
+        }
+
+        public void SaveDebitorSEPAMandat(Debitor hDebitor, bool bNew)
+        {
+            DBContext.SaveDebitorSEPAMandat(hDebitor, bNew);
+        }
+
+        public void SaveCurrentBearbeiter()
+        {
+            if (CurrentBearbeiter != null)
+                DBContext.SaveBearbeiter(CurrentBearbeiter);
+        }
+
+        public void SaveAdminOptions()
+        {
+            DBContext.SaveAdminOptions(AdminOptions);
+        }
+
+        public void GetKursFromServer(Waehrung hWaehrung, DateTime dtDatum, bool bMonatsKurs, string strBasisWaehrung)
+        {
+            throw new NotImplementedException("issue 11");
+        }
+
+        public bool SendD24ServerMail(string strSubject, string strFrom, string strBody, string strTo)
+        {
+            throw new NotImplementedException("issue 11");
+        }
+
+        public string GetScheckAbsender()
+        {
+            return DBContext.GetScheckAbsender();
+        }
+
+        #endregion
+
+        #region Bookings
+
+        /// <summary>
+        /// Makes the booking the current one; with bSave an unsaved current booking is saved
+        /// first. Tells the screens.
+        /// </summary>
+        public void SetCurrentBuchung(Buchung hBuchung, bool bSave)
+        {
+            if (bSave && CurrentBuchungChanged && m_hCurrentBuchung != null)
+                SaveCurrentBuchung();
+
+            m_hCurrentBuchung = hBuchung;
+            CurrentBuchungChanged = false;
+            UtilCol.InvokeEventHandler(OnCurrentBuchungChanged, this, new BuchungEventArg(hBuchung));
+        }
+
+        public void SaveCurrentBuchung()
+        {
+            SaveCurrentBuchung(true);
+        }
+
+        public void SaveCurrentBuchung(bool bNotify)
+        {
+            if (m_hCurrentBuchung != null)
+                SaveBuchung(m_hCurrentBuchung, bNotify);
+        }
+
+        public void SaveBuchung(Buchung hBuchung)
+        {
+            SaveBuchung(hBuchung, true);
+        }
+
+        /// <summary>
+        /// Stores the booking; with bNotify the screens are told (OnBuchungSaved).
+        /// </summary>
+        public void SaveBuchung(Buchung hBuchung, bool bNotify)
+        {
+            if (hBuchung == null)
+                return;
+
+            DBContext.SaveBuchung(hBuchung);
+            if (hBuchung == m_hCurrentBuchung)
+                CurrentBuchungChanged = false;
+            if (bNotify)
+                UtilCol.InvokeEventHandler(OnBuchungSaved, this, new BuchungEventArg(hBuchung));
+        }
+
+        /// <summary>
+        /// Stores the booking again without telling the screens.
+        /// </summary>
+        public void ReSaveBuchung(Buchung hBuchung)
+        {
+            SaveBuchung(hBuchung, false);
+        }
+
+        public void SaveBuchungen(List<Buchung> listBuchungen, bool bNotify, bool bWithBelege, bool bCheckKasse)
+        {
+            throw new NotImplementedException("issue 10");
+        }
+
+        /// <summary>
+        /// Reads the booking from the database again and tells the screens (OnBuchungReloaded).
+        /// </summary>
+        public void ReloadBuchung(Buchung hBuchung)
+        {
+            if (hBuchung == null)
+                return;
+            DBContext.ReloadBuchung(hBuchung);
+            if (hBuchung == m_hCurrentBuchung)
+                CurrentBuchungChanged = false;
+            UtilCol.InvokeEventHandler(OnBuchungReloaded, this, new BuchungEventArg(hBuchung));
+        }
+
+        public void DeleteBuchung(Buchung hBuchung)
+        {
+            if (hBuchung == null)
+                return;
+            DBContext.DeleteBuchung(hBuchung);
+            OpenBuchungen.Remove(hBuchung);
+            if (hBuchung == m_hCurrentBuchung)
+                SetCurrentBuchung(null, false);
+        }
+
+        /// <summary>
+        /// The bookings of the pool: the stored ones and the not yet stored ones of the open pool.
+        /// </summary>
+        public LinkedList<Buchung> GetBuchungen(Pool hPool)
+        {
+            LinkedList<Buchung> list = GetBuchungenWithoutNew(hPool);
+            foreach (Buchung hBuchung in OpenBuchungen)
+            {
+                if (hBuchung.ID == -1 && hBuchung.PoolID == hPool.ID)
+                    list.AddLast(hBuchung);
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// The stored bookings of the pool.
+        /// </summary>
+        public LinkedList<Buchung> GetBuchungenWithoutNew(Pool hPool)
+        {
+            return DBContext.GetBuchungen(hPool.ID);
+        }
+
+        public void MoveBuchungenToNewPool(List<Buchung> listBuchungen, Pool hPool)
+        {
+            throw new NotImplementedException("issue 14");
+        }
+
+        public void MoveBuchungToNewPool(Buchung hBuchung, Pool hPool)
+        {
+            MoveBuchungenToNewPool(new List<Buchung> { hBuchung }, hPool);
+        }
+
+        public void FillEmptyKontoInEveryBuchung(int iKonto, bool bPositiverBetrag, BuchungsType type)
+        {
+            throw new NotImplementedException("issue 10");
+        }
+
+        public void UndoLastAutoFill()
+        {
+            throw new NotImplementedException("issue 10");
+        }
+
+        public void ResetUndoLastAutoFill()
+        {
+            throw new NotImplementedException("issue 10");
+        }
+
+        public void BuchungUpdateRequestHandler(object sender, BuchungEventArg e)
+        {
+            throw new NotImplementedException("issue 10");
+        }
+
+        public string GetNextFreeNebendokFileName(int iPoolID)
+        {
+            throw new NotImplementedException("issue 10");
+        }
+
+        public void AddBelegToFibuBuchung(Buchung hBuchung, string strFile, string strExtension)
+        {
+            throw new NotImplementedException("issue 13");
+        }
+
+        public bool FibuBuchungHasAttachedBelege(Buchung hBuchung)
+        {
+            throw new NotImplementedException("issue 13");
+        }
+
+        public void RemoveBelegeFromFibuBuchung(Buchung hBuchung)
+        {
+            throw new NotImplementedException("issue 13");
+        }
+
+        public void SearchBuchungen(int? iKonto, DateTime? dateFrom, DateTime? dateTo, decimal? decAmountFrom, decimal? decAmountTo,
+            string strNummer, string strBuchText, string strFullText, bool bDebitorOnly, bool bKreditorOnly, bool bWithBelegeOnly,
+            bool bHidePayments, bool bSelectTop100Only)
+        {
+            SearchResults = DBContext.SearchBuchungen(iKonto, dateFrom, dateTo, decAmountFrom, decAmountTo, strNummer, strBuchText,
+                strFullText, bDebitorOnly, bKreditorOnly, bWithBelegeOnly, bHidePayments, bSelectTop100Only);
+        }
+
+        public bool IsFileImportAllowed(string strFile)
+        {
+            throw new NotImplementedException("issue 12");
+        }
+
+        public void ImportDDToolDokumente(bool bSilent)
+        {
+            throw new NotImplementedException("issue 12");
+        }
+
+        public void ReceiveOnlineDocuments()
+        {
+            throw new NotImplementedException("issue 12");
+        }
+
+        public void UpdateOCRStatusText(bool bRunning, string strText)
+        {
+            m_bOCRRunning = bRunning;
+            m_strOCRStatusText = strText;
+        }
+
+        #endregion
+
+        #region Cash book, bank
+
+        public decimal GetLastBestand(int iKasse, int iMonat)
+        {
+            throw new NotImplementedException("issue 10");
+        }
+
+        public decimal GetBestandBeforePosition(int iKasse, int iMonat, int iBuchungsID)
+        {
+            throw new NotImplementedException("issue 10");
+        }
+
+        public decimal GetKassenbuchBuchungBestand(Buchung hBuchung)
+        {
+            throw new NotImplementedException("issue 10");
+        }
+
+        public bool SaveKassenbuchBuchung(Buchung hBuchung, bool bNew, int iLaufendeNr, bool bDelete)
+        {
+            throw new NotImplementedException("issue 10");
+        }
+
+        public void DeleteKassenbuchBuchung(LinkedList<Buchung> listBuchungen, DateTime dtGeloeschtUm, string strGeloeschtVon, bool bMitPool, Pool hPool)
+        {
+            throw new NotImplementedException("issue 10");
+        }
+
+        public void GenerateKontoauszug(HausbankKonto hBank, LinkedList<Buchung> listBuchungen)
+        {
+            throw new NotImplementedException("issue 10");
+        }
+
+        public void LockKonto(int iKonto)
+        {
+            throw new NotImplementedException("issue 10");
+        }
+
+        public bool IsFinanzkontoLocked(int iKonto, out string strUser, out string strPool)
+        {
+            throw new NotImplementedException("issue 10");
+        }
+
+        #endregion
+
+        #region Pools
+
+        public bool DeletePool(Pool hPool)
+        {
+            throw new NotImplementedException("issue 14");
+        }
+
+        public bool IsPoolLocked(int iPoolID)
+        {
+            throw new NotImplementedException("issue 14");
+        }
+
+        public bool OpenPoolIfOnlyOne(byte cMenuNr)
+        {
+            throw new NotImplementedException("issue 10");
+        }
+
+        public bool SendPool(Pool hPool, string strFile)
+        {
+            return SendPool(new Pool[] { hPool }, strFile, false);
+        }
+
+        public bool SendPool(Pool[] arrayPools, string strFile, bool bSilent)
+        {
+            throw new NotImplementedException("issue 14");
+        }
+
+        public void ReSendPool(Pool hPool, string strFile)
+        {
+            throw new NotImplementedException("issue 14");
+        }
+
+        public void ReceivePoolData(bool bOnline, bool bShowMessage, string strFile)
+        {
+            throw new NotImplementedException("issue 14");
+        }
+
+        public int? HotlineAnmeldung(HotlineInfo hInfo, bool bShowMessage)
+        {
+            throw new NotImplementedException("issue 14");
+        }
+
+        public object HotlineCodeAnmeldung(string strCode)
+        {
+            throw new NotImplementedException("issue 14");
+        }
+
+        #endregion
+
+        #region Open items, VAT returns
+
+        public SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> GetOP(bool bDebitorNotKreditor)
+        {
+            return bDebitorNotKreditor
+                ? DBContext.GetOPDict(true, GetMinDebitor(), GetMaxDebitor())
+                : DBContext.GetOPDict(false, GetMinKreditor(), GetMaxKreditor());
+        }
+
+        public bool IsEditingOPAllowed(OP hOP)
+        {
+            throw new NotImplementedException("issue 13");
+        }
+
+        public SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> DoOPPaySelection(OPPaySelectionSettings settings)
+        {
+            throw new NotImplementedException("issue 13");
+        }
+
+        public int GetOPPaySelectionCount()
+        {
+            int iCount = 0;
+            if (OPPaySelection != null)
+            {
+                foreach (SortedDictionary<string, LinkedList<OP>> dictBelege in OPPaySelection.Values)
+                    foreach (LinkedList<OP> list in dictBelege.Values)
+                        iCount += list.Count;
+            }
+            return iCount;
+        }
+
+        public DataSet GetOPDebitorDataSet(int iFromID, int iToID, DateTime? dtFrom, DateTime? dtTo, bool bMitSperre, bool bMitLastschrift, bool bUeberzahlt)
+        {
+            throw new NotImplementedException("issue 13");
+        }
+
+        public DataSet GetOPKreditorDataSet(int iFromID, int iToID, DateTime? dtFrom, DateTime? dtTo, bool bMitSperre, bool bMitLastschrift, bool bUeberzahlt)
+        {
+            throw new NotImplementedException("issue 13");
+        }
+
+        public void CopyDTAToArchiv(string strFile, string strExtension)
+        {
+            throw new NotImplementedException("issue 13");
+        }
+
+        public void DeleteUStVAOP(UStVA hUStVA)
+        {
+            DBContext.DeleteUStVAOP(hUStVA);
+        }
+
+        public IEnumerable<int> GetAvailableUStVAYears()
+        {
+            return DBContext.GetAvailableFibuYears();
+        }
+
+        public List<UStVA> GetUStVAForYear(int iYear)
+        {
+            return DBContext.GetUStVAforYear(iYear);
+        }
+
+        public List<Auswertung> GetZMForYear(int iYear)
+        {
+            throw new NotImplementedException("issue 13");
+        }
+
+        public void GetUstVADocument(UStVA hUStVA)
+        {
+            throw new NotImplementedException("issue 13");
+        }
+
+        #endregion
+
+        #region Task progress
+
+        public void RaiseOnTaskChanged(string strTask)
+        {
+            UtilCol.InvokeEventHandler(OnTaskChanged, this, new EventArgs<string>(strTask));
+        }
+
+        public void RaiseOnTaskProgressChanged(int iProgress)
+        {
+            UtilCol.InvokeEventHandler(OnTaskProgressChanged, this, new EventArgs<int>(iProgress));
+        }
+
+        public void RaiseOnTaskProgressMaximumChanged(int iMaximum)
+        {
+            UtilCol.InvokeEventHandler(OnTaskProgressMaximumChanged, this, new EventArgs<int>(iMaximum));
+        }
+
+        public void RaiseOnSubTaskChanged(string strTask)
+        {
+            UtilCol.InvokeEventHandler(OnSubTaskChanged, this, new EventArgs<string>(strTask));
+        }
+
+        public void RaiseOnSubTaskProgressChanged(int iProgress)
+        {
+            UtilCol.InvokeEventHandler(OnSubTaskProgressChanged, this, new EventArgs<int>(iProgress));
+        }
+
+        public void RaiseOnSubTaskProgressMaximumChanged(int iMaximum)
+        {
+            UtilCol.InvokeEventHandler(OnSubTaskProgressMaximumChanged, this, new EventArgs<int>(iMaximum));
+        }
+
+        #endregion
+    }
+}
