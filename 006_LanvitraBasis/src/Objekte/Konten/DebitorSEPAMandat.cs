@@ -40,7 +40,7 @@ namespace Lanvitra.Basis.Objekte.Konten
 
         public int DebitorKonto;
         public string MandatReferenz;
-        public DateTime ErzeugtAm;
+        public DateTime? ErzeugtAm;
         public DateTime? Unterschrieben;
         public bool FirmenLS;
         /// <summary>

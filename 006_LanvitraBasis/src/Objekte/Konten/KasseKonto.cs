@@ -12,7 +12,7 @@ namespace Lanvitra.Basis.Objekte.Konten
         public int ID { get; set; }
         public int Sachkonto { get; set; }
         public string Name { get; set; }
-        public decimal LastBestand { get; set; }
+        public decimal? LastBestand { get; set; }
         public int LastNumber { get; set; }
         public DateTime? LastDate { get; set; }
         /// <summary>Last period (yyyymm) booked in this cash account.</summary>

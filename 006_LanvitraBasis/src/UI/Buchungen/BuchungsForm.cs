@@ -100,7 +100,7 @@ namespace Lanvitra.Basis.UI.Buchungen
                 this.subMenuForm.Dock = System.Windows.Forms.DockStyle.Fill;
                 this.subMenuForm.TabIndex = 0;
                 this.subMenuForm.TopLevel = false;
-                this.subMenuForm.OnSubMenuButtonClick += new Lanravan.UI.Buchungen.SubMenuForm.OnSubMenuButtonClickHandler(this.OnSubMenuButtonClick);
+                this.subMenuForm.OnSubMenuButtonClick += new Lanvitra.Basis.UI.SubMenuForm.OnSubMenuButtonClickHandler(this.OnSubMenuButtonClick);
                 this.subMenuForm.OnPushStatusText += new Delegates.PushStatusTextEventHandler(OnPushStatusText);
                 this.subMenuForm.OnPopStatusText += new Delegates.PopStatusTextEventHandler(OnPopStatusText);
                 this.subMenuForm.KeyDownChild += new KeyEventHandler(OnKeyDown);
@@ -163,7 +163,7 @@ namespace Lanvitra.Basis.UI.Buchungen
             this.belegForm.KeyUpChild -= new KeyEventHandler(this.OnKeyUp);
             this.belegForm.KeyPressChild -= new KeyPressEventHandler(this.OnKeyPress);
 
-            this.subMenuForm.OnSubMenuButtonClick -= new Lanravan.UI.Buchungen.SubMenuForm.OnSubMenuButtonClickHandler(this.OnSubMenuButtonClick);
+            this.subMenuForm.OnSubMenuButtonClick -= new Lanvitra.Basis.UI.SubMenuForm.OnSubMenuButtonClickHandler(this.OnSubMenuButtonClick);
             this.subMenuForm.OnPushStatusText -= new Delegates.PushStatusTextEventHandler(this.OnPushStatusText);
             this.subMenuForm.OnPopStatusText -= new Delegates.PopStatusTextEventHandler(this.OnPopStatusText);
             this.subMenuForm.KeyDownChild -= new KeyEventHandler(this.OnKeyDown);

@@ -400,7 +400,7 @@ namespace Lanvitra.Basis.UI.Buchungen
 			// If the context holds an open booking of a different type, the last open booking is
 			// made current instead; the change event then fills the form. Otherwise the form is
 			// filled from the current booking directly.
-			if (AppContext.Context.CurrentBuchung != null && AppContext.Context.CurrentBuchung.Type != GetBuchungsType() && AppContext.Context.CurrentBuchung.Type != BuchungsType.Undefined)
+			if (AppContext.Context.CurrentBuchung != null && AppContext.Context.CurrentBuchung.Type != GetBuchungsType() && AppContext.Context.CurrentBuchung.Type != BuchungsType.Unknown)
 			{
 				AppContext.Context.CurrentBuchung = AppContext.Context.OpenBuchungen.Last.Value;
 			}

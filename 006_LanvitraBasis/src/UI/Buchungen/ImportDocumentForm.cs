@@ -60,7 +60,7 @@ namespace Lanvitra.Basis.UI.Buchungen
     protected override void OnCurrentBuchungChanged(object sender, BuchungEventArg e)
     {
       // Delete is only enabled for a real entry; a null entry or one of type NONE disables it.
-      if (e.hBuchung != null && e.hBuchung.Type != BuchungsType.NONE)
+      if (e.hBuchung != null && e.hBuchung.Type != BuchungsType.Unknown)
       {
         this.m_hCurrentBuchung = e.hBuchung;
         this.buttonDelete.Enabled = true;

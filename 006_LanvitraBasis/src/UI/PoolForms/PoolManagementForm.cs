@@ -122,7 +122,7 @@ namespace Lanvitra.Basis.UI.PoolForms
 				subMenuForm.Dock = System.Windows.Forms.DockStyle.Fill;
 				subMenuForm.TopLevel = false;
 				subMenuForm.TabIndex = 1;
-				subMenuForm.OnSubMenuButtonClick += new global::Lanvitra.Basis.UI.PoolForms.SubMenuForm.OnSubMenuButtonClickHandler(this.OnSubMenuButtonClick);
+				subMenuForm.OnSubMenuButtonClick += new global::Lanvitra.Basis.UI.SubMenuForm.OnSubMenuButtonClickHandler(this.OnSubMenuButtonClick);
 				subMenuForm.OnPushStatusText	+=new PushStatusTextEventHandler(OnPushStatusText);
 				subMenuForm.OnPopStatusText		+=new PopStatusTextEventHandler(OnPopStatusText);
 				subMenuForm.KeyDownChild		+=new KeyEventHandler(OnKeyDown);
@@ -176,7 +176,7 @@ namespace Lanvitra.Basis.UI.PoolForms
 			belegForm.KeyUpChild		-=new KeyEventHandler(OnKeyUp);
 			belegForm.KeyPressChild		-=new KeyPressEventHandler(OnKeyPress);
 
-			subMenuForm.OnSubMenuButtonClick -= new global::Lanvitra.Basis.UI.PoolForms.SubMenuForm.OnSubMenuButtonClickHandler(this.OnSubMenuButtonClick);
+			subMenuForm.OnSubMenuButtonClick -= new global::Lanvitra.Basis.UI.SubMenuForm.OnSubMenuButtonClickHandler(this.OnSubMenuButtonClick);
 			subMenuForm.OnPushStatusText	-=new PushStatusTextEventHandler(OnPushStatusText);
 			subMenuForm.OnPopStatusText		-=new PopStatusTextEventHandler(OnPopStatusText);
 			subMenuForm.KeyDownChild		-=new KeyEventHandler(OnKeyDown);
