@@ -1,4 +1,3 @@
-using ALVOTRO;
 using System;
 
 namespace Lanvitra.Basis.Objekte.Konten
@@ -41,7 +40,7 @@ namespace Lanvitra.Basis.Objekte.Konten
 
         public int DebitorKonto;
         public string MandatReferenz;
-        public DateTime ErzeugtAm;
+        public DateTime? ErzeugtAm;
         public DateTime? Unterschrieben;
         public bool FirmenLS;
         /// <summary>

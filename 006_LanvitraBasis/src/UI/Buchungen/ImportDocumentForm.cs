@@ -3,13 +3,10 @@ using System.IO;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Lanravan.UI.Controls;
-using Lanvitra.Basis.BasisObjekte;
 using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.EventArgs;
-using Lanvitra.Basis.Objekte.Basis;
 using Lanvitra.Basis.Objekte.Buchungen;
 using Lanvitra.Basis.UI.Dialogs;
-using Lanvitra.Basis.UI.Helpers;
 using Lanvitra.Basis.Util;
 using Lanravan.UI;
 using Lanvitra.Basis.UI;
@@ -63,7 +60,7 @@ namespace Lanvitra.Basis.UI.Buchungen
     protected override void OnCurrentBuchungChanged(object sender, BuchungEventArg e)
     {
       // Delete is only enabled for a real entry; a null entry or one of type NONE disables it.
-      if (e.hBuchung != null && e.hBuchung.Type != BuchungsType.NONE)
+      if (e.hBuchung != null && e.hBuchung.Type != BuchungsType.Unknown)
       {
         this.m_hCurrentBuchung = e.hBuchung;
         this.buttonDelete.Enabled = true;
