@@ -115,22 +115,20 @@ namespace PdfiumViewer
                     Marshal.Copy(bgra, y * width * 4, data.Scan0 + y * data.Stride, width * 4);
                 bitmap.UnlockBits(data);
 
-                // pdfium leaves unpainted areas transparent; pages are shown and printed on white paper.
-                var page24 = new Bitmap(width, height, PixelFormat.Format24bppRgb);
-                using (var g = Graphics.FromImage(page24))
+                // pdfium leaves unpainted areas transparent; pages are shown and printed on white
+                // paper. The turn is drawn here (libgdiplus' RotateFlip is not dependable).
+                int turn = ((rotation % 360) + 360) % 360;
+                bool sideways = turn == 90 || turn == 270;
+                var turned = new Bitmap(sideways ? height : width, sideways ? width : height, PixelFormat.Format24bppRgb);
+                using (var g = Graphics.FromImage(turned))
                 {
                     g.Clear(Color.White);
-                    g.DrawImage(bitmap, 0, 0, width, height);
+                    g.TranslateTransform(turned.Width / 2f, turned.Height / 2f);
+                    g.RotateTransform(turn);
+                    g.DrawImage(bitmap, -width / 2f, -height / 2f, width, height);
                 }
                 bitmap.Dispose();
-
-                switch (((rotation % 360) + 360) % 360)
-                {
-                    case 90: page24.RotateFlip(RotateFlipType.Rotate90FlipNone); break;
-                    case 180: page24.RotateFlip(RotateFlipType.Rotate180FlipNone); break;
-                    case 270: page24.RotateFlip(RotateFlipType.Rotate270FlipNone); break;
-                }
-                return page24;
+                return turned;
             }
         }
 

@@ -1,5 +1,5 @@
 // Stand-in for PdfiumViewer.PdfViewer (the embeddable viewer control of the Windows pdfium wrapper, not to
-// be had here): a scrolling control that shows one page at a time, rendered by pdfium through PdfDocument,
+// be had here): a scrolling control that paints one page at a time, rendered by pdfium through PdfDocument,
 // with the zoom, page, rotation, print and save members VALVAREX calls. Pages count from 1.
 using System;
 using System.Drawing;
@@ -7,13 +7,12 @@ using System.Windows.Forms;
 
 namespace PdfiumViewer
 {
-    public class PdfViewer : Control
+    public class PdfViewer : ScrollableControl
     {
         private const double ScreenDpi = 96;
         private const float ZoomStep = 1.25f;
 
-        private readonly Panel m_panel;
-        private readonly PictureBox m_picture;
+        private Bitmap m_image;
         private PdfDocument m_document;
         private int m_currentPage = 1;
         private float m_zoom = 1f;
@@ -22,10 +21,9 @@ namespace PdfiumViewer
 
         public PdfViewer()
         {
-            m_picture = new PictureBox { SizeMode = PictureBoxSizeMode.AutoSize, Location = new Point(0, 0) };
-            m_panel = new Panel { Dock = DockStyle.Fill, AutoScroll = true, BackColor = SystemColors.AppWorkspace };
-            m_panel.Controls.Add(m_picture);
-            Controls.Add(m_panel);
+            AutoScroll = true;
+            BackColor = SystemColors.AppWorkspace;
+            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
         }
 
         public PdfDocument Document
@@ -125,21 +123,35 @@ namespace PdfiumViewer
             var size = m_document.PageSizes[m_currentPage - 1];
             float width = m_rotation % 180 == 0 ? size.Width : size.Height;
             float height = m_rotation % 180 == 0 ? size.Height : size.Width;
-            var client = m_panel.ClientSize;
+            var client = ClientSize;
             float fit = Math.Min(client.Width / width, client.Height / height) * 72f / (float)ScreenDpi;
             return fit > 0 ? fit : m_zoom;
         }
 
         private void ShowPage()
         {
-            var old = m_picture.Image;
-            m_picture.Image = null;
+            var old = m_image;
+            m_image = null;
             if (old != null)
                 old.Dispose();
-            if (m_document == null || m_document.PageCount == 0)
+            if (m_document != null && m_document.PageCount > 0)
+            {
+                double scale = CurrentZoom() * ScreenDpi / 72.0;
+                m_image = m_document.Render(m_currentPage - 1, scale, m_rotation);
+            }
+            AutoScrollMinSize = m_image == null ? Size.Empty : m_image.Size;
+            Invalidate();
+        }
+
+        // The page is centred while it is smaller than the control, else it scrolls.
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (m_image == null)
                 return;
-            double scale = CurrentZoom() * ScreenDpi / 72.0;
-            m_picture.Image = m_document.Render(m_currentPage - 1, scale, m_rotation);
+            int left = Math.Max((ClientSize.Width - m_image.Width) / 2, 0) + AutoScrollPosition.X;
+            int top = Math.Max((ClientSize.Height - m_image.Height) / 2, 0) + AutoScrollPosition.Y;
+            e.Graphics.DrawImage(m_image, left, top, m_image.Width, m_image.Height);
         }
 
         protected override void OnResize(EventArgs e)
@@ -151,10 +163,10 @@ namespace PdfiumViewer
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && m_picture.Image != null)
+            if (disposing && m_image != null)
             {
-                m_picture.Image.Dispose();
-                m_picture.Image = null;
+                m_image.Dispose();
+                m_image = null;
             }
             base.Dispose(disposing);
         }
