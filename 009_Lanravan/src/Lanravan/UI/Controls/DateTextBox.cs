@@ -96,7 +96,6 @@ namespace Lanravan.UI.Controls
 			this.Enter -= new EventHandler(this.OnEnter);
 
 			GC.Collect();
-			GC.WaitForFullGCComplete();
 		}
 
 		#region protected methods
@@ -169,7 +168,7 @@ namespace Lanravan.UI.Controls
 		/// While focused the date is shown as ddMMyy so it can be edited in the short form, for
 		/// example 050324.
 		/// </summary>
-		protected virtual void OnEnter(object sender, EventArgs e)
+		protected virtual void OnEnter(object sender, System.EventArgs e)
 		{
 			m_bShowFormated = false;
 			FormatString();
@@ -180,7 +179,7 @@ namespace Lanravan.UI.Controls
 		/// Turns the typed short form into Value; on any parse failure the value becomes null and
 		/// focus returns here.
 		/// </summary>
-		protected virtual void OnLeave(object sender, EventArgs e)
+		protected virtual void OnLeave(object sender, System.EventArgs e)
 		{
 			m_bShowFormated = true;
 

@@ -83,7 +83,6 @@ namespace Lanravan.UI.Controls
 		~OverwriteTextBox()
 		{
 			GC.Collect();
-			GC.WaitForFullGCComplete();
 		}
 
 		protected override void WndProc(ref System.Windows.Forms.Message m)
@@ -96,7 +95,7 @@ namespace Lanravan.UI.Controls
 					{
 						m_bDeleteOldValue = !m_bDeleteOldValue;
 						Refresh();
-						OnTextChanged(EventArgs.Empty);
+						OnTextChanged(System.EventArgs.Empty);
 						return;
 					}
 				}

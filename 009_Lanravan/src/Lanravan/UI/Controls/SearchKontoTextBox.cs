@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Lanravan.UI.EventArgs;
-using Lanravan.UI.UI;
 
 namespace Lanravan.UI.Controls
 {
@@ -175,7 +174,6 @@ namespace Lanravan.UI.Controls
 			Leave -= new EventHandler(this.OnLeave);
             Enter -= new EventHandler(this.OnEnter);
             GC.Collect();
-            GC.WaitForFullGCComplete();
         }
         
         #endregion
