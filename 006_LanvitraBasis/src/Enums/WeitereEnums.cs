@@ -165,7 +165,7 @@ namespace Lanvitra.Basis.Enums
     /// </summary>
     public enum SEPALSTyp
     {
-        L
+        L = 22 // DebitorSEPAMandat.LSTypes.SMNDA: same mandate, new bank account
     }
 }
 

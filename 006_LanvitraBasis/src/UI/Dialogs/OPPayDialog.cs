@@ -584,7 +584,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 					Mandant mandant2 = AppContext.Context.DBContext.GetMandant();
 					crystalReportsDocument2.DataDefinition.FormulaFields["MandantOrt"].Text = Global.MAKE_CRYSTAL_TEXT(mandant2.Ort);
 					crystalReportsDocument2.DataDefinition.FormulaFields["AuftrBank"].Text = Global.MAKE_CRYSTAL_TEXT(hausbankKonto2.Bankname);
-					crystalReportsDocument2.DataDefinition.FormulaFields["AuftrBLZ"].Text = Global.MAKE_CRYSTAL_TEXT(hausbankKonto2.BLZ.ToString("D8"));
+					crystalReportsDocument2.DataDefinition.FormulaFields["AuftrBLZ"].Text = Global.MAKE_CRYSTAL_TEXT((hausbankKonto2.BLZ ?? "").PadLeft(8, '0'));
 					crystalReportsDocument2.DataDefinition.FormulaFields["Datum"].Text = Global.MAKE_CRYSTAL_TEXT(value.ToString("d"));
 					crystalReportsDocument2.DataDefinition.FormulaFields["KontoInhaber"].Text = Global.MAKE_CRYSTAL_TEXT(AppContext.Context.GetScheckAbsender());
 					crystalReportsDocument2.DataDefinition.FormulaFields["KontoInhaberKonto"].Text = Global.MAKE_CRYSTAL_TEXT(hausbankKonto2.IBAN);
