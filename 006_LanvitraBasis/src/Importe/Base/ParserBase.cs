@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Specialized;
 using System.Globalization;
+using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
@@ -20,6 +21,14 @@ namespace Lanvitra.Basis.Importe.Base {
         public bool IsFixFormat { get; set; }
         [XmlIgnore]
         public string DisplayName => Name + " (" + FileExtension + ")";
+        /// <summary>
+        /// The ANSI code page the exports without UTF-8 are written in. Under Mono
+        /// Encoding.Default is UTF-8, so the code page is named.
+        /// </summary>
+        protected static Encoding AnsiEncoding
+        {
+            get { return Encoding.GetEncoding(1252); }
+        }
         public ParserBase() {
             // (für den XML-Serializer)
             SkipFirstXLines = 1;

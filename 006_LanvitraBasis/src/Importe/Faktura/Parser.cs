@@ -37,7 +37,7 @@ namespace Lanvitra.Basis.Importe.Faktura
 
 
         protected SortableBindingList<Debitor> m_DebitorCacheImport;
-        protected SortableBindingList<Debitor> m_KreditorCacheImport;
+        protected SortableBindingList<Kreditor> m_KreditorCacheImport;
         private List<KasseKonto> m_KassenCacheImport;
 
         private bool? m_VollerfassungAllowed = null;
@@ -75,14 +75,12 @@ namespace Lanvitra.Basis.Importe.Faktura
         }
 
         [XmlIgnore]
-        protected SortableBindingList<Debitor> KreditorCacheImport
+        protected SortableBindingList<Kreditor> KreditorCacheImport
         {
             get
             {
-                // Filled from the same GetDebitoren(null) call as DebitorCacheImport, so both
-                // caches start with the same data but are held in separate fields.
                 if (m_KreditorCacheImport == null)
-                    m_KreditorCacheImport = AppContext.Context.DBContext.GetDebitoren(null);
+                    m_KreditorCacheImport = AppContext.Context.DBContext.GetKreditoren();
                 return m_KreditorCacheImport;
             }
         }

@@ -275,8 +275,9 @@ namespace Lanvitra.Basis.Importe.Stammdaten.Format
         /// <summary>
         /// Not used for this format, because ReadFile handles the whole file itself.
         /// </summary>
-        protected override bool ParseLine(string strLine, ref Konto hKonto)
+        protected override bool ParseLine(string strLine, out Konto hKonto)
         {
+            hKonto = null;
             return true;
         }
     }

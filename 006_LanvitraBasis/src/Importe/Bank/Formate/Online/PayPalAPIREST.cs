@@ -11,8 +11,8 @@ using System.Text;
 namespace Lanvitra.Basis.Importe.Bank.Formate.Online
 {
 	/// <summary>
-	/// Fetches the account statement through a function exported by a native library, using the
-	/// stored API user name, password and signature.
+	/// Fetches the account statement through BELDALIO's PayPal REST download, using the stored
+	/// API user name, password and signature.
 	/// </summary>
 	public class PayPalAPIREST : APIOnlineParser
 	{
@@ -26,9 +26,6 @@ namespace Lanvitra.Basis.Importe.Bank.Formate.Online
 		#endregion Constructors
 
 		#region Methods
-
-		[UnmanagedFunctionPointer(CallingConvention.StdCall)]	
-		private delegate void DownloadStatements(string user, string pass, string signature, string strFrom, string strTo, StringBuilder result, ref IntPtr resLength);
 
 		public string GetPayPalFile()
 		{
@@ -65,12 +62,9 @@ namespace Lanvitra.Basis.Importe.Bank.Formate.Online
 
 			try
 			{
-				IntPtr pDll = NativeMethods.LoadLibrary("BELDALIO.dll");
-				IntPtr pAddressOfFunctionToCall = NativeMethods.GetProcAddress(pDll, "PaypalDownloadStatementsREST");
-				DownloadStatements PayPalAPI = (DownloadStatements)Marshal.GetDelegateForFunctionPointer(pAddressOfFunctionToCall, typeof(DownloadStatements));
-
-				// The dates are passed as text in day.month.year form.
-				PayPalAPI(m_setting.APIUserName, m_setting.APIPassword, m_setting.APIToken, dFrom.ToString("dd.MM.yyyy"), dTo.ToString("dd.MM.yyyy"), null, ref total);
+				// BELDALIO (008) is a managed library: its download is called directly, as a
+				// native export cannot be loaded under Mono.
+				BELDALIO.Paypal.PaypalDownloadStatementsREST(m_setting.APIUserName, m_setting.APIPassword, m_setting.APIToken, dFrom.ToString("dd.MM.yyyy"), dTo.ToString("dd.MM.yyyy"), null, ref total);
 
 				if (total.ToInt32() > 0)
 				{
@@ -79,11 +73,10 @@ namespace Lanvitra.Basis.Importe.Bank.Formate.Online
 					// native side cannot grow the buffer past it.
 					result = new StringBuilder(total.ToInt32(), total.ToInt32());
 
-					PayPalAPI(m_setting.APIUserName, m_setting.APIPassword, m_setting.APIToken, dFrom.ToString("dd.MM.yyyy"), dTo.ToString("dd.MM.yyyy"), result, ref total);
+					BELDALIO.Paypal.PaypalDownloadStatementsREST(m_setting.APIUserName, m_setting.APIPassword, m_setting.APIToken, dFrom.ToString("dd.MM.yyyy"), dTo.ToString("dd.MM.yyyy"), result, ref total);
 
-					// Tabs are replaced with commas so the text can be read as comma-separated
-					// data.
-					return result.ToString().Replace("\t", ",");
+					// The text stays tab-separated, as names and purposes may hold commas.
+					return result.ToString();
 				}
 				else
 					return null;

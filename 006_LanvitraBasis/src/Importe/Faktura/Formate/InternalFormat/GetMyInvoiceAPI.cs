@@ -161,11 +161,11 @@ namespace Lanvitra.Basis.Importe.Faktura.Formate.InternalFormat
                     // handled in GetBuchungFromAPI instead.
                     if (item["document_type"] == "INCOMING_INVOICE")
                     {
-                        buchenNeu.m_TempType = BuchungsType.Eingangsrechnung;
+                        buchenNeu.m_TempType = BuchungsType.RechnungVonLieferant;
                     }
                     if (item["document_type"] == "SALES_INVOICE")
                     {
-                        buchenNeu.m_TempType = BuchungsType.Ausgangsrechnung;
+                        buchenNeu.m_TempType = BuchungsType.RechnungAnKunde;
                     }                      
 
                     neueBuchungen.Add(buchenNeu);
@@ -348,7 +348,6 @@ namespace Lanvitra.Basis.Importe.Faktura.Formate.InternalFormat
                
                 // 3) Buchung anlegen
                 buchung.SetValues(
-                    buchung,
                     buchDatum,
                     brutto,
                     debUid,
