@@ -69,12 +69,10 @@ namespace Lanvitra.Basis.Importe
 			else
 			{
 				// On cancel the token is cleared, so the next call asks again instead of reusing
-				// an old value.
+				// an old value; the stored token stays.
 				m_setting.APIToken = string.Empty;
 			}
 
-			// Saved on both paths, so a cancel also removes any previously stored token.
-			AppContext.Context.DBContext.SaveOnlineAPISettings(m_setting);
 			return m_setting.APIToken;
 		}
 

@@ -292,9 +292,8 @@ namespace Lanvitra.Basis.Importe.Bank
 				{
 					// Zu Unterscheidung von Soll und Haben, ist in der Main ein Kennzeichen-Feld, welches überprüft wird und ggf. den Betrag negiert
 					d = GetBetrag(splitArray[Amount]);
-					// The marker column is used only when its index is above zero, so a marker in
-					// column 0 is never checked.
-					if (HabenSollKenn > 0 && !string.IsNullOrEmpty(SollKenn) && !string.IsNullOrEmpty(HabenKenn))
+					// The marker column is used when one is set (column 0 too).
+					if (HabenSollKenn >= 0 && HabenSollKenn < splitArray.Count && !string.IsNullOrEmpty(SollKenn) && !string.IsNullOrEmpty(HabenKenn))
 					{
 						// Wird nur verwendet, falls HabenSollKenn gesetzt und SollKenn und HabenKenn nicht null sind.
 						if (splitArray[HabenSollKenn] == SollKenn)
@@ -333,9 +332,10 @@ namespace Lanvitra.Basis.Importe.Bank
 			}
 			catch (Exception)
 			{
-				// Always reports the single-amount column, even when the debit and credit columns
-				// were the ones being parsed.
-				MessageBoxEx.Show(string.Format(Global.RES("IDS_AMOUNT_PARSE_ERROR"), Amount + 1, splitArray[Amount]) + "\n\n" + Global.RES("IDS_IMPORT_CAUSE_ROW") + ": " + strLine, Global.RES("IDS_INFORMATION"), MessageBoxIcon.Warning);
+				// Reports the column that was parsed: the single amount, or the debit or credit
+				// column.
+				int iColumn = !BetragHabenSoll ? Amount : (d == null && !string.IsNullOrEmpty(splitArray[AmountSoll]) ? AmountSoll : AmountHaben);
+				MessageBoxEx.Show(string.Format(Global.RES("IDS_AMOUNT_PARSE_ERROR"), iColumn + 1, splitArray[iColumn]) + "\n\n" + Global.RES("IDS_IMPORT_CAUSE_ROW") + ": " + strLine, Global.RES("IDS_INFORMATION"), MessageBoxIcon.Warning);
 				return false;
 			}
 

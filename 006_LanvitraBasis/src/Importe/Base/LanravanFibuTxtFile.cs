@@ -27,9 +27,9 @@ namespace Lanvitra.Basis.Importe.Base {
 
         public static LanravanFibuTxtFile Load(string strFilename) {
             LanravanFibuTxtFile ret = new LanravanFibuTxtFile();
-            // Files detected as UTF-8 are read as UTF-8; anything else falls back to the system
-            // ANSI code page.
-            Encoding enc = CheckUnicodeUTF8.Check(strFilename) ? Encoding.UTF8 : Encoding.Default;
+            // Files detected as UTF-8 are read as UTF-8; anything else falls back to the ANSI code
+            // page (Windows-1252).
+            Encoding enc = CheckUnicodeUTF8.Check(strFilename) ? Encoding.UTF8 : Encoding.GetEncoding(1252);
             using (StreamReader reader = new StreamReader(strFilename, enc)) {
                 int nummer = 0;
                 string line;

@@ -145,12 +145,12 @@ namespace Lanvitra.Basis.Importe.Base {
             if (string.IsNullOrWhiteSpace(text)) {
                 return null;
             }
-            // Endings decide the sign: "S" is positive, "H" makes the value negative. Replace
-            // removes every such letter, not only the suffix, e.g. "12,50H" gives -12.50.
+            // Endings decide the sign: "S" is positive, "H" makes the value negative, e.g.
+            // "12,50H" gives -12.50.
             if (text.EndsWith("S")) {
-                text = text.Replace("S", "");
+                text = text.Substring(0, text.Length - 1);
             } else if (text.EndsWith("H")) {
-                text = text.Replace("H", "");
+                text = text.Substring(0, text.Length - 1);
                 text = "-" + text;
             }
             string value = text;
@@ -192,15 +192,14 @@ namespace Lanvitra.Basis.Importe.Base {
             }
         }
         /// <summary>
-        /// A missing or empty field gives 0, so it cannot be told apart from a real zero;
-        /// whitespace-only text is not caught here and throws.
+        /// A missing, empty or blank field gives 0, so it cannot be told apart from a real zero.
         /// </summary>
         protected int GetInt(StringCollection aFields, int i) {
-            if (i == -1 || i >= aFields.Count || string.IsNullOrEmpty(aFields[i])) {
+            if (i == -1 || i >= aFields.Count || string.IsNullOrWhiteSpace(aFields[i])) {
                 return 0;
             }
             try {
-                return Convert.ToInt32(aFields[i]);
+                return Convert.ToInt32(aFields[i].Trim());
             } catch (Exception) {
                 throw new Exception(string.Format(Global.RES("IDS_KONTO_PARSE_ERROR"), i + 1, aFields[i]));
             }

@@ -49,7 +49,7 @@ namespace Lanvitra.Basis.Importe.DATEV
             {
                 bool isUTF8 = Lanvitra.Basis.Util.CheckUnicodeUTF8.Check(strFilename);
 
-                TextReader tr = new StreamReader(strFilename, isUTF8 ? Encoding.UTF8 : Encoding.Default);
+                TextReader tr = new StreamReader(strFilename, isUTF8 ? Encoding.UTF8 : AnsiEncoding);
                 this.FilesUsed.Add(strFilename);
                 data = new StringCollection();
                 string line = tr.ReadLine();
@@ -493,7 +493,7 @@ namespace Lanvitra.Basis.Importe.DATEV
                 MessageBoxEx.Show(Global.RES("IDS_SPLIT_LINE_ERROR"), Global.RES("IDS_ERROR"), System.Windows.Forms.MessageBoxIcon.Error);
                 return null;
             }
-            if (splitData[0].ToUpper() != "EXTF")
+            if (splitData[0].ToUpper() != "EXTF" && splitData[0].ToUpper() != "DTVF")
             {
                 return null;
             }

@@ -66,10 +66,9 @@ namespace Lanvitra.Basis.Importe.DATEV
                         {
                             ICSharpCode.SharpZipLib.Core.StreamUtils.Copy(zipStream, streamWriter, buffer);
 
-                            // Only an entry named exactly "document.xml" at the archive root is
-                            // taken as the header; any other name leaves strXMLPath empty and the
-                            // import fails.
-                            if (entryFileName == "document.xml")
+                            // The entry named "document.xml" (at the root or in a folder) is the
+                            // header; without one the import fails.
+                            if (System.IO.Path.GetFileName(entryFileName) == "document.xml")
                             {
                                 strXMLPath = strTempPath + entryFileName;
                             }
@@ -125,10 +124,8 @@ namespace Lanvitra.Basis.Importe.DATEV
                             {
                                 Match m = regEx.Match(pair.Value);
 
-                                // Matching is a case-insensitive substring test on the whole
-                                // matched link text, so one document GUID can attach to several
-                                // bookings.
-                                if (m.Value.ToLower().Contains(part.fileGuid.ToLower()))
+                                // The link must name the document GUID exactly (case-insensitive).
+                                if (string.Equals(m.Groups[1].Value, part.fileGuid, StringComparison.OrdinalIgnoreCase))
                                 {
                                     Buchung post = posts.Where(b => b.ID == pair.Key).FirstOrDefault();
                                     intList.Add(pair.Key);

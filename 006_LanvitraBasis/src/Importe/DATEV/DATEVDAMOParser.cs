@@ -134,7 +134,7 @@ namespace Lanvitra.Basis.Importe.DATEV
             StringCollection data = null;
             try
             {
-                TextReader tr = new StreamReader(this.fileCSV, Encoding.Default);
+                TextReader tr = new StreamReader(this.fileCSV, AnsiEncoding);
                 this.FilesUsed.Add(this.fileCSV);
                 data = new StringCollection();
                 string line = tr.ReadLine();
@@ -231,7 +231,7 @@ namespace Lanvitra.Basis.Importe.DATEV
         {
             DATEVBuchung newDBuchung = new DATEVBuchung();
             StringCollection splitData = new StringCollection();
-            if (!(SplitLine(line, ";", "\"", splitData)))
+            if (!(SplitLine(line, string.IsNullOrEmpty(head.m_strTrenner) ? ";" : head.m_strTrenner, "\"", splitData)))
             {
                 MessageBoxEx.Show(Global.RES("IDS_SPLIT_LINE_ERROR"), Global.RES("IDS_ERROR"), System.Windows.Forms.MessageBoxIcon.Error);
                 return null;
@@ -262,7 +262,7 @@ namespace Lanvitra.Basis.Importe.DATEV
             StringCollection iniData = null;
             try
             {
-                TextReader tr = new StreamReader(iniFile, Encoding.Default);
+                TextReader tr = new StreamReader(iniFile, AnsiEncoding);
                 this.FilesUsed.Add(iniFile);
                 iniData = new StringCollection();
                 string line = tr.ReadLine();

@@ -75,7 +75,7 @@ namespace Lanvitra.Basis.Importe.DATEV
                         using (FileStream streamWriter = System.IO.File.Create(strTempPath + filename))
                         {
                             StreamUtils.Copy(zipStream, streamWriter, buffer);
-                            if (filename == "document.xml")
+                            if (System.IO.Path.GetFileName(filename) == "document.xml")
                                 strBuchFilename = strTempPath + filename;
                         }
                     }
@@ -201,7 +201,7 @@ namespace Lanvitra.Basis.Importe.DATEV
             var shb = rechnungsObject.invoice_info.invoice_type == "Rechnung" ? "S" : "H";
             if (rechnungsObject.supplier_party.booking_info_bp != null)
                 shb = rechnungsObject.invoice_info.invoice_type == "Rechnung" ? "H" : "S";
-            decimal amount = decimal.Parse(rechnungsObject.total_amount.total_gross_amount_excluding_thirdparty_collection.Replace('.', ','));
+            decimal amount = decimal.Parse(rechnungsObject.total_amount.total_gross_amount_excluding_thirdparty_collection, System.Globalization.CultureInfo.InvariantCulture);
             if (shb.ToUpper() == "H")
                 amount = decimal.Negate(amount);
             dBuch.m_decAmount = amount;
@@ -218,7 +218,7 @@ namespace Lanvitra.Basis.Importe.DATEV
             DATEVBuchung dBuch = new DATEVBuchung();
             dBuch.m_strDate = DateTime.ParseExact(rechnungsObject.consolidate[0].consolidatedDate, "yyyy-MM-dd", Application.CurrentCulture).ToString("ddMMyyyy");
             dBuch.m_strBeleg1 = rechnungsObject.consolidate[0].consolidatedInvoiceId;
-            dBuch.m_decAmount = decimal.Parse(rechnungsObject.consolidate[0].consolidatedAmount.Replace('.', ','));
+            dBuch.m_decAmount = decimal.Parse(rechnungsObject.consolidate[0].consolidatedAmount, System.Globalization.CultureInfo.InvariantCulture);
             dBuch.m_strWKZ = rechnungsObject.consolidate[0].consolidatedCurrencyCode ?? head.m_strWKZ;
             dBuch.m_strBU = "00";
 
@@ -347,7 +347,7 @@ namespace Lanvitra.Basis.Importe.DATEV
         private static bool IsInsideFolder(string strBase, string strPath)
         {
             string strFullBase = Path.GetFullPath(string.IsNullOrEmpty(strBase) ? "." : strBase);
-            if (string.IsNullOrEmpty(strBase) && !strFullBase.EndsWith(Path.DirectorySeparatorChar.ToString()))
+            if (!strFullBase.EndsWith(Path.DirectorySeparatorChar.ToString()))
                 strFullBase += Path.DirectorySeparatorChar;
             string strFull = Path.GetFullPath(strPath);
             return strFull.StartsWith(strFullBase, StringComparison.OrdinalIgnoreCase);

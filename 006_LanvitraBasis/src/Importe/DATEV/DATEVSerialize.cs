@@ -208,12 +208,20 @@ namespace Lanvitra.Basis.Importe.DATEV
             m_iPos = iPos;
         }
 
+        protected DATEVException(SerializationInfo info, StreamingContext context) : base(info, context)
+        {
+            m_iCode = (Code)info.GetInt32("m_iCode");
+            m_iPos = info.GetInt64("m_iPos");
+        }
+
         /// <summary>
-        /// Only the base exception data is written here. m_iCode and m_iPos are not added to info.
+        /// The base exception data plus m_iCode and m_iPos.
         /// </summary>
         public override void GetObjectData(SerializationInfo info, StreamingContext context)
         {
             base.GetObjectData(info, context);
+            info.AddValue("m_iCode", (int)m_iCode);
+            info.AddValue("m_iPos", m_iPos);
         }
     }
     #endregion
@@ -323,8 +331,8 @@ namespace Lanvitra.Basis.Importe.DATEV
         /// <summary>
         /// Copies bytes that start at Index + index into buf, beginning at buf[0]. It stops after
         /// count bytes or after copying a zero byte, and that zero byte is included in the returned
-        /// count. Index moves forward by the count only, not by index. For example, with Index 10,
-        /// index 2 and bytes 'A', 0 at 12..13, it copies 2 bytes and Index becomes 12.
+        /// count. Index moves past the bytes read. For example, with Index 10, index 2 and bytes
+        /// 'A', 0 at 12..13, it copies 2 bytes and Index becomes 14.
         /// </summary>
         public int ReadBlock(byte[] buf, int index, int count)
         {
@@ -337,7 +345,7 @@ namespace Lanvitra.Basis.Importe.DATEV
                 c++;
             }
             while (b > 0 && c < count);
-            iIndex += c;
+            iIndex += index + c;
             return c;
         }
     }

@@ -126,14 +126,18 @@ namespace Lanvitra.Basis.Importe.Faktura
         }
 
         /// <summary>
-        /// Hoechste gesetzte Spaltennummer der Int32-Properties.
+        /// Hoechste gesetzte Spaltennummer der Int32-Properties und -Felder.
         /// </summary>
         public int GetMaxColumn()
         {
-            // Only public properties count; the public fields of this class are not properties and
-            // are not part of the maximum.
             System.Reflection.PropertyInfo[] props = this.GetType().GetProperties();
             int iMax = -1;
+            // The column settings are public fields; m_iBuchNr is a counter, not a column.
+            foreach (System.Reflection.FieldInfo field in this.GetType().GetFields())
+            {
+                if (field.FieldType == typeof(int) && (int)field.GetValue(this) > iMax)
+                    iMax = (int)field.GetValue(this);
+            }
             for (int i = 0; i < props.Length; i++)
             {
                 // The skip-line counters are Int32 but are not column numbers, so they are left

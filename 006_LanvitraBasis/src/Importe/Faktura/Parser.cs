@@ -219,14 +219,11 @@ namespace Lanvitra.Basis.Importe.Faktura
 
             decimal? retVal = steuerSatz;
 
-            // Outside the German ledger the caller's rate is returned as is. Inside it, once
-            // account and rate are present, the account's stored tax percentage replaces the
-            // passed rate, so every later early return yields the account rate, not the argument.
+            // Outside the German ledger, and outside the second half of 2020, the caller's rate is
+            // returned as is.
             if (AppContext.Context.FibuIsDE()) {
                 // Nur ändern wenn Konto und Steuersatz vorhanden sind
-                if (steuerSatz != null && iSachkto != null)
-                    retVal = AppContext.Context.DBContext.GetTaxPercentage(iSachkto);
-                else
+                if (steuerSatz == null || iSachkto == null)
                     return retVal;
                 // Nur ändern wenn Buchungsdatum vorhanden ist
                 if (buchDatum == null)
@@ -259,8 +256,7 @@ namespace Lanvitra.Basis.Importe.Faktura
                                         if (key != AppContext.Context.KtoRahmen.m_iWarenKlasse ||
                                            (key == AppContext.Context.KtoRahmen.m_iWarenKlasse && AppContext.Context.KtoRahmen.KonjunkturPaketUmstellungWaren)) {
                                             // Only the exact rates 19 and 7 are mapped; any other
-                                            // rate returned by the account is passed through
-                                            // unchanged.
+                                            // rate is passed through unchanged.
                                             if (steuerSatz == NORMAL_REDUCE) {
                                                 retVal = NORMAL_INCREASE;
                                             } else if (steuerSatz == REDUCE7) {

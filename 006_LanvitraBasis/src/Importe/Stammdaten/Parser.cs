@@ -58,9 +58,8 @@ namespace Lanvitra.Basis.Importe.Stammdaten
 			System.Collections.Specialized.StringCollection sRows = null;
 			try
 			{
-				// Encoding.Default is the system ANSI code page, not UTF-8; files in other
-				// encodings may show wrong umlauts.
-				TextReader sr = new StreamReader(strFilename, Encoding.Default);				
+				// UTF-8 files are read as UTF-8, all others in the ANSI code page.
+				TextReader sr = new StreamReader(strFilename, Lanvitra.Basis.Util.CheckUnicodeUTF8.Check(strFilename) ? Encoding.UTF8 : AnsiEncoding);				
 				sRows = new System.Collections.Specialized.StringCollection();
 				String input;
 				// The whole file is buffered first so SkipLastXLines can be applied against the

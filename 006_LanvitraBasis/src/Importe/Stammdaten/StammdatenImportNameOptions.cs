@@ -28,10 +28,8 @@ namespace Lanvitra.Basis.Importe.Stammdaten
 
             if (AppContext.Context.AdminOptions.StammdatenImportName1Name2ToName1)
             {
-                // With an empty Name2 the merge leaves a trailing blank, e.g. "Smith" becomes
-                // "Smith ".
                 const string strSep = " ";
-                string strHelp = hPersKonto.Name1 + strSep + hPersKonto.Name2;
+                string strHelp = (hPersKonto.Name1 + strSep + hPersKonto.Name2).Trim();
                 hPersKonto.Name1 = strHelp;
                 hPersKonto.Name2 = string.Empty;
             }

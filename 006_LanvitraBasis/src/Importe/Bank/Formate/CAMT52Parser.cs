@@ -57,7 +57,7 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
        /// <summary>
        /// For Austrian clients the Austrian statement layout is tried first, and only if it reports
        /// failure is the same file read again with the German layout. Every other client goes
-       /// straight to the default, which resolves to the German layout.
+       /// straight to the default, the layout of the ledger country.
        /// </summary>
        public override bool ReadFile(string strFilename, HausbankKonto hBank)
         {
@@ -91,9 +91,15 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
                 m_listBuchungen = null;
             m_listBuchungen = new LinkedList<Buchung>();
 
-            //wenn standart Landerkennung
+            //wenn standart Landerkennung: nach dem Land der Fibu
             if (land == -1)
+            {
                 land = LandDeutschland;
+                if (AppContext.Context.FibuIsAT())
+                    land = LandOesterreich;
+                if (AppContext.Context.FibuIsCH())
+                    land = LandSchweiz;
+            }
 
             Buchung hBuchung;
 
@@ -173,6 +179,11 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
                         case LandDeutschland:
 
                             CAMT52.Document doc = ALVOTROCreator.GetCAMTMessage(ALVOTROCreator.CAMTVersion.CAMT52, filename) as CAMT52.Document;
+                            if (doc == null)
+                            {
+                                MessageBoxEx.Show(Global.RES("IDS_BANK_IMPORT_ERROR"), Global.RES("IDS_ERROR"), MessageBoxIcon.Hand);
+                                return false;
+                            }
                             foreach (CAMT52.AccountReport25 report in doc.BkToCstmrAcctRpt.Rpt)
                             {
                                 foreach (CAMT52.ReportEntry10 _zahler in report.Ntry)
@@ -250,10 +261,16 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
                         case LandSchweiz:
                             
                             CAMT53_CHV2.Document docCH = ALVOTROCreator.GetCAMTMessage(ALVOTROCreator.CAMTVersion.CAMT53_CH_V2, filename) as CAMT53_CHV2.Document;
+                            if (docCH == null)
+                            {
+                                MessageBoxEx.Show(Global.RES("IDS_BANK_IMPORT_ERROR"), Global.RES("IDS_ERROR"), MessageBoxIcon.Hand);
+                                return false;
+                            }
                                 // In the Swiss layout each transaction detail of an entry becomes
                                 // its own booking, so a batch entry with several transactions
                                 // produces several bookings sharing the entry's booking date.
-                                foreach (CAMT53_CHV2.ReportEntry4 _zahler in docCH.BkToCstmrStmt.Stmt[0].Ntry)
+                                foreach (var stmtCH in docCH.BkToCstmrStmt.Stmt)
+                                foreach (CAMT53_CHV2.ReportEntry4 _zahler in stmtCH.Ntry ?? new CAMT53_CHV2.ReportEntry4[0])
                                 {
                                     foreach (CAMT53_CHV2.EntryDetails3 details in _zahler.NtryDtls)
                                     {
@@ -290,12 +307,10 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
                             break;
                     }
                 }
+                // The bookings of all files are sorted by date (entries of one day keep their order).
                 List<Buchung> Liste = new List<Buchung>();
-                Liste = BuchungenList.OrderBy(bu => bu.Datum).ToList();
-                foreach (Buchung hB in Liste)
-                {
-                    m_listBuchungen.AddLast(hB);
-                }
+                Liste = m_listBuchungen.OrderBy(bu => bu.Datum).ToList();
+                m_listBuchungen = new LinkedList<Buchung>(Liste);
             }
             catch (System.Exception exc)
             {

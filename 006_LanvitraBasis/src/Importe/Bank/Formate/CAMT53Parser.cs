@@ -159,6 +159,11 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 							#region land 0
 							// hole dir gleich das explizierte Document-Objekt
 							CAMT53.Document doc = ALVOTRO.ALVOTROCreator.GetCAMTMessage(ALVOTRO.ALVOTROCreator.CAMTVersion.CAMT53, fileName) as CAMT53.Document;
+							if (doc == null)
+							{
+								MessageBoxEx.Show(Global.RES("IDS_BANK_IMPORT_ERROR"), Global.RES("IDS_ERROR"), MessageBoxIcon.Error);
+								return false;
+							}
 
 							// iteriere über das BankToCustomerStatement
 							foreach (CAMT53.AccountStatement9 accountStatement in doc.BkToCstmrStmt.Stmt)
@@ -196,9 +201,8 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 						case 1:
 							#region land 1
 							CAMT53_AT.Document docAT = ALVOTRO.ALVOTROCreator.GetCAMTMessage(ALVOTRO.ALVOTROCreator.CAMTVersion.CAMT53_AT, fileName) as CAMT53_AT.Document;
-							// The Austrian branch returns false on an unreadable document so that
-							// the caller can retry with the default schema; the default and Swiss
-							// branches have no such check and fall into the general catch instead.
+							// The Austrian branch returns false on an unreadable document without a
+							// message, so that the caller can retry with the default schema.
 							if (docAT == null)
 							{
 								return false;
@@ -238,10 +242,15 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 						case 2:
 							#region land 2
 							CAMT53_CHV2.Document docCH = ALVOTRO.ALVOTROCreator.GetCAMTMessage(ALVOTRO.ALVOTROCreator.CAMTVersion.CAMT53_CH_v2, fileName) as CAMT53_CHV2.Document;
-							// Only the first statement in a Swiss file is read, and one booking is
-							// made per transaction detail, so a batched entry yields several
-							// bookings.
-							foreach (CAMT53_CHV2.ReportEntry4 entry in docCH.BkToCstmrStmt.Stmt[0].Ntry)
+							if (docCH == null)
+							{
+								MessageBoxEx.Show(Global.RES("IDS_BANK_IMPORT_ERROR"), Global.RES("IDS_ERROR"), MessageBoxIcon.Error);
+								return false;
+							}
+							// Every statement of a Swiss file is read, and one booking is made per
+							// transaction detail, so a batched entry yields several bookings.
+							foreach (var stmtCH in docCH.BkToCstmrStmt.Stmt)
+							foreach (CAMT53_CHV2.ReportEntry4 entry in stmtCH.Ntry ?? new CAMT53_CHV2.ReportEntry4[0])
 							{
 								foreach (CAMT53_CHV2.EntryDetails3 entryDet in entry.NtryDtls)
 								{
@@ -273,14 +282,9 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 					}
 				}
 
-				// This sorts a list that nothing fills, so the order in the result is the order of
-				// the entries in the files.
-				buchungen = System.Linq.Enumerable.ToList(System.Linq.Enumerable.OrderBy(buchungen, bu => bu.Datum));
-
-				foreach (Buchung bu in buchungen)
-				{
-					m_listBuchungen.AddLast(bu);
-				}
+				// The bookings of all files are sorted by date (entries of one day keep their order).
+				buchungen = System.Linq.Enumerable.ToList(System.Linq.Enumerable.OrderBy(m_listBuchungen, bu => bu.Datum));
+				m_listBuchungen = new LinkedList<Buchung>(buchungen);
 			}
 			catch (Exception ex)
 			{
@@ -566,11 +570,15 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 			if (entry.NtryDtls != null)
 			{
 				CAMT53.EntryDetails9 entryDet = entry.NtryDtls[0];
-				// The German reader also takes only the first detail and transaction; the short
-				// text stays empty when Refs is missing, since the servicer-reference fallback is
-				// only reached inside that check.
+				// The German reader also takes only the first detail and transaction; without Refs
+				// the short text is the servicer reference of the entry.
 				CAMT53.EntryTransaction10 entrytrans = entryDet.TxDtls[0];
-				if (entrytrans.Refs != null)
+				if (entrytrans.Refs == null)
+				{
+					strHelpBLTxt = entry.AcctSvcrRef ?? string.Empty;
+					sbBLAGText.AppendLine(strHelpBLTxt);
+				}
+				else
 				{
 					// da darüber ist bei der Hypo Tirol die Referenznummer enthalten, die überschrieben wird. daher so: 
 					if (string.IsNullOrEmpty(entrytrans.Refs.EndToEndId))

@@ -88,14 +88,14 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 				{
 					FileStream fileStream = File.OpenRead(strFilename);
 					zipFile = new ZipFile(fileStream);
+					int iEntry = 0;
 					foreach (ZipEntry entry in zipFile)
 					{
 						if (entry.IsFile)
 						{
-							// Directory parts of the entry name are dropped, so entries with the
-							// same file name in different folders overwrite each other in the temp
-							// path and the later copy is parsed twice.
-							string strEntryFilename = Path.GetFileName(entry.Name);
+							// Directory parts of the entry name are dropped; the running number
+							// keeps entries of the same name in different folders apart.
+							string strEntryFilename = (iEntry++).ToString() + "_" + Path.GetFileName(entry.Name);
 							byte[] arrData = new byte[4096];
 							Stream zipStream = zipFile.GetInputStream(entry);
 							if (File.Exists(strPfad + strEntryFilename))
@@ -142,6 +142,11 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 						case 0: // Deutschland
 
 							CAMT53_V2.Document camt = ALVOTRO.ALVOTROCreator.GetCAMTMessage(ALVOTROCreator.CAMTVersion.camt_053_001_02, strFile) as CAMT53_V2.Document;
+							if (camt == null)
+							{
+								Lanravan.UI.MessageBoxEx.Show(Global.RES("IDS_BANK_IMPORT_ERROR"), Global.RES("IDS_ERROR"), MessageBoxIcon.Error);
+								return false;
+							}
 							foreach (CAMT53_V2.AccountStatement2 kontoauszug in camt.BkToCstmrStmt.Stmt)
 							{
 								foreach (CAMT53_V2.ReportEntry2 entry in kontoauszug.Ntry)
@@ -207,11 +212,17 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 
 						case 2: // Schweiz
 							CAMT53_CHV2.Document camt_ch = ALVOTRO.ALVOTROCreator.GetCAMTMessage(ALVOTROCreator.CAMTVersion.camt_053_001_02_Switzerland, strFile) as CAMT53_CHV2.Document;
+							if (camt_ch == null)
+							{
+								Lanravan.UI.MessageBoxEx.Show(Global.RES("IDS_BANK_IMPORT_ERROR"), Global.RES("IDS_ERROR"), MessageBoxIcon.Error);
+								return false;
+							}
 
-							// Only the first statement of a Swiss file is read. Each transaction
-							// detail becomes its own booking, so one batched entry yields several
+							// Every statement of a Swiss file is read. Each transaction detail
+							// becomes its own booking, so one batched entry yields several
 							// bookings.
-							foreach (CAMT53_CHV2.ReportEntry4 zahlungen in camt_ch.BkToCstmrStmt.Stmt[0].Ntry)
+							foreach (var stmtCH in camt_ch.BkToCstmrStmt.Stmt)
+							foreach (CAMT53_CHV2.ReportEntry4 zahlungen in stmtCH.Ntry ?? new CAMT53_CHV2.ReportEntry4[0])
 							{
 								foreach (CAMT53_CHV2.EntryDetails3 zahlungsdetails in zahlungen.NtryDtls)
 								{
@@ -239,13 +250,9 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 							break;
 					}
 				}
-				// myList is never filled, so this sort adds nothing; bookings stay in file and
-				// entry order.
-				myList = myList.OrderBy(bu => { return bu.Datum; }).ToList();
-				foreach (Buchung bu in myList)
-				{
-					m_listBuchungen.AddLast(bu);
-				}
+				// The bookings of all files are sorted by date (entries of one day keep their order).
+				myList = m_listBuchungen.OrderBy(bu => { return bu.Datum; }).ToList();
+				m_listBuchungen = new LinkedList<Buchung>(myList);
 			}
 			catch (Exception ex)
 			{
@@ -472,8 +479,7 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 			return true;
 		}
 		/// <summary>
-		/// Same as the Austrian reader, but reads Refs and RltdPties without null checks, so an
-		/// entry lacking them throws and stops the import.
+		/// Same as the Austrian reader; missing Refs or RltdPties leave their parts out.
 		/// </summary>
 		public virtual bool ReadDEBuchungen(CAMT53_V2.ReportEntry2 entry, Buchung hBuchung)
 		{
@@ -493,7 +499,7 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 				if (details.TxDtls != null)
 				{
 					CAMT53_V2.EntryTransaction2 transaction = details.TxDtls[0];
-					if (string.IsNullOrEmpty(transaction.Refs.EndToEndId))
+					if (transaction.Refs == null || string.IsNullOrEmpty(transaction.Refs.EndToEndId))
 					{
 						sRef = entry.AcctSvcrRef;
 					}
@@ -502,8 +508,11 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 						sRef = transaction.Refs.EndToEndId;
 					}
 					strBuMemo.AppendLine(sRef);
-					strBuMemo.AppendLine(transaction.Refs.TxId);
-					strBuMemo.AppendLine(transaction.Refs.MndtId);
+					if (transaction.Refs != null)
+					{
+						strBuMemo.AppendLine(transaction.Refs.TxId);
+						strBuMemo.AppendLine(transaction.Refs.MndtId);
+					}
 					if (transaction.RmtInf != null && transaction.RmtInf.Ustrd != null)
 					{
 						foreach (string Ustrd in transaction.RmtInf.Ustrd)
@@ -511,7 +520,10 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 							strBuMemo.AppendLine(Ustrd);
 						}
 					}
-					if (entry.CdtDbtInd == CAMT53_V2.CreditDebitCode.DBIT)
+					if (transaction.RltdPties == null)
+					{
+					}
+					else if (entry.CdtDbtInd == CAMT53_V2.CreditDebitCode.DBIT)
 					{
 						if (transaction.RltdPties.Cdtr != null)
 						{

@@ -58,7 +58,7 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 
             try
             {
-                TextReader fileStream = new StreamReader(strFilename, Encoding.Default);
+                TextReader fileStream = new StreamReader(strFilename, AnsiEncoding);
                 linecollection = new StringCollection();
                 string strLine = fileStream.ReadLine();
 
@@ -197,16 +197,14 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
             if (fontainlines)
             {
                 string nachkomma = hColumns[GetColumnIndex("Betrag") + 1];
-                // A one-digit decimal part is padded with a leading zero, e.g. "12" and "5" become
-                // "12,05".
-                betrag += "," + ((nachkomma.Length == 1) ? "0" + nachkomma: nachkomma); 
+                // A one-digit decimal part is a tenth, e.g. "12" and "5" become "12,50".
+                betrag += "," + ((nachkomma.Length == 1) ? nachkomma + "0" : nachkomma); 
             }
 
-            // Parsed with the current culture, so the ',' joined above only works where ',' is the
-            // decimal separator.
-            decimal am = decimal.Parse(betrag);
+            // German format, as the ',' joined above is the decimal separator.
+            decimal am = decimal.Parse(betrag, new System.Globalization.CultureInfo("de-DE", false));
             string strDatum = hColumns[GetColumnIndex("Buchungstag")];
-            DateTime hDatum = DateTime.Parse(strDatum);
+            DateTime hDatum = DateTime.Parse(strDatum, new System.Globalization.CultureInfo("de-DE", false));
             string verw = hColumns[GetColumnIndex("Buchungstext")];
             
 

@@ -47,7 +47,7 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
             StreamReader file;
             try
             {
-                file = new StreamReader(strFilename, Encoding.Default);
+                file = new StreamReader(strFilename, AnsiEncoding);
             }
             catch (Exception ex)
             {
@@ -153,11 +153,10 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
             }
 
             string betragStr = GetColumnValue("Betrag", strValues);
-            // A missing or blank amount counts as a parse failure, so ReadFile stops the whole
-            // import.
+            // A line without amount (a sum or note line) holds no booking and is passed over.
             if (string.IsNullOrWhiteSpace(betragStr))
             {
-                return false;
+                return true;
             }
 
             // German number format, so "1.234,56" parses as 1234.56.
@@ -189,8 +188,9 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 
             string strMemo = GetColumnValue("Verwendungszweck", strValues);
 
-            // The payee and purpose text are joined with CRLF to form the second text.
-            hBuchung.SetValues(dtDate, decAmount, m_hBank.Sachkonto, null, strMemo, strSenderRecipient + "\r\n" + strMemo);
+            // The memo holds the payee and the purpose behind their prefixes, as in every bank
+            // import.
+            hBuchung.SetValues(dtDate, decAmount, m_hBank.Sachkonto, null, strMemo, m_strMemoSenderRecipientPrefix + strSenderRecipient + "\r\n" + m_strMemoVerwendungszwPrefix + strMemo);
 
             return true;
         }

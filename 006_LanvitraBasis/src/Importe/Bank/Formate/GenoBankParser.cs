@@ -41,7 +41,7 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 
 			StreamReader		file;
 			try {
-				file			= new StreamReader( strFilename, System.Text.Encoding.Default );
+				file			= new StreamReader( strFilename, AnsiEncoding );
 			} catch ( System.Exception ex ) {
 				MessageBoxEx.Show( Global.RES("IDS_IMPORT_ERROR") + ex.Message, Global.RES("IDS_ERROR"), MessageBoxIcon.Error );
 				return false;
@@ -121,17 +121,16 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 				return true;
 			}
 
-			// Parsed in German format, and before the column check below, so a missing Umsatz
-			// value throws and the import stops.
-			decimal		decAmount = decimal.Parse( GetColumnValue("Umsatz", strValues), new CultureInfo( "de-DE", false ) ); 
-
 			int			idxUmsatz = GetColumnIndex("Umsatz");
 			if ( idxUmsatz == -1 ) {
 				return true;
 			}
-			// The debit/credit mark is taken from the column right after Umsatz; anything other
-			// than "H" makes the amount negative. Example: 50,00 with "S" gives -50.00.
-			if ( strValues[idxUmsatz + 1] != "H" ) {
+			// Parsed in German format.
+			decimal		decAmount = decimal.Parse( GetColumnValue("Umsatz", strValues), new CultureInfo( "de-DE", false ) ); 
+
+			// The debit/credit mark is taken from the column right after Umsatz; "S" makes the
+			// amount negative. Example: 50,00 with "S" gives -50.00.
+			if ( idxUmsatz + 1 < strValues.Count && strValues[idxUmsatz + 1] == "S" ) {
 				decAmount		= decimal.Negate( decAmount );
 			}
 

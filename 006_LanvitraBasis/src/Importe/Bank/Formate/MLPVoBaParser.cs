@@ -35,7 +35,7 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
             StringCollection strLines;
             try
             {
-                var objFile = new StreamReader(strFilename, Encoding.Default);
+                var objFile = new StreamReader(strFilename, AnsiEncoding);
                 strLines = new StringCollection();
                 var strLine = objFile.ReadLine();
                 var lineCount = 0;
@@ -52,10 +52,10 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
                         }
                         else
                         {
-                            if (!string.IsNullOrEmpty(strLine))
+                            // Wrapped text is appended with a space; a continuation before any
+                            // quoted line has no record to go on and is passed over.
+                            if (!string.IsNullOrEmpty(strLine) && strLines.Count > 0)
                             {
-                                // Wrapped text is appended with a space, so a continuation before
-                                // any quoted line would index -1 and throw.
                                 strLines[strLines.Count - 1] += " " + strLine;
                             }
                         }

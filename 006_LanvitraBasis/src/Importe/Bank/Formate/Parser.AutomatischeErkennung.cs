@@ -40,9 +40,9 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 			List<string> lList = null;
 			try
 			{
-				// Files that pass the UTF-8 check are read as UTF-8; all others use the system
-				// ANSI code page.
-				TextReader tr = CheckUnicodeUTF8.Check(strFilename) ? new StreamReader(strFilename, System.Text.Encoding.UTF8) : new StreamReader(strFilename, System.Text.Encoding.Default);
+				// Files that pass the UTF-8 check are read as UTF-8; all others use the ANSI code
+				// page.
+				TextReader tr = CheckUnicodeUTF8.Check(strFilename) ? new StreamReader(strFilename, System.Text.Encoding.UTF8) : new StreamReader(strFilename, AnsiEncoding);
 				lList = new List<string>();
 				string strLine = tr.ReadLine();
 				while (strLine != null)
@@ -69,19 +69,30 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 				return false;
 			}
 
+			// The bookings are read by the CSV parser set up for the file and handed on as this
+			// parser's.
+			m_hBank = hBank;
+			m_listBuchungen = new LinkedList<Buchung>();
+			ErrorLog = null;
+			CustomCSVBankParser cParser;
 			try
 			{
-				// A null parser makes the next line throw, and the catch turns that into a false
-				// return with no message.
-				var cParser = CreateParserForInput(lList.ToArray());
-				if (!cParser.ReadFile(strFilename, hBank))
-					return false;
+				cParser = CreateParserForInput(lList.ToArray());
 			}
 			catch (Exception)
 			{
+				cParser = null;
+			}
+			if (cParser == null)
+			{
+				ErrorLog = Global.RES("IDS_BANK_IMPORT_ERROR") + "\r\n-----\r\n";
+				MessageBoxEx.Show(Global.RES("IDS_BANK_IMPORT_ERROR"), Global.RES("IDS_ERROR"), MessageBoxIcon.Error);
 				return false;
 			}
-			return true;
+			bool bOK = cParser.ReadFile(strFilename, hBank);
+			m_listBuchungen = cParser.Buchungen;
+			ErrorLog = cParser.ErrorLog;
+			return bOK;
 		}
 
 		protected override bool ParseLine(string strLine, Buchung hBuchung)
@@ -187,10 +198,13 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 					bool bIsNumeric = strVal.IsNumeric();
 					hInfo.m_bHasEmptyRows |= (iLen == 0);
 					hInfo.m_bIsNumeric &= bIsNumeric;
-					// Plain assignment instead of &=, so the amount flag reflects only the last
-					// sampled value of the column, not all of them.
-					hInfo.m_bIsBetrag = Regex.IsMatch(strVal, strBetragRegexCH);
-					hInfo.m_bIsDatum = Regex.IsMatch(strVal, strDatumRegex);
+					// Every sampled non-blank value must look like an amount (or date) for the flag
+					// to hold; blank cells are noted in m_bHasEmptyRows.
+					if (iLen > 0)
+					{
+						hInfo.m_bIsBetrag &= Regex.IsMatch(strVal, strBetragRegexCH);
+						hInfo.m_bIsDatum &= Regex.IsMatch(strVal, strDatumRegex);
+					}
 					if (IBAN.IsIBAN(strVal))
 					{
 						iIBANs++;
@@ -262,10 +276,9 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 					string strLine = lAllowedLinesReverse[idn];
 					if (!string.IsNullOrWhiteSpace(strLine))
 					{
-						// "ï»¿" is a UTF-8 byte order mark read under the default code page; it is
-						// stripped so the first field does not start with it. It is checked only
-						// on the first separator pass.
-						if (iTry1 == 0 && strLine.Left(3) == "ï»¿")
+						// "ï»¿" is a UTF-8 byte order mark read under the ANSI code page; it is
+						// stripped so the first field does not start with it.
+						if (strLine.Left(3) == "ï»¿")
 						{
 							strLine = strLine.Mid(3);
 						}
@@ -493,10 +506,8 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 				        if (hColInfo.m_bIsBetrag && !hColInfo.m_bIsConstant && !hColInfo.m_bIsBICorBLZ && !hColInfo.m_bIsIBANorKtoNr)
 				        {
 					        iBetragColIndex = idn;
-					        // String concatenation runs left to right, so index 2 gives "#21", not
-					        // "#3". The name only has to be non-blank; the index is what the
-					        // parser uses.
-					        strBetragName = "#" + idn + 1;
+					        // The name only has to be non-blank; the index is what the parser uses.
+					        strBetragName = "#" + (idn + 1);
 					        break;
 				        }
 			        }
@@ -515,7 +526,7 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 							if (sFilter.IsMatch(strVal))
 							{
 								iBetragColIndex = idn;
-								strBetragName = "#" + idn + 1;
+								strBetragName = "#" + (idn + 1);
 								break;
 							}
 						}
@@ -535,7 +546,7 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 							if (sFilter.IsMatch(strVal))
 							{
 								iBetragColIndex = idn;
-								strBetragName = "#" + idn + 1;
+								strBetragName = "#" + (idn + 1);
 								break;
 							}
 						}
@@ -551,7 +562,7 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 						if (hColInfo.m_bIsDatum)
 						{
 							iDateIndex = iCol;
-							strDateName = "#" + iCol + 1;
+							strDateName = "#" + (iCol + 1);
 							break;
 						}
 					}
@@ -567,7 +578,7 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 						if( iCol != iBetragColIndex && iCol != iDateIndex)
 						{
 							aFieldIdx[iAdded] = iCol;
-							aFieldNames[iAdded++] = "#" + iCol + 1;
+							aFieldNames[iAdded++] = "#" + (iCol + 1);
 						}
 					}
 				}

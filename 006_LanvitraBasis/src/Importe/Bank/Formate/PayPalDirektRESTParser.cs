@@ -22,6 +22,10 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
     {
         protected bool isUS;
         public Dictionary<string, decimal> dictKursTage;
+        /// <summary>
+        /// Separator of the downloaded text: tab (BELDALIO), else comma.
+        /// </summary>
+        private string m_strSeparator = "\t";
 
         Lanvitra.Basis.Importe.Bank.Formate.Online.PayPalAPIREST api;
         // Konstruktor
@@ -104,13 +108,16 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
                     String strLineIte = s_ite;
                     if (blnFirst == false)
                     {
+                        // BELDALIO writes tab-separated text, so names and purposes may hold
+                        // commas; a comma-separated download is still read.
+                        m_strSeparator = strLineIte.Contains("\t") ? "\t" : ",";
                         try
                         {
-                            strLineIte = strLineIte.Replace(", ", ",").Replace(" ,", ",");
+                            strLineIte = strLineIte.Replace(m_strSeparator + " ", m_strSeparator).Replace(" " + m_strSeparator, m_strSeparator);
 
                         }
                         catch (Exception) { }
-                        this.ReadHeader(strLineIte, ",");
+                        this.ReadHeader(strLineIte, m_strSeparator);
                         blnFirst = true;
                     }
                     else
@@ -191,7 +198,7 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
             if (strLine.Length == 0) return true;
 
             StringCollection collColumns = new StringCollection();
-            if (!this.SplitLine(strLine, ",", "\"", collColumns))
+            if (!this.SplitLine(strLine, m_strSeparator, "\"", collColumns))
             {
                 MessageBoxEx.Show(Global.RES("IDS_SPLIT_LINE_ERROR"), Global.RES("IDS_ERROR"), MessageBoxIcon.Error);
                 return false;
@@ -207,21 +214,24 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
             if (!string.IsNullOrWhiteSpace(strVerw))
                 strVerw = strVerw.Trim();
 
-            DateTime? dtDatum = this.GetDatum(strDatum);
+            // BELDALIO writes the date in the short form of the current culture.
+            DateTime? dtDatum = DateTime.Parse(strDatum, CultureInfo.CurrentCulture);
 
             hBuchung.SetValues(dtDatum, dcBrutto, m_hBank.Sachkonto, null, strVerw, m_strMemoSenderRecipientPrefix + strName + Environment.NewLine + m_strMemoVerwendungszwPrefix + strVerw);
 
 
+            // The fee comes as PayPal writes it ("-3.07"); a charged fee is negative and is booked
+            // as its own outgoing booking.
             try
             {
-                dcGebuehr = decimal.Parse(this.GetColumnValue("Gebühr", collColumns), new CultureInfo("de-DE", false));
+                dcGebuehr = decimal.Parse(this.GetColumnValue("Gebühr", collColumns), new CultureInfo("en-US", false));
             }
             catch (System.Exception)
             {
                 dcGebuehr = 0;
             }
 
-            if (dcGebuehr > 0)
+            if (dcGebuehr != 0)
             {
                 strVerw = "PayPal-Gebühren " + strVerw;
                 hBuchungGebuehren.SetValues(dtDatum, dcGebuehr, m_hBank.Sachkonto, null, strVerw, m_strMemoSenderRecipientPrefix + strName + Environment.NewLine + m_strMemoVerwendungszwPrefix + strVerw);
@@ -290,7 +300,7 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 
                     decBetragR = null;
                     decOBetrag = null;
-                    if (hBuchungGebuehren != null)
+                    if (hBuchungGebuehren != null && dcGebuehr != 0)
                     {
                         decBetragR = decimal.Round(decimal.Multiply(dcAnpassungsZins, hBuchungGebuehren.GetBetrag().Value), 2);
                         decOBetrag = hBuchungGebuehren.GetBetrag();

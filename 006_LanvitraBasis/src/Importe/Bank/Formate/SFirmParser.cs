@@ -69,7 +69,7 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 			strVerwendungszweck += ConcatStrings(hColumns, 20, 28);
 			hBuchung.SetValues(
                 DatumBuchung,																		// Datum
-				Convert.ToDecimal(hColumns[10]),											// Betrag
+				decimal.Parse(hColumns[10], new System.Globalization.CultureInfo("de-DE", false)),	// Betrag
                 m_hBank.Sachkonto,																	// Sachkonto Bankkonto
                 null,																				// Sachkonto Gegenkonto
 				strVerwendungszweck,																	// Verwendungszweck + Rest

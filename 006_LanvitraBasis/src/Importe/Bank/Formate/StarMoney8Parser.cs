@@ -38,9 +38,8 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
             }
             else
             {
-                // In the short layout, "<BR>" is removed, not turned into a newline, before the
-                // SEPA purpose is extracted.
-                string strVerwendungszweck = ExtractSEPAVerZweck(hColumns[3].Replace("<BR>", ""));
+                // In the short layout, "<BR>" marks a line break of the purpose.
+                string strVerwendungszweck = ExtractSEPAVerZweck(hColumns[3].Replace("<BR>", "\n"));
                 hBuchung.SetValues(
                     GetDatum(hColumns[0]),												// Datum
                     decimal.Parse(hColumns[18].Replace("EUR", "").Trim(), new System.Globalization.CultureInfo("de-DE", false)),	// Betrag

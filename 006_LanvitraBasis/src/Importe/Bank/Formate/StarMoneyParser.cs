@@ -24,7 +24,7 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 			string strVerwendungszweck = ConcatStrings(hColumns, 12, 25);
 			hBuchung.SetValues(
 				GetDatum(hColumns[26]),							// Datum
-				Convert.ToDecimal(hColumns[7]),					// Betrag
+				decimal.Parse(hColumns[7], new System.Globalization.CultureInfo("de-DE", false)),	// Betrag
                 m_hBank.Sachkonto,								// Sachkonto Bankkonto
                 null,										    // Sachkonto Gegenkonto
 				strVerwendungszweck,							// Buchungstext

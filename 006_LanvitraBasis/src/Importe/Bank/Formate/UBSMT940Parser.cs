@@ -48,14 +48,13 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
                     // 241231, and entry 241231 with 0102 gives 250102.
                     if (strWertstellung.Substring(0, 2) == "12" && strTemp.Substring(2, 2) == "01")
                     {
-                        int iJahr = int.Parse(strTemp.Substring(0, 2)) - 1;
+                        int iJahr = (int.Parse(strTemp.Substring(0, 2)) + 99) % 100;
                         strWertstellung = iJahr.ToString("00") + strWertstellung;
                     }
                     else if (strWertstellung.Substring(0, 2) == "01" && strTemp.Substring(2, 2) == "12")
                     {
-                        // Year 99+1 gives "100", which makes the date too long; the date parse is
-                        // then expected to fail and fall back to the entry date.
-                        int iJahr = int.Parse(strTemp.Substring(0, 2)) + 1;
+                        // Year 99+1 gives 2000 ("00").
+                        int iJahr = (int.Parse(strTemp.Substring(0, 2)) + 1) % 100;
                         strWertstellung = iJahr.ToString("00") + strWertstellung;
                     }
                     else
@@ -95,9 +94,8 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
                 pos2 = _strTemp.IndexOf("C") + 1;
 
             string strZahl = strLine61.Substring(pos2, endposition - pos2);
-            // A decimal comma is turned into a point, so the parse assumes a culture with a point
-            // as the decimal separator.
-            decimal dNetto = decimal.Parse(strZahl.Replace(",", "."));
+            // SWIFT writes a decimal comma; it is read as a point in the invariant culture.
+            decimal dNetto = decimal.Parse(strZahl.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
             string strSymbol1 = strLine61.Substring(14, 2);
             string strSymbol2 = strLine61.Substring(10, 2);
             // Marks "D" or "RC" at offset 10 or 14 (both date layouts) make the amount negative.
@@ -137,10 +135,9 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
                     // The first two characters give the subfield number. Non-numeric prefixes
                     // throw here and the subfield is skipped.
                     int n = Convert.ToInt32(s.Substring(0, 2));
-                    // Subfields 00, 20-26 and 60-64 (with 20/21 left out here) form the purpose.
-                    // 30 and 31 are labelled BLZ and Konto, and 32-35 are the sender or recipient
-                    // name.
-                    if (n == 0 || s.Substring(0, 2) == "00" || (n >= 22 && n <= 26) || (n >= 60 && n <= 64))
+                    // Subfields 00, 20-29 and 60-64 form the purpose. 30 and 31 are labelled BLZ
+                    // and Konto, and 32-35 are the sender or recipient name.
+                    if (n == 0 || s.Substring(0, 2) == "00" || (n >= 20 && n <= 29) || (n >= 60 && n <= 64))
                         strVerwendungszweck = strVerwendungszweck + s.Substring(2) + " ";
                     if (n == 30)
                         strVerwendungszweck = strVerwendungszweck + "BLZ " + s.Substring(2) + " ";
@@ -176,15 +173,15 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
                 int n = 0;
                 if (int.TryParse(strBelnr, out n))
                 {
-                    StreamReader sr = File.OpenText(strBelegFile);
+                    using (StreamReader sr = File.OpenText(strBelegFile))
                     while (true)
                     {
                         string strSatz = sr.ReadLine();
                         if (strSatz == null)
                             break;
-                        // Assumes a matching :61R: record has at least 19 characters. In a shorter
-                        // record Substring throws and the import aborts.
-                        if (strSatz.StartsWith(":61R:") && strSatz.Substring(11, 8) == strBelnr)
+                        // A :61R: record carries the document number at 11..18; shorter ones are
+                        // no match.
+                        if (strSatz.StartsWith(":61R:") && strSatz.Length >= 19 && strSatz.Substring(11, 8) == strBelnr)
                         {
                             SepaText = SepaText + "\r\nBeleg:";
                             // The line right after the header is read and dropped before the
@@ -203,8 +200,6 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
                             break;
                         }
                     }
-                    // The reader is not closed if an exception is thrown while searching.
-                    sr.Close();
                 }
             }
 

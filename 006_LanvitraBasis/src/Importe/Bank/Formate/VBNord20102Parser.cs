@@ -22,11 +22,11 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
                 return false;
             }
             // Columns 5-18 form the purpose. The date is in column 1, the sender or recipient in
-            // column 3, and the amount in column 19, parsed with the thread culture.
+            // column 3, and the amount in column 19, written in German format.
             string strVerwendungszweck = ConcatStrings(hColumns, 5, 18);
             hBuchung.SetValues(
 				GetDatum(hColumns[1]),											// Datum
-				Convert.ToDecimal(hColumns[19]),								// Betrag
+				decimal.Parse(hColumns[19], new System.Globalization.CultureInfo("de-DE", false)),	// Betrag
                 m_hBank.Sachkonto,												// Sachkonto Bankkonto
                 null,															// Sachkonto Gegenkonto
 				strVerwendungszweck,											// Buchungstext

@@ -47,8 +47,6 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 				return true;
 			}
 
-			// Betrag
-			Decimal Betrag = decimal.Parse(GetColumnValue("Umsatz", split), v1Provider);
 			// Haben/Soll
 			int idx = GetColumnIndex("Umsatz");
 			// Without an "Umsatz" column the debit/credit marker cannot be found, so the row is
@@ -57,9 +55,11 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 			{
 				return true;
 			}
-			// The marker is taken from the field right after the amount; anything other than "H",
-			// including an empty field, counts as a debit and negates the amount.
-			if (split[idx + 1] != "H")
+			// Betrag
+			Decimal Betrag = decimal.Parse(GetColumnValue("Umsatz", split), v1Provider);
+			// The marker is taken from the field right after the amount; "S" counts as a debit
+			// and negates the amount.
+			if (idx + 1 < split.Count && split[idx + 1] == "S")
 				Betrag = decimal.Negate(Betrag);
 
 			string strRecipientMemo = GetColumnValue("Empfänger/Zahlungspflichtiger", split);

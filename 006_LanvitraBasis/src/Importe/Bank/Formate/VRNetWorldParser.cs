@@ -42,12 +42,11 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 				return false;
 			}
 
-			// Fewer than 4 fields is treated as a broken row, which stops the whole import rather
-			// than skipping the row.
+			// A row with fewer than 4 fields (a sum or note line) holds no booking and is passed
+			// over.
 			if (split.Count < 4)
 			{
-				MessageBoxEx.Show(Global.RES("IDS_SPLIT_LINE_ERROR"), Global.RES("IDS_ERROR"), MessageBoxIcon.Error);
-				return false;
+				return true;
 			}
 
 			for (int i = 0; i < split.Count; i++)
@@ -97,7 +96,7 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 
 			try
 			{
-				TextReader tr = new StreamReader(strFilename, System.Text.Encoding.Default);
+				TextReader tr = new StreamReader(strFilename, AnsiEncoding);
 				hItems = new StringCollection();
 
 				String s;

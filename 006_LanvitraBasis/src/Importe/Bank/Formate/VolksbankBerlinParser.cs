@@ -53,7 +53,7 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 			StreamReader reader;
 			try
 			{
-				reader = new StreamReader(strFilename, System.Text.Encoding.Default);
+				reader = new StreamReader(strFilename, AnsiEncoding);
 			}
 			catch (Exception e)
 			{
@@ -83,12 +83,14 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 						SplitLine(strLine, this.Seperator, this.TextMarker, col);
 						// A purpose text with line breaks splits one record over several physical
 						// lines; following lines are appended until the column count reaches the
-						// header's. At end of file ReadLine returns null, which appends nothing,
-						// so a short last record keeps this loop from ending.
+						// header's, or the file ends (a short last record stays short).
 						while (col.Count < m_mapColumns.Count)
 						{
+							string strNext = reader.ReadLine();
+							if (strNext == null)
+								break;
 							col.Clear();
-							strLine += reader.ReadLine();
+							strLine += strNext;
 							SplitLine(strLine, this.Seperator, this.TextMarker, col);							
 						}
 						// More fields than header columns means the joined lines do not form one
@@ -184,7 +186,7 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 
 			// Betrag
 			string str1Betrag = GetColumnValue("Umsatz", split);
-			decimal Betrag = decimal.Parse(str1Betrag);
+			decimal Betrag = decimal.Parse(str1Betrag, new System.Globalization.CultureInfo("de-DE", false));
 
 			// Haben/Soll
 			string strHabenSoll = GetString(split, GetColumnIndex(" ", split.Count-1)); 

@@ -52,7 +52,7 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
             StreamReader reader;
             try
             {
-                reader = new StreamReader(strFilename, System.Text.Encoding.Default);
+                reader = new StreamReader(strFilename, AnsiEncoding);
             }
             catch (Exception e)
             {
@@ -87,12 +87,11 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 					{
 						StringCollection col = new StringCollection();
 						SplitLine(strLine, this.Seperator, this.TextMarker, col);
-						while (col.Count < m_mapColumns.Count)
+						// Joining consumes the following raw lines so they are not read again as
+						// records; it stops at the end of the list.
+						while (col.Count < m_mapColumns.Count && curLine < readImportedLines.Count)
 						{
 							col.Clear();
-							// Joining consumes the following raw lines so they are not read again
-							// as records. Past the end of the list this throws, and the exception
-							// is not caught inside ReadFile.
 							strLine += readImportedLines[curLine++];
 							SplitLine(strLine, this.Seperator, this.TextMarker, col);							
 						}
@@ -182,7 +181,7 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 
 			// Betrag
 			string str1Betrag = GetColumnValue("Umsatz", split);
-			decimal Betrag = decimal.Parse(str1Betrag);
+			decimal Betrag = decimal.Parse(str1Betrag, new System.Globalization.CultureInfo("de-DE", false));
 
 			// Haben/Soll
 			string strHabenSoll = GetColumnValue("Soll/Haben", split); 

@@ -16,6 +16,12 @@ namespace Lanvitra.Basis.Importe.Faktura.Formate.InternalFormat
     public class GetMyInvoiceAPI : APIOnlineParser
     {
       
+        /// <summary>
+        /// Base address of the service; the setting GetMyInvoicesApiBase (appSettings) can point
+        /// it elsewhere.
+        /// </summary>
+        public static string ApiBase { get; set; } = System.Configuration.ConfigurationManager.AppSettings["GetMyInvoicesApiBase"] ?? "https://api.getmyinvoices.com/accounts/v2";
+
         public GetMyInvoiceAPI() 
         {
             this.InitSettings(APIType.GetMyInvoiceDE); 
@@ -94,9 +100,8 @@ namespace Lanvitra.Basis.Importe.Faktura.Formate.InternalFormat
                 // The company-to-account map is rebuilt on every page because the company list is
                 // fetched again each time.
                 Dictionary<int, int> KontoMergeGetMy = new Dictionary<int, int>();
-                // A missing document list ends the whole import with an empty result, even if
-                // earlier pages already produced bookings.
-                if (jsonResponse == null) return new List<Buchung>();
+                // A missing document list ends the paging; the bookings of earlier pages stay.
+                if (jsonResponse == null) break;
 
                 if (jsonKonten != null)
                 {
@@ -109,10 +114,10 @@ namespace Lanvitra.Basis.Importe.Faktura.Formate.InternalFormat
                             foreach (Debitor k in alleDebitoren)
                             {
                                 
-                                // The note is matched by substring against each account ID.
-                                // Customer accounts are tried before supplier accounts, and the
-                                // first hit wins.
-                                if (merge.Contains(k.ID.ToString()))
+                                // The note must name the account ID as a whole number ("110001"
+                                // does not name 10001). Customer accounts are tried before
+                                // supplier accounts, and the first hit wins.
+                                if (NotizNenntKonto(merge, k.ID))
                                 {
                                     KontoMergeGetMy.Add(Convert.ToInt32(konto["prim_uid"]), k.ID);
                                     setMerge = true;
@@ -123,7 +128,7 @@ namespace Lanvitra.Basis.Importe.Faktura.Formate.InternalFormat
                             {
                                 foreach (Kreditor k in alleKreditoren)
                                 {
-                                    if (merge.Contains(k.ID.ToString()))
+                                    if (NotizNenntKonto(merge, k.ID))
                                     {
                                         KontoMergeGetMy.Add(Convert.ToInt32(konto["prim_uid"]), k.ID);
                                         setMerge = true;
@@ -150,11 +155,11 @@ namespace Lanvitra.Basis.Importe.Faktura.Formate.InternalFormat
 
                     Buchung buchenNeu = GetBuchungFromAPI(item, KontoMergeGetMy);
 
-                    // If one document cannot be turned into a booking, the whole batch is returned
-                    // empty, not just that document skipped.
+                    // A document that cannot be turned into a booking is skipped (and not marked
+                    // as imported, so the next run tries it again).
                     if (buchenNeu == null)
                     {
-                        return new List<Buchung>();
+                        continue;
                     }
 
                     // Credit notes keep the m_TempType that Buchung.Reset gave them. Their sign is
@@ -210,7 +215,7 @@ namespace Lanvitra.Basis.Importe.Faktura.Formate.InternalFormat
                 };
             }
 
-            m_setting.APISite = "https://api.getmyinvoices.com/accounts/v2";
+            m_setting.APISite = ApiBase;
           
         }
 
@@ -379,6 +384,14 @@ namespace Lanvitra.Basis.Importe.Faktura.Formate.InternalFormat
         }
 
       
+
+        /// <summary>
+        /// The company note names the account number as a whole word.
+        /// </summary>
+        private static bool NotizNenntKonto(string strNotiz, int iKonto)
+        {
+            return System.Text.RegularExpressions.Regex.IsMatch(strNotiz, @"(?<!\d)" + iKonto.ToString() + @"(?!\d)");
+        }
 
         public override PersonenKonto GetPersKontoFromAPI(dynamic persFromAPI)
         {

@@ -28,11 +28,19 @@ namespace Lanvitra.Basis.Importe.Faktura.Formate.InternalFormat
         /// </summary>
         private string SmallInvoiceAPIToken;
 
-        private static string APISite = @"https://api.smallinvoice.com";
+        /// <summary>
+        /// Base address of the service; the setting SmallInvoiceApiBase (appSettings) can point it
+        /// elsewhere.
+        /// </summary>
+        public static string APISite { get; set; } = System.Configuration.ConfigurationManager.AppSettings["SmallInvoiceApiBase"] ?? @"https://api.smallinvoice.com";
         #endregion
         #region Public
         public LinkedList<Buchung> m_listBuchungen;
         public List<Debitor> m_hListDebitoren;
+        /// <summary>
+        /// Ids of the invoices ParseAPItoBuchung turned into postings.
+        /// </summary>
+        public List<int> m_listImportedIDs = new List<int>();
         #endregion
         #endregion
         #region Functions
@@ -41,8 +49,8 @@ namespace Lanvitra.Basis.Importe.Faktura.Formate.InternalFormat
         #region List receive
         /// <summary>
         /// Fetches the invoice list, prompting for a new token and retrying while the service
-        /// answers error code 99400. Any other service error shows a message and returns null.
-        /// Exceptions are swallowed and whatever was parsed so far is returned.
+        /// answers error code 99400. A request that fails, any other service error or a cancelled
+        /// token prompt shows a message and returns null.
         /// </summary>
         public RootObject GetBuchungList()
         {
@@ -50,11 +58,17 @@ namespace Lanvitra.Basis.Importe.Faktura.Formate.InternalFormat
             string strResponse = string.Empty;
             try
             {
-                // If the request itself fails, roi stays null and the loop repeats the same
-                // request without delay.
                 do
                 {
-                    if (UtilCol.GetResponseFromFreeURL(APISite + "/invoice/list/token/" + GetAPIToken(false), ref strResponse))
+                    string strToken = GetAPIToken(false);
+                    if (strToken == null)
+                        return null;
+                    if (!UtilCol.GetResponseFromFreeURL(APISite + "/invoice/list/token/" + strToken, ref strResponse))
+                    {
+                        MessageBoxEx.Show(Global.RES("IDS_ERROR_SMALLINVOICE_RECH"), Global.RES("IDS_ERROR_SMALLINVOICE_RECH_HEAD"), MessageBoxIcon.Error);
+                        return null;
+                    }
+                    else
                     {
                         roi = (RootObject)JsonConvert.DeserializeObject(strResponse, typeof(RootObject));
                         if (roi.error == true)
@@ -64,7 +78,8 @@ namespace Lanvitra.Basis.Importe.Faktura.Formate.InternalFormat
                             if (roi.errorcode == 99400)
                             {
                                 MessageBoxEx.Show(Global.RES("IDS_SMALLINVOICE_FALSE_API_TOKEN"), Global.RES("IDS_SMALLINVOICE_FALSE_API_TOKEN_HEAD"), MessageBoxIcon.Exclamation);
-                                GetAPIToken(true);
+                                if (GetAPIToken(true) == null)
+                                    return null;
                                 roi = null;
                             }
                             else
@@ -94,8 +109,16 @@ namespace Lanvitra.Basis.Importe.Faktura.Formate.InternalFormat
             {
                 do
                 {
-                    strReply = APISite + "/client/list/token/" + GetAPIToken(false);
-                    if (UtilCol.GetResponseFromFreeURL(strReply, ref strResponse))
+                    string strToken = GetAPIToken(false);
+                    if (strToken == null)
+                        return null;
+                    strReply = APISite + "/client/list/token/" + strToken;
+                    if (!UtilCol.GetResponseFromFreeURL(strReply, ref strResponse))
+                    {
+                        MessageBoxEx.Show(Global.RES("IDS_ERROR_SMALLINVOICE_CUST"), Global.RES("IDS_ERROR_SMALLINVOICE_CUST_HEAD"), MessageBoxIcon.Error);
+                        return null;
+                    }
+                    else
                     {
                         roi = (RootObjectDeb)JsonConvert.DeserializeObject(strResponse, typeof(RootObjectDeb));
                         if (roi.error == true)
@@ -103,7 +126,8 @@ namespace Lanvitra.Basis.Importe.Faktura.Formate.InternalFormat
                             if (roi.errorcode == 99400)
                             {
                                 MessageBoxEx.Show(Global.RES("IDS_SMALLINVOICE_FALSE_API_TOKEN"), Global.RES("IDS_SMALLINVOICE_FALSE_API_TOKEN_HEAD"), MessageBoxIcon.Exclamation);
-                                GetAPIToken(true);
+                                if (GetAPIToken(true) == null)
+                                    return null;
                                 roi = null;
                             }
                             else
@@ -125,60 +149,59 @@ namespace Lanvitra.Basis.Importe.Faktura.Formate.InternalFormat
         #region Receive PDF
         /// <summary>
         /// Downloads the invoice PDF into the temp folder as "&lt;id&gt;.pdf", for example
-        /// 4711.pdf, and returns that path. Returns null on a service error or an exception.
+        /// 4711.pdf, and returns that path. A JSON body instead of the PDF is the service's error
+        /// answer: a rejected token is asked for again, anything else, a failed download or an
+        /// exception returns null.
         /// </summary>
         public string GetPDF(int number)
         {
             RootObject roi = null;
-            string strResponse = string.Empty;
             string strPath = UtilCol.GetTempPath() + number.ToString() + ".pdf";
-            FileStream hfsFile = null;
-            // The file is created before the first request so the download can stream into it; a
-            // retry after a rejected token reuses the same stream.
-            UtilCol.CreateFile(ref hfsFile, strPath);
             try
             {
                 do
                 {
-                    if (UtilCol.GetResponseFileFromFreeURL(APISite + @"/invoice/pdf/id/" + number.ToString() + "/token/" + GetAPIToken(false), ref strResponse, ref hfsFile))
+                    string strToken = GetAPIToken(false);
+                    if (strToken == null)
+                        return null;
+                    string strFile = strPath;
+                    FileStream hfsFile = null;
+                    if (!UtilCol.GetResponseFileFromFreeURL(APISite + @"/invoice/pdf/id/" + number.ToString() + "/token/" + strToken, ref strFile, ref hfsFile))
                     {
-                        // A non-empty text response means the service sent a JSON error instead of
-                        // the PDF body.
-                        if (!string.IsNullOrWhiteSpace(strResponse))
-                        {
-                            roi = (RootObject)JsonConvert.DeserializeObject(strResponse, typeof(RootObject));
-                            if (roi.error == true)
-                            {
-                                if (roi.errorcode == 99400)
-                                {
-                                    MessageBoxEx.Show(Global.RES("IDS_SMALLINVOICE_FALSE_API_TOKEN"), Global.RES("IDS_SMALLINVOICE_FALSE_API_TOKEN_HEAD"), MessageBoxIcon.Exclamation);
-                                    GetAPIToken(true);
-                                    roi = null;
-                                    continue;
-                                }
-                                else
-                                {
-                                    MessageBoxEx.Show(Global.RES("IDS_ERROR_SMALLINVOICE_DOC") + ":\n\r" + roi.errormessage, Global.RES("IDS_ERROR_SMALLINVOICE_DOC_HEAD"), MessageBoxIcon.Error);
-                                    return null;
-                                }
-                            }
-                        }
-                        // Success ends the loop only after the file has been closed, so the path
-                        // points at a complete file.
-                        if(hfsFile != null)
-                        {
-                            hfsFile.Close();
-                            break;
-                        }                        
+                        MessageBoxEx.Show(Global.RES("IDS_ERROR_SMALLINVOICE_DOC"), Global.RES("IDS_ERROR_SMALLINVOICE_DOC_HEAD"), MessageBoxIcon.Error);
+                        return null;
                     }
+                    string strResponse = null;
+                    using (hfsFile)
+                    {
+                        if (hfsFile.ReadByte() == '{')
+                        {
+                            hfsFile.Position = 0;
+                            strResponse = new StreamReader(hfsFile, Encoding.UTF8).ReadToEnd();
+                        }
+                    }
+                    if (strResponse == null)
+                        return strFile;
+
+                    roi = (RootObject)JsonConvert.DeserializeObject(strResponse, typeof(RootObject));
+                    if (roi != null && roi.error == true && roi.errorcode == 99400)
+                    {
+                        MessageBoxEx.Show(Global.RES("IDS_SMALLINVOICE_FALSE_API_TOKEN"), Global.RES("IDS_SMALLINVOICE_FALSE_API_TOKEN_HEAD"), MessageBoxIcon.Exclamation);
+                        if (GetAPIToken(true) == null)
+                            return null;
+                        roi = null;
+                        continue;
+                    }
+                    MessageBoxEx.Show(Global.RES("IDS_ERROR_SMALLINVOICE_DOC") + ":\n\r" + (roi != null ? roi.errormessage : ""), Global.RES("IDS_ERROR_SMALLINVOICE_DOC_HEAD"), MessageBoxIcon.Error);
+                    return null;
                 }
-                while (roi == null || roi.error == true);
+                while (roi == null);
             }
             catch (Exception)
             {
                 return null;
             }
-            return strPath;
+            return null;
         }
         #endregion
         
@@ -198,6 +221,8 @@ namespace Lanvitra.Basis.Importe.Faktura.Formate.InternalFormat
                 m_hListDebitoren = null;
                 m_hListDebitoren = new List<Debitor>();
                 RootObjectDeb objectDeb = GetClientList();
+                if (objectDeb == null)
+                    return false;
                 ParseAPItoDebitor(objectDeb);
                 foreach (Debitor deb in m_hListDebitoren)
                 {
@@ -209,17 +234,19 @@ namespace Lanvitra.Basis.Importe.Faktura.Formate.InternalFormat
                 }
                 
                 RootObject objectBuch = GetBuchungList();
+                if (objectBuch == null)
+                    return false;
                 ParseAPItoBuchung(objectBuch, hPoolToSave);
                 foreach (Buchung recBuch in m_listBuchungen)
                 {
                     AppContext.Context.SaveBuchung(recBuch);
                 }
 
-                // Every listed invoice id is marked as imported, including ones skipped as already
-                // imported, and only after all postings have been saved.
-                foreach (Item item in objectBuch.items)
+                // The invoices turned into postings are marked as imported, only after all
+                // postings have been saved.
+                foreach (int iID in m_listImportedIDs)
                 {
-                    AppContext.Context.DBContext.SaveSmallInvoiceRechImport(item.id);
+                    AppContext.Context.DBContext.SaveSmallInvoiceRechImport(iID);
                 }
             }
             catch(Exception)
@@ -231,11 +258,11 @@ namespace Lanvitra.Basis.Importe.Faktura.Formate.InternalFormat
 
         /// <summary>
         /// Adds a debtor only for clients with no linked account yet; GetD24DebForSmallInvoice
-        /// returns -1 when none is linked. A null items list throws.
+        /// returns -1 when none is linked. A null items list holds no client.
         /// </summary>
         public void ParseAPItoDebitor(RootObjectDeb objectDeb)
         {
-            foreach (Client item in objectDeb.items)
+            foreach (Client item in objectDeb.items ?? new List<Client>())
             {
                 if (AppContext.Context.DBContext.GetD24DebForSmallInvoice(item.id) == -1)
                 {
@@ -249,8 +276,7 @@ namespace Lanvitra.Basis.Importe.Faktura.Formate.InternalFormat
                         deb.Name2 = item.name.Substring(AppContext.Context.AdminOptions.LengthPersKontoName);
                     }
                     deb.Strasse = item.street + " " + item.streetno;
-                    // The postal code comes in as an int, so leading zeros are lost.
-                    deb.PLZ = item.code.ToString();
+                    deb.PLZ = item.code;
                     deb.Ort = item.city;
                     deb.Laenderkennung = item.country;
                     deb.TempSmallInvoiceID = item.id;
@@ -265,7 +291,8 @@ namespace Lanvitra.Basis.Importe.Faktura.Formate.InternalFormat
         /// </summary>
         public void ParseAPItoBuchung(RootObject objectBuch, Pool hPoolToSave)
         {
-            foreach(Item item in objectBuch.items)
+            m_listImportedIDs.Clear();
+            foreach(Item item in objectBuch.items ?? new List<Item>())
             {
                 if(!AppContext.Context.DBContext.IsSmallInvoiceRechImported(item.id))
                 {
@@ -277,12 +304,18 @@ namespace Lanvitra.Basis.Importe.Faktura.Formate.InternalFormat
                     DateTime? datum;
                     DateTime? faellig = null;
                     val = Convert.ToDecimal(item.totalamount);
-                    // DateTime.Parse uses the current culture; a date that cannot be parsed throws
-                    // and aborts the whole import.
-                    datum = DateTime.Parse(item.date);                    
-                    if(!string.IsNullOrWhiteSpace(item.due))
+                    // The service writes ISO dates ("2024-03-01"); an invoice whose date cannot be
+                    // read is left out (and not marked as imported).
+                    DateTime dtParsed;
+                    if (!DateTime.TryParse(item.date, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dtParsed))
                     {
-                        faellig = DateTime.Parse(item.due);
+                        UtilCol.Log.WriteMessage("SmallInvoice: Rechnung " + item.number.ToString() + " ohne lesbares Datum: " + item.date);
+                        continue;
+                    }
+                    datum = dtParsed;
+                    if(!string.IsNullOrWhiteSpace(item.due) && DateTime.TryParse(item.due, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dtParsed))
+                    {
+                        faellig = dtParsed;
                     }
                     StringBuilder text = new StringBuilder();
                     // First line is the posting text, for example "Muster AG RE: 1024", followed
@@ -294,7 +327,7 @@ namespace Lanvitra.Basis.Importe.Faktura.Formate.InternalFormat
 
                     value_date.AppendLine(text.ToString());
 
-                    foreach (Position pos in item.positions)
+                    foreach (Position pos in item.positions ?? new List<Position>())
                     {
                         string strValue = ((pos.number != null ? pos.number.ToString() + " " : "") + (!string.IsNullOrWhiteSpace(pos.name) ? pos.name : "")).Trim();
                         if (!string.IsNullOrEmpty(strValue))
@@ -311,10 +344,13 @@ namespace Lanvitra.Basis.Importe.Faktura.Formate.InternalFormat
                         d24debID = null;
                     temp.SetValues(datum, val, d24debID, null, text.ToString(), value_date.ToString());
                     temp.Faellig = faellig;
-                    // Downloads the PDF for every new invoice; a null path is passed on when the
-                    // download fails.
-                    temp.AddNewBelegFile(GetPDF(item.id));
+                    // Downloads the PDF for every new invoice; a failed download leaves the posting
+                    // without receipt.
+                    string strPDF = GetPDF(item.id);
+                    if (strPDF != null)
+                        temp.AddNewBelegFile(strPDF);
                     m_listBuchungen.AddLast(temp);
+                    m_listImportedIDs.Add(item.id);
                 }
             }
         }
@@ -324,8 +360,8 @@ namespace Lanvitra.Basis.Importe.Faktura.Formate.InternalFormat
         #region Private
         /// <summary>
         /// Returns the stored token, or prompts until a non-blank one is entered. With forceNewOne
-        /// the stored token is ignored. Cancelling the prompt brings it up again, so the only way
-        /// out is to enter a token. An entered token is saved to the application options.
+        /// the stored token is ignored. Cancelling the prompt returns null. An entered token is
+        /// saved to the application options.
         /// </summary>
         string GetAPIToken(bool forceNewOne)
         {
@@ -342,6 +378,10 @@ namespace Lanvitra.Basis.Importe.Faktura.Formate.InternalFormat
                     {
                         AppContext.Context.Options.SmallInvoiceAPIToken = SmallInvoiceAPIToken;
                         AppContext.Context.Options.SaveApplicationOptions();
+                    }
+                    else
+                    {
+                        return null;
                     }
                 }
             }

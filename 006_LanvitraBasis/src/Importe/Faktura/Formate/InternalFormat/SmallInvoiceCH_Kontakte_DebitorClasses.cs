@@ -3,8 +3,8 @@ using System.Collections.Generic;
 namespace Lanvitra.Basis.Importe.Faktura.Formate.InternalFormat
 {
     /// <summary>
-    /// Client address as returned by the service. code is an int, so a non-numeric postal code
-    /// would fail deserialization.
+    /// Client address as returned by the service. code is text, so leading zeros and letters of
+    /// a postal code stay.
     /// </summary>
     public class Address
     {
@@ -12,7 +12,7 @@ namespace Lanvitra.Basis.Importe.Faktura.Formate.InternalFormat
         public string street;
         public string streetno;
         public string street2;
-        public int code;
+        public string code;
         public string city;
         public string country;
     }
@@ -64,7 +64,7 @@ namespace Lanvitra.Basis.Importe.Faktura.Formate.InternalFormat
         public string street;
         public string streetno;
         public string street2;
-        public int code;
+        public string code;
         public string city;
         public string country;
         public List<Address> addresses;
