@@ -1,5 +1,8 @@
 using System;
+using System.IO;
+using System.Reflection;
 using System.Resources;
+using System.Windows.Forms;
 
 namespace Lanvitra.Basis
 {
@@ -14,8 +17,36 @@ namespace Lanvitra.Basis
         }
 
         /// <summary>
+        /// The file with the program's strings next to the program (Erfassung.Start checks it).
+        /// </summary>
+        public const string StringsFile = "strings.dll";
+
+        private static ResourceManager s_hStrings;
+
+        /// <summary>
+        /// The resource manager of the program strings in strings.dll (next to the program, else
+        /// next to this assembly); null when the file is missing.
+        /// </summary>
+        public static ResourceManager LoadStrings()
+        {
+            if (s_hStrings == null)
+            {
+                foreach (string strFolder in new[] { Application.StartupPath, Path.GetDirectoryName(typeof(Global).Assembly.Location) })
+                {
+                    string strFile = Path.Combine(strFolder ?? string.Empty, StringsFile);
+                    if (File.Exists(strFile))
+                    {
+                        s_hStrings = new ResourceManager("Lanvitra.Basis.Resources.Res_DE", Assembly.LoadFrom(strFile));
+                        break;
+                    }
+                }
+            }
+            return s_hStrings;
+        }
+
+        /// <summary>
         /// The resource manager of the program strings: the context's one once it is set, else
-        /// the one of this assembly.
+        /// the one of strings.dll.
         /// </summary>
         private static ResourceManager Manager
         {
@@ -23,7 +54,7 @@ namespace Lanvitra.Basis
             {
                 if (AppContext.Context != null && AppContext.Context.ResManager != null)
                     return AppContext.Context.ResManager;
-                return Lanvitra.Basis.Resources.Res_DE.ResourceManager;
+                return LoadStrings();
             }
         }
 
@@ -33,9 +64,11 @@ namespace Lanvitra.Basis
                 return strKey;
 
             string strText = null;
+            ResourceManager hManager = Manager;
             try
             {
-                strText = Manager.GetString(strKey, Lanvitra.Basis.Resources.Res_DE.Culture);
+                if (hManager != null)
+                    strText = hManager.GetString(strKey, Lanvitra.Basis.Resources.Res_DE.Culture);
             }
             catch (MissingManifestResourceException)
             {
