@@ -29,7 +29,7 @@ namespace Lanvitra.Basis
     /// screens use to tell each other of changes. The event fields are raised through
     /// UtilCol.InvokeEventHandler.
     /// </summary>
-    public class AppContext
+    public partial class AppContext
     {
         private static AppContext s_hContext;
 
@@ -82,14 +82,6 @@ namespace Lanvitra.Basis
             {
                 UtilCol.LogException(exc);
             }
-        }
-
-        /// <summary>
-        /// Sends the log (and screenshot) to the service as a bug report.
-        /// </summary>
-        public static void SendBugReport(bool bShowErrorText)
-        {
-            throw new NotImplementedException("issue 8");
         }
 
         #endregion
@@ -149,8 +141,6 @@ namespace Lanvitra.Basis
         protected AppContext()
         {
             OpenBuchungen = new LinkedList<Buchung>();
-            Pools = new LinkedList<Pool>();
-            DBoxPools = new LinkedList<Pool>();
             BearbeiterList = new LinkedList<Bearbeiter>();
             Auswertungen = new Dictionary<string, List<Auswertung>>();
             AuswertungenListen = new Dictionary<string, List<Auswertung>>();
@@ -171,7 +161,7 @@ namespace Lanvitra.Basis
         /// <summary>The program's string resources.</summary>
         public ResourceManager ResManager { get; set; }
         /// <summary>The main window.</summary>
-        public Form MainForm { get; set; }
+        public MainForm MainForm { get; set; }
         public int CurrentStammdatenPoolID { get; set; }
 
         /// <summary>The folder of the client's databases.</summary>
@@ -180,10 +170,20 @@ namespace Lanvitra.Basis
             get { return DBContext == null ? null : DBContext.MandantPath; }
         }
 
-        /// <summary>All pools of the client.</summary>
-        public IEnumerable<Pool> Pools { get; set; }
-        /// <summary>The D-Box baskets.</summary>
-        public IEnumerable<Pool> DBoxPools { get; set; }
+        /// <summary>
+        /// All pools of the client, read from the database at each use; the open pool (and the
+        /// pre-scan pool) stand in it as the objects the screens hold, so they compare equal.
+        /// </summary>
+        public IEnumerable<Pool> Pools
+        {
+            get { return ReadPools(); }
+        }
+
+        /// <summary>The D-Box baskets and the D-Box inbox.</summary>
+        public IEnumerable<Pool> DBoxPools
+        {
+            get { return ReadPools().Where(p => p.PoolType == PoolType.DBox || p.PoolType == PoolType.DBoxEntry).ToList(); }
+        }
         /// <summary>The pool the pre-scanned receipts go to.</summary>
         public Pool CurrentPreScanPool { get; set; }
 
@@ -336,14 +336,6 @@ namespace Lanvitra.Basis
         #region Start
 
         /// <summary>
-        /// The program after the checks of Erfassung.Start: login, client, main window.
-        /// </summary>
-        public void StartFibu24Programm(string[] args)
-        {
-            throw new NotImplementedException("issue 8");
-        }
-
-        /// <summary>
         /// Forgets the state of the open client (pool, booking, selections) before another
         /// client or user is opened.
         /// </summary>
@@ -376,11 +368,6 @@ namespace Lanvitra.Basis
         {
             Version version = typeof(AppContext).Assembly.GetName().Version;
             return version.Major.ToString() + "." + version.Minor.ToString("00");
-        }
-
-        public bool IsFibuNeededVersion()
-        {
-            throw new NotImplementedException("issue 8");
         }
 
         public string getAccessCode()
@@ -707,6 +694,8 @@ namespace Lanvitra.Basis
         {
             m_bOCRRunning = bRunning;
             m_strOCRStatusText = strText;
+            if (MainForm != null)
+                MainForm.ShowOCRStatus();
         }
 
         #endregion

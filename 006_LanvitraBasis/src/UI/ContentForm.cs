@@ -39,10 +39,10 @@ namespace Lanvitra.Basis.UI
         }
 
         /// <summary>The main menu entry shown (hosts).</summary>
-        public byte CurrentContentID { get; set; }
+        public virtual byte CurrentContentID { get; set; }
 
         /// <summary>The submenu entry shown (hosts).</summary>
-        public byte CurrentSubContentID { get; set; }
+        public virtual byte CurrentSubContentID { get; set; }
 
         /// <summary>
         /// May the form be closed or replaced now? False keeps it (e.g. unsaved input).

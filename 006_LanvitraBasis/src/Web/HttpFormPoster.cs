@@ -142,7 +142,7 @@ namespace Lanvitra.Basis.Web
 			if (strURL.EndsWith(".php") || strURL.EndsWith(".PHP") || strURL.Contains(".php?") || strURL.Contains(".PHP?"))
 			{
 				m_hRequest.Method = "POST";
-				m_hRequest.ContentType = "multipart/form-data boundary=" + m_strBoundary;
+				m_hRequest.ContentType = "multipart/form-data; boundary=" + m_strBoundary;
 				m_hDataStream = m_hRequest.GetRequestStream();
 			}
 		}
