@@ -6,7 +6,7 @@ namespace Lanvitra.Basis.UI
     /// The report the screens print (AppContext.Context.CurrentReport). Declared here with what
     /// the core needs; the report wrapper over the Crystal Reports stand-in completes it.
     /// </summary>
-    public class CrystalReportsDocument
+    public partial class CrystalReportsDocument
     {
         public CrystalReportsDocument()
         {
