@@ -29,7 +29,7 @@ namespace Lanvitra.Basis
     /// screens use to tell each other of changes. The event fields are raised through
     /// UtilCol.InvokeEventHandler.
     /// </summary>
-    public class AppContext
+    public partial class AppContext
     {
         private static AppContext s_hContext;
 
@@ -383,14 +383,43 @@ namespace Lanvitra.Basis
             throw new NotImplementedException("issue 8");
         }
 
+        /// <summary>
+        /// The client's code at the service: with the office id it identifies the client in the
+        /// service's requests (pool exchange, hotline, remote maintenance).
+        /// </summary>
         public string getAccessCode()
         {
-            throw new NotImplementedException("issue 14");
+            return Options.MandantCode;
         }
 
+        /// <summary>
+        /// Asks the service for new data of the accountant (a ledger export) and takes it in
+        /// (ReceivePoolData); tells the user when there is none or the service cannot be reached.
+        /// </summary>
         public void CheckForDataOnline()
         {
-            throw new NotImplementedException("issue 14");
+            string strFile = null;
+            System.IO.FileStream hFile = null;
+            bool bOK;
+            using (new WaitCursor())
+                bOK = UtilCol.GetResponseFileFromFreeURL(GetServiceURL("getData.php") + "?" + GetServiceQuery(), ref strFile, ref hFile);
+            if (!bOK)
+            {
+                Lanravan.UI.MessageBoxEx.Show("Der Server ist nicht erreichbar. Bitte prüfen Sie Ihre Internetverbindung.", Global.RES("IDS_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            long lLength = hFile.Length;
+            hFile.Close();
+            if (lLength == 0)
+            {
+                UtilCol.DeleteFile(strFile, true);
+                Lanravan.UI.MessageBoxEx.Show("Es liegen keine neuen Daten Ihrer Buchführung vor.", Global.RES("IDS_INFORMATION"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+
+            ReceivePoolData(true, true, strFile);
+            UtilCol.DeleteFile(strFile, true);
         }
 
         #endregion
@@ -630,9 +659,20 @@ namespace Lanvitra.Basis
             return DBContext.GetBuchungen(hPool.ID);
         }
 
+        /// <summary>
+        /// Moves the bookings into the pool: their receipts go to the pool's archive folder and
+        /// the stored bookings are saved with the new pool.
+        /// </summary>
         public void MoveBuchungenToNewPool(List<Buchung> listBuchungen, Pool hPool)
         {
-            throw new NotImplementedException("issue 14");
+            foreach (Buchung hBuchung in listBuchungen)
+            {
+                hBuchung.PoolID = hPool.ID;
+                if (hBuchung.ID == -1)
+                    continue;
+                hBuchung.SaveBelegFiles();
+                DBContext.SaveBuchung(hBuchung);
+            }
         }
 
         public void MoveBuchungToNewPool(Buchung hBuchung, Pool hPool)
@@ -757,14 +797,36 @@ namespace Lanvitra.Basis
 
         #region Pools
 
+        /// <summary>
+        /// Deletes the pool with its bookings and its receipt folder; false (and the error
+        /// shown) when the database refuses.
+        /// </summary>
         public bool DeletePool(Pool hPool)
         {
-            throw new NotImplementedException("issue 14");
+            try
+            {
+                DBContext.DeletePool(hPool);
+            }
+            catch (Exception exc)
+            {
+                UtilCol.LogException(exc, true);
+                return false;
+            }
+            UtilCol.DeleteDirectory(Options.PoolArchivPath + hPool.ID.ToString(), true);
+            if (CurrentPool != null && CurrentPool.ID == hPool.ID)
+                CurrentPool = null;
+            DBContext.SetLastChangeMade(DbWatchType.Pool);
+            return true;
         }
 
+        /// <summary>
+        /// The pool is open at another workstation: its lock file "pool&lt;ID&gt;.lck" in the
+        /// client folder names another machine.
+        /// </summary>
         public bool IsPoolLocked(int iPoolID)
         {
-            throw new NotImplementedException("issue 14");
+            string strOwner = UtilCol.GetLockingMachine(PoolLockName(iPoolID), false);
+            return strOwner != null && !string.Equals(strOwner, Environment.MachineName, StringComparison.OrdinalIgnoreCase);
         }
 
         public bool OpenPoolIfOnlyOne(byte cMenuNr)
@@ -777,29 +839,164 @@ namespace Lanvitra.Basis
             return SendPool(new Pool[] { hPool }, strFile, false);
         }
 
+        /// <summary>
+        /// Sends the pools to the accountant: each as a pool file (its bookings and receipts)
+        /// into the folder strFile, or with strFile null online to the service. A sent pool is
+        /// marked sent (online: also online) and saved. False when one could not be sent.
+        /// </summary>
         public bool SendPool(Pool[] arrayPools, string strFile, bool bSilent)
         {
-            throw new NotImplementedException("issue 14");
+            int iSent = 0;
+            string strError = null;
+            using (new WaitCursor())
+            {
+                foreach (Pool hPool in arrayPools)
+                {
+                    string strPoolFile = null;
+                    try
+                    {
+                        strPoolFile = CreatePoolFile(hPool);
+                        if (strFile != null)
+                            UtilCol.CopyOverwriteFile(strPoolFile, System.IO.Path.Combine(strFile, GetPoolFileName(hPool)));
+                        else
+                            UploadPoolFile(strPoolFile, GetPoolFileName(hPool));
+                    }
+                    catch (Exception exc)
+                    {
+                        UtilCol.LogException(exc);
+                        strError = exc.Message;
+                        break;
+                    }
+                    finally
+                    {
+                        if (strPoolFile != null)
+                            UtilCol.DeleteFile(strPoolFile, true);
+                    }
+
+                    hPool.GesendetUm = DateTime.Now;
+                    hPool.OnlineUm = strFile == null ? (DateTime?)DateTime.Now : null;
+                    hPool.EmpfangenUm = null;
+                    hPool.BearbeitetUm = DateTime.Now;
+                    hPool.BearbeitetVon = CurrentBearbeiter.Kuerzel;
+                    DBContext.SavePool(hPool);
+                    iSent++;
+                }
+                if (iSent > 0)
+                {
+                    DBContext.SetLastChangeMade(DbWatchType.Pool);
+                    UtilCol.InvokeEventHandler(ReloadPools, this, System.EventArgs.Empty);
+                }
+            }
+
+            if (strError != null)
+            {
+                Lanravan.UI.MessageBoxEx.Show("Der Pool konnte nicht gesendet werden.\n" + strError, Global.RES("IDS_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+            if (!bSilent)
+                Lanravan.UI.MessageBoxEx.Show(iSent == 1 ? "Der Pool wurde gesendet." : iSent.ToString() + " Pools wurden gesendet.", Global.RES("IDS_INFORMATION"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+            return true;
         }
 
+        /// <summary>
+        /// Sends a pool that was sent before once more (online when strFile is null); it counts
+        /// as not received again.
+        /// </summary>
         public void ReSendPool(Pool hPool, string strFile)
         {
-            throw new NotImplementedException("issue 14");
+            SendPool(new Pool[] { hPool }, strFile, false);
         }
 
+        /// <summary>
+        /// Takes in data of the accountant: strFile (fibu.dat, from disk or downloaded when
+        /// bOnline) holds the ledger exports fibu&lt;year&gt;; they replace those of the client
+        /// folder, and every sent pool whose bookings the ledger holds is marked received.
+        /// </summary>
         public void ReceivePoolData(bool bOnline, bool bShowMessage, string strFile)
         {
-            throw new NotImplementedException("issue 14");
+            int iReceived;
+            try
+            {
+                using (new WaitCursor())
+                    iReceived = TakeInLedgerData(strFile);
+            }
+            catch (Exception exc)
+            {
+                UtilCol.LogException(exc);
+                Lanravan.UI.MessageBoxEx.Show("Die Daten konnten nicht übernommen werden.\n" + exc.Message, Global.RES("IDS_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            UtilCol.InvokeEventHandler(ReloadPools, this, System.EventArgs.Empty);
+            if (bShowMessage)
+                Lanravan.UI.MessageBoxEx.Show("Die Daten Ihrer Buchführung wurden übernommen (" + iReceived.ToString() + " Pools empfangen).", Global.RES("IDS_INFORMATION"), MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
+        /// <summary>
+        /// Registers the client for the hotline at the hotline service (address, bank account,
+        /// the signed direct-debit mandate). The customer number once the service has given one,
+        /// 0 while the registration waits for it, negative when it failed.
+        /// </summary>
         public int? HotlineAnmeldung(HotlineInfo hInfo, bool bShowMessage)
         {
-            throw new NotImplementedException("issue 14");
+            string strResponse = null;
+            try
+            {
+                using (new WaitCursor())
+                using (Web.HttpFormPoster hPoster = new Web.HttpFormPoster(GetServiceURL("hotlineAnmeldung.php")))
+                {
+                    AddServiceValues(hPoster);
+                    hPoster.AddValue("name1", hInfo.Name1 ?? string.Empty);
+                    hPoster.AddValue("name2", hInfo.Name2 ?? string.Empty);
+                    hPoster.AddValue("street", hInfo.Street ?? string.Empty);
+                    hPoster.AddValue("streetNumber", hInfo.StreetNumber ?? string.Empty);
+                    hPoster.AddValue("postcode", hInfo.Postcode ?? string.Empty);
+                    hPoster.AddValue("city", hInfo.City ?? string.Empty);
+                    hPoster.AddValue("phone", hInfo.Phone ?? string.Empty);
+                    hPoster.AddValue("mail", hInfo.Mail ?? string.Empty);
+                    hPoster.AddValue("bank", hInfo.Bank ?? string.Empty);
+                    hPoster.AddValue("iban", hInfo.IBAN ?? string.Empty);
+                    hPoster.AddValue("bic", hInfo.BIC ?? string.Empty);
+                    hPoster.AddValue("accountOwner", hInfo.AccountOwner ?? string.Empty);
+                    if (!string.IsNullOrEmpty(hInfo.LSMandatFile) && System.IO.File.Exists(hInfo.LSMandatFile))
+                        hPoster.AddBinary(System.IO.File.ReadAllBytes(hInfo.LSMandatFile), "mandate");
+                    strResponse = ReadResponse(hPoster);
+                }
+            }
+            catch (Exception exc)
+            {
+                UtilCol.LogException(exc);
+                return -1;
+            }
+
+            int iNumber;
+            if (int.TryParse(strResponse.Trim(), out iNumber) && iNumber >= 0)
+                return iNumber;
+            if (bShowMessage)
+                Lanravan.UI.MessageBoxEx.Show(strResponse, Global.RES("IDS_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return -1;
         }
 
+        /// <summary>
+        /// Registers an existing hotline customer by his hotline code at the hotline service and
+        /// gives the customer number it returns; empty (and the reason shown) when the service
+        /// does not accept the code.
+        /// </summary>
         public object HotlineCodeAnmeldung(string strCode)
         {
-            throw new NotImplementedException("issue 14");
+            Dictionary<string, string> dictParams = GetServiceParams();
+            dictParams.Add("code", strCode);
+            string strResponse = string.Empty;
+            using (new WaitCursor())
+                UtilCol.GetResponseStringFromURL("hotlineCode.php", dictParams, ref strResponse);
+
+            strResponse = (strResponse ?? string.Empty).Trim();
+            int iNumber;
+            if (int.TryParse(strResponse, out iNumber) && iNumber > 0)
+                return strResponse;
+
+            Lanravan.UI.MessageBoxEx.Show(strResponse.Length > 0 ? strResponse : "Der Server ist nicht erreichbar. Bitte prüfen Sie Ihre Internetverbindung.", Global.RES("IDS_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return string.Empty;
         }
 
         #endregion
