@@ -131,6 +131,7 @@ namespace Lanvitra.Basis
         public abstract decimal GetFibuStartSaldo(int iKonto, DateTime? dtFrom);
         public abstract decimal GetPoolStartSaldo(int iKonto, DateTime? dtFrom);
         public abstract decimal GetFinanzkontoSaldoStart(int iKonto, int iMonth, int iYear);
+        public abstract Kontenrahmen GetKontenrahmen();
 
         #endregion
 
@@ -212,8 +213,8 @@ namespace Lanvitra.Basis
         #region Accounts
 
         public abstract Sachkonto GetSachkonto(int iKonto);
-        public abstract SortableBindingList<Sachkonto> GetSachkonten(KontoType type, string strFilter, bool bShowUnused);
-        public abstract SortableBindingList<SachkontoAutotext> GetSachkontoAutotexte(int iKonto, bool bAll);
+        public abstract SortableBindingList<Sachkonto> GetSachkonten(KontoType type, string strFilter, bool bVorjahr);
+        public abstract SortableBindingList<SachkontoAutotext> GetSachkontoAutotexte(int iKonto, bool bHabenNichtSoll);
         public abstract Konto GetNextUsedKonto(int iKonto);
         public abstract Konto GetPreviousUsedKonto(int iKonto);
         public abstract int GetNextFreeKonto(KontoType type);
@@ -256,6 +257,9 @@ namespace Lanvitra.Basis
         public abstract LinkedList<KassenbuchBuchung> GetKassenbuchBuchungen(int iYear, int iMonth, int iKasse);
         public abstract LinkedList<KassenbuchBuchung> GetDeletedKassenbuchBuchungen(int iYear, int iMonth);
         public abstract bool ExistingKassenbuchBuchungenForKasse(int iSachkonto);
+        public abstract void SaveKassenbuchBuchung(KassenbuchBuchung hBuchung);
+        public abstract void DeleteKassenbuchBuchung(KassenbuchBuchung hBuchung, string strGeloeschtVon, DateTime dtGeloeschtUm);
+        public abstract decimal GetKassenbuchBestand(int iKasse, DateTime dtVor);
         public abstract void InsertKassenbuchHistory(KassenbuchHistory history);
         public abstract LinkedList<KassenbuchHistory> GetKassenbuchHistoryList(int KassenBuchungID);
         public abstract KassenbuchHistory GetKassenbuchHistory(int KassenBuchungID);

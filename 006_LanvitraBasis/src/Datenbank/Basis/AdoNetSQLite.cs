@@ -22,6 +22,16 @@ namespace Lanvitra.Basis.Datenbank.Basis
         #region Constructor
 
         /// <summary>
+        /// The functions of the other SQL dialects the given SQL uses (UCase, Len) are made known
+        /// to SQLite.
+        /// </summary>
+        static AdoNetSQLite()
+        {
+            SQLiteFunction.RegisterFunction(typeof(SQLiteUCaseFunction));
+            SQLiteFunction.RegisterFunction(typeof(SQLiteLenFunction));
+        }
+
+        /// <summary>
         /// initializes an instance of this class
         /// </summary>
         /// <param name="strMandantID">id of the client</param>
@@ -33,18 +43,18 @@ namespace Lanvitra.Basis.Datenbank.Basis
             m_strMandantID = strMandantID.PadLeft(4, '0');
 
             // check if database templates are available
-            if (!File.Exists(Application.StartupPath + @"\emptyoptions" + GetDbFileExtension()))
+            if (!File.Exists(GetProgramDbFilePath("emptyoptions")))
             {
                 MessageBoxEx.Show(Global.RES("IDS_EMPTY_MDB_NOT_FOUND"), Global.RES("IDS_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Environment.Exit(0);
             }
 
-            if(!File.Exists(Application.StartupPath + @"\Options" + GetDbFileExtension()))
+            if(!File.Exists(GetProgramDbFilePath("Options")))
             {
-                UtilCol.CopyFile(Application.StartupPath + @"\emptyoptions" + GetDbFileExtension(), Application.StartupPath + @"\Options" + GetDbFileExtension());
+                UtilCol.CopyFile(GetProgramDbFilePath("emptyoptions"), GetProgramDbFilePath("Options"));
             }
 
-            if (!File.Exists(Application.StartupPath + @"\emptykassenbuch" + GetDbFileExtension()))
+            if (!File.Exists(GetProgramDbFilePath("emptykassenbuch")))
             {
                 MessageBoxEx.Show(Global.RES("IDS_EMPTY_MDB_NOT_FOUND"), Global.RES("IDS_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Environment.Exit(0);
@@ -57,20 +67,20 @@ namespace Lanvitra.Basis.Datenbank.Basis
 
             // A cash book file is copied from its template only when none exists, so existing data
             // is never overwritten.
-            if (!File.Exists(MandantKassenbuchPath + @"\Kassenbuch" + GetDbFileExtension()))
+            if (!File.Exists(GetDbFilePath("Kassenbuch\\Kassenbuch")))
             {
-                UtilCol.CopyFile(Application.StartupPath + @"\emptykassenbuch" + GetDbFileExtension(), MandantKassenbuchPath + @"\Kassenbuch" + GetDbFileExtension());
+                UtilCol.CopyFile(GetProgramDbFilePath("emptykassenbuch"), GetDbFilePath("Kassenbuch\\Kassenbuch"));
             }
 
-            if (!File.Exists(Application.StartupPath + @"\empty" + GetDbFileExtension()))
+            if (!File.Exists(GetProgramDbFilePath("empty")))
             {
                 MessageBoxEx.Show(Global.RES("IDS_EMPTY_MDB_NOT_FOUND"), Global.RES("IDS_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Environment.Exit(0);
             }
 
-            if (!File.Exists(MandantPath + @"\pool" + GetDbFileExtension()))
+            if (!File.Exists(GetDbFilePath("pool")))
             {
-                UtilCol.CopyFile(Application.StartupPath + @"\empty" + GetDbFileExtension(), MandantPath + @"\pool" + GetDbFileExtension());
+                UtilCol.CopyFile(GetProgramDbFilePath("empty"), GetDbFilePath("pool"));
             }
 
             // The loop keeps the last year that GetAvailableFibuYears yields, which is treated as
@@ -213,7 +223,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
             try
             {
                 // check and convert mdb to sqlite folders
-                foreach (string sDir in Directory.GetDirectories(Application.StartupPath))
+                foreach (string sDir in Directory.GetDirectories(ProgramPath))
                 {
                     int tmp;
                     // Only folders whose name is exactly four digits count as client folders, for
@@ -221,7 +231,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
                     if (int.TryParse(Path.GetFileName(sDir), out tmp) && Path.GetFileName(sDir).Length == 4)
                     {
                         // Folders that contain pool.mysqlcfg are skipped here.
-                        if (!File.Exists(sDir + @"\pool.mysqlcfg"))
+                        if (!File.Exists(Path.Combine(sDir, "pool.mysqlcfg")))
                         {
                             // The presence of empty.mdb marks an installation that has not been
                             // converted yet. Each Access file is converted to a .db3 file with the
@@ -254,7 +264,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
 
                             try
                             {
-                                if (File.Exists(sDir + @"\pool" + GetDBFileExt()))
+                                if (File.Exists(Path.Combine(sDir, "pool" + GetDBFileExt())))
                                 {
                                     AdoNetSQLite db = new AdoNetSQLite(tmp.ToString());
                                     // Clients without an id from GetD24ID are left out of the
@@ -276,7 +286,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
                             }
                             catch (Exception)
                             {
-                                if (File.Exists(sDir + @"\pool" + GetDBFileExt()))
+                                if (File.Exists(Path.Combine(sDir, "pool" + GetDBFileExt())))
                                 {
                                     AdoNetSQLite db = new AdoNetSQLite(tmp.ToString());
                                     if (string.IsNullOrEmpty(db.GetD24ID()))
@@ -400,7 +410,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
 
         protected override string GetSqlIntCast(string str)
         {
-            return "CAST('" + str + "' as INTEGER)";
+            return "CAST(" + str + " as INTEGER)";
         }
 
         protected override string GetSqlLimit(string select, int count, bool distinct)
@@ -435,9 +445,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
 
         protected override string GetSqlSubstr(string str, int start, int length)
         {
-            // str is wrapped in quotes here, so it is treated as a literal rather than as a column
-            // expression.
-            return "SUBSTR('" + str + "'," + start.ToString() + "," + length.ToString() + ")";
+            return "SUBSTR(" + str + "," + start.ToString() + "," + length.ToString() + ")";
         }
 
         protected override string GetSqlCreateDate(string year, string month, string day)

@@ -19,5 +19,13 @@ namespace Lanvitra.Basis.Objekte.Konten
         public bool IstPara19;
 
         public int VAZeile;
+
+        /// <summary>
+        /// Number and name, as the account lists show it.
+        /// </summary>
+        public override string ToString()
+        {
+            return (ID.ToString() + " " + (Name ?? string.Empty)).Trim();
+        }
     }
 }
