@@ -508,14 +508,56 @@ namespace Lanvitra.Basis
             DBContext.SaveAdminOptions(AdminOptions);
         }
 
+        /// <summary>
+        /// Fetches the exchange rate of the currency against the base currency for the day (or
+        /// the month's rate) from the service server (Options.D24Server, script kurs.php) into
+        /// m_decKurs and m_dtDatum. Without an answer the currency keeps the rate it has.
+        /// </summary>
         public void GetKursFromServer(Waehrung hWaehrung, DateTime dtDatum, bool bMonatsKurs, string strBasisWaehrung)
         {
-            throw new NotImplementedException("issue 11");
+            if (hWaehrung == null)
+                return;
+            if (string.Equals(hWaehrung.m_strKürzel, strBasisWaehrung, StringComparison.OrdinalIgnoreCase))
+            {
+                hWaehrung.m_decKurs = 1m;
+                hWaehrung.m_dtDatum = dtDatum;
+                return;
+            }
+
+            Dictionary<string, string> dictParams = new Dictionary<string, string>();
+            dictParams.Add("waehrung", hWaehrung.m_strKürzel);
+            dictParams.Add("basis", strBasisWaehrung);
+            dictParams.Add("datum", dtDatum.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture));
+            dictParams.Add("monatskurs", bMonatsKurs ? "1" : "0");
+            string strResponse = null;
+            UtilCol.GetResponseStringFromURL("kurs.php", dictParams, ref strResponse);
+
+            decimal decKurs;
+            if (strResponse != null && decimal.TryParse(strResponse.Trim(), System.Globalization.NumberStyles.Number,
+                System.Globalization.CultureInfo.InvariantCulture, out decKurs) && decKurs > 0)
+            {
+                hWaehrung.m_decKurs = decKurs;
+                hWaehrung.m_dtDatum = dtDatum;
+            }
         }
 
+        /// <summary>
+        /// Sends a mail through the service server (Options.D24Server, script mail.php); true when
+        /// the server confirms it with OK.
+        /// </summary>
         public bool SendD24ServerMail(string strSubject, string strFrom, string strBody, string strTo)
         {
-            throw new NotImplementedException("issue 11");
+            if (string.IsNullOrWhiteSpace(strTo))
+                return false;
+
+            Dictionary<string, string> dictParams = new Dictionary<string, string>();
+            dictParams.Add("subject", strSubject ?? string.Empty);
+            dictParams.Add("from", strFrom ?? string.Empty);
+            dictParams.Add("body", strBody ?? string.Empty);
+            dictParams.Add("to", strTo);
+            string strResponse = null;
+            UtilCol.GetResponseStringFromURL("mail.php", dictParams, ref strResponse);
+            return strResponse != null && strResponse.Trim().StartsWith("OK", StringComparison.OrdinalIgnoreCase);
         }
 
         public string GetScheckAbsender()

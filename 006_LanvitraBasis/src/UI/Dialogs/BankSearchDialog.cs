@@ -161,18 +161,14 @@ namespace Lanvitra.Basis.UI.Dialogs
 		{
 			if (e.KeyCode == Keys.Up)
 			{
-				this.dataGrid.Focus();
-				// Moves the grid selection with the arrow key, then returns focus so the user can
-				// keep typing in the filter.
-				SendKeys.SendWait("{UP}");
-				this.textFilter.Focus();
+				// Moves the grid's current row directly, and the user keeps typing in the
+				// filter.
+				KontoSearchDialog.MoveCurrentRow(this.dataGrid, -1);
 				return;
 			}
 			if (e.KeyCode == Keys.Down)
 			{
-				this.dataGrid.Focus();
-				SendKeys.SendWait("{Down}");
-				this.textFilter.Focus();
+				KontoSearchDialog.MoveCurrentRow(this.dataGrid, 1);
 				return;
 			}
 			if (e.KeyCode == Keys.Return && this.buttonSave.Enabled)

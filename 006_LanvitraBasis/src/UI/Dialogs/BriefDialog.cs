@@ -483,7 +483,7 @@ namespace Lanvitra.Basis.UI.Dialogs
             richTextBox.BackColor = Color.FromArgb(239, 243, 231);
             richTextBox.BorderStyle = BorderStyle.None;
             richTextBox.Dock = DockStyle.Fill;
-            richTextBox.Font = new Font("Aria", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            richTextBox.Font = new Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
             richTextBox.Location = new Point(0, 0);
             richTextBox.Name = "richTextBox";
             richTextBox.ShowSelectionMargin = true;

@@ -48,11 +48,12 @@ namespace Lanvitra.Basis.UI.Dialogs
 
 			label2.Text = string.Format(label2.Text, hPool.KasseKonto.DisplayName);
 
-			// A running number stored for the period's calendar year wins over the account's
-			// LastNumber.
-			if(hPool.KasseKonto.KassenbuchLaufNrYears.ContainsKey(Year))
+			// A running number stored for the period's (fiscal) year wins over the account's
+			// LastNumber; the year is keyed as on save.
+			int iYear = AppContext.Context.GetAbwYearForPeriode(hPool.Monat.ToString()) / 100;
+			if(hPool.KasseKonto.KassenbuchLaufNrYears.ContainsKey(iYear))
 			{
-				editLaufendNr.Value = hPool.KasseKonto.KassenbuchLaufNrYears[Year];
+				editLaufendNr.Value = hPool.KasseKonto.KassenbuchLaufNrYears[iYear];
 			}
 			else
 				editLaufendNr.Value = hPool.KasseKonto.LastNumber;
@@ -67,9 +68,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 			// the box accepts.
 			_currentPool.KasseKonto.LastNumber = int.Parse(editLaufendNr.Text);
 
-			// The save path keys the year map by GetAbwYearForPeriode(...) / 100, while the
-			// constructor looks it up by Monat / 100, so these two keys can differ for the same
-			// period.
+			// The year map is keyed by GetAbwYearForPeriode(...) / 100, as in the constructor.
 			int iYear = AppContext.Context.GetAbwYearForPeriode(_currentPool.Monat.ToString()) / 100;
 			if(!_currentPool.KasseKonto.ContainsKassenBuchLaufNrYear(_currentPool.Monat.ToString()))
 			{

@@ -156,8 +156,9 @@ namespace Lanvitra.Basis.UI.Dialogs
         {
             this.editRQDate.Value = this.m_hDebitorSEPAM.Unterschrieben;
             this.editMandatID.Text = this.m_hDebitorSEPAM.MandatReferenz;
-            // Type 22 is shown as one-off here, yet the mandate form below prints it as recurring.
-            if ((int)this.m_hDebitorSEPAM.LSTyp == 10 || (int)this.m_hDebitorSEPAM.LSTyp == 22)
+            // Type 22 (same mandate after a bank change) is recurring, as the mandate form below
+            // prints it.
+            if ((int)this.m_hDebitorSEPAM.LSTyp == 10)
                 this.radioEinmal.Checked = true;
             else if ((int)this.m_hDebitorSEPAM.LSTyp == 30)
                 this.radioLetztmalig.Checked = true;

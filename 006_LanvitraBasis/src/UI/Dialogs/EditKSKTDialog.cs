@@ -409,16 +409,23 @@ namespace Lanvitra.Basis.UI.Dialogs
 			if (m_hSBLKS != null)
 			{
                 // The last entry is always the blank placeholder added when the list was loaded or
-                // after an add, so it is dropped here before saving. Because it is removed from
-                // the bound list itself, a second save in the same dialog would drop a real entry.
-                m_hSBLKS.RemoveAt(this.m_hSBLKS.Count - 1);
-                AppContext.Context.DBContext.SaveKostenstellen(this.m_hSBLKS);
+                // after an add, so it is left out of the saved list; the bound list keeps it.
+                AppContext.Context.DBContext.SaveKostenstellen(WithoutPlaceholder(this.m_hSBLKS));
             }
 			if (m_hSBLKT != null)
 			{
-                m_hSBLKT.RemoveAt(this.m_hSBLKT.Count - 1);
-                AppContext.Context.DBContext.SaveKostentraeger(this.m_hSBLKT);
+                AppContext.Context.DBContext.SaveKostentraeger(WithoutPlaceholder(this.m_hSBLKT));
             }
+		}
+
+		private static SortableBindingList<Kostenstelle> WithoutPlaceholder(SortableBindingList<Kostenstelle> list)
+		{
+			SortableBindingList<Kostenstelle> listSave = new SortableBindingList<Kostenstelle>();
+			for (int i = 0; i < list.Count - 1; i++)
+			{
+				listSave.Add(list[i]);
+			}
+			return listSave;
 		}
 
 		//------------------------------------------------------------------------

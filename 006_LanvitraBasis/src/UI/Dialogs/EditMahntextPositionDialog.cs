@@ -103,15 +103,15 @@ namespace Lanvitra.Basis.UI.Dialogs
 			InitializeComponent();
 			bMoving = false;
 			MahntextPosition mahntextPosition = AppContext.Context.DBContext.GetMahntextPosition();
-			// Stored positions are divided by 27.043773 to get preview pixels, and the cast
-			// truncates toward zero. For example, a stored 1352 gives 49.99, which becomes 49 px.
-			// OnSave applies the inverse factor.
-			labelAdresse.Location = new Point((int)(mahntextPosition.AdresseX / 27.043773), (int)(mahntextPosition.AdresseY / 27.043773));
-			panelBlock.Location = new Point((int)(mahntextPosition.BlockX / 27.043773), (int)(mahntextPosition.BlockY / 27.043773));
-			labelDatum.Location = new Point((int)(mahntextPosition.DatumX / 27.043773), (int)(mahntextPosition.DatumY / 27.043773));
-			labelFuss.Location = new Point((int)(mahntextPosition.SeitenfussX / 27.043773), (int)(mahntextPosition.SeitenfussY / 27.043773));
-			labelKundennummer.Location = new Point((int)(mahntextPosition.KundennummerX / 27.043773), (int)(mahntextPosition.KundennummerY / 27.043773));
-			labelKopf.Location = new Point((int)(mahntextPosition.SeitenkopfX / 27.043773), (int)(mahntextPosition.SeitenkopfY / 27.043773));
+			// Stored positions are divided by 27.043773 to get preview pixels, rounded to the
+			// nearest pixel. For example, a stored 1352 gives 49.99, which becomes 50 px. OnSave
+			// applies the inverse factor, so an open and save keeps the positions.
+			labelAdresse.Location = new Point((int)Math.Round(mahntextPosition.AdresseX / 27.043773), (int)Math.Round(mahntextPosition.AdresseY / 27.043773));
+			panelBlock.Location = new Point((int)Math.Round(mahntextPosition.BlockX / 27.043773), (int)Math.Round(mahntextPosition.BlockY / 27.043773));
+			labelDatum.Location = new Point((int)Math.Round(mahntextPosition.DatumX / 27.043773), (int)Math.Round(mahntextPosition.DatumY / 27.043773));
+			labelFuss.Location = new Point((int)Math.Round(mahntextPosition.SeitenfussX / 27.043773), (int)Math.Round(mahntextPosition.SeitenfussY / 27.043773));
+			labelKundennummer.Location = new Point((int)Math.Round(mahntextPosition.KundennummerX / 27.043773), (int)Math.Round(mahntextPosition.KundennummerY / 27.043773));
+			labelKopf.Location = new Point((int)Math.Round(mahntextPosition.SeitenkopfX / 27.043773), (int)Math.Round(mahntextPosition.SeitenkopfY / 27.043773));
 			checkBox1.Checked = mahntextPosition.Firmenpapier;
 			ShowPaper();
 			toolTip.SetToolTip(buttonScan, Global.RES("IDS_SCAN_MAHNPOS_TOOLTIP"));
@@ -124,21 +124,21 @@ namespace Lanvitra.Basis.UI.Dialogs
 		{
 			// A fresh object is built, so only the fields set here are saved.
 			MahntextPosition position = new MahntextPosition();
-			// Each preview pixel is multiplied by 27.043773 and truncated, so 50 px saves as 1352.
+			// Each preview pixel is multiplied by 27.043773 and rounded, so 50 px saves as 1352.
 			// Keep this factor equal to the one in the constructor, or positions shift every time
 			// the dialog is opened and saved.
-			position.AdresseX = (int)(labelAdresse.Location.X * 27.043773);
-			position.AdresseY = (int)(labelAdresse.Location.Y * 27.043773);
-			position.BlockX = (int)(panelBlock.Location.X * 27.043773);
-			position.BlockY = (int)(panelBlock.Location.Y * 27.043773);
-			position.DatumX = (int)(labelDatum.Location.X * 27.043773);
-			position.DatumY = (int)(labelDatum.Location.Y * 27.043773);
-			position.SeitenfussX = (int)(labelFuss.Location.X * 27.043773);
-			position.SeitenfussY = (int)(labelFuss.Location.Y * 27.043773);
-			position.KundennummerX = (int)(labelKundennummer.Location.X * 27.043773);
-			position.KundennummerY = (int)(labelKundennummer.Location.Y * 27.043773);
-			position.SeitenkopfX = (int)(labelKopf.Location.X * 27.043773);
-			position.SeitenkopfY = (int)(labelKopf.Location.Y * 27.043773);
+			position.AdresseX = (int)Math.Round(labelAdresse.Location.X * 27.043773);
+			position.AdresseY = (int)Math.Round(labelAdresse.Location.Y * 27.043773);
+			position.BlockX = (int)Math.Round(panelBlock.Location.X * 27.043773);
+			position.BlockY = (int)Math.Round(panelBlock.Location.Y * 27.043773);
+			position.DatumX = (int)Math.Round(labelDatum.Location.X * 27.043773);
+			position.DatumY = (int)Math.Round(labelDatum.Location.Y * 27.043773);
+			position.SeitenfussX = (int)Math.Round(labelFuss.Location.X * 27.043773);
+			position.SeitenfussY = (int)Math.Round(labelFuss.Location.Y * 27.043773);
+			position.KundennummerX = (int)Math.Round(labelKundennummer.Location.X * 27.043773);
+			position.KundennummerY = (int)Math.Round(labelKundennummer.Location.Y * 27.043773);
+			position.SeitenkopfX = (int)Math.Round(labelKopf.Location.X * 27.043773);
+			position.SeitenkopfY = (int)Math.Round(labelKopf.Location.Y * 27.043773);
 			position.Firmenpapier = checkBox1.Checked;
 			AppContext.Context.DBContext.SaveMahntextPosition(position);
 			// Temp scans are removed on both save and cancel. A scan remains only if it was copied

@@ -85,8 +85,8 @@ namespace Lanvitra.Basis.UI.Dialogs
             }
 
 			// Selects the first entry, which raises SelectedIndexChanged and so loads the fields.
-			// It throws if GetMahntexte returns no entries.
-			listBox.SelectedIndex = 0;
+			if (listBox.Items.Count > 0)
+				listBox.SelectedIndex = 0;
 
 			toolTip.SetToolTip(buttonSave, Global.RES("IDS_SAVE_TOOLTIP"));
 			toolTip.SetToolTip(buttonCancel, Global.RES("IDS_CANCEL_TOOLTIP"));

@@ -181,19 +181,17 @@ public class EditPoolDialog : Lanravan.Controls.UI.Dialog
 		int m = DateTime.Now.Month;
 		int y = DateTime.Now.Year - 1;
 		// Lists 25 months, starting with this month one year ago and ending with this month one
-		// year ahead. For a new pool, i == 12 selects the entry after the 12th step, which is next
-		// month.
+		// year ahead. For a new pool, i == 12 selects the 13th entry, which is this month; an
+		// existing pool selects its own period.
 		for (int i = 0; i < 25; i++)
 		{
 			int num = this.comboPeriode.Items.Add(y + "-" + ((m < 10) ? ("0" + m) : m.ToString()));
-			m = (m % 12) + 1;
-			if (m == 1) ++y;
-			// m and y are already advanced at this point, so the index chosen is the one just
-			// added, and the values compared are those of the following month.
 			if ((this.m_hPool == null && i == 12) || (this.m_hPool != null && m == this.m_hPool.Monat % 100 && y == this.m_hPool.Monat / 100))
 			{
 				this.comboPeriode.SelectedIndex = num;
 			}
+			m = (m % 12) + 1;
+			if (m == 1) ++y;
 		}
 
 		this.m_hDictBearbeiterCheck = new Dictionary<Bearbeiter, CheckBox>();

@@ -1179,9 +1179,9 @@ namespace Lanvitra.Basis.UI.Dialogs
                 {
                     dataGridSonstige.Focus();
                 }
-                // SendWait blocks until the key has been processed, which it must do while the
-                // grid still has focus.
-                SendKeys.SendWait("{UP}");
+                // The grid's current row moves directly; a sent arrow key does not reach the grid
+                // under every windowing system.
+                MoveCurrentRow(tabKonten.SelectedTab.Controls.OfType<DataGridView>().FirstOrDefault(), -1);
                 textFilter.Focus();
             }
             else if (e.KeyCode == Keys.Down)
@@ -1210,13 +1210,28 @@ namespace Lanvitra.Basis.UI.Dialogs
                 {
                     dataGridSonstige.Focus();
                 }
-                SendKeys.SendWait("{Down}");
+                MoveCurrentRow(tabKonten.SelectedTab.Controls.OfType<DataGridView>().FirstOrDefault(), 1);
                 textFilter.Focus();
             }
             else if (e.KeyCode == Keys.Return && buttonSave.Enabled)
             {
                 buttonSave.PerformClick();
             }
+        }
+
+        /// <summary>
+        /// Moves the grid's current row by iStep (what an arrow key does in the grid), within the
+        /// rows; without a current row the first row becomes current.
+        /// </summary>
+        internal static void MoveCurrentRow(DataGridView grid, int iStep)
+        {
+            if (grid == null || grid.Rows.Count == 0)
+            {
+                return;
+            }
+            int iRow = grid.CurrentCell == null ? 0 : Math.Max(0, Math.Min(grid.Rows.Count - 1, grid.CurrentCell.RowIndex + iStep));
+            int iColumn = grid.CurrentCell != null ? grid.CurrentCell.ColumnIndex : grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible).Index;
+            grid.CurrentCell = grid.Rows[iRow].Cells[iColumn];
         }
 
         /// <summary>

@@ -37,18 +37,17 @@ namespace Lanvitra.Basis.UI.Dialogs {
         MessageBoxEx.Show(this, "Fehler beim versenden der E-Mail.\r\nVersuchen Sie es später noch einmal.", Global.RES("IDS_ERROR"), MessageBoxIcon.Error);
       }
 
-      // The dialog closes with OK even when sending failed, so callers cannot tell success from
-      // failure by DialogResult.
-      DialogResult = DialogResult.OK;
+      // OK only when the mail went out, so callers can tell success from failure.
+      DialogResult = response ? DialogResult.OK : DialogResult.Cancel;
       Close();
     }
 
     private void MailActivateOPArchivDialog_Load(object sender, System.EventArgs e) {
       var defaultMailContent = new StringBuilder();
 
-      // Overwrites the designer default recipient with the configured customer mail, even if that
-      // option is empty.
-      editMailTo.Text = AppContext.Context.Options.CustomerMail;
+      // The configured customer mail replaces the designer default recipient when it is set.
+      if (!string.IsNullOrEmpty(AppContext.Context.Options.CustomerMail))
+        editMailTo.Text = AppContext.Context.Options.CustomerMail;
 
       var m = AppContext.Context.Mandant;
 

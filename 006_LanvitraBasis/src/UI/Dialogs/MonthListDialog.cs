@@ -191,13 +191,18 @@ namespace Lanvitra.Basis.UI.Dialogs {
           node.BackColor = Color.FromArgb(241, 245, 250);
         }
         treeView.Nodes.Add(node);
-        // The current year is always in range only if firstYear is not later than it; otherwise
-        // yearNode stays null and Expand throws.
+        // The current year is in range only if firstYear is not later than it.
         if (year == DateTime.Now.Year && monthNode == null) {
           yearNode = node;
           monthNode = nodes[DateTime.Now.Month - 1];
         }
         suffix = !suffix;
+      }
+      // A first year later than the current one leaves the current month unlisted; the first
+      // listed year and month are selected then.
+      if (yearNode == null) {
+        yearNode = treeView.Nodes[0];
+        monthNode = yearNode.Nodes[0];
       }
       yearNode.Expand();
       treeView.SelectedNode = monthNode;

@@ -613,7 +613,7 @@ namespace Lanvitra.Basis.UI.Dialogs
                     MemoryStream objMemoryStream = new MemoryStream();
                     try
                     {
-                        System.Drawing.Image objImage = System.Drawing.Image.FromFile(AppContext.Context.MandantPath + @"\Briefpapier.png");
+                        System.Drawing.Image objImage = System.Drawing.Image.FromFile(Path.Combine(AppContext.Context.MandantPath, "Briefpapier.png"));
                         // Für Crystal ist nur Bitmap zulässig.
                         objImage.Save(objMemoryStream, ImageFormat.Bmp);
                         byte[] arrBuffer = objMemoryStream.ToArray();

@@ -295,8 +295,8 @@ namespace Lanvitra.Basis.UI.Dialogs
 		}
 
 		/// <summary>
-		/// Exports the report into numbered PDFs in the temp folder. File k (counting from 0) is
-		/// asked for pages k+1 to k+2. The loop has no exit condition and ends only when the export
+		/// Exports the report into numbered PDFs in the temp folder, one page each: file k
+		/// (counting from 0) holds page k+1. The loop has no exit condition and ends only when the export
 		/// throws a PrintException, so num ends up as the count of files written. Afterwards each
 		/// file is renamed using the page map.
 		/// </summary>
@@ -310,7 +310,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 					DiskFileDestinationOptions diskFileDestinationOptions = ExportOptions.CreateDiskFileDestinationOptions();
 					PdfRtfWordFormatOptions pdfRtfWordFormatOptions = ExportOptions.CreatePdfRtfWordFormatOptions();
 					pdfRtfWordFormatOptions.FirstPageNumber = num + 1;
-					pdfRtfWordFormatOptions.LastPageNumber = num + 2;
+					pdfRtfWordFormatOptions.LastPageNumber = num + 1;
 					pdfRtfWordFormatOptions.UsePageRange = true;
 					diskFileDestinationOptions.DiskFileName = UtilCol.GetTempPath() + "~op" + num.ToString() + ".pdf";
 					ExportOptions exportOptions = new ExportOptions

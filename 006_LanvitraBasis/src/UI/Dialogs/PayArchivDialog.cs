@@ -83,10 +83,10 @@ namespace Lanvitra.Basis.UI.Dialogs
         {
           try
           {
-            // The 13 characters after the prefix must be "yyyyMMdd_hhmm"; SEPA names start at
-            // index 5, others at 7, and the length check of 22 keeps Substring in range. Any name
-            // that fails to parse is skipped silently.
-            DateTime date = useSEPA ? DateTime.ParseExact(name.Substring(5, 13), "yyyyMMdd_hhmm", System.Windows.Forms.Application.CurrentCulture) : DateTime.ParseExact(name.Substring(7, 13), "yyyyMMdd_hhmm", System.Windows.Forms.Application.CurrentCulture);
+            // The 13 characters after the prefix must be "yyyyMMdd_HHmm" (24-hour clock); SEPA
+            // names start at index 5, others at 7, and the length check of 22 keeps Substring in
+            // range. Any name that fails to parse is skipped silently.
+            DateTime date = useSEPA ? DateTime.ParseExact(name.Substring(5, 13), "yyyyMMdd_HHmm", System.Windows.Forms.Application.CurrentCulture) : DateTime.ParseExact(name.Substring(7, 13), "yyyyMMdd_HHmm", System.Windows.Forms.Application.CurrentCulture);
             PayArchivFile paf = new PayArchivFile();
             paf.Date = date;
             paf.FileName = fileName;
@@ -106,7 +106,7 @@ namespace Lanvitra.Basis.UI.Dialogs
         {
           try
           {
-            DateTime date = useSEPA ? DateTime.ParseExact(name.Substring(5, 13), "yyyyMMdd_hhmm", System.Windows.Forms.Application.CurrentCulture) : DateTime.ParseExact(name.Substring(7, 13), "yyyyMMdd_hhmm", System.Windows.Forms.Application.CurrentCulture);
+            DateTime date = useSEPA ? DateTime.ParseExact(name.Substring(5, 13), "yyyyMMdd_HHmm", System.Windows.Forms.Application.CurrentCulture) : DateTime.ParseExact(name.Substring(7, 13), "yyyyMMdd_HHmm", System.Windows.Forms.Application.CurrentCulture);
             PayArchivFile paf = new PayArchivFile();
             paf.Date = date;
             paf.FileName = fileName;

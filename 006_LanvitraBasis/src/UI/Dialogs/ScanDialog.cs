@@ -874,10 +874,10 @@ namespace Lanvitra.Basis.UI.Dialogs
           // die OCR Status Optionen gibts evtl (noch) nicht
         }
 
-        // In this loop iDokumentAnzahl is reduced by the page sum of the spec on each pass, not by
-        // one. With no count given, or a count of 0, end detection is on and the loop only ends
-        // when a scan fails or yields no pages.
-        iDokumentAnzahl = iDokumentAnzahl - iPageAnzahlDoppelt;
+        // Each pass scans one document, so iDokumentAnzahl counts down by one. With no count
+        // given, or a count of 0, end detection is on and the loop only ends when a scan fails or
+        // yields no pages.
+        iDokumentAnzahl = iDokumentAnzahl - 1;
 
         buchung = AppContext.Context.OpenBuchungen.Last.Value;
 

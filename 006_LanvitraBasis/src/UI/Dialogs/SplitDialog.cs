@@ -181,8 +181,8 @@ namespace Lanvitra.Basis.UI.Dialogs
         /// <summary>
         /// Adds one empty data row at the bottom of the table and registers its controls in the
         /// parallel lists. The Tags and TabIndexes are taken from the list counts before the Add
-        /// calls, so they equal the new row's index. The tab order steps by 4 per row, so a row's
-        /// fifth field shares its TabIndex with the next row's amount field.
+        /// calls, so they equal the new row's index. The tab order steps by 5 per row, one for each
+        /// of the row's five fields.
         /// </summary>
         private void AddNewRow()
         {
@@ -222,7 +222,7 @@ namespace Lanvitra.Basis.UI.Dialogs
             editAmount.Name = "editAmount";
             editAmount.Size = new System.Drawing.Size(122, 21);
             editAmount.Tag = hCheckSelectList.Count;
-            editAmount.TabIndex = hEditTaxList.Count * 4 + 1;
+            editAmount.TabIndex = hEditTaxList.Count * 5 + 1;
             editAmount.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             editAmount.Unit = "";
             editAmount.Round = true;
@@ -242,7 +242,7 @@ namespace Lanvitra.Basis.UI.Dialogs
             editKonto.Name = "editKonto";
             editKonto.SearchMode = false;
             editKonto.Size = new System.Drawing.Size(122, 21);
-            editKonto.TabIndex = 1 + (hEditTaxList.Count * 4 + 1);
+            editKonto.TabIndex = 1 + (hEditTaxList.Count * 5 + 1);
             editKonto.Tag = hCheckSelectList.Count;
             editKonto.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             editKonto.Value = null;
@@ -264,7 +264,7 @@ namespace Lanvitra.Basis.UI.Dialogs
             editTaxPercent.Location = new System.Drawing.Point(259, 30);
             editTaxPercent.Name = "editTaxPercent";
             editTaxPercent.Size = new System.Drawing.Size(122, 21);
-            editTaxPercent.TabIndex = 2 + (hEditTaxList.Count * 4 + 1);
+            editTaxPercent.TabIndex = 2 + (hEditTaxList.Count * 5 + 1);
             editTaxPercent.Tag = hCheckSelectList.Count;
             editTaxPercent.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             editTaxPercent.Unit = "%";
@@ -288,7 +288,7 @@ namespace Lanvitra.Basis.UI.Dialogs
             editTax.Location = new System.Drawing.Point(387, 30);
             editTax.Name = "editTax";
             editTax.Size = new System.Drawing.Size(123, 21);
-            editTax.TabIndex = 3 + (hEditTaxList.Count * 4 + 1);
+            editTax.TabIndex = 3 + (hEditTaxList.Count * 5 + 1);
             editTax.Tag = hCheckSelectList.Count;
             editTax.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             editTax.Unit = "";
@@ -309,7 +309,7 @@ namespace Lanvitra.Basis.UI.Dialogs
             editBuchungstext.Location = new System.Drawing.Point(131, 30);
             editBuchungstext.Name = "editBuchungstext";
             editBuchungstext.Size = new System.Drawing.Size(122, 21);
-            editBuchungstext.TabIndex = 4 + (hEditTaxList.Count * 4 + 1);
+            editBuchungstext.TabIndex = 4 + (hEditTaxList.Count * 5 + 1);
             editBuchungstext.Tag = hCheckSelectList.Count;
             editBuchungstext.MaxLength = AppContext.Context.AdminOptions.LengthBuchText;
             editBuchungstext.Leave += OnLeaveBuchungstext;
@@ -637,18 +637,18 @@ namespace Lanvitra.Basis.UI.Dialogs
 
             decimal currentAmount = GetCurrentTotalAmount();
             decimal amount;
-            // In Netto mode the total includes tax, so the remainder written back is a net amount
-            // but is worked out from a gross difference.
+            // In Netto mode the total includes tax, so the gross difference is turned into the
+            // net amount of the row that takes it (GetRestAmount).
             if (currentAmount != GetSplitBetrag())
             {
                 if (hEditAmountList[lastRow].Value != null)
                 {
                     amount = hEditAmountList[lastRow].Value.Value +
-                             ((decimal) ((double) (GetSplitBetrag() - currentAmount)));
+                             GetRestAmount(lastRow, GetSplitBetrag() - currentAmount);
                 }
                 else
                 {
-                    amount = ((decimal) ((double) (GetSplitBetrag() - currentAmount)));
+                    amount = GetRestAmount(lastRow, GetSplitBetrag() - currentAmount);
                 }
 
                 if (amount != 0)
@@ -657,19 +657,17 @@ namespace Lanvitra.Basis.UI.Dialogs
                     {
                         if (bAddRestToLastRow)
                         {
-                            hEditAmountList[lastRow].Value =
-                                hEditAmountList[lastRow].Value.Value + GetSplitBetrag() - currentAmount;
+                            hEditAmountList[lastRow].Value = amount;
                         }
                         else
                         {
                             AddNewRow();
-                            hEditAmountList[lastRow + 1].Value =
-                                ((decimal) ((double) (GetSplitBetrag() - currentAmount)));
+                            hEditAmountList[lastRow + 1].Value = GetRestAmount(lastRow + 1, GetSplitBetrag() - currentAmount);
                         }
                     }
                     else
                     {
-                        hEditAmountList[lastRow].Value = ((decimal) ((double) (GetSplitBetrag() - currentAmount)));
+                        hEditAmountList[lastRow].Value = amount;
                     }
                 }
                 else
@@ -679,6 +677,30 @@ namespace Lanvitra.Basis.UI.Dialogs
                     RemoveLastRow();
                 }
             }
+        }
+
+        /// <summary>
+        /// The amount for row iRow that covers the gross difference decDiff: in Brutto mode the
+        /// difference itself, in Netto mode its net part at the row's tax rate (none on §13b/EU
+        /// accounts), rounded to cents.
+        /// </summary>
+        private decimal GetRestAmount(int iRow, decimal decDiff)
+        {
+            if (radioBrutto.Checked || hEditTaxPercentList[iRow].Value.GetValueOrDefault() == 0)
+            {
+                return decDiff;
+            }
+
+            if (hEditKontoList[iRow].Value != null)
+            {
+                Sachkonto s = AppContext.Context.DBContext.GetSachkonto(hEditKontoList[iRow].Value.Value);
+                if (s != null && (s.Ist13b || s.IstEUKonto))
+                {
+                    return decDiff;
+                }
+            }
+
+            return Decimal.Round(decDiff / (1 + hEditTaxPercentList[iRow].Value.Value / 100.0m), 2, MidpointRounding.AwayFromZero);
         }
 
         private void OnSearchKonto(object sender, StringEventArg e)
