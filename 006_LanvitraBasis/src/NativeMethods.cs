@@ -175,7 +175,7 @@ namespace Lanvitra.Basis
             bool bForceDuplex, bool bDefaults, int iResolution, bool bDisableAutoFeed, int iShowSoftware, bool bNoMessages,
             bool bUseInches, bool bUseMultipage, string strScanner, float fWidth, float fHeight)
         {
-            throw new NotImplementedException("issue 11");
+            return Scanner.FolderScanner.Scan(strFile, strPages);
         }
 
         /// <summary>
@@ -183,7 +183,7 @@ namespace Lanvitra.Basis
         /// </summary>
         public static void SelectScanSource()
         {
-            throw new NotImplementedException("issue 11");
+            Scanner.FolderScanner.SelectSource();
         }
     }
 }

@@ -664,7 +664,7 @@ namespace Lanvitra.Basis.Util
             bool bForceDuplex, bool bDefaults, int iResolution, bool bDisableAutoFeed, int iShowSoftware, bool bNoMessages,
             bool bUseInches, string strScanner, float fWidth, float fHeight)
         {
-            throw new NotImplementedException("issue 11");
+            return Scanner.FolderScanner.Scan(strFile, strPages);
         }
 
         /// <summary>
@@ -672,7 +672,7 @@ namespace Lanvitra.Basis.Util
         /// </summary>
         public static void ScanSourceWIA()
         {
-            throw new NotImplementedException("issue 11");
+            Scanner.FolderScanner.SelectSource();
         }
 
         #endregion
