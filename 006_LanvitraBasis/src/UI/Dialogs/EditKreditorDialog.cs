@@ -56,7 +56,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 		{
 			InitializeComponent();
 
-			label1.Text = "Lieferant:";
+			label1.Text = Global.RES("IDS_KREDITOR_NUMBER") + ":";
 			this.Text = "Lieferant bearbeiten";
 
 			this.comboZahlungsart.Items.Add("(Differenziert)");
