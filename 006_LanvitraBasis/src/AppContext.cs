@@ -598,7 +598,36 @@ namespace Lanvitra.Basis
 
         public void SaveBuchungen(List<Buchung> listBuchungen, bool bNotify, bool bWithBelege, bool bCheckKasse)
         {
-            throw new NotImplementedException("issue 10");
+            // bWithBelege: receipts still lying in the temp folder (a new import) are moved into
+            // the pool archive with the bookings; without it only the booking data is written
+            // (bookings moved between pools keep their archived receipts). bCheckKasse: cash
+            // entries go into the cash book with running numbers.
+            int iLaufendeNr = 0;
+            if (bCheckKasse && CurrentPool != null && CurrentPool.KasseKonto != null)
+            {
+                iLaufendeNr = CurrentPool.KasseKonto.LastNumber;
+            }
+
+            RaiseOnSubTaskProgressMaximumChanged(listBuchungen.Count);
+            int i = 0;
+            foreach (Buchung hBuchung in listBuchungen)
+            {
+                if (bCheckKasse && hBuchung.Type == BuchungsType.Kassenbuch && FibuIsDE())
+                    SaveKassenbuchBuchung(hBuchung, hBuchung.ID == -1, ++iLaufendeNr, false);
+                else
+                    SaveBuchung(hBuchung, false);
+
+                if (bWithBelege && hBuchung.BelegFiles.Any(f => f.StartsWith(UtilCol.GetTempPath(), StringComparison.OrdinalIgnoreCase)))
+                {
+                    hBuchung.SaveBelegFiles();
+                    DBContext.SaveBuchung(hBuchung);
+                }
+
+                RaiseOnSubTaskProgressChanged(++i);
+            }
+
+            if (bNotify && listBuchungen.Count > 0)
+                UtilCol.InvokeEventHandler(OnBuchungSaved, this, new BuchungEventArg(listBuchungen[listBuchungen.Count - 1]));
         }
 
         /// <summary>
@@ -669,27 +698,83 @@ namespace Lanvitra.Basis
 
         public void FillEmptyKontoInEveryBuchung(int iKonto, bool bPositiverBetrag, BuchungsType type)
         {
-            throw new NotImplementedException("issue 10");
+            // Every stored booking of the type in the open pool whose contra side is empty gets the
+            // account: for incoming amounts (bPositiverBetrag) the finance account is the debit
+            // side and the credit side is filled, for outgoing ones the other way round. The
+            // bookings filled are kept for UndoLastAutoFill.
+            m_dictLastAutoFill = new Dictionary<Buchung, bool>();
+            foreach (Buchung hBuchung in OpenBuchungen)
+            {
+                if (hBuchung.ID == -1 || hBuchung.Type != type || !hBuchung.Betrag.HasValue || hBuchung.Betrag.Value == 0m)
+                    continue;
+                if (type == BuchungsType.Bank && hBuchung.SollKonto != CurrentBankKonto && hBuchung.HabenKonto != CurrentBankKonto)
+                    continue;
+
+                if (bPositiverBetrag && hBuchung.SollKonto.HasValue && !hBuchung.HabenKonto.HasValue)
+                    hBuchung.HabenKonto = iKonto;
+                else if (!bPositiverBetrag && hBuchung.HabenKonto.HasValue && !hBuchung.SollKonto.HasValue)
+                    hBuchung.SollKonto = iKonto;
+                else
+                    continue;
+
+                ReSaveBuchung(hBuchung);
+                m_dictLastAutoFill[hBuchung] = bPositiverBetrag;
+            }
+
+            if (m_hCurrentBuchung != null)
+                ReloadBuchung(m_hCurrentBuchung);
         }
 
         public void UndoLastAutoFill()
         {
-            throw new NotImplementedException("issue 10");
+            if (m_dictLastAutoFill == null)
+                return;
+
+            // The side filled is emptied again: the credit side of an incoming, the debit side of
+            // an outgoing amount.
+            foreach (KeyValuePair<Buchung, bool> hFill in m_dictLastAutoFill)
+            {
+                if (!OpenBuchungen.Contains(hFill.Key))
+                    continue;
+                if (hFill.Value)
+                    hFill.Key.HabenKonto = null;
+                else
+                    hFill.Key.SollKonto = null;
+                ReSaveBuchung(hFill.Key);
+            }
+            ResetUndoLastAutoFill();
+
+            if (m_hCurrentBuchung != null)
+                ReloadBuchung(m_hCurrentBuchung);
         }
 
         public void ResetUndoLastAutoFill()
         {
-            throw new NotImplementedException("issue 10");
+            m_dictLastAutoFill = null;
         }
 
         public void BuchungUpdateRequestHandler(object sender, BuchungEventArg e)
         {
-            throw new NotImplementedException("issue 10");
+            // A booking changed outside the edit forms (e.g. its recognised text): a stored one is
+            // written again, and the screens showing it are told.
+            if (e == null || e.hBuchung == null)
+                return;
+            if (e.hBuchung.ID != -1)
+                ReSaveBuchung(e.hBuchung);
+            if (e.hBuchung == m_hCurrentBuchung)
+                UtilCol.InvokeEventHandler(OnCurrentBuchungChanged, this, new BuchungEventArg(e.hBuchung));
         }
 
         public string GetNextFreeNebendokFileName(int iPoolID)
         {
-            throw new NotImplementedException("issue 10");
+            // Side documents lie in the pool's archive folder as N<n>_<page><ext>; the first n not
+            // used by any file there is taken (the callers add the page and the extension).
+            string strFolder = Options.PoolArchivPath + iPoolID.ToString() + "\\";
+            UtilCol.CreateDirectory(strFolder);
+            int n = 0;
+            while (UtilCol.GetFiles(strFolder, "N" + n.ToString() + "_*").Length > 0)
+                n++;
+            return strFolder + "N" + n.ToString() + "_";
         }
 
         public void AddBelegToFibuBuchung(Buchung hBuchung, string strFile, string strExtension)
@@ -744,42 +829,191 @@ namespace Lanvitra.Basis
 
         public decimal GetLastBestand(int iKasse, int iMonat)
         {
-            throw new NotImplementedException("issue 10");
+            // The account's balance at the start of the month (ledger) plus the stored bookings of
+            // the month's pools on it.
+            decimal decBestand = DBContext.GetFinanzkontoSaldoStart(iKasse, iMonat % 100, iMonat / 100);
+            foreach (Buchung hBuchung in GetMonatsBuchungen(iMonat))
+                decBestand += GetFinanzkontoBetrag(hBuchung, iKasse);
+            return decBestand;
         }
 
         public decimal GetBestandBeforePosition(int iKasse, int iMonat, int iBuchungsID)
         {
-            throw new NotImplementedException("issue 10");
+            // As GetLastBestand, up to (not including) the given booking.
+            decimal decBestand = DBContext.GetFinanzkontoSaldoStart(iKasse, iMonat % 100, iMonat / 100);
+            foreach (Buchung hBuchung in GetMonatsBuchungen(iMonat))
+            {
+                if (hBuchung.ID == iBuchungsID)
+                    break;
+                decBestand += GetFinanzkontoBetrag(hBuchung, iKasse);
+            }
+            return decBestand;
         }
 
         public decimal GetKassenbuchBuchungBestand(Buchung hBuchung)
         {
-            throw new NotImplementedException("issue 10");
+            // The balance after the entry as the cash book holds it; an entry not in the cash book
+            // yet is counted from the pool's opening balance.
+            KassenbuchBuchung hEntry = hBuchung.ID == -1 ? null : DBContext.GetKassenbuchBuchung(hBuchung.ID);
+            if (hEntry != null)
+                return hEntry.Bestand;
+
+            KasseKonto hKasse = CurrentPool.KasseKonto;
+            decimal decBestand = hKasse.LastBestand ?? 0m;
+            foreach (Buchung hOther in OpenBuchungen)
+            {
+                if (hOther.Type == BuchungsType.Kassenbuch && hOther.ID != -1)
+                    decBestand += GetFinanzkontoBetrag(hOther, hKasse.Sachkonto);
+                if (hOther == hBuchung)
+                    break;
+            }
+            return decBestand;
         }
 
         public bool SaveKassenbuchBuchung(Buchung hBuchung, bool bNew, int iLaufendeNr, bool bDelete)
         {
-            throw new NotImplementedException("issue 10");
+            // The pool booking is saved first (an input error throws InputException); then its
+            // cash-book entry is written with the running number and the balance after it, and
+            // the balances of the later entries follow.
+            KasseKonto hKasse = CurrentPool == null ? null : CurrentPool.KasseKonto;
+            if (hKasse == null)
+                return false;
+
+            if (bDelete)
+            {
+                if (hBuchung.ID != -1)
+                {
+                    DBContext.MarkKassenbuchBuchungGeloescht(hBuchung.ID, DateTime.Now, CurrentBearbeiter.Kuerzel);
+                    DeleteBuchung(hBuchung);
+                }
+                return true;
+            }
+
+            SaveBuchung(hBuchung);
+
+            decimal decBestand = hKasse.LastBestand ?? 0m;
+            bool bFound = false;
+            foreach (Buchung hOther in OpenBuchungen)
+            {
+                if (hOther.Type != BuchungsType.Kassenbuch || hOther.ID == -1)
+                    continue;
+                decimal decBetrag = GetFinanzkontoBetrag(hOther, hKasse.Sachkonto);
+                if (hOther.SollKonto != hKasse.Sachkonto && hOther.HabenKonto != hKasse.Sachkonto)
+                    continue;
+                decBestand += decBetrag;
+
+                if (hOther == hBuchung)
+                {
+                    bFound = true;
+                    KassenbuchBuchung hEntry = bNew ? null : DBContext.GetKassenbuchBuchung(hBuchung.ID);
+                    if (hEntry == null)
+                    {
+                        hEntry = new KassenbuchBuchung();
+                        hEntry.AngelegtVon = CurrentBearbeiter.Kuerzel;
+                        hEntry.AngelegtUm = DateTime.Now;
+                    }
+                    hEntry.PoolBuchungID = hBuchung.ID;
+                    hEntry.Kasse = hKasse.Sachkonto;
+                    hEntry.KassenLfdNr = iLaufendeNr;
+                    hEntry.Datum = hBuchung.Datum ?? DateTime.Now.Date;
+                    hEntry.Betrag = decBetrag;
+                    hEntry.Bestand = decBestand;
+                    hEntry.Buchungstext = hBuchung.Buchungstext;
+                    hEntry.Belege = new List<string>(hBuchung.BelegFiles);
+                    DBContext.WriteKassenbuchBuchung(hEntry);
+                }
+                else if (bFound)
+                {
+                    KassenbuchBuchung hLater = DBContext.GetKassenbuchBuchung(hOther.ID);
+                    if (hLater != null && hLater.Bestand != decBestand)
+                    {
+                        hLater.Bestand = decBestand;
+                        DBContext.WriteKassenbuchBuchung(hLater);
+                    }
+                }
+            }
+            return bFound;
         }
 
         public void DeleteKassenbuchBuchung(LinkedList<Buchung> listBuchungen, DateTime dtGeloeschtUm, string strGeloeschtVon, bool bMitPool, Pool hPool)
         {
-            throw new NotImplementedException("issue 10");
+            // The cash-book entries stay in the cash book marked as deleted; the pool bookings are
+            // removed unless the whole pool is deleted with them (bMitPool).
+            foreach (Buchung hBuchung in new List<Buchung>(listBuchungen))
+            {
+                if (hBuchung.ID == -1 || hBuchung.Type != BuchungsType.Kassenbuch)
+                    continue;
+                DBContext.MarkKassenbuchBuchungGeloescht(hBuchung.ID, dtGeloeschtUm, strGeloeschtVon);
+                if (!bMitPool)
+                    DeleteBuchung(hBuchung);
+            }
+            if (!bMitPool && m_hCurrentBuchung == null && OpenBuchungen.Count > 0)
+                SetCurrentBuchung(OpenBuchungen.Last.Value, false);
         }
 
         public void GenerateKontoauszug(HausbankKonto hBank, LinkedList<Buchung> listBuchungen)
         {
-            throw new NotImplementedException("issue 10");
+            // The statement page of the bank bookings (report Kontoauszug.rpt over the statement
+            // lines) becomes the side document of each of them.
+            if (listBuchungen.Count == 0)
+                return;
+
+            DataSet hDataSet = DBContext.GetKontoauszugPoolDataSet(hBank, listBuchungen);
+            string strFile = GetNextFreeNebendokFileName(CurrentPool.ID) + "0.pdf";
+
+            CrystalReportsDocument hDoc = new CrystalReportsDocument();
+            hDoc.Load(Path.Combine(Application.StartupPath, "Berichte", "Kontoauszug.rpt"));
+            hDoc.Database.Tables[0].SetDataSource(hDataSet.Tables[0]);
+            hDoc.DataDefinition.FormulaFields["Bank"].Text = Global.MAKE_CRYSTAL_TEXT(hBank.DisplayName);
+            CrystalDecisions.Shared.DiskFileDestinationOptions hDestination = CrystalDecisions.Shared.ExportOptions.CreateDiskFileDestinationOptions();
+            hDestination.DiskFileName = strFile;
+            CrystalDecisions.Shared.ExportOptions hOptions = new CrystalDecisions.Shared.ExportOptions();
+            hOptions.ExportFormatType = CrystalDecisions.Shared.ExportFormatType.PortableDocFormat;
+            hOptions.ExportDestinationType = CrystalDecisions.Shared.ExportDestinationType.DiskFile;
+            hOptions.ExportDestinationOptions = hDestination;
+            hDoc.Export(hOptions);
+
+            foreach (Buchung hBuchung in listBuchungen)
+            {
+                hBuchung.RemoveNebenBelege();
+                hBuchung.AddNewNebenBelegLink(strFile);
+                ReSaveBuchung(hBuchung);
+            }
+            if (m_hCurrentBuchung != null && listBuchungen.Contains(m_hCurrentBuchung))
+                ReloadBuchung(m_hCurrentBuchung);
         }
 
         public void LockKonto(int iKonto)
         {
-            throw new NotImplementedException("issue 10");
+            // The pool uses the finance account in its month; other pools of the month see it as
+            // locked (IsFinanzkontoLocked).
+            if (CurrentPool == null || iKonto <= 0)
+                return;
+            DBContext.InsertKontoLock(CurrentPool.ID, CurrentPool.Monat, iKonto);
+            HausbankKonto hBank = GetHausbank(iKonto);
+            if (hBank != null && !CurrentPool.BankLocks.Any(h => h.Sachkonto == iKonto))
+                CurrentPool.BankLocks.AddLast(hBank);
         }
 
         public bool IsFinanzkontoLocked(int iKonto, out string strUser, out string strPool)
         {
-            throw new NotImplementedException("issue 10");
+            // Locked when another pool of the same month, not sent yet, holds the account.
+            strUser = null;
+            strPool = null;
+            if (CurrentPool == null)
+                return false;
+            foreach (Pool hPool in DBContext.GetPools())
+            {
+                if (hPool.ID == CurrentPool.ID || hPool.Monat != CurrentPool.Monat || hPool.GesendetUm.HasValue)
+                    continue;
+                if (hPool.BankLocks.Any(h => h.Sachkonto == iKonto))
+                {
+                    strUser = hPool.BearbeitetVon ?? hPool.AngelegtVon;
+                    strPool = hPool.Name;
+                    return true;
+                }
+            }
+            return false;
         }
 
         #endregion
@@ -820,7 +1054,23 @@ namespace Lanvitra.Basis
 
         public bool OpenPoolIfOnlyOne(byte cMenuNr)
         {
-            throw new NotImplementedException("issue 10");
+            // Opens the pool when exactly one open pool (not closed, not sent) of the user fits the
+            // menu: a cash pool for the cash menu, another pool otherwise.
+            List<Pool> listPools = new List<Pool>();
+            foreach (Pool hPool in Pools)
+            {
+                if (hPool.GeschlossenUm.HasValue || hPool.GesendetUm.HasValue)
+                    continue;
+                if ((cMenuNr == (byte)MainMenuItems.KASSE) != (hPool.KasseKonto != null))
+                    continue;
+                if (!hPool.Bearbeiter.Contains(CurrentBearbeiter.Kuerzel) && !CurrentBearbeiter.RightPoolsBearbeiten)
+                    continue;
+                listPools.Add(hPool);
+            }
+            if (listPools.Count != 1)
+                return false;
+            CurrentPool = listPools[0];
+            return CurrentPool == listPools[0];
         }
 
         public bool SendPool(Pool hPool, string strFile)

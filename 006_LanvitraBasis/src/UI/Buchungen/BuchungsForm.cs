@@ -299,9 +299,8 @@ namespace Lanvitra.Basis.UI.Buchungen
                 MessageBoxEx.Show(this, Global.RES("IDS_NO_RIGHT_TO_KASSE"), Global.RES("IDS_RIGHTS_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
-            // CurrentPool is dereferenced without a null check here, so the cash menu assumes a
-            // pool is open.
-            if ((cMenuNr == 3) && AppContext.Context.CurrentPool.KasseKonto == null)
+            // Without an open pool there is no cash account either.
+            if ((cMenuNr == 3) && (AppContext.Context.CurrentPool == null || AppContext.Context.CurrentPool.KasseKonto == null))
             {
                 MessageBoxEx.Show(this, Global.RES("IDS_NO_KASSE_FOR_NON_KASSEPOOL"), Global.RES("IDS_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;

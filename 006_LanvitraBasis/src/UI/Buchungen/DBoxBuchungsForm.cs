@@ -2476,9 +2476,11 @@ namespace Lanvitra.Basis.UI.Buchungen
 							return;
 						}
 
-						// Buchungstext is overwritten for every file, so each saved entry ends up
-						// carrying the name of the last file in its set.
-						hBuchung.Buchungstext = BasisUtilCol.GetFileNameWithoutExtenstionAndDAT(hFile);
+						// The entry carries the name of the first file of its set.
+						if (hFile == hSet.Value.First.Value)
+						{
+							hBuchung.Buchungstext = BasisUtilCol.GetFileNameWithoutExtenstionAndDAT(hFile);
+						}
 					}
 
 					// The entry type follows the current pool and the Rechnung/Gutschrift choice,

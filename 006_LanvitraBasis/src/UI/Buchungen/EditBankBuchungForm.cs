@@ -602,9 +602,13 @@ namespace Lanvitra.Basis.UI.Buchungen
             // DoEvents lets the progress dialog repaint, because this work runs on the UI thread.
             Application.DoEvents();
 
-            // A direct cast: this requires a selected house bank, otherwise the code fails here or
-            // on the next access to konto.
-            HausbankKonto konto = (HausbankKonto)comboKonto.SelectedItem;
+            // Without a selected house bank there is no statement to generate.
+            HausbankKonto konto = comboKonto.SelectedItem as HausbankKonto;
+            if (konto == null)
+            {
+                dlgProgress.Close();
+                return;
+            }
 
             // Filter the current pools bookings, so that only financial bookings for the selected account remain.
             LinkedList<Buchung> list = new LinkedList<Buchung>();

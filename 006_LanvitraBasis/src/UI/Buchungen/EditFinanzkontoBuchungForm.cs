@@ -288,7 +288,7 @@ namespace Lanvitra.Basis.UI.Buchungen
 						// The switch button exists only for pool months in the range checked
 						// above. Every later use therefore checks sul for null first.
 						sul = new SteuerUmschaltCoronaButton(editTaxPercent, true);
-						sul.UseUmschaltButton();
+						sul.UseUmschaltButton(null, null);
 						sul.Click += ChangeTaxCoronaPaket;
 					}
 
@@ -1005,9 +1005,12 @@ namespace Lanvitra.Basis.UI.Buchungen
 							return;
 
 						// Changing the amount of a split booking requires deleting the split.
-						// Cancel keeps the split, and the loop below still writes the amount.
+						// Cancel keeps the split and puts the old amount back into the field.
 						if (MessageBoxEx.Show(this, Global.RES("IDS_HAVE_TO_DELETE_SPLIT"), Global.RES("IDS_WARNING"), MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) != DialogResult.OK)
-							break;
+						{
+							editZugang.Value = hBewegung.Betrag;
+							return;
+						}
 
 						// delete the splits
 						hBuchung.DeleteSplit();
@@ -1132,8 +1135,12 @@ namespace Lanvitra.Basis.UI.Buchungen
 						if (hBewegung.Betrag == editAbgang.Value)
 							return;
 
+						// Cancel keeps the split and puts the old amount back into the field.
 						if (MessageBoxEx.Show(this, Global.RES("IDS_HAVE_TO_DELETE_SPLIT"), Global.RES("IDS_WARNING"), MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) != DialogResult.OK)
-							break;
+						{
+							editAbgang.Value = hBewegung.Betrag;
+							return;
+						}
 
 						// delete the splits
 						hBuchung.DeleteSplit();
@@ -1786,12 +1793,7 @@ namespace Lanvitra.Basis.UI.Buchungen
 					editTaxPercent.Value = Convert.ToDecimal(sValues[hValueSelector.SelectedIndex].Substring(0, sValues[hValueSelector.SelectedIndex].Length - 2));
 					this.OnLeaveTaxPercent(this, System.EventArgs.Empty);
 				}
-				else
-				{
-					// Cancelling the choice clears the rate instead of keeping the old one.
-					editTaxPercent.Value = null;
-					this.OnLeaveTaxPercent(this, System.EventArgs.Empty);
-				}
+				// Cancelling the choice keeps the rate as it was.
 			}
 			else
 			{
@@ -2845,7 +2847,7 @@ namespace Lanvitra.Basis.UI.Buchungen
 			else 
 			{
 				// Further advice text is appended after a blank line.
-				editMemo.Text += "\n\r\n\r" + Global.RES("IDS_SPLITT_ADVICE");
+				editMemo.Text += "\r\n\r\n" + Global.RES("IDS_SPLITT_ADVICE");
 			}
 
 		}
@@ -2923,9 +2925,8 @@ namespace Lanvitra.Basis.UI.Buchungen
 								if(hOP.m_bInPool)
 								{
 									int op_poolID = AppContext.Context.DBContext.GetPoolIDofOP(hOP);
-									// poolID starts at -1, so the first open item in the pool
-									// never triggers the pool mismatch message.
-									if (poolID != -1 && op_poolID != AppContext.Context.CurrentPool.ID)
+									// An open item of another pool may not be cleared from here.
+									if (op_poolID != AppContext.Context.CurrentPool.ID)
 									{
 										MessageBoxEx.Show(this, Global.RES("IDS_CANT_DELETE_OPS_FROM_DIFFERENT_POOLS"), Global.RES("IDS_ERROR"), MessageBoxIcon.Error);
 										display = true;

@@ -544,15 +544,15 @@ namespace Lanvitra.Basis.UI.Buchungen
 
             base.LeaveAbgang();
 
-            // The form's own balance is checked first. A negative result clears the expense amount
-            // instead of restoring it.
+            // The form's own balance is checked first. A negative result restores the old expense
+            // amount, as the income path does.
             if (editBestand.Value.HasValue && editBestand.Value.Value < decimal.Zero)
             {
                 // Bestand ist negativ => Fehler
                 MessageBoxEx.Show(this, Global.RES("IDS_NEGATIVE_BESTAND_ERROR"), Global.RES("IDS_ERROR"), MessageBoxIcon.Error);
-                editAbgang.Value = null;
+                editAbgang.Value = dBetrag;
                 editAbgang.Focus();
-                // Recomputes the balances after the amount has been cleared.
+                // Recomputes the balances after the amount has been restored.
                 base.LeaveAbgang();
                 return;
             }
@@ -963,9 +963,8 @@ namespace Lanvitra.Basis.UI.Buchungen
 
                 Lanvitra.Basis.Objekte.Konten.KasseKonto hKasse = AppContext.Context.DBContext.GetKasseKonto(m_iFinanzkonto);
 
-                // GetKasseKonto must return an account for any ID other than -1, because hKasse is
-                // used without a null check.
-                this.m_bIsTagesKasse = hKasse.IsTageskasse(AppContext.Context.CurrentPool.Monat);
+                // An account the ledger does not know is no day cash book.
+                this.m_bIsTagesKasse = hKasse != null && hKasse.IsTageskasse(AppContext.Context.CurrentPool.Monat);
                 
                 if (this.m_bIsTagesKasse)
                 {
@@ -1295,11 +1294,13 @@ namespace Lanvitra.Basis.UI.Buchungen
             if (!this.m_bIsTagesKasse || AppContext.Context.CurrentBuchung.ID == -1)
                 return false;
 
-            // Walks back from the end up to and including the current entry. Any day-close entry
-            // of this account in that range counts, whatever its date.
+            // Walks back from the end up to and including the current entry. A day-close entry of
+            // this account on the current entry's day counts.
             for (LinkedListNode<Lanvitra.Basis.Objekte.Buchungen.Buchung> hNode = AppContext.Context.OpenBuchungen.Last; hNode != null; hNode = hNode.Previous)
             {
-                if (hNode.Value.IstKasseTagesAbschluss && hNode.Value.Type == Lanvitra.Basis.Enums.BuchungsType.Kassenbuch)
+                if (hNode.Value.IstKasseTagesAbschluss && hNode.Value.Type == Lanvitra.Basis.Enums.BuchungsType.Kassenbuch &&
+                    hNode.Value.Datum.HasValue && AppContext.Context.CurrentBuchung.Datum.HasValue &&
+                    hNode.Value.Datum.Value.Date == AppContext.Context.CurrentBuchung.Datum.Value.Date)
                 {
                     if ((hNode.Value.SollKonto != null && hNode.Value.SollKonto.Value == m_iFinanzkonto) ||
                         (hNode.Value.HabenKonto != null && hNode.Value.HabenKonto.Value == m_iFinanzkonto))

@@ -641,8 +641,8 @@ namespace Lanvitra.Basis.UI.Buchungen
         #region OnEnter-Handler
 
         /// <summary>
-        /// Entering the tax field opens a tax-group selection. Choosing one sets the rate, and
-        /// cancelling or having no contra account clears it. The focus then moves on to the booking
+        /// Entering the tax field opens a tax-group selection. Choosing one sets the rate,
+        /// cancelling keeps it, and having no contra account clears it. The focus then moves on to the booking
         /// text.
         /// </summary>
         private void OnEnterTax(object sender, EventArgs e)
@@ -661,12 +661,7 @@ namespace Lanvitra.Basis.UI.Buchungen
                     editTaxPercent.Value = Convert.ToDecimal(germanTaxStrings[ssd.SelectedIndex].Substring(0, germanTaxStrings[ssd.SelectedIndex].Length - 2));
                     OnLeaveTaxPercent(this, EventArgs.Empty);
                 }
-                else
-                {
-                    //Abfrage abgebrochen
-                    editTaxPercent.Value = null;
-                    OnLeaveTaxPercent(this, EventArgs.Empty);
-                }
+                // Cancelling the choice keeps the rate as it was.
             }
             else
             {

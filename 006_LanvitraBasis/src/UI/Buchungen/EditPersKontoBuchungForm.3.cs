@@ -222,12 +222,11 @@ namespace Lanvitra.Basis.UI.Buchungen
             {
                 if (editTax.Value != null)
                 {
-                    if (editBetrag.Value != null)
+                    if (editBetrag.Value != null && Convert.ToDecimal(editBetrag.Value) != Convert.ToDecimal(editTax.Value))
                     {
                         // Gross account: the amount includes the tax, so rate = (gross / (gross -
                         // tax) - 1) * 100. Example: amount 119, tax 19 gives 119/100 - 1 = 0.19,
-                        // so 19.0, returned as 19. If tax equals the amount, the divisor is zero
-                        // and Decimal throws.
+                        // so 19.0, returned as 19. A tax equal to the amount gives no rate.
                         Decimal percentage = Decimal.Round(((Convert.ToDecimal(editBetrag.Value) / (Convert.ToDecimal(editBetrag.Value) - Convert.ToDecimal(editTax.Value))) - 1) * 100, 1, MidpointRounding.AwayFromZero);
                         // A rate with no fractional part is returned floored, so 19.0 becomes 19.
                         // Any other rate keeps its one decimal, for example 7.5.
@@ -243,12 +242,12 @@ namespace Lanvitra.Basis.UI.Buchungen
             {
                 if (editTax.Value != null)
                 {
-                    if (editBetrag.Value != null)
+                    if (editBetrag.Value != null && Convert.ToDecimal(editBetrag.Value) != 0)
                     {
-                        // Net account: rate = amount / tax * 100, rounded to one decimal with
-                        // midpoints away from zero. Example: amount 100, tax 19 gives 1900.0. A
-                        // tax of zero makes the division throw.
-                        Decimal percentage = Decimal.Round((Convert.ToDecimal(editBetrag.Value) / Convert.ToDecimal(editTax.Value)) * 100, 1, MidpointRounding.AwayFromZero);
+                        // Net account: rate = tax / amount * 100, rounded to one decimal with
+                        // midpoints away from zero. Example: amount 100, tax 19 gives 19.0,
+                        // returned as 19.
+                        Decimal percentage = Decimal.Round((Convert.ToDecimal(editTax.Value) / Convert.ToDecimal(editBetrag.Value)) * 100, 1, MidpointRounding.AwayFromZero);
                         if (Decimal.Floor(Convert.ToDecimal(percentage)) == Convert.ToDecimal(percentage))
                             return Decimal.Floor(Convert.ToDecimal(percentage));
                         else

@@ -595,9 +595,8 @@ namespace Lanvitra.Basis.UI.Buchungen
 			iPos = editBuchungstext.Text.IndexOf("%Skonto%", StringComparison.CurrentCultureIgnoreCase);
 			if (iPos != -1)
 			{
-				// The discount rate is rounded to a whole number, for example 2.5 becomes "3" or
-				// "2" depending on the rounding mode.
-				string strSkoSatz = this.editSkontoPercent.Value.HasValue == false ? "" : this.editSkontoPercent.Value.Value.ToString("0");
+				// The discount rate keeps its decimals, for example 2.5 stays "2,5" and 3 is "3".
+				string strSkoSatz = this.editSkontoPercent.Value.HasValue == false ? "" : this.editSkontoPercent.Value.Value.ToString("0.##");
 				string strLeft = editBuchungstext.Text.Substring(0, iPos);
 				string strRight = editBuchungstext.Text.Substring(iPos + 8);
 				editBuchungstext.Text = strLeft + strSkoSatz + strRight;
@@ -873,9 +872,8 @@ namespace Lanvitra.Basis.UI.Buchungen
 			}
 			else
 			{
-				// Adds the split advice after a blank line. The separator is written as "\n\r",
-				// not "\r\n".
-				this.editMemo.Text += "\n\r\n\r" + Global.RES("IDS_SPLITT_ADVICE");
+				// Adds the split advice after a blank line.
+				this.editMemo.Text += "\r\n\r\n" + Global.RES("IDS_SPLITT_ADVICE");
 			}
 		}
 

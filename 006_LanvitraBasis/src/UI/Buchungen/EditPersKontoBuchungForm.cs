@@ -468,8 +468,13 @@ namespace Lanvitra.Basis.UI.Buchungen
 						// Changing the total of a split booking requires discarding the split;
 						// after deletion the account, tax and text fields are cleared and unlocked
 						// again because the split had taken them over. On Cancel the split stays
-						// and the amount is still written below.
-						if (MessageBoxEx.Show(this, Global.RES("IDS_HAVE_TO_DELETE_SPLIT"), Global.RES("IDS_WARNING"), MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK)
+						// and the old amount is put back into the field.
+						if (MessageBoxEx.Show(this, Global.RES("IDS_HAVE_TO_DELETE_SPLIT"), Global.RES("IDS_WARNING"), MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) != DialogResult.OK)
+						{
+							editBetrag.Value = terminBewegung.Betrag;
+							return;
+						}
+						else
 						{
 							buchung.DeleteSplit();
 

@@ -260,19 +260,18 @@ namespace Lanvitra.Basis.UI.Buchungen
       msg += Global.RES("IDS_FAKTURA_IMPORT_DONE_INFO");
       if (MessageBoxEx.Show(this, msg, Global.RES("IDS_QUESTION"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
       {
-        try
+        // FilesUsed holds every file from the last preview, not just the saved entries; a file
+        // that cannot be deleted is reported and the others are still deleted.
+        foreach (string sFile in FilesUsed)
         {
-          // FilesUsed holds every file from the last preview, not just the saved entries; if one
-          // deletion throws, the files after it are left in place and only the first error is
-          // shown.
-          foreach (string sFile in FilesUsed)
+          try
           {
             UtilCol.DeleteFile(sFile);
           }
-        }
-        catch (Exception exc)
-        {
-          MessageBoxEx.Show(this, Global.RES("IDS_DELETION_OF_FILE_FAILED") + exc.Message, Global.RES("IDS_ERROR"), MessageBoxIcon.Error);
+          catch (Exception exc)
+          {
+            MessageBoxEx.Show(this, Global.RES("IDS_DELETION_OF_FILE_FAILED") + exc.Message, Global.RES("IDS_ERROR"), MessageBoxIcon.Error);
+          }
         }
       }
 

@@ -139,7 +139,7 @@ namespace Lanvitra.Basis.UI.Buchungen
 			// A failed QR image is only logged so the form still opens.
 			try
 			{
-				this.pictureBox1.Image = NativeMethods.CreateQRCode(this.linkApp.Text);
+				this.pictureBox1.Image = global::Interface.CreateQRCode(this.linkApp.Text);
 			}
 			catch (Exception ex)
 			{

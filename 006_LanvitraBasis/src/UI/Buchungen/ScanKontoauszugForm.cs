@@ -159,8 +159,8 @@ namespace Lanvitra.Basis.UI.Buchungen
                     if (!System.IO.File.Exists(s)) break;
 
                     // If a page cannot be attached, the scan stops at once; pages already saved
-                    // stay saved and the temporary scans are not deleted here.
-                    if (!NewBuchung.AddNewNebenBelegFile(new string[] { s })) { return; }
+                    // stay saved and the temporary scans are removed.
+                    if (!NewBuchung.AddNewNebenBelegFile(new string[] { s })) { Util.UtilCol.DeleteTempScans(); return; }
 
                     SetBuchungsDefaultValues(NewBuchung, iSeite);
 

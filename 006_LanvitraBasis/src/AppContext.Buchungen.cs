@@ -1,0 +1,96 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Lanvitra.Basis.Enums;
+using Lanvitra.Basis.EventArgs;
+using Lanvitra.Basis.Objekte;
+using Lanvitra.Basis.Objekte.Buchungen;
+
+namespace Lanvitra.Basis
+{
+    /// <summary>
+    /// What the booking screens need of the context besides its declared members: the bookings
+    /// of the last automatic account fill (for its undo), the balances of a finance account, and
+    /// the input check a booking passes before it is stored.
+    /// </summary>
+    public partial class AppContext
+    {
+        /// <summary>The bookings filled by the last FillEmptyKontoInEveryBuchung, with true where the credit side was filled.</summary>
+        private Dictionary<Buchung, bool> m_dictLastAutoFill;
+
+        /// <summary>
+        /// The amount of the booking on the finance account: positive on its debit side
+        /// (incoming), negative on its credit side, 0 when the account is not booked.
+        /// </summary>
+        private static decimal GetFinanzkontoBetrag(Buchung hBuchung, int iKonto)
+        {
+            decimal decBetrag = hBuchung.Betrag ?? 0m;
+            if (hBuchung.SollKonto == iKonto)
+                return decBetrag;
+            if (hBuchung.HabenKonto == iKonto)
+                return -decBetrag;
+            return 0m;
+        }
+
+        /// <summary>
+        /// The stored bookings of the pools of a month (yyyymm), pool by pool in their order.
+        /// </summary>
+        private IEnumerable<Buchung> GetMonatsBuchungen(int iMonat)
+        {
+            foreach (Pool hPool in Pools.Where(p => p.Monat == iMonat).OrderBy(p => p.Nummer).ThenBy(p => p.ID))
+            {
+                foreach (Buchung hBuchung in GetBuchungenWithoutNew(hPool))
+                    yield return hBuchung;
+            }
+        }
+
+        /// <summary>
+        /// Refuses a booking that cannot be stored: a date in a closed period always; for a
+        /// booking typed in (saved with bNotify) also no amount, no date, an invalid Swiss
+        /// reference number, or an empty account. Receipts stored to be completed later (other
+        /// receipts, pre-scans, statement pages, import previews, batch and OCR scans, quick
+        /// entries, which are saved without bNotify) are not checked further. The field is
+        /// reported (OnInputError) and the save is ended with InputException.
+        /// </summary>
+        public void CheckBuchungInput(Buchung hBuchung, bool bNotify)
+        {
+            if (hBuchung.Datum.HasValue && DBContext.IsPeriodeClosed(hBuchung.Datum.Value.Year * 100 + hBuchung.Datum.Value.Month))
+                RefuseInput(InputErrorEventArg.Field.BelegDatum, Global.RES("IDS_PERIODE_IS_CLOSED"));
+
+            if (!bNotify)
+                return;
+
+            switch (hBuchung.Type)
+            {
+                case BuchungsType.Unknown:
+                case BuchungsType.Sonstige:
+                case BuchungsType.Vorabscan:
+                case BuchungsType.Kontoauszug:
+                case BuchungsType.ImportFakturaPreview:
+                case BuchungsType.ImportBankPreview:
+                case BuchungsType.Hidden:
+                    return;
+            }
+
+            if (!hBuchung.Betrag.HasValue || hBuchung.Betrag.Value == 0m)
+                RefuseInput(InputErrorEventArg.Field.Betrag, Global.RES("IDS_ENTER_BETRAG"));
+
+            if (!hBuchung.Datum.HasValue)
+                RefuseInput(InputErrorEventArg.Field.BelegDatum, Global.RES("IDS_ENTER_DATE"));
+
+            if (!string.IsNullOrEmpty(hBuchung.ReferenzNummer) && !Util.UtilCol.CheckForValidRefNr(hBuchung.ReferenzNummer))
+                RefuseInput(InputErrorEventArg.Field.ReferenzNummer, Global.RES("IDS_INPUT_ERROR"));
+
+            if (!hBuchung.SollKonto.HasValue || !hBuchung.HabenKonto.HasValue)
+                RefuseInput(null, Global.RES("IDS_ACCOUNT_MISSING"));
+        }
+
+        private void RefuseInput(InputErrorEventArg.Field? field, string strMessage)
+        {
+            Lanravan.UI.MessageBoxEx.Show(strMessage, Global.RES("IDS_INPUT_ERROR"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+            if (field.HasValue)
+                Util.UtilCol.InvokeEventHandler(OnInputError, this, new InputErrorEventArg(field.Value));
+            throw new InputException(strMessage);
+        }
+    }
+}
