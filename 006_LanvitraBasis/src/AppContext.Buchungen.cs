@@ -92,5 +92,62 @@ namespace Lanvitra.Basis
                 Util.UtilCol.InvokeEventHandler(OnInputError, this, new InputErrorEventArg(field.Value));
             throw new InputException(strMessage);
         }
+
+        /// <summary>
+        /// The bookings of the pool just opened (CurrentPool): its stored bookings and, at the end,
+        /// its new (empty) booking, which the entry screens fill. No booking is current yet.
+        /// </summary>
+        private void LoadOpenBuchungen()
+        {
+            OpenBuchungen = new LinkedList<Buchung>();
+            m_hCurrentBuchung = null;
+            CurrentBuchungChanged = false;
+            if (m_hCurrentPool == null || DBContext == null)
+                return;
+
+            foreach (Buchung hBuchung in DBContext.GetBuchungen(m_hCurrentPool.ID))
+                OpenBuchungen.AddLast(hBuchung);
+            AddNewBuchung();
+        }
+
+        /// <summary>Appends a new (empty) booking of the open pool to OpenBuchungen.</summary>
+        private Buchung AddNewBuchung()
+        {
+            Buchung hBuchung = new Buchung();
+            hBuchung.PoolID = m_hCurrentPool.ID;
+            OpenBuchungen.AddLast(hBuchung);
+            return hBuchung;
+        }
+
+        /// <summary>
+        /// After a booking of the open pool is stored: a stored new booking is followed by a fresh
+        /// new one, and a booking stored from elsewhere (an import) joins the open bookings before
+        /// the new one.
+        /// </summary>
+        private void AfterSaveBuchung(Buchung hBuchung)
+        {
+            if (m_hCurrentPool == null || hBuchung.PoolID != m_hCurrentPool.ID || hBuchung.ID == -1)
+                return;
+
+            if (OpenBuchungen.Count > 0 && OpenBuchungen.Last.Value == hBuchung)
+                AddNewBuchung();
+            else if (!OpenBuchungen.Contains(hBuchung))
+            {
+                if (OpenBuchungen.Count > 0 && OpenBuchungen.Last.Value.ID == -1)
+                    OpenBuchungen.AddBefore(OpenBuchungen.Last, hBuchung);
+                else
+                    OpenBuchungen.AddLast(hBuchung);
+            }
+        }
+
+        /// <summary>
+        /// "No booking" in an open pool is its new booking (the new row of the pool list).
+        /// </summary>
+        private Buchung NewBuchungIfNull(Buchung hBuchung)
+        {
+            if (hBuchung != null || m_hCurrentPool == null || OpenBuchungen == null || OpenBuchungen.Count == 0)
+                return hBuchung;
+            return OpenBuchungen.Last.Value.ID == -1 ? OpenBuchungen.Last.Value : null;
+        }
     }
 }

@@ -190,7 +190,7 @@ namespace Lanvitra.Basis
         public Pool CurrentPool
         {
             get { return m_hCurrentPool; }
-            set { m_hCurrentPool = value; }
+            set { m_hCurrentPool = value; LoadOpenBuchungen(); }
         }
 
         /// <summary>The bookings of the open pool.</summary>
@@ -199,7 +199,7 @@ namespace Lanvitra.Basis
         public Buchung CurrentBuchung
         {
             get { return m_hCurrentBuchung; }
-            set { m_hCurrentBuchung = value; }
+            set { SetCurrentBuchung(value, false); }
         }
 
         /// <summary>The current booking has unsaved changes.</summary>
@@ -552,9 +552,9 @@ namespace Lanvitra.Basis
             if (bSave && CurrentBuchungChanged && m_hCurrentBuchung != null)
                 SaveCurrentBuchung();
 
-            m_hCurrentBuchung = hBuchung;
+            m_hCurrentBuchung = NewBuchungIfNull(hBuchung);
             CurrentBuchungChanged = false;
-            UtilCol.InvokeEventHandler(OnCurrentBuchungChanged, this, new BuchungEventArg(hBuchung));
+            UtilCol.InvokeEventHandler(OnCurrentBuchungChanged, this, new BuchungEventArg(m_hCurrentBuchung));
         }
 
         public void SaveCurrentBuchung()
@@ -581,7 +581,9 @@ namespace Lanvitra.Basis
             if (hBuchung == null)
                 return;
 
+            CheckBuchungInput(hBuchung, bNotify);
             DBContext.SaveBuchung(hBuchung);
+            AfterSaveBuchung(hBuchung);
             if (hBuchung == m_hCurrentBuchung)
                 CurrentBuchungChanged = false;
             if (bNotify)

@@ -120,7 +120,7 @@ namespace Lanvitra.Basis.UI.Buchungen
 
             if (hBuchung.ID == -1)
             {
-                AppContext.Context.ReloadBuchung(hBuchung);
+                hBuchung.Reset();
                 AppContext.Context.SetCurrentBuchung(hBuchung, false);
             }
             else
