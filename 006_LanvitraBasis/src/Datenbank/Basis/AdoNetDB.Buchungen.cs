@@ -10,14 +10,6 @@ namespace Lanvitra.Basis.Datenbank.Basis
     /// </summary>
     public abstract partial class AdoNetDB
     {
-        private static void AddParameter(DbCommand hCommand, string strName, object hValue)
-        {
-            DbParameter hParameter = hCommand.CreateParameter();
-            hParameter.ParameterName = strName;
-            hParameter.Value = hValue ?? DBNull.Value;
-            hCommand.Parameters.Add(hParameter);
-        }
-
         public override void InsertKontoLock(int iPoolID, int iMonat, int iKonto)
         {
             using (DbCommand hCommand = this.GetNewCommandObject())
