@@ -29,7 +29,7 @@ namespace Lanvitra.Basis
     /// screens use to tell each other of changes. The event fields are raised through
     /// UtilCol.InvokeEventHandler.
     /// </summary>
-    public class AppContext
+    public partial class AppContext
     {
         private static AppContext s_hContext;
 
@@ -309,11 +309,11 @@ namespace Lanvitra.Basis
         public LinkedList<Buchung> FakturaImportNonKassenbuchugen { get; set; }
         public LinkedList<Buchung> BankImportBuchungen { get; set; }
 
-        public SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> OPPaySelection { get; set; }
-        public SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> OPMahnSelection { get; set; }
-        public SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> OPLastschriftSelection { get; set; }
-        public SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> OPDebitorSelection { get; set; }
-        public SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> OPKreditorSelection { get; set; }
+        public SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> OPPaySelection { get { return m_hOPPaySelection; } set { m_hOPPaySelection = value; RaiseOPSelectionChanged(OPListLocation.OP_PAY); } }
+        public SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> OPMahnSelection { get { return m_hOPMahnSelection; } set { m_hOPMahnSelection = value; RaiseOPSelectionChanged(OPListLocation.OP_MAHN); } }
+        public SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> OPLastschriftSelection { get { return m_hOPLastschriftSelection; } set { m_hOPLastschriftSelection = value; RaiseOPSelectionChanged(OPListLocation.OP_LASTSCHRIFT); } }
+        public SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> OPDebitorSelection { get { return m_hOPDebitorSelection; } set { m_hOPDebitorSelection = value; RaiseOPSelectionChanged(OPListLocation.OP_DEBITOR); } }
+        public SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> OPKreditorSelection { get { return m_hOPKreditorSelection; } set { m_hOPKreditorSelection = value; RaiseOPSelectionChanged(OPListLocation.OP_KREDITOR); } }
         public OPPaySelectionSettings OPPaySelectionSettings { get; set; }
         public OPMahnSelectionSettings OPMahnSelectionSettings { get; set; }
         public OPLSSelectionSettings OPLSSelectionSettings { get; set; }
@@ -665,19 +665,58 @@ namespace Lanvitra.Basis
             throw new NotImplementedException("issue 10");
         }
 
+        /// <summary>
+        /// Attaches a receipt file afterwards to a ledger booking: the file goes into the receipt
+        /// archive of the booking's year under the booking's receipt key, as a later page marked
+        /// as attached afterwards, and is shown with the booking at once.
+        /// </summary>
         public void AddBelegToFibuBuchung(Buchung hBuchung, string strFile, string strExtension)
         {
-            throw new NotImplementedException("issue 13");
+            string strFolder = GetFibuBelegFolder(hBuchung);
+            UtilCol.CreateDirectory(strFolder);
+            string strKey = GetFibuBelegKey(hBuchung);
+            int iNr = 1;
+            string strTarget;
+            do
+            {
+                strTarget = strFolder + @"\" + strKey + "-" + FibuBelegNachtragPrefix + iNr.ToString() + strExtension;
+                iNr++;
+            }
+            while (File.Exists(strTarget));
+
+            UtilCol.CopyFile(strFile, strTarget);
+            List<string> listFiles = hBuchung.BelegFiles == null ? new List<string>() : new List<string>(hBuchung.BelegFiles);
+            listFiles.Add(strTarget);
+            hBuchung.BelegFiles = listFiles;
         }
 
+        /// <summary>
+        /// True when receipts were attached afterwards to the ledger booking.
+        /// </summary>
         public bool FibuBuchungHasAttachedBelege(Buchung hBuchung)
         {
-            throw new NotImplementedException("issue 13");
+            if (hBuchung == null || hBuchung.BelegFiles == null)
+                return false;
+            return hBuchung.BelegFiles.Any(IsFibuBelegNachtrag);
         }
 
+        /// <summary>
+        /// Removes the receipts attached afterwards from the ledger booking and from the archive;
+        /// the receipts that came with the booking stay.
+        /// </summary>
         public void RemoveBelegeFromFibuBuchung(Buchung hBuchung)
         {
-            throw new NotImplementedException("issue 13");
+            if (hBuchung == null || hBuchung.BelegFiles == null)
+                return;
+            List<string> listKeep = new List<string>();
+            foreach (string strFile in hBuchung.BelegFiles)
+            {
+                if (IsFibuBelegNachtrag(strFile))
+                    UtilCol.DeleteFile(strFile, true);
+                else
+                    listKeep.Add(strFile);
+            }
+            hBuchung.BelegFiles = listKeep;
         }
 
         public void SearchBuchungen(int? iKonto, DateTime? dateFrom, DateTime? dateTo, decimal? decAmountFrom, decimal? decAmountTo,
@@ -813,14 +852,86 @@ namespace Lanvitra.Basis
                 : DBContext.GetOPDict(false, GetMinKreditor(), GetMaxKreditor());
         }
 
+        /// <summary>
+        /// An item of a pool may be changed only while its pool is not sent and the user may work
+        /// in that pool; ledger items are changed through the master-data pool.
+        /// </summary>
         public bool IsEditingOPAllowed(OP hOP)
         {
-            throw new NotImplementedException("issue 13");
+            if (hOP == null || !hOP.m_bInPool)
+                return true;
+
+            int iPoolID = DBContext.GetPoolIDofOP(hOP);
+            Pool hPool = Pools.FirstOrDefault(p => p.ID == iPoolID);
+            if (hPool == null)
+                return true;
+            if (hPool.GesendetUm != null)
+            {
+                Lanravan.UI.MessageBoxEx.Show(MainForm, Global.RES("IDS_CANT_EDIT_OP_OF_SEND_POOL"), Global.RES("IDS_ERROR"), MessageBoxIcon.Hand);
+                return false;
+            }
+            if (hPool.Bearbeiter != null && hPool.Bearbeiter.Count > 0 && CurrentBearbeiter != null
+                && !hPool.Bearbeiter.Contains(CurrentBearbeiter.Kuerzel))
+            {
+                Lanravan.UI.MessageBoxEx.Show(MainForm, Global.RES("IDS_CANT_EDIT_OP_OF_RESTRICTED_POOL"), Global.RES("IDS_ERROR"), MessageBoxIcon.Hand);
+                return false;
+            }
+            return true;
         }
 
+        /// <summary>
+        /// The supplier payment proposal: the documents of the supplier range that are due by the
+        /// criterion (due until the due-to date, overdue at the execution day, discount still to
+        /// be taken, or either of the last two), of suppliers of the chosen residence, payment type
+        /// and house bank, without paid items and items with a payment block. Suppliers with
+        /// nothing to pay are left out. The settings are kept as the proposal's settings.
+        /// </summary>
         public SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> DoOPPaySelection(OPPaySelectionSettings settings)
         {
-            throw new NotImplementedException("issue 13");
+            DateTime dtStichtag = (settings.m_dtExecutionDay ?? DateTime.Today).Date;
+            SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> dictResult =
+                new SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>>();
+
+            foreach (KeyValuePair<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> konto in DBContext.GetOPDict(false, settings.m_iFromID, settings.m_iToID))
+            {
+                if (!settings.m_bDomicileAndForeign && OP.IsInland(konto.Key) != settings.m_bDomicileNotForeign)
+                    continue;
+                if (settings.m_Zahlungsart != Zahlungsart.ALLE_NULL && konto.Key.Zahlungsart != (byte)settings.m_Zahlungsart)
+                    continue;
+                if (settings.m_hHausbankID != -1 && konto.Key.ZVBankkonto != settings.m_hHausbankID)
+                    continue;
+
+                SortedDictionary<string, LinkedList<OP>> dictBelege = new SortedDictionary<string, LinkedList<OP>>();
+                decimal decKontoSumme = 0;
+                foreach (KeyValuePair<string, LinkedList<OP>> beleg in konto.Value)
+                {
+                    LinkedList<OP> list = new LinkedList<OP>();
+                    bool bFaellig = false;
+                    foreach (OP op in beleg.Value)
+                    {
+                        if (op.m_bIsPayed || (op.m_status & OPStatusEnum.OP_KZ_ZSPERRE) != 0)
+                            continue;
+                        op.m_dtExecutionDay = dtStichtag;
+                        list.AddLast(op);
+                        bFaellig |= IsOPFaellig(op, settings.m_Criteria, dtStichtag, settings.m_dtFaelligTo);
+                    }
+                    if (!bFaellig)
+                        continue;
+
+                    decimal decBelegSumme = list.Sum(op => OP.GetSignedBetrag(op, false));
+                    if (decBelegSumme <= 0)
+                        continue;
+                    dictBelege.Add(beleg.Key, list);
+                    decKontoSumme += decBelegSumme;
+                }
+
+                if (dictBelege.Count > 0 && decKontoSumme > 0)
+                    dictResult.Add(konto.Key, dictBelege);
+            }
+
+            settings.m_dtSelectionCreation = DateTime.Now;
+            OPPaySelectionSettings = settings;
+            return dictResult;
         }
 
         public int GetOPPaySelectionCount()
@@ -835,19 +946,40 @@ namespace Lanvitra.Basis
             return iCount;
         }
 
+        /// <summary>
+        /// The customer open-item report (table "OPDebitor") of the account range (-1: no bound)
+        /// and the gross due dates from/to; bMitSperre hides items with a dunning block,
+        /// bMitLastschrift hides customers paying by direct debit, bUeberzahlt also lists
+        /// documents paid more than their amount.
+        /// </summary>
         public DataSet GetOPDebitorDataSet(int iFromID, int iToID, DateTime? dtFrom, DateTime? dtTo, bool bMitSperre, bool bMitLastschrift, bool bUeberzahlt)
         {
-            throw new NotImplementedException("issue 13");
+            return GetOPListDataSet(true, iFromID, iToID, dtFrom, dtTo, bMitSperre, bMitLastschrift, bUeberzahlt);
         }
 
+        /// <summary>
+        /// The supplier open-item report, as GetOPDebitorDataSet (the block is the payment block).
+        /// </summary>
         public DataSet GetOPKreditorDataSet(int iFromID, int iToID, DateTime? dtFrom, DateTime? dtTo, bool bMitSperre, bool bMitLastschrift, bool bUeberzahlt)
         {
-            throw new NotImplementedException("issue 13");
+            return GetOPListDataSet(false, iFromID, iToID, dtFrom, dtTo, bMitSperre, bMitLastschrift, bUeberzahlt);
         }
 
+        /// <summary>
+        /// Keeps a written payment file in the client's DTA archive (DTAUS1_yyyyMMdd_hhmm plus the
+        /// extension), where the DTA archive dialog lists it.
+        /// </summary>
         public void CopyDTAToArchiv(string strFile, string strExtension)
         {
-            throw new NotImplementedException("issue 13");
+            string strFolder = MandantPath + @"\DTA-Archiv";
+            UtilCol.CreateDirectory(strFolder);
+            string strName = "DTAUS1_" + DateTime.Now.ToString("yyyyMMdd_hhmm");
+            string strTarget = strFolder + @"\" + strName + strExtension;
+            for (int i = 2; File.Exists(strTarget); i++)
+                strTarget = strFolder + @"\" + strName + "_" + i.ToString() + strExtension;
+
+            string strTemp = UtilCol.EnCryptFileToTempFile(strFile);
+            UtilCol.MoveFile(strTemp, strTarget);
         }
 
         public void DeleteUStVAOP(UStVA hUStVA)
@@ -865,14 +997,30 @@ namespace Lanvitra.Basis
             return DBContext.GetUStVAforYear(iYear);
         }
 
+        /// <summary>
+        /// The summary declarations (ZM) of the year among the received VAT evaluations.
+        /// </summary>
         public List<Auswertung> GetZMForYear(int iYear)
         {
-            throw new NotImplementedException("issue 13");
+            return GetUStAuswertungen(iYear).Where(IsZM).OrderBy(a => a.Month).ToList();
         }
 
+        /// <summary>
+        /// Gives the VAT return its document pages: those of the received VAT evaluation of its
+        /// period (the n-th one for the n-th return of the period).
+        /// </summary>
         public void GetUstVADocument(UStVA hUStVA)
         {
-            throw new NotImplementedException("issue 13");
+            if (hUStVA == null || hUStVA.PageCount > 0)
+                return;
+
+            List<Auswertung> list = GetUStAuswertungen(hUStVA.Year)
+                .Where(a => !IsZM(a) && !(a is UStVA) && a.Month == hUStVA.Month).ToList();
+            if (list.Count == 0)
+                return;
+            Auswertung hDoc = list[Math.Min(Math.Max(hUStVA.ID, 1), list.Count) - 1];
+            for (int i = 0; i < hDoc.PageCount; i++)
+                hUStVA.AddPageFile(hDoc.GetPageFile(i));
         }
 
         #endregion

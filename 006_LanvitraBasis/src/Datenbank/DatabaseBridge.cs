@@ -20,7 +20,7 @@ namespace Lanvitra.Basis
     /// ledger exports, the cash book and the machine options. Datenbank.Basis.AdoNetDB implements
     /// it for ADO.NET, AdoNetSQLite for SQLite files.
     /// </summary>
-    public abstract class DatabaseBridge
+    public abstract partial class DatabaseBridge
     {
         /// <summary>
         /// Database kinds the layer knows; only SQLite has a backend.

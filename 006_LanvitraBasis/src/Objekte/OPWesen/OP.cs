@@ -10,7 +10,7 @@ namespace Lanvitra.Basis.Objekte.OPWesen
     /// An open item (offener Posten) of a personal account, from the ledger (OPDEB/OPKRED) or
     /// from a pool booking (m_bInPool). ID is the item number (OPNR) or the pool booking id.
     /// </summary>
-    public class OP
+    public partial class OP
     {
         public string ID;
         public PersonenKonto m_hPersKonto;
@@ -26,7 +26,7 @@ namespace Lanvitra.Basis.Objekte.OPWesen
         public decimal? m_decWaehrungBetrag;
         public decimal? m_decBetragHaben;
         public decimal? m_decBetragSoll;
-        public decimal? m_decPartPayment;
+        public decimal m_decPartPayment;
         public decimal? m_decInterest;
         public decimal m_decTempInterest;
         public decimal m_decTempZinsBuchBetrag;
@@ -87,7 +87,7 @@ namespace Lanvitra.Basis.Objekte.OPWesen
             {
                 if (!m_decBetragHaben.HasValue)
                     return null;
-                return m_decBetragHaben.Value - m_decPartPayment.GetValueOrDefault() - SkontoBetrag.GetValueOrDefault();
+                return m_decBetragHaben.Value - m_decPartPayment - SkontoBetrag.GetValueOrDefault();
             }
         }
 
@@ -100,7 +100,7 @@ namespace Lanvitra.Basis.Objekte.OPWesen
             {
                 if (!m_decBetragSoll.HasValue)
                     return null;
-                return m_decBetragSoll.Value - m_decPartPayment.GetValueOrDefault() - SkontoBetrag.GetValueOrDefault();
+                return m_decBetragSoll.Value - m_decPartPayment - SkontoBetrag.GetValueOrDefault();
             }
         }
 
@@ -211,7 +211,15 @@ namespace Lanvitra.Basis.Objekte.OPWesen
         /// </summary>
         public static DataSet GetOPDataSet(OPFilter filter)
         {
-            throw new NotImplementedException("issue 13");
+            DataTable table = CreateOPDataSetTable();
+            foreach (KeyValuePair<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> konto in GetFilteredOPList(filter))
+                foreach (KeyValuePair<string, LinkedList<OP>> beleg in konto.Value)
+                    foreach (OP op in beleg.Value)
+                        AddOPDataSetRow(table, op);
+
+            DataSet ds = new DataSet();
+            ds.Tables.Add(table);
+            return ds;
         }
 
         /// <summary>
@@ -219,7 +227,41 @@ namespace Lanvitra.Basis.Objekte.OPWesen
         /// </summary>
         public static SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> GetFilteredOPList(OPFilter filter)
         {
-            throw new NotImplementedException("issue 13");
+            // No bound (null or -1) is the whole range of the side.
+            int iFrom = filter.FromKonto.HasValue ? filter.FromKonto.Value : -1;
+            int iTo = filter.ToKonto.HasValue ? filter.ToKonto.Value : -1;
+
+            SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> dictAll =
+                AppContext.Context.DBContext.GetOPDict(filter.DebitorNotKreditor, iFrom, iTo);
+            SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> dictResult =
+                new SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>>();
+
+            foreach (KeyValuePair<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> konto in dictAll)
+            {
+                if (!PassesKontoFilter(konto.Key, filter))
+                    continue;
+
+                SortedDictionary<string, LinkedList<OP>> dictBelege = new SortedDictionary<string, LinkedList<OP>>();
+                decimal decKontoSumme = 0;
+                foreach (KeyValuePair<string, LinkedList<OP>> beleg in konto.Value)
+                {
+                    LinkedList<OP> list = new LinkedList<OP>();
+                    foreach (OP op in beleg.Value)
+                    {
+                        if (!op.PassesFilter(filter))
+                            continue;
+                        list.AddLast(op);
+                        decKontoSumme += GetSignedBetrag(op, filter.DebitorNotKreditor);
+                    }
+                    if (list.Count > 0)
+                        dictBelege.Add(beleg.Key, list);
+                }
+
+                if (dictBelege.Count == 0 || (filter.FilterNegativeSums && decKontoSumme <= 0))
+                    continue;
+                dictResult.Add(konto.Key, dictBelege);
+            }
+            return dictResult;
         }
     }
 }

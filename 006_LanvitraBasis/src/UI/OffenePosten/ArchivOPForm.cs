@@ -277,8 +277,8 @@ namespace Lanvitra.Basis.UI.OffenePosten
 
         private void OnSearchPersKonto(object sender, Lanravan.UI.EventArgs.StringEventArg e)
         {
-            // Customers are searched among person accounts, suppliers among company accounts.
-            KontoSearchDialog Dlg = new KontoSearchDialog(e.text, (_iLocation == 5 ? KontoType.Person : KontoType.Firmen));
+            // Customers are searched among the debtor accounts, suppliers among the creditor accounts.
+            KontoSearchDialog Dlg = new KontoSearchDialog(e.text, (_iLocation == 5 ? KontoType.Debitor : KontoType.Kreditor));
 
         // SelectedKonto of -1 means the dialog closed without a pick; Value then becomes null and
         // no list is loaded.

@@ -47,14 +47,14 @@ public partial class OPKreditorPayForm : ContentForm
         // Index 0 "(Alle)" corresponds to house bank ID -1. The HausbankKonto entries follow from
         // index 1 and show their DisplayName.
         this.comboBank.Items.Add("(Alle)");
-        var aBanks = this.AppContext.Context.GetHausbanken();
+        var aBanks = AppContext.Context.GetHausbanken();
         this.comboBank.DisplayMember = "DisplayName";
         foreach (var hKonto in aBanks)
         {
             this.comboBank.Items.Add(hKonto);
         }
 
-        var opSettings = this.AppContext.Context.OPPaySelectionSettings;
+        var opSettings = AppContext.Context.OPPaySelectionSettings;
 
         // Saved settings mean a selection was already run, so the filters are restored from it.
         // Without them, the full supplier range and today are used.
@@ -284,7 +284,7 @@ public partial class OPKreditorPayForm : ContentForm
 
             // The stored selection is what locks the filters in EnableControls and what OnShow and
             // OnClickPay use.
-            this.AppContext.Context.OPPaySelection = this.AppContext.Context.DoOPPaySelection(opSettings);
+            AppContext.Context.OPPaySelection = AppContext.Context.DoOPPaySelection(opSettings);
             this.EnableControls(false);
         }
     }
@@ -295,15 +295,15 @@ public partial class OPKreditorPayForm : ContentForm
     /// </summary>
     private void OnDelete(object? sender, System.EventArgs e)
     {
-        if (this.AppContext.Context.OPPaySelection is not null && this.AppContext.Context.OPPaySelection.Count > 0)
+        if (AppContext.Context.OPPaySelection is not null && AppContext.Context.OPPaySelection.Count > 0)
         {
             if (MessageBoxEx.Show(this, Global.RES("IDS_DELETE_OP_SELECTION_QUESTION"), Global.RES("IDS_QUESTION"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
                 return;
             }
         }
-        this.AppContext.Context.OPPaySelection = null;
-        this.AppContext.Context.OPPaySelectionSettings = null;
+        AppContext.Context.OPPaySelection = null;
+        AppContext.Context.OPPaySelectionSettings = null;
         this.EnableControls(true);
     }
 
@@ -313,7 +313,7 @@ public partial class OPKreditorPayForm : ContentForm
     /// </summary>
     private void EnableControls(bool bEnable)
     {
-        var opCount = this.AppContext.Context.GetOPPaySelectionCount();
+        var opCount = AppContext.Context.GetOPPaySelectionCount();
 
         editOPFrom.Enabled = opCount == 0;
         editOPTo.Enabled = opCount == 0;
@@ -361,14 +361,14 @@ public partial class OPKreditorPayForm : ContentForm
         {
             CrystalReportsDocument doc = new();
 
-            if (this.AppContext.Context.OPPaySelection is null || this.AppContext.Context.OPPaySelection.Count <= 0)
+            if (AppContext.Context.OPPaySelection is null || AppContext.Context.OPPaySelection.Count <= 0)
             {
                 this.OnClickShow(null, System.EventArgs.Empty);
             }
 
             var opTable = Objekte.OPWesen.OP.CreateOPPayDataSetTable();
 
-            foreach (var personenKonto in this.AppContext.Context.OPPaySelection)
+            foreach (var personenKonto in AppContext.Context.OPPaySelection)
             {
                 foreach (var kreditMerkmal in personenKonto.Value)
                 {
@@ -413,7 +413,7 @@ public partial class OPKreditorPayForm : ContentForm
             // "OPPayList" must be the name of the table created by CreateOPPayDataSetTable, or the
             // report gets no data.
             doc.Database.Tables[0].SetDataSource(dataSet.Tables["OPPayList"]);
-            doc.DataDefinition.FormulaFields["Mandant"].Text = Global.MAKE_CRYSTAL_TEXT(this.AppContext.Context.Mandant.DisplayName);
+            doc.DataDefinition.FormulaFields["Mandant"].Text = Global.MAKE_CRYSTAL_TEXT(AppContext.Context.Mandant.DisplayName);
             // The report date is the execution day, or today if that field is empty.
             var strDate = (string?)null;
             if (dateExecutionDay.Value is not null)
@@ -429,14 +429,14 @@ public partial class OPKreditorPayForm : ContentForm
                 doc.DataDefinition.FormulaFields["Datum"].Text = Global.MAKE_CRYSTAL_TEXT(strDate.Trim());
             }
             // Swiss bookkeeping labels the report values in CHF.
-            if (this.AppContext.Context.FibuIsCH())
+            if (AppContext.Context.FibuIsCH())
             {
                 doc.DataDefinition.FormulaFields["WerteIn"].Text = Global.MAKE_CRYSTAL_TEXT("Werte in CHF");
                 doc.DataDefinition.FormulaFields["Hauswährung"].Text = Global.MAKE_CRYSTAL_TEXT("CHF");
             }
 
             // The context holds the report. Escape clears it again in OPKreditorPayForm_KeyDown.
-            this.AppContext.Context.CurrentReport = doc;
+            AppContext.Context.CurrentReport = doc;
         }
     }
 
@@ -446,7 +446,7 @@ public partial class OPKreditorPayForm : ContentForm
     /// </summary>
     private void OnClickPay(object? sender, System.EventArgs e)
     {
-        this.OnExecuteOP!.Invoke(this, new Lanvitra.Basis.EventArgs.ExecuteOPEventArg(this.AppContext.Context.OPPaySelection!, this.AppContext.Context.DBContext.GetUStVAOPs(), dateExecutionDay.Value, radioDomicile.Checked));
+        this.OnExecuteOP!.Invoke(this, new Lanvitra.Basis.EventArgs.ExecuteOPEventArg(AppContext.Context.OPPaySelection!, AppContext.Context.DBContext.GetUStVAOPs(), dateExecutionDay.Value, radioDomicile.Checked));
     }
 
     /// <summary>
@@ -550,13 +550,13 @@ public partial class OPKreditorPayForm : ContentForm
         // current.
         if (e.KeyCode == Keys.Escape)
         {
-            if (this.AppContext.Context.CurrentBuchung is not null)
+            if (AppContext.Context.CurrentBuchung is not null)
             {
-                this.AppContext.Context.SetCurrentBuchung(null, true);
+                AppContext.Context.SetCurrentBuchung(null, true);
             }
-            else if (this.AppContext.Context.CurrentReport is not null)
+            else if (AppContext.Context.CurrentReport is not null)
             {
-                this.AppContext.Context.CurrentReport = null;
+                AppContext.Context.CurrentReport = null;
             }
         }
     }

@@ -3076,11 +3076,11 @@ namespace Lanvitra.Basis.UI.OffenePosten
 
             int iStammPool = AppContext.Context.CurrentStammdatenPoolID;
 
-			foreach(int i in listBox.SelectedIndices)
+			foreach(int iSel in listBox.SelectedIndices)
 			{
-                if (listBox.Items[i] is OP)
+                if (listBox.Items[iSel] is OP)
                 {
-                    OP hOP = (OP)listBox.Items[i];
+                    OP hOP = (OP)listBox.Items[iSel];
 
                     //  check alle OPs sind vom selben PersonKonto
                     if (iPersonenKontoID != -1 && iPersonenKontoID != hOP.m_iKonto)
