@@ -6,16 +6,18 @@ using Lanravan.UI.Controls;
 using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.EventArgs;
 using Lanvitra.Basis.Objekte;
+using Lanvitra.Basis.UI.Suchen;
 using Lanvitra.Basis.UI.USt;
 
 namespace Lanvitra.Basis.UI.Auswertungen
 {
     /// <summary>
-    /// Section host of the evaluations (main menu ANALIZE). The submenu entries are the
+    /// Section host of the evaluations (main menu ANALIZE). The first submenu entries are the
     /// AuswertungenType values: evaluations, lists, VAT returns and cash books. Left the period
     /// tree (MonthListForm, for VAT returns the UStVAListForm) with the evaluations of the
     /// period below it; right the report and receipt viewer, for the cash books the cash-book
-    /// pane with its archive list and change history.
+    /// pane with its archive list and change history. The further entries, account sheet,
+    /// search and full-text search, show the search host (SearchForm).
     /// </summary>
     public class AuswertungenForm : ContentForm
     {
@@ -23,6 +25,7 @@ namespace Lanvitra.Basis.UI.Auswertungen
         public ContentForm periodeForm;
         public AuswertungenListForm listForm;
         public ContentForm viewerForm;
+        public SearchForm searchForm;
         public CurtainForm m_curtainForm;
         private System.ComponentModel.IContainer components;
         public FlickerFreeTableLayout tableLayoutPanel;
@@ -44,6 +47,10 @@ namespace Lanvitra.Basis.UI.Auswertungen
                 subMenuForm.AddMenu((int)AuswertungenType.Listen, Global.RES("IDS_MENU_LISTS"), Global.RES("IDS_MENU_LISTS_TOOLTIP"));
                 subMenuForm.AddMenu((int)AuswertungenType.Umsatzsteuer, Global.RES("IDS_MENU_UST"), Global.RES("IDS_MENU_UST_TOOLTIP"));
                 subMenuForm.AddMenu((int)AuswertungenType.Kassen, Global.RES("IDS_MENU_KASSEN"), Global.RES("IDS_MENU_KASSEN_TOOLTIP"));
+                subMenuForm.AddMenu(SearchForm.SubKontoblatt, Global.RES("IDS_MENU_KONTOBLATT"), Global.RES("IDS_MENU_KONTOBLATT_TOOLTIP"));
+                subMenuForm.AddMenu(SearchForm.SubSuche, Global.RES("IDS_MENU_SEARCH"), Global.RES("IDS_MENU_SEARCH_TOOLTIP"));
+                if (AppContext.Context.DBContext.SearchFullTextAvailable())
+                    subMenuForm.AddMenu(SearchForm.SubVolltext, Global.RES("IDS_MENU_SEARCH_FULL_TEXT"), Global.RES("IDS_MENU_SEARCH_FULL_TEXT_TOOLTIP"));
                 tableLayoutPanel.Controls.Add(subMenuForm, 0, 0);
                 tableLayoutPanel.SetColumnSpan(subMenuForm, 2);
 
@@ -76,7 +83,9 @@ namespace Lanvitra.Basis.UI.Auswertungen
 
         public override void SetStartFocus()
         {
-            if (periodeForm != null)
+            if (searchForm != null)
+                searchForm.SetStartFocus();
+            else if (periodeForm != null)
                 periodeForm.SetStartFocus();
         }
 
@@ -89,6 +98,12 @@ namespace Lanvitra.Basis.UI.Auswertungen
                 return;
             if (!CanClose())
                 return;
+
+            if (cSubMenuNr >= SearchForm.SubKontoblatt)
+            {
+                ShowSearch(cMenuNr, cSubMenuNr);
+                return;
+            }
 
             AuswertungenType type = (AuswertungenType)cSubMenuNr;
             if (!HasRight(type))
@@ -142,6 +157,37 @@ namespace Lanvitra.Basis.UI.Auswertungen
             }
         }
 
+        /// <summary>
+        /// Shows the search host in place of the evaluation forms and lets it show the entry.
+        /// </summary>
+        private void ShowSearch(byte cMenuNr, byte cSubMenuNr)
+        {
+            if (!AppContext.Context.CurrentBearbeiter.RightSearch && !AppContext.Context.CurrentBearbeiter.RightAllSearch)
+            {
+                MessageBoxEx.Show(this, Global.RES("IDS_NO_RIGHT_TO_SEARCH"), Global.RES("IDS_RIGHTS_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+
+            tableLayoutPanel.SuspendLayout();
+            if (searchForm == null)
+            {
+                RemoveContent();
+                AppContext.Context.CurrentAuswertung = null;
+                AppContext.Context.CurrentReport = null;
+                searchForm = new SearchForm();
+                AddContent(searchForm, 0, 1);
+                searchForm.Margin = new Padding(0);
+                tableLayoutPanel.SetColumnSpan(searchForm, 2);
+                tableLayoutPanel.SetRowSpan(searchForm, 2);
+            }
+            searchForm.SetContent(cMenuNr, cSubMenuNr);
+            subMenuForm.SelectMenu(cSubMenuNr);
+            tableLayoutPanel.ResumeLayout();
+            CurrentContentID = cMenuNr;
+            CurrentSubContentID = cSubMenuNr;
+            ShowChildForms();
+        }
+
         private bool HasRight(AuswertungenType type)
         {
             Bearbeiter hBearbeiter = AppContext.Context.CurrentBearbeiter;
@@ -172,7 +218,7 @@ namespace Lanvitra.Basis.UI.Auswertungen
 
         private void RemoveContent()
         {
-            foreach (ContentForm hForm in new ContentForm[] { periodeForm, listForm, viewerForm })
+            foreach (ContentForm hForm in new ContentForm[] { periodeForm, listForm, viewerForm, searchForm })
             {
                 if (hForm == null)
                     continue;
@@ -184,6 +230,7 @@ namespace Lanvitra.Basis.UI.Auswertungen
             periodeForm = null;
             listForm = null;
             viewerForm = null;
+            searchForm = null;
         }
 
         private void AttachChild(ContentForm hForm)

@@ -9,22 +9,22 @@ using Lanvitra.Basis.EventArgs;
 namespace Lanvitra.Basis.UI.Suchen
 {
     /// <summary>
-    /// Section host of the search. Submenu entries: 0 the account sheet (KontoblattForm), 1 the
-    /// global search and 2 the full-text search (when the ledger has full texts), both with the
-    /// search fields above the hit list (SearchResultListForm). Right the report and receipt
+    /// Host of the search, shown by the evaluations section for its search entries (the
+    /// account sheet KontoblattForm; the global search and the full-text search, both with the
+    /// search fields above the hit list SearchResultListForm). Right the report and receipt
     /// viewer; the separator between them is kept in Bearbeiter.OptionSearchSeperatorX. Needs the
     /// search right (RightSearch or RightAllSearch).
     /// </summary>
     public class SearchForm : ContentForm
     {
-        public const byte SubKontoblatt = 0;
-        public const byte SubSuche = 1;
-        public const byte SubVolltext = 2;
+        /// <summary>The submenu entries of the evaluations section that show the search.</summary>
+        public const byte SubKontoblatt = 5;
+        public const byte SubSuche = 6;
+        public const byte SubVolltext = 7;
 
         /// <summary>The search targets as the global search knows them ("" for all accounts).</summary>
         private static readonly string[] SearchTargets = { "", "Sachkonten", "Kundenkonten", "Lieferantenkonten" };
 
-        public SubMenuForm subMenuForm;
         public ContentForm contentForm;
         public CrystalAndBelegForm crystalAndBelegForm;
         public Label labelSeperator;
@@ -61,8 +61,8 @@ namespace Lanvitra.Basis.UI.Suchen
                 tableLayoutPanel.ColumnStyles[0].Width = fListWidth;
 
                 labelSeperator = new Label();
-                labelSeperator.Location = new Point((int)tableLayoutPanel.ColumnStyles[0].Width, 30);
-                labelSeperator.Size = new Size(5, Height - 30);
+                labelSeperator.Location = new Point((int)tableLayoutPanel.ColumnStyles[0].Width, 0);
+                labelSeperator.Size = new Size(5, Height);
                 labelSeperator.TabStop = false;
                 labelSeperator.Cursor = Cursors.SizeWE;
                 labelSeperator.MouseMove += OnMouseMoveSeperator;
@@ -72,24 +72,14 @@ namespace Lanvitra.Basis.UI.Suchen
                 Controls.Add(labelSeperator);
                 Controls.Add(tableLayoutPanel);
 
-                subMenuForm = new SubMenuForm { Margin = new Padding(0), Name = "submenu", Dock = DockStyle.Fill, TopLevel = false, TabIndex = 0 };
-                subMenuForm.OnSubMenuButtonClick += OnSubMenuButtonClick;
-                AttachChild(subMenuForm);
-                subMenuForm.AddMenu(SubKontoblatt, Global.RES("IDS_MENU_KONTOBLATT"), Global.RES("IDS_MENU_KONTOBLATT_TOOLTIP"));
-                subMenuForm.AddMenu(SubSuche, Global.RES("IDS_MENU_SEARCH"), Global.RES("IDS_MENU_SEARCH_TOOLTIP"));
-                if (AppContext.Context.DBContext.SearchFullTextAvailable())
-                    subMenuForm.AddMenu(SubVolltext, Global.RES("IDS_MENU_SEARCH_FULL_TEXT"), Global.RES("IDS_MENU_SEARCH_FULL_TEXT_TOOLTIP"));
-                tableLayoutPanel.Controls.Add(subMenuForm, 0, 0);
-                tableLayoutPanel.SetColumnSpan(subMenuForm, 2);
-
-                tableLayoutPanel.Controls.Add(panelSearch, 0, 1);
+                tableLayoutPanel.Controls.Add(panelSearch, 0, 0);
 
                 try
                 {
                     crystalAndBelegForm = new CrystalAndBelegForm { Margin = new Padding(10, 0, 10, 10), Name = "crystalandbeleg", Dock = DockStyle.Fill, TopLevel = false, TabIndex = 3 };
-                    crystalAndBelegForm.Visible = !(labelSeperator.Location == new Point(Width - 5, 30));
+                    crystalAndBelegForm.Visible = !(labelSeperator.Location == new Point(Width - 5, 0));
                     AttachChild(crystalAndBelegForm);
-                    tableLayoutPanel.Controls.Add(crystalAndBelegForm, 1, 1);
+                    tableLayoutPanel.Controls.Add(crystalAndBelegForm, 1, 0);
                     tableLayoutPanel.SetRowSpan(crystalAndBelegForm, 2);
                 }
                 catch (IgnoreException)
@@ -107,8 +97,6 @@ namespace Lanvitra.Basis.UI.Suchen
         protected override void Dispose(bool disposing)
         {
             RemoveContent();
-            subMenuForm.OnSubMenuButtonClick -= OnSubMenuButtonClick;
-            DetachChild(subMenuForm);
             if (crystalAndBelegForm != null)
                 DetachChild(crystalAndBelegForm);
             if (disposing && components != null)
@@ -135,7 +123,8 @@ namespace Lanvitra.Basis.UI.Suchen
         }
 
         /// <summary>
-        /// Shows the account sheet (0), the search (1) or the full-text search (2).
+        /// Shows the account sheet, the search or the full-text search (SubKontoblatt, SubSuche,
+        /// SubVolltext).
         /// </summary>
         public override void SetContent(byte cMenuNr, byte cSubMenuNr)
         {
@@ -174,17 +163,16 @@ namespace Lanvitra.Basis.UI.Suchen
                     contentForm.TopLevel = false;
                     contentForm.TabIndex = 2;
                     AttachChild(contentForm);
-                    tableLayoutPanel.Controls.Add(contentForm, 0, 2);
+                    tableLayoutPanel.Controls.Add(contentForm, 0, 1);
                 }
 
                 panelSearch.Visible = bIsList;
-                tableLayoutPanel.RowStyles[1].Height = bIsList ? panelSearch.Height : 0;
+                tableLayoutPanel.RowStyles[0].Height = bIsList ? panelSearch.Height : 0;
                 labelVolltext.Visible = cSubMenuNr == SubVolltext;
                 editVolltext.Visible = cSubMenuNr == SubVolltext;
                 if (cSubMenuNr != SubVolltext)
                     editVolltext.Text = "";
 
-                subMenuForm.SelectMenu(cSubMenuNr);
                 tableLayoutPanel.ResumeLayout();
                 CurrentContentID = cMenuNr;
                 CurrentSubContentID = cSubMenuNr;
@@ -250,12 +238,6 @@ namespace Lanvitra.Basis.UI.Suchen
             Search();
         }
 
-        protected void OnSubMenuButtonClick(object sender, EventArgs<int> e)
-        {
-            SetContent(CurrentContentID, (byte)e.Value);
-            SetStartFocus();
-        }
-
         protected void OnPushStatusTextChild(object sender, EventArgs<string> e)
         {
             PushStatusText(e.Value);
@@ -284,18 +266,18 @@ namespace Lanvitra.Basis.UI.Suchen
             if (!bMovingSeperator)
                 return;
             if ((labelSeperator.Location.X + e.X - iStartX) < 557 * CurrentAutoScaleDimensions.Width / 6)
-                labelSeperator.Location = new Point((int)(557 * CurrentAutoScaleDimensions.Width / 6), 30);
+                labelSeperator.Location = new Point((int)(557 * CurrentAutoScaleDimensions.Width / 6), 0);
             else if ((labelSeperator.Location.X + e.X - iStartX) < Width - 100)
-                labelSeperator.Location = new Point(labelSeperator.Location.X + e.X - iStartX, 30);
+                labelSeperator.Location = new Point(labelSeperator.Location.X + e.X - iStartX, 0);
             else
-                labelSeperator.Location = new Point(Width - 5, 30);
+                labelSeperator.Location = new Point(Width - 5, 0);
         }
 
         private void OnMouseUpSeperator(object sender, MouseEventArgs e)
         {
             bMovingSeperator = false;
             if (crystalAndBelegForm != null)
-                crystalAndBelegForm.Visible = !(labelSeperator.Location == new Point(Width - 5, 30));
+                crystalAndBelegForm.Visible = !(labelSeperator.Location == new Point(Width - 5, 0));
             tableLayoutPanel.ColumnStyles[0].Width = labelSeperator.Location.X;
             labelSeperator.BackColor = Color.Transparent;
             AppContext.Context.CurrentBearbeiter.OptionSearchSeperatorX = labelSeperator.Location.X;
@@ -305,7 +287,7 @@ namespace Lanvitra.Basis.UI.Suchen
         private void OnSizeChanged(object sender, System.EventArgs e)
         {
             if (labelSeperator != null)
-                labelSeperator.Size = new Size(5, Height - 30);
+                labelSeperator.Size = new Size(5, Height);
         }
         #endregion
 
@@ -405,8 +387,7 @@ namespace Lanvitra.Basis.UI.Suchen
             tableLayoutPanel.Dock = DockStyle.Fill;
             tableLayoutPanel.Location = new Point(0, 0);
             tableLayoutPanel.Name = "tableLayoutPanel";
-            tableLayoutPanel.RowCount = 3;
-            tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 29F));
+            tableLayoutPanel.RowCount = 2;
             tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 0F));
             tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
             tableLayoutPanel.Size = new Size(1000, 650);
