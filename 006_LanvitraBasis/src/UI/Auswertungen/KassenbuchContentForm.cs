@@ -81,8 +81,8 @@ namespace Lanvitra.Basis.UI.Auswertungen {
 		}
 		public void ShowKasssenbuchArchivHistoryForm(Objekte.Kassenbuch.KassenbuchBuchung hKassenbuchBuchung) {
 			SuspendLayout();
-			// If the history form is already showing, a new booking is not passed on. The history
-			// keeps showing the earlier booking.
+			// The history form is put in place only when it is not showing; the booking is passed
+			// on either way.
 			if ((listHistoryKassenbuchForm == null) || !tableLayoutPanel1.Controls.Contains(listHistoryKassenbuchForm)) {
 				tableLayoutPanel1.Controls.Clear();
 				if (listHistoryKassenbuchForm == null) {
@@ -92,6 +92,9 @@ namespace Lanvitra.Basis.UI.Auswertungen {
 				tableLayoutPanel1.Controls.Add(listHistoryKassenbuchForm);
 				tableLayoutPanel1.SetColumnSpan(listHistoryKassenbuchForm, 2);
 				listHistoryKassenbuchForm.Dock = DockStyle.Fill;
+			}
+			else {
+				listHistoryKassenbuchForm.SetCurrentKassenbuchBuchung(hKassenbuchBuchung);
 			}
 			ResumeLayout();
 		}

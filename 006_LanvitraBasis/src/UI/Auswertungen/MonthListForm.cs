@@ -148,7 +148,7 @@ namespace Lanvitra.Basis.UI.Auswertungen
         private void OnAfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
         {
             // Selecting a year node leaves the stored period unchanged.
-            if (treeView.SelectedNode.Parent == null)
+            if (treeView.SelectedNode != null && treeView.SelectedNode.Parent == null)
             {
                 return;
             }
@@ -290,8 +290,8 @@ namespace Lanvitra.Basis.UI.Auswertungen
                             // Quarter i sums months i*3+1 to i*3+3. For i = 1 it reads keys year +
                             // "04", "05" and "06". A missing key counts as 0.
                             iCount[i] += (dict.TryGetValue(strYear + (i * 3 + j).ToString("D2"), out lstAuswertung)) ? lstAuswertung.Count : 0;
-                            iCountYear += iCount[i];
                         }
+                        iCountYear += iCount[i];
                     }
                 }
                 else

@@ -434,18 +434,21 @@ namespace Lanvitra.Basis.UI.OffenePosten
         }
 
         /// <summary>
-        /// Only the box that raised the event is checked; unchecking it sends -1 even if another
-        /// grouping box is still checked. The Auszifferung box sends the same code 2 as Datum/ReNr.
+        /// The box that raised the event decides when it is checked; when it is unchecked, a
+        /// grouping box still checked decides. Codes as SortOPs takes them: 1 invoice number,
+        /// 2 date, 3 settled state, -1 no grouping.
         /// </summary>
         private void OnCheckChanged(object sender, System.EventArgs e)
         {
             CheckBox cb = (CheckBox)sender;
-            if (cb.Name == checkBoxReNrDatumGroup.Name && cb.Checked)
+            if (!cb.Checked)
+                cb = checkBoxReNrDatumGroup.Checked ? checkBoxReNrDatumGroup : checkBoxDatumReNrGroup.Checked ? checkBoxDatumReNrGroup : checkBoxAuszifferungGroup.Checked ? checkBoxAuszifferungGroup : null;
+            if (cb == checkBoxReNrDatumGroup)
                 ((ArchivOPListForm)AppContext.Context.GetArchivOPListForm()).SetSorting(1);
-            else if (cb.Name == checkBoxDatumReNrGroup.Name && cb.Checked)
+            else if (cb == checkBoxDatumReNrGroup)
                 ((ArchivOPListForm)AppContext.Context.GetArchivOPListForm()).SetSorting(2);
-            else if (cb.Name == checkBoxAuszifferungGroup.Name && cb.Checked)
-                ((ArchivOPListForm)AppContext.Context.GetArchivOPListForm()).SetSorting(2);
+            else if (cb == checkBoxAuszifferungGroup)
+                ((ArchivOPListForm)AppContext.Context.GetArchivOPListForm()).SetSorting(3);
             else
                 ((ArchivOPListForm)AppContext.Context.GetArchivOPListForm()).SetSorting(-1);
         }
@@ -472,9 +475,8 @@ namespace Lanvitra.Basis.UI.OffenePosten
                 bool bAllOP = false;
                 if (string.IsNullOrEmpty(strOPSearch))
                     bAllOP = true;
-                // The account restriction applies only when there is no document search. With a
-                // search term every account is scanned and rows are filtered by term only.
-                if (!bAllOP || (filterKonto <= 0 || sd.Key.ID == filterKonto))
+                // A chosen account restricts the report, with or without a document search term.
+                if (filterKonto <= 0 || sd.Key.ID == filterKonto)
                 {
                     List<OP> listSortOPs = new List<OP>();
                     if(checkBoxReNrDatumGroup.Checked || checkBoxDatumReNrGroup.Checked || checkBoxAuszifferungGroup.Checked)
@@ -505,7 +507,7 @@ namespace Lanvitra.Basis.UI.OffenePosten
                                     op.m_hPersKonto.Name1, op.m_hPersKonto.Name2, op.m_hPersKonto.Strasse,
                                     op.m_hPersKonto.Laenderkennung, op.m_hPersKonto.PLZ, op.m_hPersKonto.Ort,
                                     op.m_hPersKonto.Zahlungsart, op.m_bInPool ? "P" : "", op.m_dtMahn1,
-                                    op.m_dtMahn2, op.m_dtMahn1, ((int)op.m_status).ToString());
+                                    op.m_dtMahn2, op.m_dtMahn3, ((int)op.m_status).ToString());
                             }
                         }
                     }
@@ -528,7 +530,7 @@ namespace Lanvitra.Basis.UI.OffenePosten
                                         op.m_hPersKonto.Name1, op.m_hPersKonto.Name2, op.m_hPersKonto.Strasse,
                                         op.m_hPersKonto.Laenderkennung, op.m_hPersKonto.PLZ, op.m_hPersKonto.Ort,
                                         op.m_hPersKonto.Zahlungsart, op.m_bInPool ? "P" : "", op.m_dtMahn1,
-                                        op.m_dtMahn2, op.m_dtMahn1, ((int)op.m_status).ToString());
+                                        op.m_dtMahn2, op.m_dtMahn3, ((int)op.m_status).ToString());
                                 }
                             }
                         }

@@ -353,8 +353,8 @@ namespace Lanvitra.Basis.UI.OffenePosten
                   bValidatedOP = true;
                 }
               }
-              // A document sum appears only with two or more hits. Its amount covers only the
-              // matching items, while its count is the whole document's size.
+              // A document sum appears only with two or more hits; amount and count are those of
+              // the matching items.
               if (iWritten > 1)
               {
                 SummeBeleg hSumBel = new SummeBeleg()
@@ -362,7 +362,7 @@ namespace Lanvitra.Basis.UI.OffenePosten
                   m_decSumme = decSumBel,
                   m_strBeleg = subitem.Key,
                   m_hKonto = item.Key,
-                  m_iOPCount = subitem.Value.Count
+                  m_iOPCount = iWritten
                 };
                 listBox.Items.Add(hSumBel);
               }

@@ -17,8 +17,7 @@ using Lanvitra.Basis.UI.Dialogs;
 public partial class OPKreditorPayForm : ContentForm
 {
     /// <summary>
-    /// Must have a subscriber before the pay button can be used, because OnClickPay invokes it
-    /// without a null check.
+    /// Raised by the pay button; the open-item section host runs the payment.
     /// </summary>
     public event ExecuteOPEventHandler? OnExecuteOP;
 
@@ -446,7 +445,7 @@ public partial class OPKreditorPayForm : ContentForm
     /// </summary>
     private void OnClickPay(object? sender, System.EventArgs e)
     {
-        this.OnExecuteOP!.Invoke(this, new Lanvitra.Basis.EventArgs.ExecuteOPEventArg(AppContext.Context.OPPaySelection!, AppContext.Context.DBContext.GetUStVAOPs(), dateExecutionDay.Value, radioDomicile.Checked));
+        this.OnExecuteOP?.Invoke(this, new Lanvitra.Basis.EventArgs.ExecuteOPEventArg(AppContext.Context.OPPaySelection!, AppContext.Context.DBContext.GetUStVAOPs(), dateExecutionDay.Value, radioDomicile.Checked));
     }
 
     /// <summary>

@@ -356,7 +356,10 @@ namespace Lanvitra.Basis.UI.OffenePosten
             }
 
             if (m_hOPList == null)
+            {
+                listBox.EndUpdate();
                 return;
+            }
 
 
             // Swiss ledgers can hold several currencies; sums are then kept per currency and never
@@ -1860,15 +1863,11 @@ namespace Lanvitra.Basis.UI.OffenePosten
 				iCount++;
 			}
 
-			// Checked before the sign flip: for debtors a negative total means the selected
-			// payments and credits exceed the invoices.
+			// For debtors a negative total means the selected payments and credits exceed the
+			// invoices. The total keeps the sign of the sum rows: a selected debtor invoice of
+			// 100 shows as 100.00.
 			if(m_bShowDebitorNotKreditor)
                 menuItemCopyToZahlen.Available = (m_decSelectionAmount < 0);
-
-			// Debtor locations show the total with flipped sign. Example: a selected debtor
-			// invoice of 100 shows as -100.00.
-			if(m_myLocation == OPListLocation.OP_DEBITOR || m_myLocation == OPListLocation.OP_LASTSCHRIFT || m_myLocation == OPListLocation.OP_MAHN)
-				m_decSelectionAmount = Decimal.Negate(m_decSelectionAmount);
 
             labelMouse.Text = Global.RES("IDS_SUM") + ": " + m_decSelectionAmount.ToString("N2");
 			// The floating sum is shown only when more than one row counts.

@@ -266,10 +266,10 @@ namespace Lanvitra.Basis.UI.Suchen {
             }
             DateTime? from = editDateFrom.Value;
             DateTime? to = editDateTo.Value;
-            // Current year: the start month comes from period 1 of the current year as a yyyyMM
-            // value, e.g. 202407 gives 1 July 2024. The end period is 12 - (startMonth - 1), so a
-            // start month of 7 asks for period 6. A value that is not six characters falls back to
-            // 1 January or 31 December of the calendar year.
+            // Current year: from the month of period 1 to the month of period 12 of the current
+            // fiscal year, as yyyyMM values, e.g. 202407 to 202506 give 1 July 2024 to 30 June
+            // 2025. A value that is not six characters falls back to 1 January or 31 December of
+            // the calendar year.
             if (radioYear.Checked) {
                 string monthYear = AppContext.Context.DBContext.GetMonthYearFromPeriode(DateTime.Now.Year, 1).ToString();
                 int monthStart = 1;
@@ -281,7 +281,7 @@ namespace Lanvitra.Basis.UI.Suchen {
                 else {
                     from = new DateTime(DateTime.Now.Year, 1, 1);
                 }
-                string monthYearTo = AppContext.Context.DBContext.GetMonthYearFromPeriode(DateTime.Now.Year, 12 - (monthStart - 1)).ToString();
+                string monthYearTo = AppContext.Context.DBContext.GetMonthYearFromPeriode(DateTime.Now.Year, 12).ToString();
                 if (!string.IsNullOrEmpty(monthYearTo) && monthYearTo.Length == 6) {
                     int yearToTemp = int.Parse(monthYearTo.Substring(0, 4));
                     int monthEnd = int.Parse(monthYearTo.Substring(4, 2));
@@ -527,7 +527,7 @@ namespace Lanvitra.Basis.UI.Suchen {
                     else {
                         from = new DateTime(DateTime.Now.Year, 1, 1);
                     }
-                    string monthYearTo = AppContext.Context.DBContext.GetMonthYearFromPeriode(DateTime.Now.Year, 12 - (monthStart - 1)).ToString();
+                    string monthYearTo = AppContext.Context.DBContext.GetMonthYearFromPeriode(DateTime.Now.Year, 12).ToString();
                     if (!string.IsNullOrEmpty(monthYearTo) && monthYearTo.Length == 6) {
                         int yearToTemp = int.Parse(monthYearTo.Substring(0, 4));
                         int monthEnd = int.Parse(monthYearTo.Substring(4, 2));
@@ -892,7 +892,7 @@ namespace Lanvitra.Basis.UI.Suchen {
                 else {
                     from = new DateTime(DateTime.Now.Year, 1, 1);
                 }
-                string monthYearTo = AppContext.Context.DBContext.GetMonthYearFromPeriode(DateTime.Now.Year, 12 - (monthStart - 1)).ToString();
+                string monthYearTo = AppContext.Context.DBContext.GetMonthYearFromPeriode(DateTime.Now.Year, 12).ToString();
                 if (!string.IsNullOrEmpty(monthYearTo) && monthYearTo.Length == 6) {
                     int yearToTemp = int.Parse(monthYearTo.Substring(0, 4));
                     int monthEnd = int.Parse(monthYearTo.Substring(4, 2));

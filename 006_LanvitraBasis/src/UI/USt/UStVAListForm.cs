@@ -52,14 +52,14 @@ namespace Lanvitra.Basis.UI.USt
 
             e.Graphics.FillRectangle(backgroundColor, backgroundRectangle);
 
-            // The minus image (index 1) is drawn for expanded nodes and the plus image (index 0)
+            // The minus image (index 0) is drawn for expanded nodes and the plus image (index 1)
             // for collapsed ones. It sits 13 px left of the node text and is centered vertically.
             if (e.Node.FirstNode != null)
             {
                 if (e.Node.IsExpanded)
-                    e.Graphics.DrawImage(imageListPlusMinus.Images[1], new PointF(e.Node.Bounds.X - 13, e.Node.Bounds.Y + (e.Node.Bounds.Height / 2) - 4));
-                else
                     e.Graphics.DrawImage(imageListPlusMinus.Images[0], new PointF(e.Node.Bounds.X - 13, e.Node.Bounds.Y + (e.Node.Bounds.Height / 2) - 4));
+                else
+                    e.Graphics.DrawImage(imageListPlusMinus.Images[1], new PointF(e.Node.Bounds.X - 13, e.Node.Bounds.Y + (e.Node.Bounds.Height / 2) - 4));
             }
 
             Brush textColor;
