@@ -1,0 +1,364 @@
+// Stand-in for the service server the program reaches through its setting D24Server (default the
+// host the code names): an HttpListener on 127.0.0.1 (a free port) answering the scripts the
+// program calls.
+//   sendPool.php       a pool file sent by the program (multipart form of HttpFormPoster: id,
+//                      accessCode, mandant, filename, file "pool"). The accountant's side: the
+//                      file is kept in <root>\<mandant>\Eingang and its bookings are booked into
+//                      the client's ledger (<root>\<mandant>\fibu<year>.db3: month tables
+//                      H/B<yymm>, DOK_FIBU with the pool and booking ids, PERIODE.LASTBUCH).
+//                      Answer "OK".
+//   getData.php        GET with id, accessCode, mandant: the ledger export of the client as
+//                      fibu.dat (zip of its fibu<year>.db3) when something was booked since the
+//                      client last fetched it, else an empty answer.
+//   hotlineAnmeldung.php  hotline registration (multipart: address, bank account, mandate
+//                      file): kept per office; the answer is the customer number once it has
+//                      been given (HotlineNumberDelay after the registration), else "0".
+//   hotlineCode.php    form post with code: the customer number issued with that hotline code.
+//   updateAnydeskID.php   form post with the remote maintenance id: kept per office, "OK".
+// Every request must name an office id and access code the server knows (AddClient).
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Data.SQLite;
+using System.Globalization;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using Newtonsoft.Json.Linq;
+
+namespace D24Server
+{
+    public class D24StandInServer : IDisposable
+    {
+        private class Client
+        {
+            public string OfficeID;
+            public string AccessCode;
+            public string Mandant;
+            public bool NewData;
+            public string AnydeskID;
+        }
+
+        private class HotlineRegistration
+        {
+            public DateTime Received;
+            public NameValueCollection Values;
+            public string CustomerNumber;
+        }
+
+        private readonly HttpListener m_hListener = new HttpListener();
+        private readonly Thread m_hThread;
+        private readonly string m_strRoot;
+        private readonly object m_hLock = new object();
+        private readonly List<Client> m_listClients = new List<Client>();
+        private readonly Dictionary<string, string> m_dictHotlineCodes = new Dictionary<string, string>();
+        private readonly Dictionary<string, HotlineRegistration> m_dictHotline = new Dictionary<string, HotlineRegistration>();
+        private int m_iNextCustomerNumber = 100001;
+
+        /// <summary>
+        /// Starts serving; strRoot holds a ledger folder per client (named by its 4-digit id).
+        /// </summary>
+        public D24StandInServer(string strRoot)
+        {
+            m_strRoot = strRoot;
+            HotlineNumberDelay = TimeSpan.FromMinutes(5);
+
+            TcpListener hProbe = new TcpListener(IPAddress.Loopback, 0);
+            hProbe.Start();
+            int iPort = ((IPEndPoint)hProbe.LocalEndpoint).Port;
+            hProbe.Stop();
+            BaseAddress = "http://127.0.0.1:" + iPort.ToString(CultureInfo.InvariantCulture);
+            m_hListener.Prefixes.Add(BaseAddress + "/");
+            m_hListener.Start();
+            m_hThread = new Thread(Serve) { IsBackground = true };
+            m_hThread.Start();
+        }
+
+        /// <summary>The address to give the program as its setting D24Server.</summary>
+        public string BaseAddress { get; private set; }
+
+        /// <summary>How long a hotline registration waits for its customer number.</summary>
+        public TimeSpan HotlineNumberDelay { get; set; }
+
+        /// <summary>A client the server serves: office id, access code, 4-digit client id.</summary>
+        public void AddClient(string strOfficeID, string strAccessCode, string strMandant)
+        {
+            lock (m_hLock)
+                m_listClients.Add(new Client { OfficeID = strOfficeID, AccessCode = strAccessCode, Mandant = strMandant });
+        }
+
+        /// <summary>A hotline code issued to an existing hotline customer.</summary>
+        public void AddHotlineCode(string strCode, string strCustomerNumber)
+        {
+            lock (m_hLock)
+                m_dictHotlineCodes[strCode] = strCustomerNumber;
+        }
+
+        /// <summary>The remote maintenance id an office reported last (null when none).</summary>
+        public string GetAnydeskID(string strOfficeID)
+        {
+            lock (m_hLock)
+                return m_listClients.Where(c => c.OfficeID == strOfficeID).Select(c => c.AnydeskID).FirstOrDefault();
+        }
+
+        public void Dispose()
+        {
+            m_hListener.Close();
+        }
+
+        private void Serve()
+        {
+            while (m_hListener.IsListening)
+            {
+                HttpListenerContext ctx;
+                try
+                {
+                    ctx = m_hListener.GetContext();
+                }
+                catch (Exception)
+                {
+                    return;
+                }
+                try
+                {
+                    Answer(ctx);
+                }
+                catch (Exception ex)
+                {
+                    Reply(ctx, 500, ex.Message);
+                }
+            }
+        }
+
+        private void Answer(HttpListenerContext ctx)
+        {
+            string strScript = ctx.Request.Url.AbsolutePath.TrimStart('/');
+            NameValueCollection values;
+            Dictionary<string, byte[]> dictFiles = new Dictionary<string, byte[]>();
+            if (ctx.Request.HttpMethod == "GET")
+                values = ctx.Request.QueryString;
+            else
+                values = ReadForm(ctx.Request, dictFiles);
+
+            Client hClient;
+            lock (m_hLock)
+                hClient = m_listClients.FirstOrDefault(c => c.OfficeID == values["id"] && c.AccessCode == values["accessCode"]);
+            if (hClient == null)
+            {
+                Reply(ctx, 403, "Zugang verweigert: Office-ID oder Zugangscode unbekannt.");
+                return;
+            }
+
+            switch (strScript)
+            {
+                case "sendPool.php":
+                    ReceivePool(ctx, hClient, values, dictFiles);
+                    break;
+                case "getData.php":
+                    HandOutData(ctx, hClient);
+                    break;
+                case "hotlineAnmeldung.php":
+                    RegisterHotline(ctx, hClient, values, dictFiles);
+                    break;
+                case "hotlineCode.php":
+                    HotlineCode(ctx, values);
+                    break;
+                case "updateAnydeskID.php":
+                    lock (m_hLock)
+                        hClient.AnydeskID = values["anydeskID"];
+                    Reply(ctx, 200, "OK");
+                    break;
+                default:
+                    Reply(ctx, 404, "Unbekanntes Skript " + strScript);
+                    break;
+            }
+        }
+
+        private string ClientFolder(Client hClient)
+        {
+            return Path.Combine(m_strRoot, hClient.Mandant);
+        }
+
+        private void ReceivePool(HttpListenerContext ctx, Client hClient, NameValueCollection values, Dictionary<string, byte[]> dictFiles)
+        {
+            byte[] arrayPool;
+            if (!dictFiles.TryGetValue("pool", out arrayPool) || values["mandant"] != hClient.Mandant)
+            {
+                Reply(ctx, 400, "Keine Pooldatei für diesen Mandanten erhalten.");
+                return;
+            }
+
+            string strInbox = Path.Combine(ClientFolder(hClient), "Eingang");
+            Directory.CreateDirectory(strInbox);
+            string strName = Path.GetFileName(values["filename"] ?? ("pool" + DateTime.Now.Ticks + ".dat"));
+            string strFile = Path.Combine(strInbox, strName);
+            File.WriteAllBytes(strFile, arrayPool);
+
+            lock (m_hLock)
+            {
+                LedgerBooking.BookPoolFile(ClientFolder(hClient), strFile);
+                hClient.NewData = true;
+            }
+            Reply(ctx, 200, "OK");
+        }
+
+        private void HandOutData(HttpListenerContext ctx, Client hClient)
+        {
+            byte[] arrayData = new byte[0];
+            lock (m_hLock)
+            {
+                if (hClient.NewData)
+                {
+                    using (MemoryStream hStream = new MemoryStream())
+                    {
+                        using (ZipArchive hZip = new ZipArchive(hStream, ZipArchiveMode.Create, true))
+                        {
+                            foreach (string strFibu in Directory.GetFiles(ClientFolder(hClient), "fibu*.db3"))
+                                hZip.CreateEntryFromFile(strFibu, Path.GetFileName(strFibu));
+                        }
+                        arrayData = hStream.ToArray();
+                    }
+                    hClient.NewData = false;
+                }
+            }
+            ctx.Response.StatusCode = 200;
+            ctx.Response.ContentType = "application/octet-stream";
+            ctx.Response.ContentLength64 = arrayData.Length;
+            ctx.Response.OutputStream.Write(arrayData, 0, arrayData.Length);
+            ctx.Response.Close();
+        }
+
+        private void RegisterHotline(HttpListenerContext ctx, Client hClient, NameValueCollection values, Dictionary<string, byte[]> dictFiles)
+        {
+            string strAnswer;
+            lock (m_hLock)
+            {
+                HotlineRegistration hReg;
+                if (!m_dictHotline.TryGetValue(hClient.OfficeID, out hReg))
+                {
+                    if (string.IsNullOrEmpty(values["iban"]) || !dictFiles.ContainsKey("mandate"))
+                    {
+                        Reply(ctx, 200, "Die Anmeldung braucht die Bankverbindung und die unterschriebene Einzugsermächtigung.");
+                        return;
+                    }
+                    string strFolder = Path.Combine(m_strRoot, "Hotline");
+                    Directory.CreateDirectory(strFolder);
+                    File.WriteAllBytes(Path.Combine(strFolder, "LSMandat." + hClient.OfficeID), dictFiles["mandate"]);
+                    hReg = new HotlineRegistration { Received = DateTime.Now, Values = new NameValueCollection(values) };
+                    m_dictHotline[hClient.OfficeID] = hReg;
+                }
+                if (hReg.CustomerNumber == null && DateTime.Now - hReg.Received >= HotlineNumberDelay)
+                    hReg.CustomerNumber = (m_iNextCustomerNumber++).ToString(CultureInfo.InvariantCulture);
+                strAnswer = hReg.CustomerNumber ?? "0";
+            }
+            Reply(ctx, 200, strAnswer);
+        }
+
+        private void HotlineCode(HttpListenerContext ctx, NameValueCollection values)
+        {
+            string strNumber;
+            lock (m_hLock)
+                m_dictHotlineCodes.TryGetValue(values["code"] ?? string.Empty, out strNumber);
+            Reply(ctx, 200, strNumber ?? "Der Hotline-Code ist nicht bekannt.");
+        }
+
+        private static void Reply(HttpListenerContext ctx, int iStatus, string strText)
+        {
+            byte[] arrayBody = Encoding.UTF8.GetBytes(strText);
+            ctx.Response.StatusCode = iStatus;
+            ctx.Response.ContentType = "text/plain; charset=utf-8";
+            ctx.Response.ContentLength64 = arrayBody.Length;
+            ctx.Response.OutputStream.Write(arrayBody, 0, arrayBody.Length);
+            ctx.Response.Close();
+        }
+
+        /// <summary>
+        /// The values of a form post: url-encoded, or multipart as HttpFormPoster writes it
+        /// (parts between "--boundary" lines; file parts go to dictFiles).
+        /// </summary>
+        private static NameValueCollection ReadForm(HttpListenerRequest request, Dictionary<string, byte[]> dictFiles)
+        {
+            byte[] arrayBody;
+            using (MemoryStream hStream = new MemoryStream())
+            {
+                request.InputStream.CopyTo(hStream);
+                arrayBody = hStream.ToArray();
+            }
+
+            string strType = request.ContentType ?? string.Empty;
+            int iBoundary = strType.IndexOf("boundary=", StringComparison.OrdinalIgnoreCase);
+            if (!strType.StartsWith("multipart/form-data", StringComparison.OrdinalIgnoreCase) || iBoundary < 0)
+                return System.Web.HttpUtility.ParseQueryString(Encoding.UTF8.GetString(arrayBody));
+
+            NameValueCollection values = new NameValueCollection();
+            byte[] arrayDelimiter = Encoding.UTF8.GetBytes("--" + strType.Substring(iBoundary + 9).Trim('"', ' '));
+            List<int> listStarts = new List<int>();
+            for (int i = 0; i <= arrayBody.Length - arrayDelimiter.Length; i++)
+            {
+                int j = 0;
+                while (j < arrayDelimiter.Length && arrayBody[i + j] == arrayDelimiter[j])
+                    j++;
+                if (j == arrayDelimiter.Length)
+                {
+                    listStarts.Add(i);
+                    i += arrayDelimiter.Length - 1;
+                }
+            }
+            listStarts.Add(arrayBody.Length);
+
+            for (int k = 0; k + 1 < listStarts.Count; k++)
+            {
+                int iStart = listStarts[k] + arrayDelimiter.Length;
+                int iEnd = listStarts[k + 1];
+                if (iStart + 2 <= iEnd && arrayBody[iStart] == '\r' && arrayBody[iStart + 1] == '\n')
+                    iStart += 2;
+                int iHeaderEnd = IndexOf(arrayBody, Encoding.ASCII.GetBytes("\r\n\r\n"), iStart, iEnd);
+                if (iHeaderEnd < 0)
+                    continue;
+                string strHeader = Encoding.UTF8.GetString(arrayBody, iStart, iHeaderEnd - iStart);
+                int iContent = iHeaderEnd + 4;
+                int iContentEnd = iEnd;
+                if (iContentEnd - 2 >= iContent && arrayBody[iContentEnd - 2] == '\r' && arrayBody[iContentEnd - 1] == '\n')
+                    iContentEnd -= 2;
+
+                string strName = HeaderValue(strHeader, "name");
+                if (strName == null)
+                    continue;
+                byte[] arrayContent = new byte[iContentEnd - iContent];
+                Array.Copy(arrayBody, iContent, arrayContent, 0, arrayContent.Length);
+                if (strHeader.IndexOf("filename=", StringComparison.OrdinalIgnoreCase) >= 0)
+                    dictFiles[strName] = arrayContent;
+                else
+                    values[strName] = Encoding.UTF8.GetString(arrayContent);
+            }
+            return values;
+        }
+
+        private static string HeaderValue(string strHeader, string strKey)
+        {
+            int i = strHeader.IndexOf(" " + strKey + "=\"", StringComparison.OrdinalIgnoreCase);
+            if (i < 0)
+                return null;
+            i += strKey.Length + 3;
+            int iEnd = strHeader.IndexOf('"', i);
+            return iEnd < 0 ? null : strHeader.Substring(i, iEnd - i);
+        }
+
+        private static int IndexOf(byte[] arrayData, byte[] arrayPattern, int iFrom, int iTo)
+        {
+            for (int i = iFrom; i <= iTo - arrayPattern.Length; i++)
+            {
+                int j = 0;
+                while (j < arrayPattern.Length && arrayData[i + j] == arrayPattern[j])
+                    j++;
+                if (j == arrayPattern.Length)
+                    return i;
+            }
+            return -1;
+        }
+    }
+}

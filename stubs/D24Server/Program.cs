@@ -1,0 +1,42 @@
+// Starts the service stand-in (D24StandInServer) on a folder of client ledgers until Enter is
+// pressed. clients.txt in that folder lists the clients ("office id;access code;client id" per
+// line), hotlinecodes.txt the issued hotline codes ("code;customer number").
+using System;
+using System.IO;
+
+namespace D24Server
+{
+    public static class Program
+    {
+        public static int Main(string[] args)
+        {
+            if (args.Length < 1 || !Directory.Exists(args[0]))
+            {
+                Console.Error.WriteLine("Aufruf: D24Server.exe <Ordner der Mandanten-Buchhaltungen>");
+                return 1;
+            }
+            using (D24StandInServer hServer = new D24StandInServer(args[0]))
+            {
+                foreach (string[] arrayLine in Lines(Path.Combine(args[0], "clients.txt"), 3))
+                    hServer.AddClient(arrayLine[0], arrayLine[1], arrayLine[2]);
+                foreach (string[] arrayLine in Lines(Path.Combine(args[0], "hotlinecodes.txt"), 2))
+                    hServer.AddHotlineCode(arrayLine[0], arrayLine[1]);
+                Console.WriteLine(hServer.BaseAddress);
+                Console.ReadLine();
+            }
+            return 0;
+        }
+
+        private static System.Collections.Generic.IEnumerable<string[]> Lines(string strFile, int iFields)
+        {
+            if (!File.Exists(strFile))
+                yield break;
+            foreach (string strLine in File.ReadAllLines(strFile))
+            {
+                string[] arrayLine = strLine.Split(';');
+                if (arrayLine.Length >= iFields)
+                    yield return arrayLine;
+            }
+        }
+    }
+}
