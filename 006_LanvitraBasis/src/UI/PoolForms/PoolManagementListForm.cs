@@ -388,9 +388,9 @@ namespace Lanvitra.Basis.UI.PoolForms
                                 if (buchung.ID != -1 && !buchung.IstKassebuchungFest)
                                 {
                                     // One "Yes" applies to all remaining unfinalized bookings, so
-                                    // the warning is asked only once. A "No" returns before the
-                                    // pool is marked closed, but bookings already finalized in
-                                    // this loop stay saved.
+                                    // the warning is asked only once, at the first of them. A "No"
+                                    // there returns before any booking is finalized and before the
+                                    // pool is marked closed.
                                     if (alwaysyes || MessageBoxEx.Show(Global.RES("IDS_CLOSE_KASSE_WITHOUT_FESTSCHREIBUNG_WARNING"), Global.RES("IDS_WARNING"), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                                     {
                                         alwaysyes = true;

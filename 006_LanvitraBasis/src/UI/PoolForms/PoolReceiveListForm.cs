@@ -435,7 +435,8 @@ namespace Lanvitra.Basis.UI.PoolForms
 		}
 		private void OnClickDelete(object sender, System.EventArgs e)
 		{
-			// The warning only informs; the pool is deleted whatever the user answers.
+			// The warning only informs; DeleteCurrentPool then asks whether to delete, and "No"
+			// keeps the pool.
 			MessageBoxEx.Show(Global.RES("IDS_DELETE_SEND_POOL_WARNING"), Global.RES("IDS_WARNING"), MessageBoxIcon.Warning);
 
 			this.DeleteCurrentPool();

@@ -169,10 +169,12 @@ namespace Lanvitra.Basis.UI.PoolForms
                 {
                     AppContext.Context.CurrentPool = null;
                 }
-                // Unlike the close in OnSendAll and OnClose, this close is not saved through
-                // SavePool here. The pool is handed straight to SendPool with its changed times.
+                // Like the close in OnSendAll and OnClose, the close is saved before the pool is
+                // sent, so it stays closed even when sending fails.
                 pool.GeschlossenUm = DateTime.Now;
                 pool.BearbeitetUm = DateTime.Now;
+                AppContext.Context.DBContext.SavePool(pool);
+                AppContext.Context.DBContext.SetLastChangeMade(DbWatchType.Pool);
             }
 
             // filePath stays null for an online send. Only a folder chosen by the user turns the
