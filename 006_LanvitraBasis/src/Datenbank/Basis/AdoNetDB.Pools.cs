@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
+using Lanvitra.Basis.Objekte;
 
 namespace Lanvitra.Basis.Datenbank.Basis
 {
@@ -30,6 +31,61 @@ namespace Lanvitra.Basis.Datenbank.Basis
                     cmd.ExecuteNonQuery();
                 }
                 trans.Commit();
+            }
+        }
+
+        public override List<EMailAccount> GetEMailAccounts()
+        {
+            List<EMailAccount> listAccounts = new List<EMailAccount>();
+            using (DbConnection conn = OpenConnection("pool"))
+            using (DbCommand cmd = GetNewCommandObject())
+            {
+                cmd.Connection = conn;
+                cmd.CommandText = "SELECT ID, AccountName, Username, Password, ServerIMAPAddress, ServerPort FROM EMailAccount ORDER BY AccountName";
+                using (DbDataReader reader = cmd.ExecuteReader())
+                {
+                    while (reader.Read())
+                    {
+                        listAccounts.Add(new EMailAccount
+                        {
+                            ID = System.Convert.ToInt32(reader[0]),
+                            AccountName = reader[1].ToString(),
+                            Username = reader[2].ToString(),
+                            Password = reader[3].ToString(),
+                            ServerIMAPAddress = reader[4].ToString(),
+                            ServerPort = reader.IsDBNull(5) ? 993 : System.Convert.ToInt32(reader[5])
+                        });
+                    }
+                }
+            }
+            return listAccounts;
+        }
+
+        public override void SaveEMailAccount(EMailAccount hAccount)
+        {
+            using (DbConnection conn = OpenConnection("pool"))
+            using (DbCommand cmd = GetNewCommandObject())
+            {
+                cmd.Connection = conn;
+                if (hAccount.ID == -1)
+                    cmd.CommandText = "INSERT INTO EMailAccount (AccountName, Username, Password, ServerIMAPAddress, ServerPort) VALUES (@Name, @User, @Password, @Server, @Port)";
+                else
+                    cmd.CommandText = "UPDATE EMailAccount SET AccountName = @Name, Username = @User, Password = @Password, ServerIMAPAddress = @Server, ServerPort = @Port WHERE ID = @ID";
+                AddParameter(cmd, "@Name", DbType.String, hAccount.AccountName ?? string.Empty);
+                AddParameter(cmd, "@User", DbType.String, hAccount.Username ?? string.Empty);
+                AddParameter(cmd, "@Password", DbType.String, hAccount.Password ?? string.Empty);
+                AddParameter(cmd, "@Server", DbType.String, hAccount.ServerIMAPAddress ?? string.Empty);
+                AddParameter(cmd, "@Port", DbType.Int32, hAccount.ServerPort);
+                if (hAccount.ID != -1)
+                    AddParameter(cmd, "@ID", DbType.Int32, hAccount.ID);
+                cmd.ExecuteNonQuery();
+
+                if (hAccount.ID == -1)
+                {
+                    cmd.Parameters.Clear();
+                    cmd.CommandText = "SELECT MAX(ID) FROM EMailAccount";
+                    hAccount.ID = System.Convert.ToInt32(cmd.ExecuteScalar());
+                }
             }
         }
 
