@@ -27,6 +27,7 @@ namespace Lanvitra.Basis.UI
 		/// </summary>
 		private static readonly Dictionary<MainMenuItems, Type> s_dictHosts = new Dictionary<MainMenuItems, Type>
 		{
+			{ MainMenuItems.HELP, typeof(Lanvitra.Basis.UI.Hilfe.HelpMainForm) },
 		};
 
 		/// <summary>
