@@ -182,7 +182,7 @@ namespace Lanvitra.Basis
         /// <summary>The D-Box baskets and the D-Box inbox.</summary>
         public IEnumerable<Pool> DBoxPools
         {
-            get { return ReadPools().Where(p => p.PoolType == PoolType.DBox || p.PoolType == PoolType.DBoxEntry).ToList(); }
+            get { return ReadPools().Where(p => p.PoolType == PoolType.DBox || p.PoolType == PoolType.DBoxEntry || p.PoolType == PoolType.ARPool || p.PoolType == PoolType.ERPool || p.PoolType == PoolType.BankPool).ToList(); }
         }
         /// <summary>The pool the pre-scanned receipts go to.</summary>
         public Pool CurrentPreScanPool { get; set; }
