@@ -202,17 +202,12 @@ namespace Lanvitra.Basis.Importe.DATEV
                 hBuchung.BelegNummer = strBelegNr;
             }
 
-            // Fälligkeit: from the file, else from the terms of the person account
-            DateTime? dFaellig = GetDATEVDate(hDBuchung.m_strFaellDate);
-            DateTime? dFaelligSkonto = null;
+            // Fälligkeit: from the file, else as the import options say (none, a fixed time, the
+            // terms of the person account, or the date in Belegfeld 2)
             PersonenKonto hPers = GetCachedPersKonto(iKontoHaben.IsPersonenKonto() ? iKontoHaben : iKontoSoll);
-            if (hPers != null)
-            {
-                if (!dFaellig.HasValue && hPers.ZahlungsfristTage > 0)
-                    dFaellig = dBuchungsdatum.Value.AddDays(hPers.ZahlungsfristTage);
-                if (hPers.SkontoTage1 > 0)
-                    dFaelligSkonto = dBuchungsdatum.Value.AddDays(hPers.SkontoTage1);
-            }
+            DateTime? dFaellig = GetDATEVDate(hDBuchung.m_strFaellDate)
+                ?? GetFaellig(FaelligBruttoOption, dBuchungsdatum.Value, hPers != null ? hPers.ZahlungsfristTage : 0, hDBuchung.m_strBeleg2);
+            DateTime? dFaelligSkonto = GetFaellig(FaelligSkontoOption, dBuchungsdatum.Value, hPers != null ? hPers.SkontoTage1 : 0, hDBuchung.m_strBeleg2);
             hBuchung.Faellig = dFaellig ?? dBuchungsdatum;
             hBuchung.FaelligSkonto = dFaelligSkonto;
 
@@ -352,6 +347,34 @@ namespace Lanvitra.Basis.Importe.DATEV
             if (DateTime.TryParseExact(strDate, strDate.Length == 6 ? "ddMMyy" : "ddMMyyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out dt))
                 return dt;
             return null;
+        }
+
+        /// <summary>
+        /// A due date by an import option: a fixed time after the booking date, the days of the
+        /// person account (iTageKonto), or the date (ddMMyy/ddMMyyyy) in Belegfeld 2; null for
+        /// none.
+        /// </summary>
+        protected static DateTime? GetFaellig(FaelligOption eOption, DateTime dtBuchung, int iTageKonto, string strBeleg2)
+        {
+            switch (eOption)
+            {
+                case FaelligOption.Day1:
+                    return dtBuchung.AddDays(1);
+                case FaelligOption.Week1:
+                    return dtBuchung.AddDays(7);
+                case FaelligOption.Week2:
+                    return dtBuchung.AddDays(14);
+                case FaelligOption.Days30:
+                    return dtBuchung.AddDays(30);
+                case FaelligOption.Month1:
+                    return dtBuchung.AddMonths(1);
+                case FaelligOption.FromPers:
+                    return iTageKonto > 0 ? dtBuchung.AddDays(iTageKonto) : (DateTime?)null;
+                case FaelligOption.FromBeleg2:
+                    return GetDATEVDate(strBeleg2);
+                default:
+                    return null;
+            }
         }
 
         /// <summary>
