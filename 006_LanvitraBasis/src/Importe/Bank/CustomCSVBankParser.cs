@@ -262,6 +262,9 @@ namespace Lanvitra.Basis.Importe.Bank
 			memoSenderRecipient = ConcatString(memoSenderRecipient, splitArray, SenderRecipient1);
 			memoSenderRecipient = ConcatString(memoSenderRecipient, splitArray, SenderRecipient2);
 			memoSenderRecipient = ConcatString(memoSenderRecipient, splitArray, SenderRecipient3);
+			// ConcatString puts a blank before every part, the first one too.
+			buchungsText = buchungsText.Trim();
+			memoSenderRecipient = memoSenderRecipient.Trim();
 			if (!string.IsNullOrEmpty(memoSenderRecipient))
 			{
 				memoSenderRecipient = m_strMemoSenderRecipientPrefix + memoSenderRecipient + "\r\n";

@@ -78,15 +78,18 @@ namespace Lanvitra.Basis.Importe.Bank
 			{
 				string strHeader = sRows[SkipFirstXLines - 1];
 				// A UTF-8 byte order mark read as ANSI would stick to the first column name.
-				if (strHeader.StartsWith("\uFEFF"))
+				if (strHeader.Length > 0 && strHeader[0] == '\uFEFF')
 					strHeader = strHeader.Substring(1);
 				ReadHeader(strHeader, Seperator);
 			}
 
 			StringCollection sRecords = new StringCollection();
+			System.Collections.Generic.List<int> aZeilenNr = new System.Collections.Generic.List<int>();
 			string strRecord = null;
 			for (int i = SkipFirstXLines; i < sRows.Count - SkipLastXLines; i++)
 			{
+				if (strRecord == null)
+					aZeilenNr.Add(i + 1);
 				strRecord = strRecord == null ? sRows[i] : strRecord + "\n" + sRows[i];
 				if (string.IsNullOrEmpty(TextMarker) || CountOf(strRecord, TextMarker) % 2 == 0)
 				{
@@ -97,7 +100,7 @@ namespace Lanvitra.Basis.Importe.Bank
 			if (strRecord != null)
 				sRecords.Add(strRecord);
 
-			return ParseLines(sRecords, 0, sRecords.Count);
+			return ParseLines(sRecords, 0, sRecords.Count, aZeilenNr);
 		}
 
 		/// <summary>

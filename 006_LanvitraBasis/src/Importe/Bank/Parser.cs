@@ -165,6 +165,15 @@ namespace Lanvitra.Basis.Importe.Bank
 		/// </summary>
 		protected bool ParseLines(StringCollection sRows, int iFrom, int iTo)
 		{
+			return ParseLines(sRows, iFrom, iTo, null);
+		}
+
+		/// <summary>
+		/// As above; aZeilenNr gives the line number in the file of each row (rows joined from
+		/// several lines).
+		/// </summary>
+		protected bool ParseLines(StringCollection sRows, int iFrom, int iTo, IList<int> aZeilenNr)
+		{
 			for (int i = iFrom; i < iTo; i++)
 			{
 				string strLine = sRows[i];
@@ -187,7 +196,7 @@ namespace Lanvitra.Basis.Importe.Bank
 
 				if (strError != null)
 				{
-					strError += "\r\n" + Global.RES("IDS_IMPORT_CAUSE_ROW") + " " + (i + 1).ToString() + ": " + strLine;
+					strError += "\r\n" + Global.RES("IDS_IMPORT_CAUSE_ROW") + " " + (aZeilenNr != null ? aZeilenNr[i] : i + 1).ToString() + ": " + strLine;
 					ErrorLog += strError + "\r\n-----\r\n";
 					MessageBoxEx.Show(strError, Global.RES("IDS_ERROR"), MessageBoxIcon.Error);
 					return false;
