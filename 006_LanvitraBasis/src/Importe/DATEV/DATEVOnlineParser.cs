@@ -291,9 +291,9 @@ namespace Lanvitra.Basis.Importe.DATEV
             {
                 RewriteNameSpace(file, "http://xml.datev.de/bedi/tps/document/v04.0");
                 XmlSerializer xml = new XmlSerializer(typeof(archive));
-                TextReader textReader = new StreamReader(file, System.Text.Encoding.UTF8);
-                deSerial = (archive)xml.Deserialize(textReader);
-                textReader.Close();
+                // The reader is closed when the file is no archive too, so it can be read again.
+                using (TextReader textReader = new StreamReader(file, System.Text.Encoding.UTF8))
+                    deSerial = (archive)xml.Deserialize(textReader);
             }
             catch (Exception)
             {
@@ -311,10 +311,13 @@ namespace Lanvitra.Basis.Importe.DATEV
                     RewriteNameSpace(file, "http://xml.datev.de/bedi/tps/invoice/v040");
                 }
                 catch { }
-                StreamReader reader = new StreamReader(file, System.Text.Encoding.UTF8);
-                XmlSerializer xml = new XmlSerializer(typeof(invoice));
-                deSerial = (invoice)xml.Deserialize(reader);
-                reader.Close();
+                // The reader is closed when the file is no invoice too, so the next attempt can
+                // rewrite and read it.
+                using (StreamReader reader = new StreamReader(file, System.Text.Encoding.UTF8))
+                {
+                    XmlSerializer xml = new XmlSerializer(typeof(invoice));
+                    deSerial = (invoice)xml.Deserialize(reader);
+                }
             }
             catch (Exception)
             {
@@ -332,10 +335,11 @@ namespace Lanvitra.Basis.Importe.DATEV
                     RewriteNameSpace(file, "http://xml.datev.de/bedi/tps/invoice/v040");
                 }
                 catch { }
-                StreamReader reader = new StreamReader(file, System.Text.Encoding.UTF8);
-                XmlSerializer xml = new XmlSerializer(typeof(LedgerImport));
-                deSerial = (LedgerImport)xml.Deserialize(reader);
-                reader.Close();
+                using (StreamReader reader = new StreamReader(file, System.Text.Encoding.UTF8))
+                {
+                    XmlSerializer xml = new XmlSerializer(typeof(LedgerImport));
+                    deSerial = (LedgerImport)xml.Deserialize(reader);
+                }
             }
             catch (Exception)
             {
