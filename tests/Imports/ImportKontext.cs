@@ -94,6 +94,12 @@ namespace Lanvitra.Tests.Imports
         /// </summary>
         internal static List<string> Ausfuehren(Action aAktion)
         {
+            return Ausfuehren(aAktion, null);
+        }
+
+        /// <summary>As above; a window fAntwort takes (true) is answered by it instead of closed.</summary>
+        internal static List<string> Ausfuehren(Action aAktion, Func<Form, bool> fAntwort)
+        {
             List<string> vsFenster = new List<string>();
             Exception aFehler = null;
             Thread aThread = new Thread(() =>
@@ -105,7 +111,8 @@ namespace Lanvitra.Tests.Imports
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                     {
                         vsFenster.Add(Beschreibung(f));
-                        f.Close();
+                        if (fAntwort == null || !fAntwort(f))
+                            f.Close();
                     }
                 };
                 aTimer.Start();
@@ -130,6 +137,16 @@ namespace Lanvitra.Tests.Imports
             if (aFehler != null)
                 throw new Exception("The import threw.", aFehler);
             return vsFenster;
+        }
+
+        /// <summary>Presses the button of the window with the text (e.g. "OK").</summary>
+        internal static bool Druecken(Form f, string sText)
+        {
+            Button b = AlleControls(f).OfType<Button>().FirstOrDefault(x => x.Text == sText);
+            if (b == null)
+                return false;
+            b.PerformClick();
+            return true;
         }
 
         private static string Beschreibung(Form f)
