@@ -715,9 +715,20 @@ namespace Lanvitra.Basis
                 strFullText, bDebitorOnly, bKreditorOnly, bWithBelegeOnly, bHidePayments, bSelectTop100Only);
         }
 
+        /// <summary>
+        /// A file may be taken in as a receipt when it exists and is no encrypted copy out of the
+        /// program's archive (those are refused with a message).
+        /// </summary>
         public bool IsFileImportAllowed(string strFile)
         {
-            throw new NotImplementedException("issue 12");
+            if (string.IsNullOrEmpty(strFile) || !File.Exists(strFile))
+                return false;
+            if (UtilCol.IsFileCrypted(strFile))
+            {
+                Lanravan.UI.MessageBoxEx.Show(Global.RES("IDS_IMPORT_CRYPT_FILE_DENIED") + "\r\n" + strFile, Global.RES("IDS_ERROR"), MessageBoxIcon.Error);
+                return false;
+            }
+            return true;
         }
 
         public void ImportDDToolDokumente(bool bSilent)
