@@ -73,7 +73,7 @@ namespace Lanvitra.Basis.UI
 				MainMenuButton hButton = new MainMenuButton();
 				hButton.Text = s_dictMenuTexts[item];
 				hButton.Tag = item;
-				hButton.Size = new Size(Math.Max(90, TextRenderer.MeasureText(hButton.Text, hButton.Font).Width + 24), 30);
+				hButton.Size = new Size(Math.Max(64, TextRenderer.MeasureText(hButton.Text, hButton.Font).Width + 16), 30);
 				hButton.Margin = new Padding(0, 3, 2, 0);
 				hButton.FlatStyle = FlatStyle.Flat;
 				hButton.FlatAppearance.BorderSize = 0;
@@ -254,6 +254,13 @@ namespace Lanvitra.Basis.UI
 			panelContent.Controls.Remove(m_hStartPanel);
 			m_hStartPanel.Dispose();
 			m_hStartPanel = null;
+		}
+
+		protected override void OnShown(System.EventArgs e)
+		{
+			base.OnShown(e);
+			if (m_hStartPanel != null)
+				m_hStartPanel.SetControlPositions(panelContent);
 		}
 
 		private void OnContentResize(object sender, System.EventArgs e)

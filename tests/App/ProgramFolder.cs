@@ -1,0 +1,244 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading;
+
+namespace Lanvitra.Tests.App
+{
+	/// <summary>
+	/// The program's exe runs one at a time in these tests (one X display, one login).
+	/// </summary>
+	[Xunit.CollectionDefinition("App exe", DisableParallelization = true)]
+	public class AppExeCollection
+	{
+	}
+
+	/// <summary>
+	/// A program folder of its own for one run of the real exe: the built program
+	/// (004_LanravanErfassung/bin/Debug, linked), the template databases and one client folder
+	/// "0001" made from the SQL files in Fixture/ (client "Muster GmbH", user SYS, password
+	/// "geheim"), and a home folder of its own for the user registry. The exe is started with
+	/// mono on the test's X display (the tests run under xvfb-run) and driven with xdotool.
+	/// </summary>
+	internal sealed class ProgramFolder : IDisposable
+	{
+		public const string Kuerzel = "SYS";
+		public const string Passwort = "geheim";
+
+		private readonly string m_strRoot;
+		private Process m_hProcess;
+
+		public ProgramFolder()
+		{
+			m_strRoot = Path.Combine(Path.GetTempPath(), "lanvitra-app-" + Guid.NewGuid().ToString("N"));
+			Folder = Path.Combine(m_strRoot, "program");
+			Directory.CreateDirectory(Folder);
+			Directory.CreateDirectory(Path.Combine(m_strRoot, "home"));
+
+			string strBuild = ExeFolder();
+			foreach (string strEntry in Directory.GetFileSystemEntries(strBuild))
+			{
+				string strTarget = Path.Combine(Folder, Path.GetFileName(strEntry));
+				// Mono looks for an assembly's .config beside the linked file's target, so the
+				// SQLite assembly and the configs are copies.
+				if (strEntry.EndsWith(".config", StringComparison.OrdinalIgnoreCase) || Path.GetFileName(strEntry) == "System.Data.SQLite.dll")
+					File.Copy(strEntry, strTarget);
+				else
+					Run("ln", "-s", strEntry, strTarget);
+			}
+
+			string strSqliteConfig = Path.Combine(Folder, "System.Data.SQLite.dll.config");
+			if (!File.Exists(strSqliteConfig))
+				File.WriteAllText(strSqliteConfig, "<configuration>\n  <dllmap dll=\"e_sqlite3\" target=\"libsqlite3.so.0\" />\n</configuration>\n");
+
+			MakeDatabase("emptyoptions.db3", "options.sql");
+			MakeDatabase("empty.db3", "pool.sql");
+			MakeDatabase("emptykassenbuch.db3", "kassenbuch.sql");
+			MakeDatabase(Path.Combine("0001", "pool.db3"), "pool.sql");
+			MakeDatabase(Path.Combine("0001", "fibu2024.db3"), "fibu.sql");
+			MakeDatabase(Path.Combine("0001", "Kassenbuch", "Kassenbuch.db3"), "kassenbuch.sql");
+		}
+
+		/// <summary>The program folder (the exe's StartupPath).</summary>
+		public string Folder { get; }
+
+		/// <summary>
+		/// The built program next to the tests: 004_LanravanErfassung/bin/Debug of this checkout.
+		/// </summary>
+		public static string ExeFolder()
+		{
+			string strTests = Path.GetDirectoryName(typeof(ProgramFolder).Assembly.Location);
+			return Path.GetFullPath(Path.Combine(strTests, "..", "..", "..", "004_LanravanErfassung", "bin", "Debug"));
+		}
+
+		private void MakeDatabase(string strFile, string strSql)
+		{
+			string strPath = Path.Combine(Folder, strFile);
+			Directory.CreateDirectory(Path.GetDirectoryName(strPath));
+			string strScript = Path.Combine(Path.GetDirectoryName(typeof(ProgramFolder).Assembly.Location), "App", "Fixture", strSql);
+			Run("sqlite3", "-bail", strPath, ".read '" + strScript + "'");
+		}
+
+		/// <summary>
+		/// Starts the exe (mono, MONO_IOMAP=all) in the program folder.
+		/// </summary>
+		public void Start()
+		{
+			ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(Folder, "LanravanErfassung.exe") + "\"")
+			{
+				WorkingDirectory = Folder,
+				UseShellExecute = false,
+				RedirectStandardOutput = true,
+				RedirectStandardError = true,
+			};
+			info.EnvironmentVariables["MONO_IOMAP"] = "all";
+			info.EnvironmentVariables["HOME"] = Path.Combine(m_strRoot, "home");
+			m_hProcess = Process.Start(info);
+			m_hProcess.OutputDataReceived += (s, e) => { };
+			m_hProcess.ErrorDataReceived += (s, e) => { };
+			m_hProcess.BeginOutputReadLine();
+			m_hProcess.BeginErrorReadLine();
+		}
+
+		public bool HasExited
+		{
+			get { return m_hProcess == null || m_hProcess.HasExited; }
+		}
+
+		/// <summary>
+		/// The X windows whose name (a form's or control's text) is exactly the text; the
+		/// program's windows only.
+		/// </summary>
+		public List<string> FindWindows(string strName)
+		{
+			StringBuilder sbPattern = new StringBuilder("^");
+			foreach (char ch in strName)
+			{
+				if (".^$*+?()[]{}|\\".IndexOf(ch) >= 0)
+					sbPattern.Append('\\');
+				sbPattern.Append(ch);
+			}
+			string strOutput = Xdotool(false, "search", "--onlyvisible", "--name", sbPattern.Append('$').ToString());
+			return strOutput.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(l => l.Trim()).ToList();
+		}
+
+		/// <summary>
+		/// Waits until a window with the name shows (true) or the time is over (false).
+		/// </summary>
+		public bool WaitForWindow(string strName, int iSeconds)
+		{
+			DateTime dtEnd = DateTime.Now.AddSeconds(iSeconds);
+			while (DateTime.Now < dtEnd)
+			{
+				if (FindWindows(strName).Count > 0)
+					return true;
+				if (HasExited)
+					return false;
+				Thread.Sleep(250);
+			}
+			return false;
+		}
+
+		/// <summary>
+		/// Gives the window the keyboard focus and types the text (XTEST keys).
+		/// </summary>
+		public void Type(string strWindowName, string strText)
+		{
+			string strWindow = FindWindows(strWindowName).First();
+			Xdotool(true, "windowfocus", "--sync", strWindow);
+			Xdotool(true, "type", "--delay", "30", strText);
+		}
+
+		public void Key(string strKey)
+		{
+			Xdotool(true, "key", strKey);
+		}
+
+		/// <summary>
+		/// Clicks into the window with the name (a button by its text).
+		/// </summary>
+		public void Click(string strWindowName)
+		{
+			string strWindow = FindWindows(strWindowName).First();
+			Xdotool(true, "mousemove", "--window", strWindow, "5", "5", "click", "1");
+		}
+
+		/// <summary>
+		/// The program's log (Lanvitra.log in the program folder), for failure messages.
+		/// </summary>
+		public string Log
+		{
+			get
+			{
+				string strLog = Path.Combine(Folder, "Lanvitra.log");
+				return File.Exists(strLog) ? File.ReadAllText(strLog) : string.Empty;
+			}
+		}
+
+		public void Dispose()
+		{
+			try
+			{
+				if (m_hProcess != null && !m_hProcess.HasExited)
+				{
+					m_hProcess.Kill();
+					m_hProcess.WaitForExit(10000);
+				}
+			}
+			catch (InvalidOperationException)
+			{
+			}
+			try
+			{
+				Directory.Delete(m_strRoot, true);
+			}
+			catch (IOException)
+			{
+			}
+		}
+
+		private static string Xdotool(bool bCheck, params string[] args)
+		{
+			return Run(bCheck, "xdotool", args);
+		}
+
+		private static string Run(string strFile, params string[] args)
+		{
+			return Run(true, strFile, args);
+		}
+
+		private static string Run(bool bCheck, string strFile, params string[] args)
+		{
+			ProcessStartInfo info = new ProcessStartInfo(strFile, string.Join(" ", args.Select(Quote)))
+			{
+				UseShellExecute = false,
+				RedirectStandardOutput = true,
+				RedirectStandardError = true,
+			};
+			using (Process hProcess = Process.Start(info))
+			{
+				string strOutput = hProcess.StandardOutput.ReadToEnd();
+				string strError = hProcess.StandardError.ReadToEnd();
+				hProcess.WaitForExit();
+				if (bCheck && hProcess.ExitCode != 0)
+					throw new InvalidOperationException(strFile + " " + string.Join(" ", args) + ": " + strError);
+				return strOutput;
+			}
+		}
+
+		private static string Quote(string strArg)
+		{
+			StringBuilder sb = new StringBuilder("\"");
+			foreach (char ch in strArg)
+			{
+				if (ch == '"' || ch == '\\')
+					sb.Append('\\');
+				sb.Append(ch);
+			}
+			return sb.Append('"').ToString();
+		}
+	}
+}

@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Lanvitra.Basis.Enums;
+using Lanvitra.Basis.UI;
+using Xunit;
+
+namespace Lanvitra.Tests.App
+{
+	/// <summary>
+	/// The program as it starts: the real exe (004) on a client folder, its login window and the
+	/// main window with the sections that are in the build.
+	/// </summary>
+	[Collection("App exe")]
+	public class StartTests
+	{
+		private const string LoginTitle = "LANVITRA - Anmeldung";
+		private const string MainTitle = "LANVITRA - Muster GmbH";
+
+		[Fact]
+		public void ExeReachesTheLoginWindowWithTheClientAndItsUser()
+		{
+			using (ProgramFolder program = new ProgramFolder())
+			{
+				program.Start();
+
+				Assert.True(program.WaitForWindow(LoginTitle, 90), "no login window\n" + program.Log);
+				Assert.NotEmpty(program.FindWindows("Muster GmbH"));
+				Assert.NotEmpty(program.FindWindows(ProgramFolder.Kuerzel));
+			}
+		}
+
+		[Fact]
+		public void RightPasswordOpensTheMainWindowAndEachSectionFromItsButton()
+		{
+			using (ProgramFolder program = new ProgramFolder())
+			{
+				program.Start();
+				Assert.True(program.WaitForWindow(LoginTitle, 90), "no login window\n" + program.Log);
+
+				program.Type(LoginTitle, ProgramFolder.Passwort);
+				program.Key("Return");
+
+				Assert.True(program.WaitForWindow(MainTitle, 60), "no main window\n" + program.Log);
+				Assert.Empty(program.FindWindows(LoginTitle));
+
+				foreach (KeyValuePair<MainMenuItems, Type> host in Hosts())
+				{
+					program.Click(MenuTexts()[host.Key]);
+					Assert.True(program.WaitForWindow(host.Value.Name, 60), host.Key + " did not open " + host.Value.Name + "\n" + program.Log);
+				}
+			}
+		}
+
+		[Fact]
+		public void WrongPasswordIsRefusedAndTheLoginStays()
+		{
+			using (ProgramFolder program = new ProgramFolder())
+			{
+				program.Start();
+				Assert.True(program.WaitForWindow(LoginTitle, 90), "no login window\n" + program.Log);
+
+				program.Type(LoginTitle, "falsch");
+				program.Key("Return");
+
+				Assert.True(program.WaitForWindow("IDS_WRONG_PASSWORD", 30), "no refusal\n" + program.Log);
+				Assert.NotEmpty(program.FindWindows(LoginTitle));
+				Assert.Empty(program.FindWindows(MainTitle));
+			}
+		}
+
+		/// <summary>
+		/// The sections of the main window that are in the build (menu entry → host form).
+		/// </summary>
+		private static Dictionary<MainMenuItems, Type> Hosts()
+		{
+			return (Dictionary<MainMenuItems, Type>)typeof(MainForm).GetField("s_dictHosts", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+		}
+
+		private static Dictionary<MainMenuItems, string> MenuTexts()
+		{
+			return (Dictionary<MainMenuItems, string>)typeof(MainForm).GetField("s_dictMenuTexts", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+		}
+	}
+}
