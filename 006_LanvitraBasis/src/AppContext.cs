@@ -305,9 +305,32 @@ namespace Lanvitra.Basis
             }
         }
 
-        public LinkedList<Buchung> FakturaImportBuchungen { get; set; }
+        /// <summary>The bookings of an invoice/document import before they are taken (preview).</summary>
+        public LinkedList<Buchung> FakturaImportBuchungen
+        {
+            get { return m_listFakturaImportBuchungen; }
+            set
+            {
+                m_listFakturaImportBuchungen = value;
+                UtilCol.InvokeEventHandler(OnImportBuchungenChanged, this, System.EventArgs.Empty);
+            }
+        }
         public LinkedList<Buchung> FakturaImportNonKassenbuchugen { get; set; }
-        public LinkedList<Buchung> BankImportBuchungen { get; set; }
+        /// <summary>The bookings of a bank import before they are taken (preview).</summary>
+        public LinkedList<Buchung> BankImportBuchungen
+        {
+            get { return m_listBankImportBuchungen; }
+            set
+            {
+                m_listBankImportBuchungen = value;
+                UtilCol.InvokeEventHandler(OnImportBuchungenChanged, this, System.EventArgs.Empty);
+            }
+        }
+
+        /// <summary>The import previews changed (the pool list shows them).</summary>
+        public EventHandler OnImportBuchungenChanged;
+        private LinkedList<Buchung> m_listFakturaImportBuchungen;
+        private LinkedList<Buchung> m_listBankImportBuchungen;
 
         public SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> OPPaySelection { get; set; }
         public SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> OPMahnSelection { get; set; }

@@ -72,6 +72,7 @@ namespace Lanvitra.Basis.UI
 			AppContext.Context.OnBuchungReloaded += OnBuchungSaved;
 			AppContext.Context.DragAndDropVorabFinished += OnDragAndDropVorabFinished;
 			AppContext.Context.UpdateDboxContent += OnDboxContentChanged;
+			AppContext.Context.OnImportBuchungenChanged += OnImportBuchungenChanged;
 
 			FillList();
 		}
@@ -361,6 +362,17 @@ namespace Lanvitra.Basis.UI
 			FillList();
 		}
 
+		private void OnImportBuchungenChanged(object sender, System.EventArgs e)
+		{
+			if (InvokeRequired)
+			{
+				BeginInvoke(new EventHandler(OnImportBuchungenChanged), sender, e);
+				return;
+			}
+			if (m_filter == BuchungsType.ImportFakturaPreview || m_filter == BuchungsType.ImportBankPreview)
+				FillList();
+		}
+
 		private void OnMouseDown(object sender, MouseEventArgs e)
 		{
 			m_pointDragStart = (e.Button == MouseButtons.Left) ? e.Location : Point.Empty;
@@ -420,6 +432,7 @@ namespace Lanvitra.Basis.UI
 			AppContext.Context.OnBuchungReloaded -= OnBuchungSaved;
 			AppContext.Context.DragAndDropVorabFinished -= OnDragAndDropVorabFinished;
 			AppContext.Context.UpdateDboxContent -= OnDboxContentChanged;
+			AppContext.Context.OnImportBuchungenChanged -= OnImportBuchungenChanged;
 			if (disposing && (components != null))
 			{
 				components.Dispose();
