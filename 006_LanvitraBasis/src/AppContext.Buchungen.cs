@@ -45,21 +45,24 @@ namespace Lanvitra.Basis
         }
 
         /// <summary>
-        /// Refuses a booking that cannot be stored: a date in a closed period always; for a
-        /// booking typed in (saved with bNotify) also no amount, no date, an invalid Swiss
-        /// reference number, or an empty account. Receipts stored to be completed later (other
-        /// receipts, pre-scans, statement pages, import previews, batch and OCR scans, quick
-        /// entries, which are saved without bNotify) are not checked further. The field is
-        /// reported (OnInputError) and the save is ended with InputException.
+        /// Refuses a booking dated in a closed period (GeschlossenePerioden): no booking may be
+        /// stored there.
         /// </summary>
-        public void CheckBuchungInput(Buchung hBuchung, bool bNotify)
+        public void CheckBuchungPeriode(Buchung hBuchung)
         {
             if (hBuchung.Datum.HasValue && DBContext.IsPeriodeClosed(hBuchung.Datum.Value.Year * 100 + hBuchung.Datum.Value.Month))
                 RefuseInput(InputErrorEventArg.Field.BelegDatum, Global.RES("IDS_PERIODE_IS_CLOSED"));
+        }
 
-            if (!bNotify)
-                return;
-
+        /// <summary>
+        /// Refuses a booking typed in on an entry screen that cannot be posted: no amount, no
+        /// date, an invalid Swiss reference number, or an empty account. Receipts stored to be
+        /// completed later (other receipts, pre-scans, statement pages, import previews) are not
+        /// checked. The field is reported (OnInputError) and the save is ended with
+        /// InputException.
+        /// </summary>
+        public void CheckBuchungInput(Buchung hBuchung)
+        {
             switch (hBuchung.Type)
             {
                 case BuchungsType.Unknown:
@@ -105,8 +108,12 @@ namespace Lanvitra.Basis
             if (m_hCurrentPool == null || DBContext == null)
                 return;
 
-            foreach (Buchung hBuchung in DBContext.GetBuchungen(m_hCurrentPool.ID))
-                OpenBuchungen.AddLast(hBuchung);
+            LinkedList<Buchung> listBuchungen = DBContext.GetBuchungen(m_hCurrentPool.ID);
+            if (listBuchungen != null)
+            {
+                foreach (Buchung hBuchung in listBuchungen)
+                    OpenBuchungen.AddLast(hBuchung);
+            }
             AddNewBuchung();
         }
 

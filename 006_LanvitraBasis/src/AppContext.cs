@@ -630,7 +630,11 @@ namespace Lanvitra.Basis
         public void SaveCurrentBuchung(bool bNotify)
         {
             if (m_hCurrentBuchung != null)
+            {
+                if (bNotify)
+                    CheckBuchungInput(m_hCurrentBuchung);
                 SaveBuchung(m_hCurrentBuchung, bNotify);
+            }
         }
 
         public void SaveBuchung(Buchung hBuchung)
@@ -646,7 +650,7 @@ namespace Lanvitra.Basis
             if (hBuchung == null)
                 return;
 
-            CheckBuchungInput(hBuchung, bNotify);
+            CheckBuchungPeriode(hBuchung);
             DBContext.SaveBuchung(hBuchung);
             AfterSaveBuchung(hBuchung);
             if (hBuchung == m_hCurrentBuchung)
@@ -1006,6 +1010,7 @@ namespace Lanvitra.Basis
                 return true;
             }
 
+            CheckBuchungInput(hBuchung);
             SaveBuchung(hBuchung);
 
             decimal decBestand = hKasse.LastBestand ?? 0m;

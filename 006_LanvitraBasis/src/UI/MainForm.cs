@@ -27,6 +27,12 @@ namespace Lanvitra.Basis.UI
 		/// </summary>
 		private static readonly Dictionary<MainMenuItems, Type> s_dictHosts = new Dictionary<MainMenuItems, Type>
 		{
+			{ MainMenuItems.RE_AN_KUNDE, typeof(Lanvitra.Basis.UI.Buchungen.BuchungsForm) },
+			{ MainMenuItems.RE_VON_LIEFERANT, typeof(Lanvitra.Basis.UI.Buchungen.BuchungsForm) },
+			{ MainMenuItems.SONSTIGE, typeof(Lanvitra.Basis.UI.Buchungen.BuchungsForm) },
+			{ MainMenuItems.KASSE, typeof(Lanvitra.Basis.UI.Buchungen.BuchungsForm) },
+			{ MainMenuItems.BANK, typeof(Lanvitra.Basis.UI.Buchungen.BuchungsForm) },
+			{ MainMenuItems.IMPORT, typeof(Lanvitra.Basis.UI.Buchungen.BuchungsForm) },
 			{ MainMenuItems.HELP, typeof(Lanvitra.Basis.UI.Hilfe.HelpMainForm) },
 		};
 
