@@ -158,7 +158,9 @@ namespace VALVAREX
                         }
                         Document document = new Document(size, 0, 0, 0, 0);
 
-                        PdfWriter write = PdfWriter.GetInstance(document, new FileStream(newFile, FileMode.Create));
+                        // The writer does not close the stream it is given, so it is closed here.
+                        FileStream newStream = new FileStream(newFile, FileMode.Create);
+                        PdfWriter write = PdfWriter.GetInstance(document, newStream);
                         if (write == null)
                             return false;
                         if (!String.IsNullOrEmpty(userPassword) || !String.IsNullOrEmpty(ownerPassword))
@@ -173,6 +175,7 @@ namespace VALVAREX
                         document.Add(gif);
                         document.Close();
                         write.Close();
+                        newStream.Close();
 
                     }
                     else if (append)

@@ -109,7 +109,7 @@ namespace Lanvitra.Tests.Part002
         }
 
         [Fact]
-        public void ToPDF_PutsAnImageOnAPageOfItsSize()
+        public void ToPDF_PutsAnImageOnAPageOfItsSizeAndAppendsIt()
         {
             using (var pdfs = new TestPdf())
             {
@@ -129,6 +129,11 @@ namespace Lanvitra.Tests.Part002
                     Assert.Equal(200, document.GetPage(1).Width, 0);
                     Assert.Equal(100, document.GetPage(1).Height, 0);
                 }
+
+                // Appending puts the next image on a page after the existing ones.
+                Assert.True(VALVAREXClass.ToPDF(image, pdf, null, null, true));
+                Assert.Equal(2, PageCount(pdf));
+                Assert.Equal(new[] { "scan.pdf", "scan.png" }, Directory.GetFiles(pdfs.Folder).Select(Path.GetFileName).OrderBy(n => n));
             }
         }
 
