@@ -6,7 +6,6 @@ using System.Data.OleDb;
 using System.Data.Common;
 using System.IO;
 using System.Windows.Forms;
-using TIFFParser;
 
 using Lanvitra.Controls;
 
@@ -16,134 +15,14 @@ using Lanvitra.Basis.Util;
 using Lanvitra.Basis.Objekte;
 using Lanvitra.Basis.Objekte.Buchungen;
 using Lanvitra.Basis.Objekte.Konten;
-using Lanvitra.Basis.Objekte.Dokumente;
-using Lanvitra.Basis.Suchfunktionen;
-using Lanvitra.Basis.Parameter.Exchanges;
 
 namespace Lanvitra.Basis.Datenbank.Basis
 {
   /// <summary>
   /// Stellt die Grundlage für alle Datenbanken dar, die auf ADO.NET basieren.
   /// </summary>
-  public abstract class AdoNetDB : DatabaseBridge
+  public abstract partial class AdoNetDB : DatabaseBridge
   {
-    /// <summary>
-    /// Erzeugt einen zum Datenbank-System passenden String, der im Prinzip einen String enthält.
-    /// Wird verwendet, um den TSQL-Befehl zu erzeugen.
-    /// </summary>
-    /// <param name="str">Der String, der im Ergebnis stehen soll.</param>
-    /// <returns>TSQL-Anweisung auf Basis von str.</returns>
-    protected abstract string GetSqlString(string str, int iMaxLength);
-
-    /// <summary>
-    /// Erzeugt einen zum Datenbank-System passenden String, der im Prinzip einen DateTime-Wert enthält.
-    /// Wird verwendet, um den TSQL-Befehl zu erzeugen.
-    /// </summary>
-    /// <param name="dt">Der DateTime-Wert, der im Ergebnis stehen soll.</param>
-    /// <returns>TSQL-Anweisung auf Basis von dt.</returns>
-    protected abstract string GetSqlDateTime(DateTime dt);
-
-    /// <summary>
-    /// Erzeugt einen zum Datenbank-System passenden String, der im Prinzip einen DateTime-Wert enthält.
-    /// Wird verwendet, um den TSQL-Befehl zu erzeugen.
-    /// </summary>
-    /// <param name="dt">Der DateTime?-Wert, der im Ergebnis stehen soll.</param>
-    /// <returns>TSQL-Anweisung auf Basis von dt.</returns>
-    protected abstract string GetSqlDateTime(DateTime? dt);
-
-    /// <summary>
-    /// Erzeugt einen zum Datenbank-System passenden String, der im Prinzip einen decimal-Wert enthält.
-    /// Wird verwendet, um den TSQL-Befehl zu erzeugen.
-    /// </summary>
-    /// <param name="dec">Der decimal-Wert, der im Ergebnis stehen soll.</param>
-    /// <returns>TSQL-Anweisung auf Basis von dec.</returns>
-    protected abstract string GetSqlDecimal(decimal dec);
-
-    /// <summary>
-    /// Erzeugt einen zum Datenbank-System passenden String, der im Prinzip einen decimal?-Wert enthält.
-    /// Wird verwendet, um den TSQL-Befehl zu erzeugen.
-    /// </summary>
-    /// <param name="dec">Der decimal?-Wert, der im Ergebnis stehen soll.</param>
-    /// <returns>TSQL-Anweisung auf Basis von dec.</returns>
-    protected abstract string GetSqlDecimal(decimal? dec);
-
-    /// <summary>
-    /// Erzeugt einen zum Datenbank-System passenden String, der im Prinzip einen int-Wert enthält.
-    /// Wird verwendet, um den TSQL-Befehl zu erzeugen.
-    /// </summary>
-    /// <param name="num">Der int-Wert, der im Ergebnis stehen soll.</param>
-    /// <returns>TSQL-Anweisung auf Basis von num.</returns>
-    protected abstract string GetSqlInt32(int num);
-
-    /// <summary>
-    /// Erzeugt einen zum Datenbank-System passenden String, der im Prinzip einen int?-Wert enthält.
-    /// Wird verwendet, um den TSQL-Befehl zu erzeugen.
-    /// </summary>
-    /// <param name="num">Der int?-Wert, der im Ergebnis stehen soll.</param>
-    /// <returns>TSQL-Anweisung auf Basis von num.</returns>
-    protected abstract string GetSqlInt32(int? num);
-
-    /// <summary>
-    /// Erzeugt einen zum Datenbank-System passenden String, der im Prinzip einen int-Cast eines Strings enthält.
-    /// Wird verwendet, um den TSQL-Befehl zu erzeugen.
-    /// </summary>
-    /// <param name="str">Der String, der als int gecastet und im Ergebnis stehen soll.</param>
-    /// <returns>TSQL-Anweisung auf Basis von num.</returns>
-    protected abstract string GetSqlIntCast(string str);
-
-    /// <summary>
-    /// Erzeugt einen zum Datenbank-System passenden String, der im Prinzip einen Select-Befehl enthält,
-    /// der die first ersten Records aus dem ersten Select-Befehl enthält.
-    /// Wird verwendet, um den TSQL-Befehl zu erzeugen.
-    /// </summary>
-    /// <param name="select">Der String, eines Select-Befehls, dessen erste Records verwendet werden sollen.</param>
-    /// <param name="count">Der count der Records, der im Ergebnis stehen soll.</param>
-    /// <param name="distinct">ob die Records nur distinct verwendet werden sollen.</param>
-    /// <returns>TSQL-Anweisung auf Basis von count.</returns>
-    protected abstract string GetSqlLimit(string select, int count, bool distinct);
-
-    /// <summary>
-    /// Öffnet eine Verbindung zu einer in subclass bestimmten Datenbank, wobei der Name strDbName
-    /// als Ursprung dient. Eine Ableitung der Klasse kann z.B. strDbName durch suffix des Servers ergänzen
-    /// und dann, je nachdem, welcher SQL-Server verwendet wird, die Verbindung öffnen.
-    /// </summary>
-    /// <param name="strDbName">Der Datenbank-Name, wird in subclass ergänzt.</param>
-    /// <returns>Die geöffnete Datenbankverbindung.</returns>
-    [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions, System.Security.SecurityCritical]
-    protected abstract DbConnection OpenConnection(string strDbName);
-
-    /// <summary>
-    /// Öffnet eine Verbindung zu einer in subclass bestimmten Datenbank.
-    /// </summary>
-    /// <returns>Die geöffnete Datenbankverbindung.</returns>
-    protected abstract DbConnection OpenEmptyDbConnection();
-
-    /// <summary>
-    /// Gibt ein neues, in diesem DB-System verwendbares Command-Objekt.
-    /// Das Objekt muss abschließend explizit durch das Erzeuger-Objekt disposed werden,
-    /// da nicht automatisch innerhalb einer using-Anweisung enthalten ist.
-    /// </summary>
-    /// <returns>Das neue Command-Objekt.</returns>
-    protected abstract DbCommand GetNewCommandObject();
-
-    /// <summary>
-    /// Gibt das DbDataAdapter-Objekt des DB-System zurück.
-    /// </summary>
-    /// <param name="strSQL">Der strSQL-Befehl.</param>
-    /// <param name="hCon">Die Verbindung.</param>
-    /// <returns>Der DbDataAdapter.</returns>
-    protected abstract DbDataAdapter GetDbDataAdapter(string strSQL, DbConnection hCon);
-
-    /// <summary>
-    /// Ruft den Namen beim Aufrufer ab.
-    /// </summary>
-    public override string Name
-    {
-      get
-      {
-        return "ADO.NET";
-      }
-    }
 
     /// <summary>
     /// Liefert den fibu-Monat zur eingegebenen Periode

@@ -5,12 +5,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using CrystalDecisions.Shared;
 using Lanravan.UI;
-using Lanravan.UI.Buchungen;
 using Lanravan.UI.Controls;
 using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.Objekte;
-using Lanvitra.DATACSTORAGE;
-using SepaGenLib;
 
 namespace Lanvitra.Basis.UI.Buchungen
 {
@@ -103,7 +100,7 @@ namespace Lanvitra.Basis.UI.Buchungen
                 this.subMenuForm.Dock = System.Windows.Forms.DockStyle.Fill;
                 this.subMenuForm.TabIndex = 0;
                 this.subMenuForm.TopLevel = false;
-                this.subMenuForm.OnSubMenuButtonClick += new Lanravan.UI.Buchungen.SubMenuForm.OnSubMenuButtonClickHandler(this.OnSubMenuButtonClick);
+                this.subMenuForm.OnSubMenuButtonClick += new Lanvitra.Basis.UI.SubMenuForm.OnSubMenuButtonClickHandler(this.OnSubMenuButtonClick);
                 this.subMenuForm.OnPushStatusText += new Delegates.PushStatusTextEventHandler(OnPushStatusText);
                 this.subMenuForm.OnPopStatusText += new Delegates.PopStatusTextEventHandler(OnPopStatusText);
                 this.subMenuForm.KeyDownChild += new KeyEventHandler(OnKeyDown);
@@ -166,7 +163,7 @@ namespace Lanvitra.Basis.UI.Buchungen
             this.belegForm.KeyUpChild -= new KeyEventHandler(this.OnKeyUp);
             this.belegForm.KeyPressChild -= new KeyPressEventHandler(this.OnKeyPress);
 
-            this.subMenuForm.OnSubMenuButtonClick -= new Lanravan.UI.Buchungen.SubMenuForm.OnSubMenuButtonClickHandler(this.OnSubMenuButtonClick);
+            this.subMenuForm.OnSubMenuButtonClick -= new Lanvitra.Basis.UI.SubMenuForm.OnSubMenuButtonClickHandler(this.OnSubMenuButtonClick);
             this.subMenuForm.OnPushStatusText -= new Delegates.PushStatusTextEventHandler(this.OnPushStatusText);
             this.subMenuForm.OnPopStatusText -= new Delegates.PopStatusTextEventHandler(this.OnPopStatusText);
             this.subMenuForm.KeyDownChild -= new KeyEventHandler(this.OnKeyDown);
@@ -302,9 +299,8 @@ namespace Lanvitra.Basis.UI.Buchungen
                 MessageBoxEx.Show(this, Global.RES("IDS_NO_RIGHT_TO_KASSE"), Global.RES("IDS_RIGHTS_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
-            // CurrentPool is dereferenced without a null check here, so the cash menu assumes a
-            // pool is open.
-            if ((cMenuNr == 3) && AppContext.Context.CurrentPool.KasseKonto == null)
+            // Without an open pool there is no cash account either.
+            if ((cMenuNr == 3) && (AppContext.Context.CurrentPool == null || AppContext.Context.CurrentPool.KasseKonto == null))
             {
                 MessageBoxEx.Show(this, Global.RES("IDS_NO_KASSE_FOR_NON_KASSEPOOL"), Global.RES("IDS_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;

@@ -359,7 +359,7 @@ namespace Lanvitra.Basis.UI.Buchungen
             AppContext.Context.DBContext.SaveBearbeiter(bearbeiter);
         }
 
-        private void OnShown(object sender, EventArgs e)
+        private void OnShown(object sender, System.EventArgs e)
         {
             // -1 means no bank account is chosen yet. Setting SelectedIndex to 0 raises
             // OnKontoChanged, which checks locks and rights before the account is accepted.
@@ -380,7 +380,7 @@ namespace Lanvitra.Basis.UI.Buchungen
             {
                 // An account was already chosen earlier, so it is taken from the context instead
                 // of being asked for again.
-                OnCurrentFinanzkontoChanged(this, EventArgs.Empty);
+                OnCurrentFinanzkontoChanged(this, System.EventArgs.Empty);
             }
 
             if(m_hCurrentBuchung.ID == -1)
@@ -418,7 +418,7 @@ namespace Lanvitra.Basis.UI.Buchungen
             CheckForInterim(this, new BuchungEventArg(AppContext.Context.CurrentBuchung));
         }
 
-        private void OnCurrentFinanzkontoChanged(object sender, EventArgs e)
+        private void OnCurrentFinanzkontoChanged(object sender, System.EventArgs e)
         {
             // The context is the source of the current account. ReloadCurrentBuchung runs after
             // m_iFinanzkonto is updated, so the reload uses the new account.
@@ -454,7 +454,7 @@ namespace Lanvitra.Basis.UI.Buchungen
             }
         }
 
-        private void OnKontoChanged(object sender, EventArgs e)
+        private void OnKontoChanged(object sender, System.EventArgs e)
         {
             HausbankKonto konto = comboKonto.SelectedItem as HausbankKonto;
             if(konto == null)
@@ -602,9 +602,13 @@ namespace Lanvitra.Basis.UI.Buchungen
             // DoEvents lets the progress dialog repaint, because this work runs on the UI thread.
             Application.DoEvents();
 
-            // A direct cast: this requires a selected house bank, otherwise the code fails here or
-            // on the next access to konto.
-            HausbankKonto konto = (HausbankKonto)comboKonto.SelectedItem;
+            // Without a selected house bank there is no statement to generate.
+            HausbankKonto konto = comboKonto.SelectedItem as HausbankKonto;
+            if (konto == null)
+            {
+                dlgProgress.Close();
+                return;
+            }
 
             // Filter the current pools bookings, so that only financial bookings for the selected account remain.
             LinkedList<Buchung> list = new LinkedList<Buchung>();

@@ -1,13 +1,10 @@
 using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.EventArgs;
-using Lanvitra.Basis.Exceptions;
-using Lanvitra.Basis.Extensions;
 using Lanvitra.Basis.Objekte;
 using Lanvitra.Basis.Objekte.Buchungen;
 using Lanvitra.Basis.Objekte.Konten;
 using Lanvitra.Basis.Sonstige;
 using Lanvitra.Basis.UI.Dialogs;
-using Lanvitra.Basis.UI.Forms;
 using Lanvitra.Basis.Util;
 using Lanravan.UI;
 using Lanravan.UI.Controls;
@@ -16,13 +13,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using System.Runtime.CompilerServices;
-using Lanvitra.Basis.UI.FiBu.Kontenpflege;
-using Lanvitra.Basis.UI.Util;
 using System.Collections.Concurrent;
-using Lanvitra.Basis.UI.FiBu.Buchungseingabe;
-using Lanvitra.Basis.MandantEN;
 using System.ComponentModel;
-using Lanvitra.Basis.Objekte.Auftraege;
 
 namespace Lanvitra.Basis.UI.Buchungen
 {
@@ -649,8 +641,8 @@ namespace Lanvitra.Basis.UI.Buchungen
         #region OnEnter-Handler
 
         /// <summary>
-        /// Entering the tax field opens a tax-group selection. Choosing one sets the rate, and
-        /// cancelling or having no contra account clears it. The focus then moves on to the booking
+        /// Entering the tax field opens a tax-group selection. Choosing one sets the rate,
+        /// cancelling keeps it, and having no contra account clears it. The focus then moves on to the booking
         /// text.
         /// </summary>
         private void OnEnterTax(object sender, EventArgs e)
@@ -669,12 +661,7 @@ namespace Lanvitra.Basis.UI.Buchungen
                     editTaxPercent.Value = Convert.ToDecimal(germanTaxStrings[ssd.SelectedIndex].Substring(0, germanTaxStrings[ssd.SelectedIndex].Length - 2));
                     OnLeaveTaxPercent(this, EventArgs.Empty);
                 }
-                else
-                {
-                    //Abfrage abgebrochen
-                    editTaxPercent.Value = null;
-                    OnLeaveTaxPercent(this, EventArgs.Empty);
-                }
+                // Cancelling the choice keeps the rate as it was.
             }
             else
             {

@@ -1,40 +1,18 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Lanravan.Calc;
-using Lanravan.Enums;
-using Lanravan.Exceptions;
 using Lanravan.UI;
 using Lanravan.UI.Controls;
-using Lanravan.Win32;
 using Lanvitra.Basis.Objekte;
 using Lanvitra.Basis.Objekte.Buchungen;
 using Lanvitra.Basis.Objekte.Konten;
-using Lanvitra.Basis.Objekte.Konten.Berechtigungen;
-using Lanvitra.Basis.Objekte.Sonstige;
 using Lanvitra.Basis.Delegates;
 using Lanvitra.Basis.Enums;
-using Lanvitra.Basis.Exceptions;
 using Lanvitra.Basis.Sonstige;
-using Lanvitra.Basis.UI.Forms;
 using Lanvitra.Controls;
-using Lanvitra.Basis.OwnControls;
-using Lanravan.ErrorUserMessages;
-using Lanvitra.Basis.Log;
-using Lanvitra.AppControls;
 using Lanvitra.Basis.EventArgs;
-using Lanvitra.Basis.UI.Pool;
-using Lanvitra.Basis.UI.Einstellungen;
-using Lanvitra.UI.Controls;
-using Lanvitra.Basis.Objekte.Konten.BatchGrund;
-using Lanvitra.Basis.UI.Objekte.Konten.BatchGrund;
 using System.Linq.Expressions;
-using Lanvitra.Basis.UI.Objekte.Konten;
 using System.IO.Ports;
-using Lanvitra.Basis.Objekte.Sonstige.Translation;
-using Lanvitra.Basis.UI.Archiv;
-using Lanvitra.Sonstige;
-using Lanvitra.ValvaRex;
 
 namespace Lanvitra.Basis.UI.Buchungen
 {
@@ -422,7 +400,7 @@ namespace Lanvitra.Basis.UI.Buchungen
 			// If the context holds an open booking of a different type, the last open booking is
 			// made current instead; the change event then fills the form. Otherwise the form is
 			// filled from the current booking directly.
-			if (AppContext.Context.CurrentBuchung != null && AppContext.Context.CurrentBuchung.Type != GetBuchungsType() && AppContext.Context.CurrentBuchung.Type != BuchungsType.Undefined)
+			if (AppContext.Context.CurrentBuchung != null && AppContext.Context.CurrentBuchung.Type != GetBuchungsType() && AppContext.Context.CurrentBuchung.Type != BuchungsType.Unknown)
 			{
 				AppContext.Context.CurrentBuchung = AppContext.Context.OpenBuchungen.Last.Value;
 			}
@@ -490,8 +468,13 @@ namespace Lanvitra.Basis.UI.Buchungen
 						// Changing the total of a split booking requires discarding the split;
 						// after deletion the account, tax and text fields are cleared and unlocked
 						// again because the split had taken them over. On Cancel the split stays
-						// and the amount is still written below.
-						if (MessageBoxEx.Show(this, Global.RES("IDS_HAVE_TO_DELETE_SPLIT"), Global.RES("IDS_WARNING"), MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK)
+						// and the old amount is put back into the field.
+						if (MessageBoxEx.Show(this, Global.RES("IDS_HAVE_TO_DELETE_SPLIT"), Global.RES("IDS_WARNING"), MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) != DialogResult.OK)
+						{
+							editBetrag.Value = terminBewegung.Betrag;
+							return;
+						}
+						else
 						{
 							buchung.DeleteSplit();
 

@@ -3,13 +3,10 @@ using System.IO;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Lanravan.UI.Controls;
-using Lanvitra.Basis.BasisObjekte;
 using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.EventArgs;
-using Lanvitra.Basis.Objekte.Basis;
 using Lanvitra.Basis.Objekte.Buchungen;
 using Lanvitra.Basis.UI.Dialogs;
-using Lanvitra.Basis.UI.Helpers;
 using Lanvitra.Basis.Util;
 using Lanravan.UI;
 using Lanvitra.Basis.UI;
@@ -63,7 +60,7 @@ namespace Lanvitra.Basis.UI.Buchungen
     protected override void OnCurrentBuchungChanged(object sender, BuchungEventArg e)
     {
       // Delete is only enabled for a real entry; a null entry or one of type NONE disables it.
-      if (e.hBuchung != null && e.hBuchung.Type != BuchungsType.NONE)
+      if (e.hBuchung != null && e.hBuchung.Type != BuchungsType.Unknown)
       {
         this.m_hCurrentBuchung = e.hBuchung;
         this.buttonDelete.Enabled = true;
@@ -263,19 +260,18 @@ namespace Lanvitra.Basis.UI.Buchungen
       msg += Global.RES("IDS_FAKTURA_IMPORT_DONE_INFO");
       if (MessageBoxEx.Show(this, msg, Global.RES("IDS_QUESTION"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
       {
-        try
+        // FilesUsed holds every file from the last preview, not just the saved entries; a file
+        // that cannot be deleted is reported and the others are still deleted.
+        foreach (string sFile in FilesUsed)
         {
-          // FilesUsed holds every file from the last preview, not just the saved entries; if one
-          // deletion throws, the files after it are left in place and only the first error is
-          // shown.
-          foreach (string sFile in FilesUsed)
+          try
           {
             UtilCol.DeleteFile(sFile);
           }
-        }
-        catch (Exception exc)
-        {
-          MessageBoxEx.Show(this, Global.RES("IDS_DELETION_OF_FILE_FAILED") + exc.Message, Global.RES("IDS_ERROR"), MessageBoxIcon.Error);
+          catch (Exception exc)
+          {
+            MessageBoxEx.Show(this, Global.RES("IDS_DELETION_OF_FILE_FAILED") + exc.Message, Global.RES("IDS_ERROR"), MessageBoxIcon.Error);
+          }
         }
       }
 

@@ -1,7 +1,6 @@
 using Lanravan.UI;
 using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.EventArgs;
-using Lanvitra.Basis.Functions;
 using Lanvitra.Basis.Objekte.Buchungen;
 using Lanvitra.Basis.Objekte.Konten;
 using Lanvitra.Basis.UI.Dialogs;
@@ -160,8 +159,8 @@ namespace Lanvitra.Basis.UI.Buchungen
                     if (!System.IO.File.Exists(s)) break;
 
                     // If a page cannot be attached, the scan stops at once; pages already saved
-                    // stay saved and the temporary scans are not deleted here.
-                    if (!NewBuchung.AddNewNebenBelegFile(new string[] { s })) { return; }
+                    // stay saved and the temporary scans are removed.
+                    if (!NewBuchung.AddNewNebenBelegFile(new string[] { s })) { Util.UtilCol.DeleteTempScans(); return; }
 
                     SetBuchungsDefaultValues(NewBuchung, iSeite);
 

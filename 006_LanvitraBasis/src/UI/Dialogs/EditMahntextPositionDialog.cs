@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Lanravan.UI;
 using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.Objekte.Mahnen;
-using Lanvitra.Basis.UI.AppWidgets;
 using Lanvitra.Basis.Util;
 
 namespace Lanvitra.Basis.UI.Dialogs
@@ -104,15 +103,15 @@ namespace Lanvitra.Basis.UI.Dialogs
 			InitializeComponent();
 			bMoving = false;
 			MahntextPosition mahntextPosition = AppContext.Context.DBContext.GetMahntextPosition();
-			// Stored positions are divided by 27.043773 to get preview pixels, and the cast
-			// truncates toward zero. For example, a stored 1352 gives 49.99, which becomes 49 px.
-			// OnSave applies the inverse factor.
-			labelAdresse.Location = new Point((int)(mahntextPosition.AdresseX / 27.043773), (int)(mahntextPosition.AdresseY / 27.043773));
-			panelBlock.Location = new Point((int)(mahntextPosition.BlockX / 27.043773), (int)(mahntextPosition.BlockY / 27.043773));
-			labelDatum.Location = new Point((int)(mahntextPosition.DatumX / 27.043773), (int)(mahntextPosition.DatumY / 27.043773));
-			labelFuss.Location = new Point((int)(mahntextPosition.SeitenfussX / 27.043773), (int)(mahntextPosition.SeitenfussY / 27.043773));
-			labelKundennummer.Location = new Point((int)(mahntextPosition.KundennummerX / 27.043773), (int)(mahntextPosition.KundennummerY / 27.043773));
-			labelKopf.Location = new Point((int)(mahntextPosition.SeitenkopfX / 27.043773), (int)(mahntextPosition.SeitenkopfY / 27.043773));
+			// Stored positions are divided by 27.043773 to get preview pixels, rounded to the
+			// nearest pixel. For example, a stored 1352 gives 49.99, which becomes 50 px. OnSave
+			// applies the inverse factor, so an open and save keeps the positions.
+			labelAdresse.Location = new Point((int)Math.Round(mahntextPosition.AdresseX / 27.043773), (int)Math.Round(mahntextPosition.AdresseY / 27.043773));
+			panelBlock.Location = new Point((int)Math.Round(mahntextPosition.BlockX / 27.043773), (int)Math.Round(mahntextPosition.BlockY / 27.043773));
+			labelDatum.Location = new Point((int)Math.Round(mahntextPosition.DatumX / 27.043773), (int)Math.Round(mahntextPosition.DatumY / 27.043773));
+			labelFuss.Location = new Point((int)Math.Round(mahntextPosition.SeitenfussX / 27.043773), (int)Math.Round(mahntextPosition.SeitenfussY / 27.043773));
+			labelKundennummer.Location = new Point((int)Math.Round(mahntextPosition.KundennummerX / 27.043773), (int)Math.Round(mahntextPosition.KundennummerY / 27.043773));
+			labelKopf.Location = new Point((int)Math.Round(mahntextPosition.SeitenkopfX / 27.043773), (int)Math.Round(mahntextPosition.SeitenkopfY / 27.043773));
 			checkBox1.Checked = mahntextPosition.Firmenpapier;
 			ShowPaper();
 			toolTip.SetToolTip(buttonScan, Global.RES("IDS_SCAN_MAHNPOS_TOOLTIP"));
@@ -121,25 +120,25 @@ namespace Lanvitra.Basis.UI.Dialogs
 			toolTip.SetToolTip(buttonCancel, Global.RES("IDS_CANCEL_TOOLTIP"));
 		}
 
-		private void OnSave(object sender, EventArgs e)
+		private void OnSave(object sender, System.EventArgs e)
 		{
 			// A fresh object is built, so only the fields set here are saved.
 			MahntextPosition position = new MahntextPosition();
-			// Each preview pixel is multiplied by 27.043773 and truncated, so 50 px saves as 1352.
+			// Each preview pixel is multiplied by 27.043773 and rounded, so 50 px saves as 1352.
 			// Keep this factor equal to the one in the constructor, or positions shift every time
 			// the dialog is opened and saved.
-			position.AdresseX = (int)(labelAdresse.Location.X * 27.043773);
-			position.AdresseY = (int)(labelAdresse.Location.Y * 27.043773);
-			position.BlockX = (int)(panelBlock.Location.X * 27.043773);
-			position.BlockY = (int)(panelBlock.Location.Y * 27.043773);
-			position.DatumX = (int)(labelDatum.Location.X * 27.043773);
-			position.DatumY = (int)(labelDatum.Location.Y * 27.043773);
-			position.SeitenfussX = (int)(labelFuss.Location.X * 27.043773);
-			position.SeitenfussY = (int)(labelFuss.Location.Y * 27.043773);
-			position.KundennummerX = (int)(labelKundennummer.Location.X * 27.043773);
-			position.KundennummerY = (int)(labelKundennummer.Location.Y * 27.043773);
-			position.SeitenkopfX = (int)(labelKopf.Location.X * 27.043773);
-			position.SeitenkopfY = (int)(labelKopf.Location.Y * 27.043773);
+			position.AdresseX = (int)Math.Round(labelAdresse.Location.X * 27.043773);
+			position.AdresseY = (int)Math.Round(labelAdresse.Location.Y * 27.043773);
+			position.BlockX = (int)Math.Round(panelBlock.Location.X * 27.043773);
+			position.BlockY = (int)Math.Round(panelBlock.Location.Y * 27.043773);
+			position.DatumX = (int)Math.Round(labelDatum.Location.X * 27.043773);
+			position.DatumY = (int)Math.Round(labelDatum.Location.Y * 27.043773);
+			position.SeitenfussX = (int)Math.Round(labelFuss.Location.X * 27.043773);
+			position.SeitenfussY = (int)Math.Round(labelFuss.Location.Y * 27.043773);
+			position.KundennummerX = (int)Math.Round(labelKundennummer.Location.X * 27.043773);
+			position.KundennummerY = (int)Math.Round(labelKundennummer.Location.Y * 27.043773);
+			position.SeitenkopfX = (int)Math.Round(labelKopf.Location.X * 27.043773);
+			position.SeitenkopfY = (int)Math.Round(labelKopf.Location.Y * 27.043773);
 			position.Firmenpapier = checkBox1.Checked;
 			AppContext.Context.DBContext.SaveMahntextPosition(position);
 			// Temp scans are removed on both save and cancel. A scan remains only if it was copied
@@ -259,7 +258,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 			labelKoordinaten.Visible = true;
 		}
 
-		private void OnLeave(object sender, EventArgs e)
+		private void OnLeave(object sender, System.EventArgs e)
 		{
 			labelKoordinaten.Visible = false;
 		}
@@ -301,7 +300,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 			}
 		}
 
-		private void OnScan(object sender, EventArgs e)
+		private void OnScan(object sender, System.EventArgs e)
 		{
 			ScanDialog scanDialog = new ScanDialog(ScanType.SimpleScan);
 			if (((Form)scanDialog).ShowDialog() == DialogResult.OK)
@@ -324,7 +323,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 			}
 		}
 
-		private void buttonImportBrief_Click(object sender, EventArgs e)
+		private void buttonImportBrief_Click(object sender, System.EventArgs e)
 		{
 			if (openFileDialog.ShowDialog() == DialogResult.OK)
 			{
@@ -349,12 +348,12 @@ namespace Lanvitra.Basis.UI.Dialogs
 			}
 		}
 
-		private void OnCancel(object sender, EventArgs e)
+		private void OnCancel(object sender, System.EventArgs e)
 		{
 			UtilCol.DeleteTempScans();
 		}
 
-		private void OnReset(object sender, EventArgs e)
+		private void OnReset(object sender, System.EventArgs e)
 		{
 			// The reset restores only the element positions. The Firmenpapier flag and the
 			// letterhead file stay as they are.
@@ -366,7 +365,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 			labelFuss.Location = new Point(10, 1);
 		}
 
-		private void OnShown(object sender, EventArgs e)
+		private void OnShown(object sender, System.EventArgs e)
 		{
 			if (!AppContext.Context.CurrentBearbeiter.OptionShowTooltips)
 			{
@@ -395,7 +394,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 			}
 		}
 
-		private void buttonDeletePaper_Click(object sender, EventArgs e)
+		private void buttonDeletePaper_Click(object sender, System.EventArgs e)
 		{
 			string text = AppContext.Context.MandantPath + "\\Briefpapier.png";
 			try
@@ -417,7 +416,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 			ShowPaper();
 		}
 
-		private void checkBox1_CheckedChanged(object sender, EventArgs e)
+		private void checkBox1_CheckedChanged(object sender, System.EventArgs e)
 		{
 			// A checked Firmenpapier hides header and footer and disables every letterhead action.
 			bool visible = checkBox1.CheckState != CheckState.Checked;

@@ -9,18 +9,13 @@ using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.Objekte;
 using Lanvitra.Basis.Objekte.Buchungen;
 using Lanvitra.Basis.Objekte.Konten;
-using Lanvitra.Basis.Okay;
 using Lanvitra.Basis.Sonstige;
-using Lanvitra.Basis.UI.Sonstige;
-using Lanvitra.Basis.UI.Verarbeitung;
 using Lanvitra.Basis.Util;
 using Lanravan;
 using Lanravan.Controls.UI;
 using Lanravan.UI;
 using Lanravan.UI.Controls;
 using Lanravan.UI.EventArgs;
-using Lanravan.UI.OwnerDrawn;
-using ALVOTRO.Entities;
 
 #endregion
 
@@ -186,8 +181,8 @@ namespace Lanvitra.Basis.UI.Dialogs
         /// <summary>
         /// Adds one empty data row at the bottom of the table and registers its controls in the
         /// parallel lists. The Tags and TabIndexes are taken from the list counts before the Add
-        /// calls, so they equal the new row's index. The tab order steps by 4 per row, so a row's
-        /// fifth field shares its TabIndex with the next row's amount field.
+        /// calls, so they equal the new row's index. The tab order steps by 5 per row, one for each
+        /// of the row's five fields.
         /// </summary>
         private void AddNewRow()
         {
@@ -227,7 +222,7 @@ namespace Lanvitra.Basis.UI.Dialogs
             editAmount.Name = "editAmount";
             editAmount.Size = new System.Drawing.Size(122, 21);
             editAmount.Tag = hCheckSelectList.Count;
-            editAmount.TabIndex = hEditTaxList.Count * 4 + 1;
+            editAmount.TabIndex = hEditTaxList.Count * 5 + 1;
             editAmount.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             editAmount.Unit = "";
             editAmount.Round = true;
@@ -247,7 +242,7 @@ namespace Lanvitra.Basis.UI.Dialogs
             editKonto.Name = "editKonto";
             editKonto.SearchMode = false;
             editKonto.Size = new System.Drawing.Size(122, 21);
-            editKonto.TabIndex = 1 + (hEditTaxList.Count * 4 + 1);
+            editKonto.TabIndex = 1 + (hEditTaxList.Count * 5 + 1);
             editKonto.Tag = hCheckSelectList.Count;
             editKonto.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             editKonto.Value = null;
@@ -269,7 +264,7 @@ namespace Lanvitra.Basis.UI.Dialogs
             editTaxPercent.Location = new System.Drawing.Point(259, 30);
             editTaxPercent.Name = "editTaxPercent";
             editTaxPercent.Size = new System.Drawing.Size(122, 21);
-            editTaxPercent.TabIndex = 2 + (hEditTaxList.Count * 4 + 1);
+            editTaxPercent.TabIndex = 2 + (hEditTaxList.Count * 5 + 1);
             editTaxPercent.Tag = hCheckSelectList.Count;
             editTaxPercent.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             editTaxPercent.Unit = "%";
@@ -293,7 +288,7 @@ namespace Lanvitra.Basis.UI.Dialogs
             editTax.Location = new System.Drawing.Point(387, 30);
             editTax.Name = "editTax";
             editTax.Size = new System.Drawing.Size(123, 21);
-            editTax.TabIndex = 3 + (hEditTaxList.Count * 4 + 1);
+            editTax.TabIndex = 3 + (hEditTaxList.Count * 5 + 1);
             editTax.Tag = hCheckSelectList.Count;
             editTax.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             editTax.Unit = "";
@@ -314,7 +309,7 @@ namespace Lanvitra.Basis.UI.Dialogs
             editBuchungstext.Location = new System.Drawing.Point(131, 30);
             editBuchungstext.Name = "editBuchungstext";
             editBuchungstext.Size = new System.Drawing.Size(122, 21);
-            editBuchungstext.TabIndex = 4 + (hEditTaxList.Count * 4 + 1);
+            editBuchungstext.TabIndex = 4 + (hEditTaxList.Count * 5 + 1);
             editBuchungstext.Tag = hCheckSelectList.Count;
             editBuchungstext.MaxLength = AppContext.Context.AdminOptions.LengthBuchText;
             editBuchungstext.Leave += OnLeaveBuchungstext;
@@ -457,7 +452,7 @@ namespace Lanvitra.Basis.UI.Dialogs
         /// </summary>
         private void OnLeaveAmount(
             object sender,
-            EventArgs e)
+            System.EventArgs e)
         {
             int rowid = (int) ((UnitTextBox) sender).Tag;
             if (rowid == hEditAmountList.Count - 1 && GetCurrentTotalAmount() != GetSplitBetrag())
@@ -473,7 +468,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 
         private void OnLeaveKonto(
             object sender,
-            EventArgs e)
+            System.EventArgs e)
         {
             var box = (SearchKontoTextBox) sender;
             int rowid = (int) ((SearchKontoTextBox) sender).Tag;
@@ -549,7 +544,7 @@ namespace Lanvitra.Basis.UI.Dialogs
                         hEditTaxPercentList[rowid].Value =
                             ChangeTaxPercentageCoronaPaket(hEditTaxPercentList[rowid].Value, hEditKontoList[rowid].Value,
                                 m_hBuchung.Datum, false);
-                        OnLeaveTaxPercent(sender, EventArgs.Empty);
+                        OnLeaveTaxPercent(sender, System.EventArgs.Empty);
                     }
 
                     // Autotext is only offered when the row has no text yet. With one candidate it
@@ -642,18 +637,18 @@ namespace Lanvitra.Basis.UI.Dialogs
 
             decimal currentAmount = GetCurrentTotalAmount();
             decimal amount;
-            // In Netto mode the total includes tax, so the remainder written back is a net amount
-            // but is worked out from a gross difference.
+            // In Netto mode the total includes tax, so the gross difference is turned into the
+            // net amount of the row that takes it (GetRestAmount).
             if (currentAmount != GetSplitBetrag())
             {
                 if (hEditAmountList[lastRow].Value != null)
                 {
                     amount = hEditAmountList[lastRow].Value.Value +
-                             ((decimal) ((double) (GetSplitBetrag() - currentAmount)));
+                             GetRestAmount(lastRow, GetSplitBetrag() - currentAmount);
                 }
                 else
                 {
-                    amount = ((decimal) ((double) (GetSplitBetrag() - currentAmount)));
+                    amount = GetRestAmount(lastRow, GetSplitBetrag() - currentAmount);
                 }
 
                 if (amount != 0)
@@ -662,19 +657,17 @@ namespace Lanvitra.Basis.UI.Dialogs
                     {
                         if (bAddRestToLastRow)
                         {
-                            hEditAmountList[lastRow].Value =
-                                hEditAmountList[lastRow].Value.Value + GetSplitBetrag() - currentAmount;
+                            hEditAmountList[lastRow].Value = amount;
                         }
                         else
                         {
                             AddNewRow();
-                            hEditAmountList[lastRow + 1].Value =
-                                ((decimal) ((double) (GetSplitBetrag() - currentAmount)));
+                            hEditAmountList[lastRow + 1].Value = GetRestAmount(lastRow + 1, GetSplitBetrag() - currentAmount);
                         }
                     }
                     else
                     {
-                        hEditAmountList[lastRow].Value = ((decimal) ((double) (GetSplitBetrag() - currentAmount)));
+                        hEditAmountList[lastRow].Value = amount;
                     }
                 }
                 else
@@ -684,6 +677,30 @@ namespace Lanvitra.Basis.UI.Dialogs
                     RemoveLastRow();
                 }
             }
+        }
+
+        /// <summary>
+        /// The amount for row iRow that covers the gross difference decDiff: in Brutto mode the
+        /// difference itself, in Netto mode its net part at the row's tax rate (none on §13b/EU
+        /// accounts), rounded to cents.
+        /// </summary>
+        private decimal GetRestAmount(int iRow, decimal decDiff)
+        {
+            if (radioBrutto.Checked || hEditTaxPercentList[iRow].Value.GetValueOrDefault() == 0)
+            {
+                return decDiff;
+            }
+
+            if (hEditKontoList[iRow].Value != null)
+            {
+                Sachkonto s = AppContext.Context.DBContext.GetSachkonto(hEditKontoList[iRow].Value.Value);
+                if (s != null && (s.Ist13b || s.IstEUKonto))
+                {
+                    return decDiff;
+                }
+            }
+
+            return Decimal.Round(decDiff / (1 + hEditTaxPercentList[iRow].Value.Value / 100.0m), 2, MidpointRounding.AwayFromZero);
         }
 
         private void OnSearchKonto(object sender, StringEventArg e)
@@ -722,7 +739,7 @@ namespace Lanvitra.Basis.UI.Dialogs
         /// is, and rows without an account or tax are left unchanged. Only the Brutto radio is
         /// wired, which is enough because radio buttons in a group switch together.
         /// </summary>
-        private void OnBruttoNettoChanged(object sender, EventArgs e)
+        private void OnBruttoNettoChanged(object sender, System.EventArgs e)
         {
             // This runs while InitializeComponent and the constructor set the radio, before the
             // lists exist.
@@ -881,7 +898,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 
         private void OnLeaveTaxPercent(
             object sender,
-            EventArgs e)
+            System.EventArgs e)
         {
             int rowid = (int) ((Control) sender).Tag;
 
@@ -895,7 +912,7 @@ namespace Lanvitra.Basis.UI.Dialogs
         /// </summary>
         private void OnLeaveTax(
             object sender,
-            EventArgs e)
+            System.EventArgs e)
         {
             int rowid = (int) ((UnitTextBox) sender).Tag;
 
@@ -987,7 +1004,7 @@ namespace Lanvitra.Basis.UI.Dialogs
         /// </summary>
         private void OnOK(
             object sender,
-            EventArgs e)
+            System.EventArgs e)
         {
             decimal amount = GetCurrentTotalAmount();
             amount -= GetSplitBetrag();
@@ -1237,7 +1254,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 
         private void OnDelete(
             object sender,
-            EventArgs e)
+            System.EventArgs e)
         {
             if (MessageBoxEx.Show(
                 this,
@@ -1277,7 +1294,7 @@ namespace Lanvitra.Basis.UI.Dialogs
         /// into the first row, with account, rate and tax cleared. If the sum is 0, that row is
         /// removed too.
         /// </summary>
-        private void OnCombine(object sender, EventArgs e)
+        private void OnCombine(object sender, System.EventArgs e)
         {
             int iFirstRow = Int32.MaxValue;
             decimal amAmount;
@@ -1406,7 +1423,7 @@ namespace Lanvitra.Basis.UI.Dialogs
         /// rows above. This keeps the selection a block that OnCombine can shrink from the bottom.
         /// The flag stops the re-entry caused by setting Checked in the loops.
         /// </summary>
-        private void OnCheckedChanged(object sender, EventArgs e)
+        private void OnCheckedChanged(object sender, System.EventArgs e)
         {
             if (m_bIgnoreCheckChange)
             {
@@ -1435,7 +1452,7 @@ namespace Lanvitra.Basis.UI.Dialogs
         /// before parsing. Cancelling clears the rate. Focus then moves on to the text field (rate)
         /// or back to the account (tax).
         /// </summary>
-        private void OnEnterTax(object sender, EventArgs e)
+        private void OnEnterTax(object sender, System.EventArgs e)
         {
             var rowid = (int) ((UnitTextBox) sender).Tag;
             // This returns when the assert result is true, so whether the picker opens depends on
@@ -1458,7 +1475,7 @@ namespace Lanvitra.Basis.UI.Dialogs
                 hEditTaxPercentList[rowid].Value = null;
             }
 
-            OnLeaveTaxPercent(sender, EventArgs.Empty);
+            OnLeaveTaxPercent(sender, System.EventArgs.Empty);
 
             if ((((UnitTextBox) sender).Name == "editTaxPercent"))
             {
@@ -1470,7 +1487,7 @@ namespace Lanvitra.Basis.UI.Dialogs
             }
         }
 
-        private void OnLeaveBuchungstext(object sender, EventArgs e)
+        private void OnLeaveBuchungstext(object sender, System.EventArgs e)
         {
             int iRowid = (int) ((SearchTextBox) sender).Tag;
             if ((hEditBuchungstextList.Count - 1 > iRowid) &&
@@ -1485,7 +1502,7 @@ namespace Lanvitra.Basis.UI.Dialogs
         /// The setting is saved on the user's profile right away and affects new rows and
         /// OnLeaveBuchungstext.
         /// </summary>
-        private void OnBuchtextSchleppenChanged(object sender, EventArgs e)
+        private void OnBuchtextSchleppenChanged(object sender, System.EventArgs e)
         {
             var menuItem = (ToolStripMenuItem) sender;
             Bearbeiter hBear = AppContext.Context.CurrentBearbeiter;
@@ -1495,14 +1512,14 @@ namespace Lanvitra.Basis.UI.Dialogs
 
         // Method to manage the tax percent field in the event the
         // corona package 2020 is active
-        private void ChangeTaxCoronaPaket(object sender, EventArgs e)
+        private void ChangeTaxCoronaPaket(object sender, System.EventArgs e)
         {
             var rowid = (int) ((Control) sender).Tag;
 
             hEditTaxPercentList[rowid].Value = ChangeTaxPercentageCoronaPaket(hEditTaxPercentList[rowid].Value,
                 hEditKontoList[rowid].Value,
                 m_hBuchung.Datum, true);
-            OnLeaveTaxPercent(sender, EventArgs.Empty);
+            OnLeaveTaxPercent(sender, System.EventArgs.Empty);
         }
 
         /// <summary>

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.Importe.Base;
 using Lanvitra.Basis.Objekte.Konten;
-using Lanvitra.Basis.Zahlung;
 using Lanravan.UI;
 
 namespace Lanvitra.Basis.Importe.Stammdaten.Format
@@ -276,8 +275,9 @@ namespace Lanvitra.Basis.Importe.Stammdaten.Format
         /// <summary>
         /// Not used for this format, because ReadFile handles the whole file itself.
         /// </summary>
-        protected override bool ParseLine(string strLine, ref Konto hKonto)
+        protected override bool ParseLine(string strLine, out Konto hKonto)
         {
+            hKonto = null;
             return true;
         }
     }
