@@ -2232,7 +2232,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
 
         /// <summary>
         /// The last running cash-book number of the cash account in the year (yyyy, or yyyymm):
-        /// the highest number of its entries in that year, else the number kept for the year,
+        /// the highest number given in that year (deleted entries keep theirs), else the number kept for the year,
         /// else the ledger's number when the ledger is of that year, else 0. Nothing is stored.
         /// </summary>
         public override int UpdateKassenLastNumbersReturn(string strYear, int iKasseID)
@@ -2249,7 +2249,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
             using (DbConnection con = OpenConnection("Kassenbuch\\Kassenbuch"))
             {
                 cmd.Connection = con;
-                object o = ExecuteScalar(cmd, "SELECT MAX(KassenLfdNr) FROM KassenbuchBuchung WHERE Kasse = @Kasse AND GeloeschtUm IS NULL AND Datum >= @Von AND Datum < @Bis",
+                object o = ExecuteScalar(cmd, "SELECT MAX(KassenLfdNr) FROM KassenbuchBuchung WHERE Kasse = @Kasse AND Datum >= @Von AND Datum < @Bis",
                     "@Kasse", hKasse.Sachkonto, "@Von", new DateTime(iYear, 1, 1), "@Bis", new DateTime(iYear + 1, 1, 1));
                 if (o != null)
                     return Convert.ToInt32(o);
@@ -2418,6 +2418,11 @@ namespace Lanvitra.Basis.Datenbank.Basis
         public override void SaveKassenbuchBuchung(KassenbuchBuchung hBuchung)
         {
             decimal decStart = GetKassenbuchStartBestand(hBuchung.Kasse);
+            if (hBuchung.ID <= 0 && hBuchung.KassenLfdNr <= 0)
+            {
+                KasseKonto hKasse = GetKasseKonto(hBuchung.Kasse);
+                hBuchung.KassenLfdNr = (hKasse == null ? 0 : UpdateKassenLastNumbersReturn(hBuchung.Datum.Year.ToString(), hKasse.ID)) + 1;
+            }
             using (DbConnection con = OpenConnection("Kassenbuch\\Kassenbuch"))
             {
                 using (DbTransaction trans = con.BeginTransaction())
@@ -2427,23 +2432,6 @@ namespace Lanvitra.Basis.Datenbank.Basis
                     cmd.Transaction = trans;
                     if (hBuchung.ID <= 0)
                     {
-                        if (hBuchung.KassenLfdNr <= 0)
-                        {
-                            object o = ExecuteScalar(cmd, "SELECT MAX(KassenLfdNr) FROM KassenbuchBuchung WHERE Kasse = @Kasse AND Datum >= @Von AND Datum < @Bis",
-                                "@Kasse", hBuchung.Kasse, "@Von", new DateTime(hBuchung.Datum.Year, 1, 1), "@Bis", new DateTime(hBuchung.Datum.Year + 1, 1, 1));
-                            if (o != null)
-                            {
-                                hBuchung.KassenLfdNr = Convert.ToInt32(o) + 1;
-                            }
-                            else
-                            {
-                                KasseKonto hKasse = GetKasseKonto(hBuchung.Kasse);
-                                int iNr = 0;
-                                if (hKasse != null)
-                                    hKasse.KassenbuchLaufNrYears.TryGetValue(hBuchung.Datum.Year, out iNr);
-                                hBuchung.KassenLfdNr = iNr + 1;
-                            }
-                        }
                         if (hBuchung.AngelegtUm == DateTime.MinValue)
                             hBuchung.AngelegtUm = DateTime.Now;
 
