@@ -295,8 +295,8 @@ namespace Lanvitra.Basis.UI.Dialogs
 		}
 
 		/// <summary>
-		/// Exports the report into numbered PDFs in the temp folder. File k (counting from 0) is
-		/// asked for pages k+1 to k+2. The loop has no exit condition and ends only when the export
+		/// Exports the report into numbered PDFs in the temp folder, one page each: file k
+		/// (counting from 0) holds page k+1. The loop has no exit condition and ends only when the export
 		/// throws a PrintException, so num ends up as the count of files written. Afterwards each
 		/// file is renamed using the page map.
 		/// </summary>
@@ -310,7 +310,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 					DiskFileDestinationOptions diskFileDestinationOptions = ExportOptions.CreateDiskFileDestinationOptions();
 					PdfRtfWordFormatOptions pdfRtfWordFormatOptions = ExportOptions.CreatePdfRtfWordFormatOptions();
 					pdfRtfWordFormatOptions.FirstPageNumber = num + 1;
-					pdfRtfWordFormatOptions.LastPageNumber = num + 2;
+					pdfRtfWordFormatOptions.LastPageNumber = num + 1;
 					pdfRtfWordFormatOptions.UsePageRange = true;
 					diskFileDestinationOptions.DiskFileName = UtilCol.GetTempPath() + "~op" + num.ToString() + ".pdf";
 					ExportOptions exportOptions = new ExportOptions
@@ -584,7 +584,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 					Mandant mandant2 = AppContext.Context.DBContext.GetMandant();
 					crystalReportsDocument2.DataDefinition.FormulaFields["MandantOrt"].Text = Global.MAKE_CRYSTAL_TEXT(mandant2.Ort);
 					crystalReportsDocument2.DataDefinition.FormulaFields["AuftrBank"].Text = Global.MAKE_CRYSTAL_TEXT(hausbankKonto2.Bankname);
-					crystalReportsDocument2.DataDefinition.FormulaFields["AuftrBLZ"].Text = Global.MAKE_CRYSTAL_TEXT(hausbankKonto2.BLZ.ToString("D8"));
+					crystalReportsDocument2.DataDefinition.FormulaFields["AuftrBLZ"].Text = Global.MAKE_CRYSTAL_TEXT((hausbankKonto2.BLZ ?? "").PadLeft(8, '0'));
 					crystalReportsDocument2.DataDefinition.FormulaFields["Datum"].Text = Global.MAKE_CRYSTAL_TEXT(value.ToString("d"));
 					crystalReportsDocument2.DataDefinition.FormulaFields["KontoInhaber"].Text = Global.MAKE_CRYSTAL_TEXT(AppContext.Context.GetScheckAbsender());
 					crystalReportsDocument2.DataDefinition.FormulaFields["KontoInhaberKonto"].Text = Global.MAKE_CRYSTAL_TEXT(hausbankKonto2.IBAN);
