@@ -182,7 +182,7 @@ namespace Lanvitra.Basis
         /// <summary>The D-Box baskets and the D-Box inbox.</summary>
         public IEnumerable<Pool> DBoxPools
         {
-            get { return ReadPools().Where(p => p.PoolType == PoolType.DBox || p.PoolType == PoolType.DBoxEntry).ToList(); }
+            get { return ReadPools().Where(p => p.PoolType == PoolType.DBox || p.PoolType == PoolType.DBoxEntry || p.PoolType == PoolType.ARPool || p.PoolType == PoolType.ERPool || p.PoolType == PoolType.BankPool).ToList(); }
         }
         /// <summary>The pool the pre-scanned receipts go to.</summary>
         public Pool CurrentPreScanPool { get; set; }
@@ -305,9 +305,32 @@ namespace Lanvitra.Basis
             }
         }
 
-        public LinkedList<Buchung> FakturaImportBuchungen { get; set; }
+        /// <summary>The bookings of an invoice/document import before they are taken (preview).</summary>
+        public LinkedList<Buchung> FakturaImportBuchungen
+        {
+            get { return m_listFakturaImportBuchungen; }
+            set
+            {
+                m_listFakturaImportBuchungen = value;
+                UtilCol.InvokeEventHandler(OnImportBuchungenChanged, this, System.EventArgs.Empty);
+            }
+        }
         public LinkedList<Buchung> FakturaImportNonKassenbuchugen { get; set; }
-        public LinkedList<Buchung> BankImportBuchungen { get; set; }
+        /// <summary>The bookings of a bank import before they are taken (preview).</summary>
+        public LinkedList<Buchung> BankImportBuchungen
+        {
+            get { return m_listBankImportBuchungen; }
+            set
+            {
+                m_listBankImportBuchungen = value;
+                UtilCol.InvokeEventHandler(OnImportBuchungenChanged, this, System.EventArgs.Empty);
+            }
+        }
+
+        /// <summary>The import previews changed (the pool list shows them).</summary>
+        public EventHandler OnImportBuchungenChanged;
+        private LinkedList<Buchung> m_listFakturaImportBuchungen;
+        private LinkedList<Buchung> m_listBankImportBuchungen;
 
         public SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> OPPaySelection { get { return m_hOPPaySelection; } set { m_hOPPaySelection = value; RaiseOPSelectionChanged(OPListLocation.OP_PAY); } }
         public SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> OPMahnSelection { get { return m_hOPMahnSelection; } set { m_hOPMahnSelection = value; RaiseOPSelectionChanged(OPListLocation.OP_MAHN); } }
@@ -883,9 +906,20 @@ namespace Lanvitra.Basis
                 strFullText, bDebitorOnly, bKreditorOnly, bWithBelegeOnly, bHidePayments, bSelectTop100Only);
         }
 
+        /// <summary>
+        /// A file may be taken in as a receipt when it exists and is no encrypted copy out of the
+        /// program's archive (those are refused with a message).
+        /// </summary>
         public bool IsFileImportAllowed(string strFile)
         {
-            throw new NotImplementedException("issue 12");
+            if (string.IsNullOrEmpty(strFile) || !File.Exists(strFile))
+                return false;
+            if (UtilCol.IsFileCrypted(strFile))
+            {
+                Lanravan.UI.MessageBoxEx.Show(Global.RES("IDS_IMPORT_CRYPT_FILE_DENIED") + "\r\n" + strFile, Global.RES("IDS_ERROR"), MessageBoxIcon.Error);
+                return false;
+            }
+            return true;
         }
 
         public void ImportDDToolDokumente(bool bSilent)
