@@ -33,6 +33,8 @@ namespace Lanvitra.Basis.UI
 
         public ContentForm()
         {
+            // Content forms sit inside a host (TopLevel false) without a frame of their own.
+            FormBorderStyle = FormBorderStyle.None;
             CurrentContentID = NoContent;
             CurrentSubContentID = NoContent;
             toolTip = new ToolTip();

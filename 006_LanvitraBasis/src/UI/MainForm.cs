@@ -65,6 +65,7 @@ namespace Lanvitra.Basis.UI
 		public MainForm()
 		{
 			InitializeComponent();
+			FormBorderStyle = FormBorderStyle.Sizable;
 			KeyPreview = false;
 			m_curtainForm = new CurtainForm();
 
