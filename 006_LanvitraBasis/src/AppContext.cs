@@ -182,7 +182,7 @@ namespace Lanvitra.Basis
         /// <summary>The D-Box baskets and the D-Box inbox.</summary>
         public IEnumerable<Pool> DBoxPools
         {
-            get { return ReadPools().Where(p => p.PoolType == PoolType.DBox || p.PoolType == PoolType.DBoxEntry).ToList(); }
+            get { return ReadPools().Where(p => p.PoolType == PoolType.DBox || p.PoolType == PoolType.DBoxEntry || p.PoolType == PoolType.ARPool || p.PoolType == PoolType.ERPool || p.PoolType == PoolType.BankPool).ToList(); }
         }
         /// <summary>The pool the pre-scanned receipts go to.</summary>
         public Pool CurrentPreScanPool { get; set; }
@@ -190,7 +190,7 @@ namespace Lanvitra.Basis
         public Pool CurrentPool
         {
             get { return m_hCurrentPool; }
-            set { m_hCurrentPool = value; }
+            set { m_hCurrentPool = value; LoadOpenBuchungen(); }
         }
 
         /// <summary>The bookings of the open pool.</summary>
@@ -199,7 +199,7 @@ namespace Lanvitra.Basis
         public Buchung CurrentBuchung
         {
             get { return m_hCurrentBuchung; }
-            set { m_hCurrentBuchung = value; }
+            set { SetCurrentBuchung(value, false); }
         }
 
         /// <summary>The current booking has unsaved changes.</summary>
@@ -332,11 +332,11 @@ namespace Lanvitra.Basis
         private LinkedList<Buchung> m_listFakturaImportBuchungen;
         private LinkedList<Buchung> m_listBankImportBuchungen;
 
-        public SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> OPPaySelection { get; set; }
-        public SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> OPMahnSelection { get; set; }
-        public SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> OPLastschriftSelection { get; set; }
-        public SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> OPDebitorSelection { get; set; }
-        public SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> OPKreditorSelection { get; set; }
+        public SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> OPPaySelection { get { return m_hOPPaySelection; } set { m_hOPPaySelection = value; RaiseOPSelectionChanged(OPListLocation.OP_PAY); } }
+        public SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> OPMahnSelection { get { return m_hOPMahnSelection; } set { m_hOPMahnSelection = value; RaiseOPSelectionChanged(OPListLocation.OP_MAHN); } }
+        public SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> OPLastschriftSelection { get { return m_hOPLastschriftSelection; } set { m_hOPLastschriftSelection = value; RaiseOPSelectionChanged(OPListLocation.OP_LASTSCHRIFT); } }
+        public SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> OPDebitorSelection { get { return m_hOPDebitorSelection; } set { m_hOPDebitorSelection = value; RaiseOPSelectionChanged(OPListLocation.OP_DEBITOR); } }
+        public SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> OPKreditorSelection { get { return m_hOPKreditorSelection; } set { m_hOPKreditorSelection = value; RaiseOPSelectionChanged(OPListLocation.OP_KREDITOR); } }
         public OPPaySelectionSettings OPPaySelectionSettings { get; set; }
         public OPMahnSelectionSettings OPMahnSelectionSettings { get; set; }
         public OPLSSelectionSettings OPLSSelectionSettings { get; set; }
@@ -547,14 +547,56 @@ namespace Lanvitra.Basis
             DBContext.SaveAdminOptions(AdminOptions);
         }
 
+        /// <summary>
+        /// Fetches the exchange rate of the currency against the base currency for the day (or
+        /// the month's rate) from the service server (Options.D24Server, script kurs.php) into
+        /// m_decKurs and m_dtDatum. Without an answer the currency keeps the rate it has.
+        /// </summary>
         public void GetKursFromServer(Waehrung hWaehrung, DateTime dtDatum, bool bMonatsKurs, string strBasisWaehrung)
         {
-            throw new NotImplementedException("issue 11");
+            if (hWaehrung == null)
+                return;
+            if (string.Equals(hWaehrung.m_strKürzel, strBasisWaehrung, StringComparison.OrdinalIgnoreCase))
+            {
+                hWaehrung.m_decKurs = 1m;
+                hWaehrung.m_dtDatum = dtDatum;
+                return;
+            }
+
+            Dictionary<string, string> dictParams = new Dictionary<string, string>();
+            dictParams.Add("waehrung", hWaehrung.m_strKürzel);
+            dictParams.Add("basis", strBasisWaehrung);
+            dictParams.Add("datum", dtDatum.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture));
+            dictParams.Add("monatskurs", bMonatsKurs ? "1" : "0");
+            string strResponse = null;
+            UtilCol.GetResponseStringFromURL("kurs.php", dictParams, ref strResponse);
+
+            decimal decKurs;
+            if (strResponse != null && decimal.TryParse(strResponse.Trim(), System.Globalization.NumberStyles.Number,
+                System.Globalization.CultureInfo.InvariantCulture, out decKurs) && decKurs > 0)
+            {
+                hWaehrung.m_decKurs = decKurs;
+                hWaehrung.m_dtDatum = dtDatum;
+            }
         }
 
+        /// <summary>
+        /// Sends a mail through the service server (Options.D24Server, script mail.php); true when
+        /// the server confirms it with OK.
+        /// </summary>
         public bool SendD24ServerMail(string strSubject, string strFrom, string strBody, string strTo)
         {
-            throw new NotImplementedException("issue 11");
+            if (string.IsNullOrWhiteSpace(strTo))
+                return false;
+
+            Dictionary<string, string> dictParams = new Dictionary<string, string>();
+            dictParams.Add("subject", strSubject ?? string.Empty);
+            dictParams.Add("from", strFrom ?? string.Empty);
+            dictParams.Add("body", strBody ?? string.Empty);
+            dictParams.Add("to", strTo);
+            string strResponse = null;
+            UtilCol.GetResponseStringFromURL("mail.php", dictParams, ref strResponse);
+            return strResponse != null && strResponse.Trim().StartsWith("OK", StringComparison.OrdinalIgnoreCase);
         }
 
         public string GetScheckAbsender()
@@ -575,9 +617,9 @@ namespace Lanvitra.Basis
             if (bSave && CurrentBuchungChanged && m_hCurrentBuchung != null)
                 SaveCurrentBuchung();
 
-            m_hCurrentBuchung = hBuchung;
+            m_hCurrentBuchung = NewBuchungIfNull(hBuchung);
             CurrentBuchungChanged = false;
-            UtilCol.InvokeEventHandler(OnCurrentBuchungChanged, this, new BuchungEventArg(hBuchung));
+            UtilCol.InvokeEventHandler(OnCurrentBuchungChanged, this, new BuchungEventArg(m_hCurrentBuchung));
         }
 
         public void SaveCurrentBuchung()
@@ -604,7 +646,9 @@ namespace Lanvitra.Basis
             if (hBuchung == null)
                 return;
 
+            CheckBuchungInput(hBuchung, bNotify);
             DBContext.SaveBuchung(hBuchung);
+            AfterSaveBuchung(hBuchung);
             if (hBuchung == m_hCurrentBuchung)
                 CurrentBuchungChanged = false;
             if (bNotify)
@@ -621,7 +665,36 @@ namespace Lanvitra.Basis
 
         public void SaveBuchungen(List<Buchung> listBuchungen, bool bNotify, bool bWithBelege, bool bCheckKasse)
         {
-            throw new NotImplementedException("issue 10");
+            // bWithBelege: receipts still lying in the temp folder (a new import) are moved into
+            // the pool archive with the bookings; without it only the booking data is written
+            // (bookings moved between pools keep their archived receipts). bCheckKasse: cash
+            // entries go into the cash book with running numbers.
+            int iLaufendeNr = 0;
+            if (bCheckKasse && CurrentPool != null && CurrentPool.KasseKonto != null)
+            {
+                iLaufendeNr = CurrentPool.KasseKonto.LastNumber;
+            }
+
+            RaiseOnSubTaskProgressMaximumChanged(listBuchungen.Count);
+            int i = 0;
+            foreach (Buchung hBuchung in listBuchungen)
+            {
+                if (bCheckKasse && hBuchung.Type == BuchungsType.Kassenbuch && FibuIsDE())
+                    SaveKassenbuchBuchung(hBuchung, hBuchung.ID == -1, ++iLaufendeNr, false);
+                else
+                    SaveBuchung(hBuchung, false);
+
+                if (bWithBelege && hBuchung.BelegFiles.Any(f => f.StartsWith(UtilCol.GetTempPath(), StringComparison.OrdinalIgnoreCase)))
+                {
+                    hBuchung.SaveBelegFiles();
+                    DBContext.SaveBuchung(hBuchung);
+                }
+
+                RaiseOnSubTaskProgressChanged(++i);
+            }
+
+            if (bNotify && listBuchungen.Count > 0)
+                UtilCol.InvokeEventHandler(OnBuchungSaved, this, new BuchungEventArg(listBuchungen[listBuchungen.Count - 1]));
         }
 
         /// <summary>
@@ -692,42 +765,137 @@ namespace Lanvitra.Basis
 
         public void FillEmptyKontoInEveryBuchung(int iKonto, bool bPositiverBetrag, BuchungsType type)
         {
-            throw new NotImplementedException("issue 10");
+            // Every stored booking of the type in the open pool whose contra side is empty gets the
+            // account: for incoming amounts (bPositiverBetrag) the finance account is the debit
+            // side and the credit side is filled, for outgoing ones the other way round. The
+            // bookings filled are kept for UndoLastAutoFill.
+            m_dictLastAutoFill = new Dictionary<Buchung, bool>();
+            foreach (Buchung hBuchung in OpenBuchungen)
+            {
+                if (hBuchung.ID == -1 || hBuchung.Type != type || !hBuchung.Betrag.HasValue || hBuchung.Betrag.Value == 0m)
+                    continue;
+                if (type == BuchungsType.Bank && hBuchung.SollKonto != CurrentBankKonto && hBuchung.HabenKonto != CurrentBankKonto)
+                    continue;
+
+                if (bPositiverBetrag && hBuchung.SollKonto.HasValue && !hBuchung.HabenKonto.HasValue)
+                    hBuchung.HabenKonto = iKonto;
+                else if (!bPositiverBetrag && hBuchung.HabenKonto.HasValue && !hBuchung.SollKonto.HasValue)
+                    hBuchung.SollKonto = iKonto;
+                else
+                    continue;
+
+                ReSaveBuchung(hBuchung);
+                m_dictLastAutoFill[hBuchung] = bPositiverBetrag;
+            }
+
+            if (m_hCurrentBuchung != null)
+                ReloadBuchung(m_hCurrentBuchung);
         }
 
         public void UndoLastAutoFill()
         {
-            throw new NotImplementedException("issue 10");
+            if (m_dictLastAutoFill == null)
+                return;
+
+            // The side filled is emptied again: the credit side of an incoming, the debit side of
+            // an outgoing amount.
+            foreach (KeyValuePair<Buchung, bool> hFill in m_dictLastAutoFill)
+            {
+                if (!OpenBuchungen.Contains(hFill.Key))
+                    continue;
+                if (hFill.Value)
+                    hFill.Key.HabenKonto = null;
+                else
+                    hFill.Key.SollKonto = null;
+                ReSaveBuchung(hFill.Key);
+            }
+            ResetUndoLastAutoFill();
+
+            if (m_hCurrentBuchung != null)
+                ReloadBuchung(m_hCurrentBuchung);
         }
 
         public void ResetUndoLastAutoFill()
         {
-            throw new NotImplementedException("issue 10");
+            m_dictLastAutoFill = null;
         }
 
         public void BuchungUpdateRequestHandler(object sender, BuchungEventArg e)
         {
-            throw new NotImplementedException("issue 10");
+            // A booking changed outside the edit forms (e.g. its recognised text): a stored one is
+            // written again, and the screens showing it are told.
+            if (e == null || e.hBuchung == null)
+                return;
+            if (e.hBuchung.ID != -1)
+                ReSaveBuchung(e.hBuchung);
+            if (e.hBuchung == m_hCurrentBuchung)
+                UtilCol.InvokeEventHandler(OnCurrentBuchungChanged, this, new BuchungEventArg(e.hBuchung));
         }
 
         public string GetNextFreeNebendokFileName(int iPoolID)
         {
-            throw new NotImplementedException("issue 10");
+            // Side documents lie in the pool's archive folder as N<n>_<page><ext>; the first n not
+            // used by any file there is taken (the callers add the page and the extension).
+            string strFolder = Options.PoolArchivPath + iPoolID.ToString() + "\\";
+            UtilCol.CreateDirectory(strFolder);
+            int n = 0;
+            while (UtilCol.GetFiles(strFolder, "N" + n.ToString() + "_*").Length > 0)
+                n++;
+            return strFolder + "N" + n.ToString() + "_";
         }
 
+        /// <summary>
+        /// Attaches a receipt file afterwards to a ledger booking: the file goes into the receipt
+        /// archive of the booking's year under the booking's receipt key, as a later page marked
+        /// as attached afterwards, and is shown with the booking at once.
+        /// </summary>
         public void AddBelegToFibuBuchung(Buchung hBuchung, string strFile, string strExtension)
         {
-            throw new NotImplementedException("issue 13");
+            string strFolder = GetFibuBelegFolder(hBuchung);
+            UtilCol.CreateDirectory(strFolder);
+            string strKey = GetFibuBelegKey(hBuchung);
+            int iNr = 1;
+            string strTarget;
+            do
+            {
+                strTarget = strFolder + @"\" + strKey + "-" + FibuBelegNachtragPrefix + iNr.ToString() + strExtension;
+                iNr++;
+            }
+            while (File.Exists(strTarget));
+
+            UtilCol.CopyFile(strFile, strTarget);
+            List<string> listFiles = hBuchung.BelegFiles == null ? new List<string>() : new List<string>(hBuchung.BelegFiles);
+            listFiles.Add(strTarget);
+            hBuchung.BelegFiles = listFiles;
         }
 
+        /// <summary>
+        /// True when receipts were attached afterwards to the ledger booking.
+        /// </summary>
         public bool FibuBuchungHasAttachedBelege(Buchung hBuchung)
         {
-            throw new NotImplementedException("issue 13");
+            if (hBuchung == null || hBuchung.BelegFiles == null)
+                return false;
+            return hBuchung.BelegFiles.Any(IsFibuBelegNachtrag);
         }
 
+        /// <summary>
+        /// Removes the receipts attached afterwards from the ledger booking and from the archive;
+        /// the receipts that came with the booking stay.
+        /// </summary>
         public void RemoveBelegeFromFibuBuchung(Buchung hBuchung)
         {
-            throw new NotImplementedException("issue 13");
+            if (hBuchung == null || hBuchung.BelegFiles == null)
+                return;
+            List<string> listKeep = new List<string>();
+            foreach (string strFile in hBuchung.BelegFiles)
+            {
+                if (IsFibuBelegNachtrag(strFile))
+                    UtilCol.DeleteFile(strFile, true);
+                else
+                    listKeep.Add(strFile);
+            }
+            hBuchung.BelegFiles = listKeep;
         }
 
         public void SearchBuchungen(int? iKonto, DateTime? dateFrom, DateTime? dateTo, decimal? decAmountFrom, decimal? decAmountTo,
@@ -738,9 +906,20 @@ namespace Lanvitra.Basis
                 strFullText, bDebitorOnly, bKreditorOnly, bWithBelegeOnly, bHidePayments, bSelectTop100Only);
         }
 
+        /// <summary>
+        /// A file may be taken in as a receipt when it exists and is no encrypted copy out of the
+        /// program's archive (those are refused with a message).
+        /// </summary>
         public bool IsFileImportAllowed(string strFile)
         {
-            throw new NotImplementedException("issue 12");
+            if (string.IsNullOrEmpty(strFile) || !File.Exists(strFile))
+                return false;
+            if (UtilCol.IsFileCrypted(strFile))
+            {
+                Lanravan.UI.MessageBoxEx.Show(Global.RES("IDS_IMPORT_CRYPT_FILE_DENIED") + "\r\n" + strFile, Global.RES("IDS_ERROR"), MessageBoxIcon.Error);
+                return false;
+            }
+            return true;
         }
 
         public void ImportDDToolDokumente(bool bSilent)
@@ -767,42 +946,191 @@ namespace Lanvitra.Basis
 
         public decimal GetLastBestand(int iKasse, int iMonat)
         {
-            throw new NotImplementedException("issue 10");
+            // The account's balance at the start of the month (ledger) plus the stored bookings of
+            // the month's pools on it.
+            decimal decBestand = DBContext.GetFinanzkontoSaldoStart(iKasse, iMonat % 100, iMonat / 100);
+            foreach (Buchung hBuchung in GetMonatsBuchungen(iMonat))
+                decBestand += GetFinanzkontoBetrag(hBuchung, iKasse);
+            return decBestand;
         }
 
         public decimal GetBestandBeforePosition(int iKasse, int iMonat, int iBuchungsID)
         {
-            throw new NotImplementedException("issue 10");
+            // As GetLastBestand, up to (not including) the given booking.
+            decimal decBestand = DBContext.GetFinanzkontoSaldoStart(iKasse, iMonat % 100, iMonat / 100);
+            foreach (Buchung hBuchung in GetMonatsBuchungen(iMonat))
+            {
+                if (hBuchung.ID == iBuchungsID)
+                    break;
+                decBestand += GetFinanzkontoBetrag(hBuchung, iKasse);
+            }
+            return decBestand;
         }
 
         public decimal GetKassenbuchBuchungBestand(Buchung hBuchung)
         {
-            throw new NotImplementedException("issue 10");
+            // The balance after the entry as the cash book holds it; an entry not in the cash book
+            // yet is counted from the pool's opening balance.
+            KassenbuchBuchung hEntry = hBuchung.ID == -1 ? null : DBContext.GetKassenbuchBuchung(hBuchung.ID);
+            if (hEntry != null)
+                return hEntry.Bestand;
+
+            KasseKonto hKasse = CurrentPool.KasseKonto;
+            decimal decBestand = hKasse.LastBestand ?? 0m;
+            foreach (Buchung hOther in OpenBuchungen)
+            {
+                if (hOther.Type == BuchungsType.Kassenbuch && hOther.ID != -1)
+                    decBestand += GetFinanzkontoBetrag(hOther, hKasse.Sachkonto);
+                if (hOther == hBuchung)
+                    break;
+            }
+            return decBestand;
         }
 
         public bool SaveKassenbuchBuchung(Buchung hBuchung, bool bNew, int iLaufendeNr, bool bDelete)
         {
-            throw new NotImplementedException("issue 10");
+            // The pool booking is saved first (an input error throws InputException); then its
+            // cash-book entry is written with the running number and the balance after it, and
+            // the balances of the later entries follow.
+            KasseKonto hKasse = CurrentPool == null ? null : CurrentPool.KasseKonto;
+            if (hKasse == null)
+                return false;
+
+            if (bDelete)
+            {
+                if (hBuchung.ID != -1)
+                {
+                    DBContext.MarkKassenbuchBuchungGeloescht(hBuchung.ID, DateTime.Now, CurrentBearbeiter.Kuerzel);
+                    DeleteBuchung(hBuchung);
+                }
+                return true;
+            }
+
+            SaveBuchung(hBuchung);
+
+            decimal decBestand = hKasse.LastBestand ?? 0m;
+            bool bFound = false;
+            foreach (Buchung hOther in OpenBuchungen)
+            {
+                if (hOther.Type != BuchungsType.Kassenbuch || hOther.ID == -1)
+                    continue;
+                decimal decBetrag = GetFinanzkontoBetrag(hOther, hKasse.Sachkonto);
+                if (hOther.SollKonto != hKasse.Sachkonto && hOther.HabenKonto != hKasse.Sachkonto)
+                    continue;
+                decBestand += decBetrag;
+
+                if (hOther == hBuchung)
+                {
+                    bFound = true;
+                    KassenbuchBuchung hEntry = bNew ? null : DBContext.GetKassenbuchBuchung(hBuchung.ID);
+                    if (hEntry == null)
+                    {
+                        hEntry = new KassenbuchBuchung();
+                        hEntry.AngelegtVon = CurrentBearbeiter.Kuerzel;
+                        hEntry.AngelegtUm = DateTime.Now;
+                    }
+                    hEntry.PoolBuchungID = hBuchung.ID;
+                    hEntry.Kasse = hKasse.Sachkonto;
+                    hEntry.KassenLfdNr = iLaufendeNr;
+                    hEntry.Datum = hBuchung.Datum ?? DateTime.Now.Date;
+                    hEntry.Betrag = decBetrag;
+                    hEntry.Bestand = decBestand;
+                    hEntry.Buchungstext = hBuchung.Buchungstext;
+                    hEntry.Belege = new List<string>(hBuchung.BelegFiles);
+                    DBContext.WriteKassenbuchBuchung(hEntry);
+                }
+                else if (bFound)
+                {
+                    KassenbuchBuchung hLater = DBContext.GetKassenbuchBuchung(hOther.ID);
+                    if (hLater != null && hLater.Bestand != decBestand)
+                    {
+                        hLater.Bestand = decBestand;
+                        DBContext.WriteKassenbuchBuchung(hLater);
+                    }
+                }
+            }
+            return bFound;
         }
 
         public void DeleteKassenbuchBuchung(LinkedList<Buchung> listBuchungen, DateTime dtGeloeschtUm, string strGeloeschtVon, bool bMitPool, Pool hPool)
         {
-            throw new NotImplementedException("issue 10");
+            // The cash-book entries stay in the cash book marked as deleted; the pool bookings are
+            // removed unless the whole pool is deleted with them (bMitPool).
+            foreach (Buchung hBuchung in new List<Buchung>(listBuchungen))
+            {
+                if (hBuchung.ID == -1 || hBuchung.Type != BuchungsType.Kassenbuch)
+                    continue;
+                DBContext.MarkKassenbuchBuchungGeloescht(hBuchung.ID, dtGeloeschtUm, strGeloeschtVon);
+                if (!bMitPool)
+                    DeleteBuchung(hBuchung);
+            }
+            if (!bMitPool && m_hCurrentBuchung == null && OpenBuchungen.Count > 0)
+                SetCurrentBuchung(OpenBuchungen.Last.Value, false);
         }
 
         public void GenerateKontoauszug(HausbankKonto hBank, LinkedList<Buchung> listBuchungen)
         {
-            throw new NotImplementedException("issue 10");
+            // The statement page of the bank bookings (report Kontoauszug.rpt over the statement
+            // lines) becomes the side document of each of them.
+            if (listBuchungen.Count == 0)
+                return;
+
+            DataSet hDataSet = DBContext.GetKontoauszugPoolDataSet(hBank, listBuchungen);
+            string strFile = GetNextFreeNebendokFileName(CurrentPool.ID) + "0.pdf";
+
+            CrystalReportsDocument hDoc = new CrystalReportsDocument();
+            hDoc.Load(Path.Combine(Application.StartupPath, "Berichte", "Kontoauszug.rpt"));
+            hDoc.Database.Tables[0].SetDataSource(hDataSet.Tables[0]);
+            hDoc.DataDefinition.FormulaFields["Bank"].Text = Global.MAKE_CRYSTAL_TEXT(hBank.DisplayName);
+            CrystalDecisions.Shared.DiskFileDestinationOptions hDestination = CrystalDecisions.Shared.ExportOptions.CreateDiskFileDestinationOptions();
+            hDestination.DiskFileName = strFile;
+            CrystalDecisions.Shared.ExportOptions hOptions = new CrystalDecisions.Shared.ExportOptions();
+            hOptions.ExportFormatType = CrystalDecisions.Shared.ExportFormatType.PortableDocFormat;
+            hOptions.ExportDestinationType = CrystalDecisions.Shared.ExportDestinationType.DiskFile;
+            hOptions.ExportDestinationOptions = hDestination;
+            hDoc.Export(hOptions);
+
+            foreach (Buchung hBuchung in listBuchungen)
+            {
+                hBuchung.RemoveNebenBelege();
+                hBuchung.AddNewNebenBelegLink(strFile);
+                ReSaveBuchung(hBuchung);
+            }
+            if (m_hCurrentBuchung != null && listBuchungen.Contains(m_hCurrentBuchung))
+                ReloadBuchung(m_hCurrentBuchung);
         }
 
         public void LockKonto(int iKonto)
         {
-            throw new NotImplementedException("issue 10");
+            // The pool uses the finance account in its month; other pools of the month see it as
+            // locked (IsFinanzkontoLocked).
+            if (CurrentPool == null || iKonto <= 0)
+                return;
+            DBContext.InsertKontoLock(CurrentPool.ID, CurrentPool.Monat, iKonto);
+            HausbankKonto hBank = GetHausbank(iKonto);
+            if (hBank != null && !CurrentPool.BankLocks.Any(h => h.Sachkonto == iKonto))
+                CurrentPool.BankLocks.AddLast(hBank);
         }
 
         public bool IsFinanzkontoLocked(int iKonto, out string strUser, out string strPool)
         {
-            throw new NotImplementedException("issue 10");
+            // Locked when another pool of the same month, not sent yet, holds the account.
+            strUser = null;
+            strPool = null;
+            if (CurrentPool == null)
+                return false;
+            foreach (Pool hPool in DBContext.GetPools())
+            {
+                if (hPool.ID == CurrentPool.ID || hPool.Monat != CurrentPool.Monat || hPool.GesendetUm.HasValue)
+                    continue;
+                if (hPool.BankLocks.Any(h => h.Sachkonto == iKonto))
+                {
+                    strUser = hPool.BearbeitetVon ?? hPool.AngelegtVon;
+                    strPool = hPool.Name;
+                    return true;
+                }
+            }
+            return false;
         }
 
         #endregion
@@ -843,7 +1171,23 @@ namespace Lanvitra.Basis
 
         public bool OpenPoolIfOnlyOne(byte cMenuNr)
         {
-            throw new NotImplementedException("issue 10");
+            // Opens the pool when exactly one open pool (not closed, not sent) of the user fits the
+            // menu: a cash pool for the cash menu, another pool otherwise.
+            List<Pool> listPools = new List<Pool>();
+            foreach (Pool hPool in Pools)
+            {
+                if (hPool.GeschlossenUm.HasValue || hPool.GesendetUm.HasValue)
+                    continue;
+                if ((cMenuNr == (byte)MainMenuItems.KASSE) != (hPool.KasseKonto != null))
+                    continue;
+                if (!hPool.Bearbeiter.Contains(CurrentBearbeiter.Kuerzel) && !CurrentBearbeiter.RightPoolsBearbeiten)
+                    continue;
+                listPools.Add(hPool);
+            }
+            if (listPools.Count != 1)
+                return false;
+            CurrentPool = listPools[0];
+            return CurrentPool == listPools[0];
         }
 
         public bool SendPool(Pool hPool, string strFile)
@@ -1022,14 +1366,86 @@ namespace Lanvitra.Basis
                 : DBContext.GetOPDict(false, GetMinKreditor(), GetMaxKreditor());
         }
 
+        /// <summary>
+        /// An item of a pool may be changed only while its pool is not sent and the user may work
+        /// in that pool; ledger items are changed through the master-data pool.
+        /// </summary>
         public bool IsEditingOPAllowed(OP hOP)
         {
-            throw new NotImplementedException("issue 13");
+            if (hOP == null || !hOP.m_bInPool)
+                return true;
+
+            int iPoolID = DBContext.GetPoolIDofOP(hOP);
+            Pool hPool = Pools.FirstOrDefault(p => p.ID == iPoolID);
+            if (hPool == null)
+                return true;
+            if (hPool.GesendetUm != null)
+            {
+                Lanravan.UI.MessageBoxEx.Show(MainForm, Global.RES("IDS_CANT_EDIT_OP_OF_SEND_POOL"), Global.RES("IDS_ERROR"), MessageBoxIcon.Hand);
+                return false;
+            }
+            if (hPool.Bearbeiter != null && hPool.Bearbeiter.Count > 0 && CurrentBearbeiter != null
+                && !hPool.Bearbeiter.Contains(CurrentBearbeiter.Kuerzel))
+            {
+                Lanravan.UI.MessageBoxEx.Show(MainForm, Global.RES("IDS_CANT_EDIT_OP_OF_RESTRICTED_POOL"), Global.RES("IDS_ERROR"), MessageBoxIcon.Hand);
+                return false;
+            }
+            return true;
         }
 
+        /// <summary>
+        /// The supplier payment proposal: the documents of the supplier range that are due by the
+        /// criterion (due until the due-to date, overdue at the execution day, discount still to
+        /// be taken, or either of the last two), of suppliers of the chosen residence, payment type
+        /// and house bank, without paid items and items with a payment block. Suppliers with
+        /// nothing to pay are left out. The settings are kept as the proposal's settings.
+        /// </summary>
         public SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> DoOPPaySelection(OPPaySelectionSettings settings)
         {
-            throw new NotImplementedException("issue 13");
+            DateTime dtStichtag = (settings.m_dtExecutionDay ?? DateTime.Today).Date;
+            SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> dictResult =
+                new SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>>();
+
+            foreach (KeyValuePair<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> konto in DBContext.GetOPDict(false, settings.m_iFromID, settings.m_iToID))
+            {
+                if (!settings.m_bDomicileAndForeign && OP.IsInland(konto.Key) != settings.m_bDomicileNotForeign)
+                    continue;
+                if (settings.m_Zahlungsart != Zahlungsart.ALLE_NULL && konto.Key.Zahlungsart != (byte)settings.m_Zahlungsart)
+                    continue;
+                if (settings.m_hHausbankID != -1 && konto.Key.ZVBankkonto != settings.m_hHausbankID)
+                    continue;
+
+                SortedDictionary<string, LinkedList<OP>> dictBelege = new SortedDictionary<string, LinkedList<OP>>();
+                decimal decKontoSumme = 0;
+                foreach (KeyValuePair<string, LinkedList<OP>> beleg in konto.Value)
+                {
+                    LinkedList<OP> list = new LinkedList<OP>();
+                    bool bFaellig = false;
+                    foreach (OP op in beleg.Value)
+                    {
+                        if (op.m_bIsPayed || (op.m_status & OPStatusEnum.OP_KZ_ZSPERRE) != 0)
+                            continue;
+                        op.m_dtExecutionDay = dtStichtag;
+                        list.AddLast(op);
+                        bFaellig |= IsOPFaellig(op, settings.m_Criteria, dtStichtag, settings.m_dtFaelligTo);
+                    }
+                    if (!bFaellig)
+                        continue;
+
+                    decimal decBelegSumme = list.Sum(op => OP.GetSignedBetrag(op, false));
+                    if (decBelegSumme <= 0)
+                        continue;
+                    dictBelege.Add(beleg.Key, list);
+                    decKontoSumme += decBelegSumme;
+                }
+
+                if (dictBelege.Count > 0 && decKontoSumme > 0)
+                    dictResult.Add(konto.Key, dictBelege);
+            }
+
+            settings.m_dtSelectionCreation = DateTime.Now;
+            OPPaySelectionSettings = settings;
+            return dictResult;
         }
 
         public int GetOPPaySelectionCount()
@@ -1044,19 +1460,40 @@ namespace Lanvitra.Basis
             return iCount;
         }
 
+        /// <summary>
+        /// The customer open-item report (table "OPDebitor") of the account range (-1: no bound)
+        /// and the gross due dates from/to; bMitSperre hides items with a dunning block,
+        /// bMitLastschrift hides customers paying by direct debit, bUeberzahlt also lists
+        /// documents paid more than their amount.
+        /// </summary>
         public DataSet GetOPDebitorDataSet(int iFromID, int iToID, DateTime? dtFrom, DateTime? dtTo, bool bMitSperre, bool bMitLastschrift, bool bUeberzahlt)
         {
-            throw new NotImplementedException("issue 13");
+            return GetOPListDataSet(true, iFromID, iToID, dtFrom, dtTo, bMitSperre, bMitLastschrift, bUeberzahlt);
         }
 
+        /// <summary>
+        /// The supplier open-item report, as GetOPDebitorDataSet (the block is the payment block).
+        /// </summary>
         public DataSet GetOPKreditorDataSet(int iFromID, int iToID, DateTime? dtFrom, DateTime? dtTo, bool bMitSperre, bool bMitLastschrift, bool bUeberzahlt)
         {
-            throw new NotImplementedException("issue 13");
+            return GetOPListDataSet(false, iFromID, iToID, dtFrom, dtTo, bMitSperre, bMitLastschrift, bUeberzahlt);
         }
 
+        /// <summary>
+        /// Keeps a written payment file in the client's DTA archive (DTAUS1_yyyyMMdd_hhmm plus the
+        /// extension), where the DTA archive dialog lists it.
+        /// </summary>
         public void CopyDTAToArchiv(string strFile, string strExtension)
         {
-            throw new NotImplementedException("issue 13");
+            string strFolder = MandantPath + @"\DTA-Archiv";
+            UtilCol.CreateDirectory(strFolder);
+            string strName = "DTAUS1_" + DateTime.Now.ToString("yyyyMMdd_hhmm");
+            string strTarget = strFolder + @"\" + strName + strExtension;
+            for (int i = 2; File.Exists(strTarget); i++)
+                strTarget = strFolder + @"\" + strName + "_" + i.ToString() + strExtension;
+
+            string strTemp = UtilCol.EnCryptFileToTempFile(strFile);
+            UtilCol.MoveFile(strTemp, strTarget);
         }
 
         public void DeleteUStVAOP(UStVA hUStVA)
@@ -1074,14 +1511,30 @@ namespace Lanvitra.Basis
             return DBContext.GetUStVAforYear(iYear);
         }
 
+        /// <summary>
+        /// The summary declarations (ZM) of the year among the received VAT evaluations.
+        /// </summary>
         public List<Auswertung> GetZMForYear(int iYear)
         {
-            throw new NotImplementedException("issue 13");
+            return GetUStAuswertungen(iYear).Where(IsZM).OrderBy(a => a.Month).ToList();
         }
 
+        /// <summary>
+        /// Gives the VAT return its document pages: those of the received VAT evaluation of its
+        /// period (the n-th one for the n-th return of the period).
+        /// </summary>
         public void GetUstVADocument(UStVA hUStVA)
         {
-            throw new NotImplementedException("issue 13");
+            if (hUStVA == null || hUStVA.PageCount > 0)
+                return;
+
+            List<Auswertung> list = GetUStAuswertungen(hUStVA.Year)
+                .Where(a => !IsZM(a) && !(a is UStVA) && a.Month == hUStVA.Month).ToList();
+            if (list.Count == 0)
+                return;
+            Auswertung hDoc = list[Math.Min(Math.Max(hUStVA.ID, 1), list.Count) - 1];
+            for (int i = 0; i < hDoc.PageCount; i++)
+                hUStVA.AddPageFile(hDoc.GetPageFile(i));
         }
 
         #endregion
