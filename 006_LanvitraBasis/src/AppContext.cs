@@ -564,6 +564,8 @@ namespace Lanvitra.Basis
             }
 
             Dictionary<string, string> dictParams = new Dictionary<string, string>();
+            dictParams.Add("id", Options.OfficeID);
+            dictParams.Add("accessCode", getAccessCode());
             dictParams.Add("waehrung", hWaehrung.m_strKürzel);
             dictParams.Add("basis", strBasisWaehrung);
             dictParams.Add("datum", dtDatum.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture));
@@ -590,6 +592,8 @@ namespace Lanvitra.Basis
                 return false;
 
             Dictionary<string, string> dictParams = new Dictionary<string, string>();
+            dictParams.Add("id", Options.OfficeID);
+            dictParams.Add("accessCode", getAccessCode());
             dictParams.Add("subject", strSubject ?? string.Empty);
             dictParams.Add("from", strFrom ?? string.Empty);
             dictParams.Add("body", strBody ?? string.Empty);
