@@ -98,7 +98,7 @@ namespace Lanvitra.Basis
 
         /// <summary>
         /// The bookings of the pool just opened (CurrentPool): its stored bookings and, at the end,
-        /// its new (empty) booking, which the entry screens fill. No booking is current yet.
+        /// its new (empty) booking, which is current: the entry screens fill it.
         /// </summary>
         private void LoadOpenBuchungen()
         {
@@ -114,7 +114,7 @@ namespace Lanvitra.Basis
                 foreach (Buchung hBuchung in listBuchungen)
                     OpenBuchungen.AddLast(hBuchung);
             }
-            AddNewBuchung();
+            m_hCurrentBuchung = AddNewBuchung();
         }
 
         /// <summary>Appends a new (empty) booking of the open pool to OpenBuchungen.</summary>
