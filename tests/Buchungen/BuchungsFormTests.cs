@@ -62,5 +62,92 @@ namespace Lanvitra.Tests.Buchungen
                 Assert.True(listWindows.Count == 0, string.Join("\n", listWindows));
             }
         }
+
+        [Fact]
+        public void SupplierCreditIsPostedWithTheSupplierOnTheDebitSide()
+        {
+            using (new ClientFolder())
+            {
+                Pool hPool = Erfassung.OpenNewPool(202403, "Eingangsrechnungen");
+                List<string> listWindows = Erfassung.Run(() =>
+                {
+                    BuchungsForm hHost = Erfassung.Show(1, 1);
+                    EditGVLBuchungForm hEdit = Assert.IsType<EditGVLBuchungForm>(hHost.editBuchungsForm);
+
+                    Erfassung.Enter(hEdit, "editBetrag", 59.50m);
+                    Erfassung.Enter(hEdit, "dateBeleg", new DateTime(2024, 3, 18));
+                    Erfassung.EnterText(hEdit, "editBelegNumber", "GS-5");
+                    Erfassung.EnterKonto(hEdit, "editPersKonto", 70000);
+                    Erfassung.EnterKonto(hEdit, "editSachKonto", 3400);
+                    Erfassung.Enter(hEdit, "editTaxPercent", 19m);
+                    Erfassung.Press(hEdit, "buttonSave");
+                });
+
+                Buchung hBuchung = Stored(hPool);
+                Assert.Equal(BuchungsType.GutschriftVonLieferant, hBuchung.Type);
+                Assert.Equal(59.50m, hBuchung.Betrag);
+                Assert.Equal(70000, hBuchung.SollKonto);
+                Assert.Equal(3400, hBuchung.HabenKonto);
+                Assert.Equal("GS-5", hBuchung.BelegNummer);
+                Assert.True(listWindows.Count == 0, string.Join("\n", listWindows));
+            }
+        }
+
+        /// <summary>
+        /// A booking typed in without its revenue account is not stored: the user is told the
+        /// account is missing and the booking stays open in the form.
+        /// </summary>
+        [Fact]
+        public void BookingWithAnEmptyAccountIsRefused()
+        {
+            using (new ClientFolder())
+            {
+                Pool hPool = Erfassung.OpenNewPool(202403, "Ausgangsrechnungen");
+                Buchung hOffen = null;
+                List<string> listWindows = Erfassung.Run(() =>
+                {
+                    BuchungsForm hHost = Erfassung.Show(0, 0);
+                    EditRAKBuchungForm hEdit = Assert.IsType<EditRAKBuchungForm>(hHost.editBuchungsForm);
+
+                    Erfassung.Enter(hEdit, "editBetrag", 119.00m);
+                    Erfassung.Enter(hEdit, "dateBeleg", new DateTime(2024, 3, 12));
+                    Erfassung.EnterKonto(hEdit, "editPersKonto", 10000);
+                    Erfassung.Press(hEdit, "buttonSave");
+                    hOffen = AppContext.Context.CurrentBuchung;
+                });
+
+                Assert.Empty(AppContext.Context.DBContext.GetBuchungen(hPool.ID));
+                Assert.Contains(listWindows, w => w.Contains(Lanvitra.Basis.Global.RES("IDS_ACCOUNT_MISSING")));
+                Assert.Equal(-1, hOffen.ID);
+                Assert.Equal(119.00m, hOffen.Betrag);
+            }
+        }
+
+        /// <summary>
+        /// A booking dated in a period the ledger has closed is not stored, whatever is typed in.
+        /// </summary>
+        [Fact]
+        public void BookingInAClosedPeriodIsRefused()
+        {
+            using (new ClientFolder())
+            {
+                Pool hPool = Erfassung.OpenNewPool(202403, "Ausgangsrechnungen");
+                AppContext.Context.DBContext.ClosePeriode(202403, true);
+                List<string> listWindows = Erfassung.Run(() =>
+                {
+                    BuchungsForm hHost = Erfassung.Show(0, 0);
+                    EditRAKBuchungForm hEdit = Assert.IsType<EditRAKBuchungForm>(hHost.editBuchungsForm);
+
+                    Erfassung.Enter(hEdit, "editBetrag", 119.00m);
+                    Erfassung.Enter(hEdit, "dateBeleg", new DateTime(2024, 3, 12));
+                    Erfassung.EnterKonto(hEdit, "editPersKonto", 10000);
+                    Erfassung.EnterKonto(hEdit, "editSachKonto", 8400);
+                    Erfassung.Press(hEdit, "buttonSave");
+                });
+
+                Assert.Empty(AppContext.Context.DBContext.GetBuchungen(hPool.ID));
+                Assert.Contains(listWindows, w => w.Contains(Lanvitra.Basis.Global.RES("IDS_PERIODE_IS_CLOSED")));
+            }
+        }
     }
 }

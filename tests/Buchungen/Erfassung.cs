@@ -37,6 +37,7 @@ namespace Lanvitra.Tests.Buchungen
         {
             List<string> listWindows = new List<string>();
             Exception hFailure = null;
+            bool bClosing = false;
             Thread hThread = new Thread(() =>
             {
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
@@ -46,9 +47,15 @@ namespace Lanvitra.Tests.Buchungen
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
                     {
-                        listWindows.Add(Describe(f));
-                        if (answer == null || !answer(f))
-                            f.Close();
+                        // On closing the screen a question (unsaved changes) is answered No.
+                        if (bClosing)
+                            Dismiss(f, DialogResult.No);
+                        else
+                        {
+                            listWindows.Add(Describe(f));
+                            if (answer == null || !answer(f))
+                                Dismiss(f, DialogResult.None);
+                        }
                     }
                 };
                 hTimer.Start();
@@ -62,10 +69,15 @@ namespace Lanvitra.Tests.Buchungen
                 }
                 finally
                 {
-                    hTimer.Stop();
-                    hTimer.Dispose();
+                    // The screen is closed as the main window closes it: asked first (unsaved
+                    // changes are dropped), then disposed.
+                    bClosing = true;
+                    foreach (BuchungsForm hHost in Application.OpenForms.OfType<BuchungsForm>().ToList())
+                        hHost.CanClose();
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                         f.Dispose();
+                    hTimer.Stop();
+                    hTimer.Dispose();
                 }
             });
             hThread.SetApartmentState(ApartmentState.STA);
@@ -156,6 +168,30 @@ namespace Lanvitra.Tests.Buchungen
             return hGrid.Rows.Cast<DataGridViewRow>()
                 .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Take(4).Select(c => Convert.ToString(c.Value))))
                 .ToList();
+        }
+
+        /// <summary>
+        /// Closes the window as its user would: a message box by the button of the result (or its
+        /// first button), another window by closing it.
+        /// </summary>
+        private static void Dismiss(Form f, DialogResult result)
+        {
+            List<Button> listButtons = AllControls(f).OfType<Button>().Where(b => b.Visible).OrderBy(b => b.TabIndex).ToList();
+            Button hButton = listButtons.FirstOrDefault(b => result == DialogResult.No && b.Text.Replace("&", "") == "Nein") ?? listButtons.FirstOrDefault();
+            if (f is Lanravan.UI.MessageBoxExForm && hButton != null)
+                hButton.PerformClick();
+            else
+                f.Close();
+        }
+
+        private static IEnumerable<Control> AllControls(Control hParent)
+        {
+            foreach (Control c in hParent.Controls)
+            {
+                yield return c;
+                foreach (Control k in AllControls(c))
+                    yield return k;
+            }
         }
 
         private static string Describe(Form f)
