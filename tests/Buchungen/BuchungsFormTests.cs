@@ -5,6 +5,7 @@ using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.Objekte;
 using Lanvitra.Basis.Objekte.Buchungen;
 using Lanvitra.Basis.UI.Buchungen;
+using Lanvitra.Basis.UI.Dialogs;
 using Lanvitra.Tests.Data;
 using Xunit;
 using AppContext = Lanvitra.Basis.AppContext;
@@ -147,6 +148,50 @@ namespace Lanvitra.Tests.Buchungen
 
                 Assert.Empty(AppContext.Context.DBContext.GetBuchungen(hPool.ID));
                 Assert.Contains(listWindows, w => w.Contains(Lanvitra.Basis.Global.RES("IDS_PERIODE_IS_CLOSED")));
+            }
+        }
+
+        /// <summary>
+        /// A bank receipt of 119.00 is matched with the customer's open invoice R-1001 (OP search
+        /// among the customers' items): document number and customer account are taken from the
+        /// item and the booking is saved.
+        /// </summary>
+        [Fact]
+        public void BankBookingAgainstAnOpenItemTakesOverTheItem()
+        {
+            using (new ClientFolder())
+            {
+                Pool hPool = Erfassung.OpenNewPool(202403, "Bank März");
+                List<string> listWindows = Erfassung.Run(() =>
+                {
+                    BuchungsForm hHost = Erfassung.Show(4, 0);
+                    EditBankBuchungForm hEdit = Assert.IsType<EditBankBuchungForm>(hHost.editBuchungsForm);
+
+                    Erfassung.Field<System.Windows.Forms.ComboBox>(hEdit, "comboKonto").SelectedIndex = 0;
+                    Erfassung.Enter(hEdit, "dateBeleg", new DateTime(2024, 3, 22));
+                    Erfassung.Enter(hEdit, "editZugang", 119.00m);
+                    Erfassung.Press(hEdit, "buttonOP");
+                }, f =>
+                {
+                    OPMatchingDialog hDialog = f as OPMatchingDialog;
+                    if (hDialog == null)
+                        return false;
+                    System.Windows.Forms.DataGridView hGrid = Erfassung.Field<System.Windows.Forms.DataGridView>(hDialog, "gridOPs");
+                    System.Windows.Forms.DataGridViewRow hRow = hGrid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(r => Convert.ToString(r.Cells["columnBelegNr"].Value) == "R-1001");
+                    hGrid.ClearSelection();
+                    hRow.Selected = true;
+                    Erfassung.Press(hDialog, "buttonOK");
+                    return true;
+                });
+
+                Buchung hBuchung = Stored(hPool);
+                Assert.Equal(BuchungsType.Bank, hBuchung.Type);
+                Assert.Equal(119.00m, hBuchung.Betrag);
+                Assert.Equal(1200, hBuchung.SollKonto);
+                Assert.Equal(10000, hBuchung.HabenKonto);
+                Assert.Equal("R-1001", hBuchung.BelegNummer);
+                Assert.Equal(new DateTime(2024, 3, 22), hBuchung.Datum);
+                Assert.True(listWindows.Count == 1 && listWindows[0].StartsWith("OPMatchingDialog"), string.Join("\n", listWindows));
             }
         }
     }

@@ -53,7 +53,16 @@ namespace Lanvitra.Tests.Buchungen
                         else
                         {
                             listWindows.Add(Describe(f));
-                            if (answer == null || !answer(f))
+                            bool bAnswered = false;
+                            try
+                            {
+                                bAnswered = answer != null && answer(f);
+                            }
+                            catch (Exception ex)
+                            {
+                                hFailure = ex;
+                            }
+                            if (!bAnswered)
                                 Dismiss(f, DialogResult.None);
                         }
                     }
