@@ -194,5 +194,49 @@ namespace Lanvitra.Tests.Buchungen
                 Assert.True(listWindows.Count == 1 && listWindows[0].StartsWith("OPMatchingDialog"), string.Join("\n", listWindows));
             }
         }
+
+        /// <summary>
+        /// The cash book of the cash account 1000 (opening balance 250.00): an income of 50.00 and
+        /// an expense of 20.00 are entered; the cash book keeps the balance after each entry and
+        /// the screen shows the running balance for the next one.
+        /// </summary>
+        [Fact]
+        public void CashEntriesKeepTheRunningBalance()
+        {
+            using (new ClientFolder())
+            {
+                Pool hPool = Erfassung.OpenNewPool(202403, "Kasse März", 1000);
+                decimal? decBestandNachher = null;
+                List<string> listWindows = Erfassung.Run(() =>
+                {
+                    BuchungsForm hHost = Erfassung.Show(3, 0);
+                    EditKasseBuchungForm hEdit = Assert.IsType<EditKasseBuchungForm>(hHost.editBuchungsForm);
+
+                    Erfassung.Enter(hEdit, "dateBeleg", new DateTime(2024, 3, 5));
+                    Erfassung.Enter(hEdit, "editZugang", 50.00m);
+                    Erfassung.EnterKonto(hEdit, "editKonto", 8400);
+                    Erfassung.EnterText(hEdit, "editBuchungstext", "Barverkauf");
+                    Erfassung.Press(hEdit, "buttonSave");
+
+                    Erfassung.Enter(hEdit, "dateBeleg", new DateTime(2024, 3, 5));
+                    Erfassung.Enter(hEdit, "editAbgang", 20.00m);
+                    Erfassung.EnterKonto(hEdit, "editKonto", 3400);
+                    Erfassung.EnterText(hEdit, "editBuchungstext", "Ware bar");
+                    Erfassung.Press(hEdit, "buttonSave");
+
+                    decBestandNachher = Erfassung.Field<Lanravan.UI.Controls.UnitTextBox>(hEdit, "editBestand").Value;
+                });
+
+                List<Buchung> listBuchungen = AppContext.Context.DBContext.GetBuchungen(hPool.ID).OrderBy(b => b.ID).ToList();
+                Assert.Equal(2, listBuchungen.Count);
+                Assert.Equal(BuchungsType.Kassenbuch, listBuchungen[0].Type);
+                Assert.Equal(1000, listBuchungen[0].SollKonto);
+                Assert.Equal(1000, listBuchungen[1].HabenKonto);
+                Assert.Equal(300.00m, AppContext.Context.DBContext.GetKassenbuchBuchung(listBuchungen[0].ID).Bestand);
+                Assert.Equal(280.00m, AppContext.Context.DBContext.GetKassenbuchBuchung(listBuchungen[1].ID).Bestand);
+                Assert.Equal(280.00m, decBestandNachher);
+                Assert.True(listWindows.Count == 0, string.Join("\n", listWindows));
+            }
+        }
     }
 }

@@ -19,10 +19,15 @@ namespace Lanvitra.Tests.Buchungen
     /// </summary>
     internal static class Erfassung
     {
-        /// <summary>Makes a pool of the month (yyyymm) in the client's database and opens it.</summary>
-        public static Pool OpenNewPool(int iMonat, string strName)
+        /// <summary>
+        /// Makes a pool of the month (yyyymm), a cash pool of the cash account iKasse if given, in
+        /// the client's database and opens it.
+        /// </summary>
+        public static Pool OpenNewPool(int iMonat, string strName, int? iKasse = null)
         {
             Pool hPool = new Pool { Name = strName, Monat = iMonat, Nummer = 1, AngelegtUm = DateTime.Now, AngelegtVon = AppContext.Context.CurrentBearbeiter.Kuerzel };
+            if (iKasse.HasValue)
+                hPool.KasseKonto = AppContext.Context.DBContext.GetKasseKonto(iKasse.Value);
             hPool.Bearbeiter.AddLast(AppContext.Context.CurrentBearbeiter.Kuerzel);
             AppContext.Context.DBContext.SavePool(hPool);
             AppContext.Context.CurrentPool = AppContext.Context.Pools.First(p => p.ID == hPool.ID);
