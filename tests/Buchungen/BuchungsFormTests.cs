@@ -238,5 +238,53 @@ namespace Lanvitra.Tests.Buchungen
                 Assert.True(listWindows.Count == 0, string.Join("\n", listWindows));
             }
         }
+
+        /// <summary>
+        /// Document import (BuchungsForm 5/1): a PDF chosen in the file dialog becomes a preview
+        /// booking and, on start, a stored receipt booking of the pool with the PDF archived as
+        /// its document.
+        /// </summary>
+        [Fact]
+        public void DocumentImportAttachesThePdf()
+        {
+            using (ClientFolder client = new ClientFolder())
+            {
+                Pool hPool = Erfassung.OpenNewPool(202403, "Belege März");
+                string strPdf = System.IO.Path.Combine(client.ProgramFolder, "Rechnung-4711.pdf");
+                using (System.IO.FileStream hStream = new System.IO.FileStream(strPdf, System.IO.FileMode.Create))
+                {
+                    iTextSharp.text.Document hDocument = new iTextSharp.text.Document(iTextSharp.text.PageSize.A4);
+                    iTextSharp.text.pdf.PdfWriter.GetInstance(hDocument, hStream);
+                    hDocument.Open();
+                    hDocument.Add(new iTextSharp.text.Paragraph("Rechnung 4711"));
+                    hDocument.Close();
+                }
+                byte[] arrayPdf = System.IO.File.ReadAllBytes(strPdf);
+
+                List<string> listWindows = Erfassung.Run(() =>
+                {
+                    BuchungsForm hHost = Erfassung.Show(5, 1);
+                    ImportDocumentForm hEdit = Assert.IsType<ImportDocumentForm>(hHost.editBuchungsForm);
+                    Erfassung.Press(hEdit, "buttonBrowse");
+                    Assert.Single(AppContext.Context.FakturaImportBuchungen);
+                    Erfassung.Press(hEdit, "buttonStart");
+                }, f =>
+                {
+                    if (Erfassung.ChooseFile(f, strPdf))
+                        return true;
+                    // Import the previewed document, keep the file.
+                    return Erfassung.Answer(f, f.Controls.Count > 0 && Erfassung.Texts(f).Contains(Lanvitra.Basis.Global.RES("IDS_FAKTURA_IMPORT_DONE_INFO")) ? "Nein" : "Ja");
+                });
+
+                Buchung hBuchung = Stored(hPool);
+                Assert.Equal(BuchungsType.Sonstige, hBuchung.Type);
+                Assert.Equal(1, hBuchung.HauptdokumentAnzahl);
+                string strArchiv = hBuchung.GetBelegFile(0);
+                Assert.StartsWith(AppContext.Context.Options.PoolArchivPath, strArchiv);
+                Assert.Equal(arrayPdf, System.IO.File.ReadAllBytes(strArchiv));
+                Assert.True(System.IO.File.Exists(strPdf));
+                Assert.True(listWindows.Count == 3, string.Join("\n", listWindows));
+            }
+        }
     }
 }

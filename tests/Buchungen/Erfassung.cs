@@ -184,6 +184,39 @@ namespace Lanvitra.Tests.Buchungen
                 .ToList();
         }
 
+        /// <summary>All texts of the window (for telling windows apart).</summary>
+        public static string Texts(Form f)
+        {
+            return Describe(f);
+        }
+
+        /// <summary>Answers a message box with the button of the text (without its '&amp;').</summary>
+        public static bool Answer(Form f, string strButton)
+        {
+            Button hButton = AllControls(f).OfType<Button>().FirstOrDefault(b => b.Visible && b.Text.Replace("&", "") == strButton);
+            if (hButton == null)
+                return false;
+            hButton.PerformClick();
+            return true;
+        }
+
+        /// <summary>
+        /// Chooses the file in the file dialog: its name into the name field, then Open.
+        /// </summary>
+        public static bool ChooseFile(Form f, string strFile)
+        {
+            // The name field is the combo box on the line of the label "File name:".
+            Label hLabel = AllControls(f).OfType<Label>().FirstOrDefault(l => l.Text.StartsWith("File name"));
+            ComboBox hName = hLabel == null ? null : AllControls(f).OfType<ComboBox>()
+                .Where(c => c.Visible).OrderBy(c => Math.Abs(c.Top - hLabel.Top)).FirstOrDefault();
+            Button hOpen = AllControls(f).OfType<Button>().FirstOrDefault(b => b.Visible && b.Text.Replace("&", "") == "Open");
+            if (hName == null || hOpen == null)
+                return false;
+            hName.Text = strFile;
+            hOpen.PerformClick();
+            return true;
+        }
+
         /// <summary>
         /// Closes the window as its user would: a message box by the button of the result (or its
         /// first button), another window by closing it.
