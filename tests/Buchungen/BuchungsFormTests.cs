@@ -286,5 +286,47 @@ namespace Lanvitra.Tests.Buchungen
                 Assert.True(listWindows.Count == 3, string.Join("\n", listWindows));
             }
         }
+
+        /// <summary>
+        /// Every submenu entry of the booking menus 0-5 opens its screen in BuchungsForm (the
+        /// client allows full entry and has no EA account, so 2/2 is full entry).
+        /// </summary>
+        [Fact]
+        public void EachSubmenuEntryOpensItsScreen()
+        {
+            using (new ClientFolder())
+            {
+                Erfassung.OpenNewPool(202403, "Alles");
+                Dictionary<string, string> dictScreens = new Dictionary<string, string>();
+                List<string> listWindows = Erfassung.Run(() =>
+                {
+                    BuchungsForm hHost = Erfassung.Show(0, 0);
+                    foreach (byte[] entry in new[] { new byte[] { 0, 0 }, new byte[] { 0, 1 }, new byte[] { 1, 0 }, new byte[] { 1, 1 },
+                        new byte[] { 2, 0 }, new byte[] { 2, 1 }, new byte[] { 2, 2 }, new byte[] { 4, 0 }, new byte[] { 4, 1 }, new byte[] { 4, 3 },
+                        new byte[] { 5, 0 }, new byte[] { 5, 1 }, new byte[] { 5, 2 }, new byte[] { 5, 3 } })
+                    {
+                        hHost.SetContent(entry[0], entry[1]);
+                        System.Windows.Forms.Application.DoEvents();
+                        dictScreens[entry[0] + "/" + entry[1]] = hHost.editBuchungsForm.GetType().Name;
+                    }
+                });
+
+                Assert.Equal("EditRAKBuchungForm", dictScreens["0/0"]);
+                Assert.Equal("EditGAKBuchungForm", dictScreens["0/1"]);
+                Assert.Equal("EditRVLBuchungForm", dictScreens["1/0"]);
+                Assert.Equal("EditGVLBuchungForm", dictScreens["1/1"]);
+                Assert.Equal("EditSonstigeBuchungForm", dictScreens["2/0"]);
+                Assert.Equal("StapelscanForm", dictScreens["2/1"]);
+                Assert.Equal("EditVollBuchungForm", dictScreens["2/2"]);
+                Assert.Equal("EditBankBuchungForm", dictScreens["4/0"]);
+                Assert.Equal("ScanKontoauszugForm", dictScreens["4/1"]);
+                Assert.Equal("ImportBankForm", dictScreens["4/3"]);
+                Assert.Equal("ImportFakturaForm", dictScreens["5/0"]);
+                Assert.Equal("ImportDocumentForm", dictScreens["5/1"]);
+                Assert.Equal("ImportAutomaticForm", dictScreens["5/2"]);
+                Assert.Equal("ImportMailAppForm", dictScreens["5/3"]);
+                Assert.True(listWindows.Count == 0, string.Join("\n", listWindows));
+            }
+        }
     }
 }
