@@ -10,7 +10,6 @@ using Microsoft.Win32;
 using Lanravan.UI;
 using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.Objekte;
-using Lanvitra.Basis.Objekte.Konten;
 using Lanvitra.Basis.Optionen;
 using Lanvitra.Basis.UI;
 using Lanvitra.Basis.Util;
@@ -100,7 +99,7 @@ namespace Lanvitra.Basis
                 Mandant = hDatabase.GetMandant();
                 Options = new Options(hDatabase.GetApplicationOptions());
                 AdminOptions = hDatabase.GetAdminOptions();
-                KtoRahmen = CreateKontenrahmen();
+                KtoRahmen = hDatabase.GetKontenrahmen();
                 BearbeiterList = hDatabase.GetBearbeiter();
                 CurrentBearbeiter = BearbeiterList.FirstOrDefault(b => b.Kuerzel == hBearbeiter.Kuerzel) ?? hBearbeiter;
                 CurrentStammdatenPoolID = hDatabase.GetCurrentStammdatenPoolID();
@@ -125,39 +124,6 @@ namespace Lanvitra.Basis
                     && (p.PoolType == PoolType.Normal || p.PoolType == PoolType.ARPool || p.PoolType == PoolType.ERPool || p.PoolType == PoolType.BankPool))
                 .OrderByDescending(p => p.BearbeitetUm)
                 .FirstOrDefault();
-        }
-
-        /// <summary>
-        /// The chart of accounts of the ledger: four-digit ledger accounts and five-digit personal
-        /// accounts; the account classes of the country's standard chart (DE: revenue 8, goods 3,
-        /// costs 4; AT: revenue 4, goods 5, costs 6 and 7; CH: revenue 3, goods 4, costs 5 and 6).
-        /// </summary>
-        private Kontenrahmen CreateKontenrahmen()
-        {
-            Kontenrahmen hRahmen = new Kontenrahmen();
-            hRahmen.m_iSachkontoLength = 4;
-            hRahmen.m_iPersonenkontoLength = 5;
-            if (FibuIsAT())
-            {
-                hRahmen.m_iErloesKlasse = 4;
-                hRahmen.m_iWarenKlasse = 5;
-                hRahmen.m_iKostenKlasse1 = 6;
-                hRahmen.m_iKostenKlasse2 = 7;
-            }
-            else if (FibuIsCH())
-            {
-                hRahmen.m_iErloesKlasse = 3;
-                hRahmen.m_iWarenKlasse = 4;
-                hRahmen.m_iKostenKlasse1 = 5;
-                hRahmen.m_iKostenKlasse2 = 6;
-            }
-            else
-            {
-                hRahmen.m_iErloesKlasse = 8;
-                hRahmen.m_iWarenKlasse = 3;
-                hRahmen.m_iKostenKlasse1 = 4;
-            }
-            return hRahmen;
         }
 
         /// <summary>

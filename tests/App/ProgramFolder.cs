@@ -17,9 +17,9 @@ namespace Lanvitra.Tests.App
 	}
 
 	/// <summary>
-	/// A program folder of its own for one run of the real exe: the built program
-	/// (004_LanravanErfassung/bin/Debug, linked), the template databases and one client folder
-	/// "0001" made from the SQL files in Fixture/ (client "Muster GmbH", user SYS, password
+	/// A program folder of its own for one run of the real exe: the built program with its
+	/// template databases (004_LanravanErfassung/bin/Debug, linked) and one client folder "0001"
+	/// made from the template and the rows in Fixture/ (client "Muster GmbH", user SYS, password
 	/// "geheim"), and a home folder of its own for the user registry. The exe is started with
 	/// mono on the test's X display (the tests run under xvfb-run) and driven with xdotool.
 	/// </summary>
@@ -40,26 +40,18 @@ namespace Lanvitra.Tests.App
 
 			string strBuild = ExeFolder();
 			foreach (string strEntry in Directory.GetFileSystemEntries(strBuild))
-			{
-				string strTarget = Path.Combine(Folder, Path.GetFileName(strEntry));
-				// Mono looks for an assembly's .config beside the linked file's target, so the
-				// SQLite assembly and the configs are copies.
-				if (strEntry.EndsWith(".config", StringComparison.OrdinalIgnoreCase) || Path.GetFileName(strEntry) == "System.Data.SQLite.dll")
-					File.Copy(strEntry, strTarget);
-				else
-					Run("ln", "-s", strEntry, strTarget);
-			}
+				Run("ln", "-s", strEntry, Path.Combine(Folder, Path.GetFileName(strEntry)));
 
-			string strSqliteConfig = Path.Combine(Folder, "System.Data.SQLite.dll.config");
-			if (!File.Exists(strSqliteConfig))
-				File.WriteAllText(strSqliteConfig, "<configuration>\n  <dllmap dll=\"e_sqlite3\" target=\"libsqlite3.so.0\" />\n</configuration>\n");
-
-			MakeDatabase("emptyoptions.db3", "options.sql");
-			MakeDatabase("empty.db3", "pool.sql");
-			MakeDatabase("emptykassenbuch.db3", "kassenbuch.sql");
-			MakeDatabase(Path.Combine("0001", "pool.db3"), "pool.sql");
-			MakeDatabase(Path.Combine("0001", "fibu2024.db3"), "fibu.sql");
-			MakeDatabase(Path.Combine("0001", "Kassenbuch", "Kassenbuch.db3"), "kassenbuch.sql");
+			// The client folder 0001: the pool database from the program's template with the
+			// client and its user, and the ledger export (the data layer's ledger schema with the
+			// client's rows).
+			string strClient = Path.Combine(Folder, "0001");
+			Directory.CreateDirectory(strClient);
+			File.Copy(Path.Combine(strBuild, "empty.db3"), Path.Combine(strClient, "pool.db3"));
+			RunSql(Path.Combine(strClient, "pool.db3"), File.ReadAllText(FixtureFile("client.sql")));
+			string strLedgerSchema = File.ReadAllText(Path.Combine(strBuild, "..", "..", "..", "006_LanvitraBasis", "Schema", "fibu.sql"));
+			strLedgerSchema = strLedgerSchema.Substring(0, strLedgerSchema.IndexOf("\n-- month tables", StringComparison.Ordinal));
+			RunSql(Path.Combine(strClient, "fibu2024.db3"), strLedgerSchema + File.ReadAllText(FixtureFile("ledger.sql")));
 		}
 
 		/// <summary>The program folder (the exe's StartupPath).</summary>
@@ -74,12 +66,19 @@ namespace Lanvitra.Tests.App
 			return Path.GetFullPath(Path.Combine(strTests, "..", "..", "..", "004_LanravanErfassung", "bin", "Debug"));
 		}
 
-		private void MakeDatabase(string strFile, string strSql)
+		private static string FixtureFile(string strName)
 		{
-			string strPath = Path.Combine(Folder, strFile);
-			Directory.CreateDirectory(Path.GetDirectoryName(strPath));
-			string strScript = Path.Combine(Path.GetDirectoryName(typeof(ProgramFolder).Assembly.Location), "App", "Fixture", strSql);
-			Run("sqlite3", "-bail", strPath, ".read '" + strScript + "'");
+			return Path.Combine(Path.GetDirectoryName(typeof(ProgramFolder).Assembly.Location), "App", "Fixture", strName);
+		}
+
+		/// <summary>
+		/// Runs the SQL text on the database file (Debian's sqlite3).
+		/// </summary>
+		private void RunSql(string strDatabase, string strSql)
+		{
+			string strScript = Path.Combine(m_strRoot, "script.sql");
+			File.WriteAllText(strScript, strSql);
+			Run("sqlite3", "-bail", strDatabase, ".read '" + strScript + "'");
 		}
 
 		/// <summary>
