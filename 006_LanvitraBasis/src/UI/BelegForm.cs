@@ -519,7 +519,7 @@ namespace Lanvitra.Basis.UI
 				m_hPdf.Destroy();
 				m_hPdf = null;
 			}
-			labelNoDoc.Text = Global.RES("IDS_NO_BELEG_ON_OP");
+			labelNoDoc.Text = "Kein Beleg vorhanden";
 		}
 
 		private bool IsPdfShown

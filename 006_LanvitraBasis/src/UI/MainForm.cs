@@ -27,7 +27,7 @@ namespace Lanvitra.Basis.UI
 		/// </summary>
 		private static readonly Dictionary<MainMenuItems, Type> s_dictHosts = new Dictionary<MainMenuItems, Type>
 		{
-			{ MainMenuItems.HELP, typeof(Lanvitra.Basis.UI.Hilfe.HelpMainForm) },
+			{ MainMenuItems.HELP, typeof(Hilfe.HelpMainForm) },
 		};
 
 		/// <summary>
@@ -125,12 +125,13 @@ namespace Lanvitra.Basis.UI
 		}
 
 		/// <summary>
-		/// Shows the menu entry of the user's last session, when its section is in the program.
+		/// Shows the menu entry the user worked in last, when a pool is open at the start (the
+		/// entry screens work on the open pool, as when a pool is opened in the pool list).
 		/// </summary>
 		public void RestoreLastMenu()
 		{
 			Bearbeiter hBearbeiter = AppContext.Context.CurrentBearbeiter;
-			if (hBearbeiter != null && Enum.IsDefined(typeof(MainMenuItems), hBearbeiter.LastMenuID))
+			if (hBearbeiter != null && AppContext.Context.CurrentPool != null && Enum.IsDefined(typeof(MainMenuItems), hBearbeiter.LastMenuID))
 				SetContent(hBearbeiter.LastMenuID, hBearbeiter.LastSubMenuID);
 		}
 
