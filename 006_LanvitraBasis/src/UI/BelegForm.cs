@@ -1006,6 +1006,23 @@ namespace Lanvitra.Basis.UI
 			this.panelButtons.Name = "panelButtons";
 			this.panelButtons.TabIndex = 0;
 			// 
+			// buttons (image, text and click in InitializeButtons)
+			// 
+			this.buttonFirst.Name = "buttonFirst";
+			this.buttonPrevious.Name = "buttonPrevious";
+			this.buttonNext.Name = "buttonNext";
+			this.buttonLast.Name = "buttonLast";
+			this.buttonZoomPlus.Name = "buttonZoomPlus";
+			this.buttonZoomMinus.Name = "buttonZoomMinus";
+			this.buttonZoomFit.Name = "buttonZoomFit";
+			this.buttonTurnLeft.Name = "buttonTurnLeft";
+			this.buttonTurnRight.Name = "buttonTurnRight";
+			this.buttonFullscreen.Name = "buttonFullscreen";
+			this.buttonPrint.Name = "buttonPrint";
+			this.buttonOCRVolltext.Name = "buttonOCRVolltext";
+			this.buttonDelete.Name = "buttonDelete";
+			this.buttonReturnPreScan.Name = "buttonReturnPreScan";
+			// 
 			// labelPage
 			// 
 			this.labelPage.AutoSize = true;
