@@ -102,7 +102,8 @@ namespace Lanvitra.Basis
                 KtoRahmen = hDatabase.GetKontenrahmen();
                 BearbeiterList = hDatabase.GetBearbeiter();
                 CurrentBearbeiter = BearbeiterList.FirstOrDefault(b => b.Kuerzel == hBearbeiter.Kuerzel) ?? hBearbeiter;
-                CurrentStammdatenPoolID = hDatabase.GetCurrentStammdatenPoolID();
+                int iStammdatenPoolID = hDatabase.GetCurrentStammdatenPoolID();
+                CurrentStammdatenPoolID = iStammdatenPoolID == -1 ? hDatabase.CreateStammdatenPool() : iStammdatenPoolID;
 
                 Options.LastLogedInUser = CurrentBearbeiter.Kuerzel;
                 Options.LastUsedMandantDB = hDatabase.MandantPath;

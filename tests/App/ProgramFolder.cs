@@ -18,16 +18,13 @@ namespace Lanvitra.Tests.App
 
 	/// <summary>
 	/// A program folder of its own for one run of the real exe: the built program with its
-	/// template databases (004_LanravanErfassung/bin/Debug, linked) and one client folder "0001"
-	/// made from the template and the rows in Fixture/ (client "Muster GmbH", user SYS, password
-	/// "geheim"), and a home folder of its own for the user registry. The exe is started with
+	/// template databases (004_LanravanErfassung/bin/Debug, linked), the client folder the ledger
+	/// stand-in (stubs/Ledger) writes for the shared test client (Data/Mandant.txt), and a home
+	/// folder of its own for the user registry. The exe is started with
 	/// mono on the test's X display (the tests run under xvfb-run) and driven with xdotool.
 	/// </summary>
 	internal sealed class ProgramFolder : IDisposable
 	{
-		public const string Kuerzel = "SYS";
-		public const string Passwort = "geheim";
-
 		private readonly string m_strRoot;
 		private Process m_hProcess;
 
@@ -42,16 +39,34 @@ namespace Lanvitra.Tests.App
 			foreach (string strEntry in Directory.GetFileSystemEntries(strBuild))
 				Run("ln", "-s", strEntry, Path.Combine(Folder, Path.GetFileName(strEntry)));
 
-			// The client folder 0001: the pool database from the program's template with the
-			// client and its user, and the ledger export (the data layer's ledger schema with the
-			// client's rows).
-			string strClient = Path.Combine(Folder, "0001");
-			Directory.CreateDirectory(strClient);
-			File.Copy(Path.Combine(strBuild, "empty.db3"), Path.Combine(strClient, "pool.db3"));
-			RunSql(Path.Combine(strClient, "pool.db3"), File.ReadAllText(FixtureFile("client.sql")));
-			string strLedgerSchema = File.ReadAllText(Path.Combine(strBuild, "..", "..", "..", "006_LanvitraBasis", "Schema", "fibu.sql"));
-			strLedgerSchema = strLedgerSchema.Substring(0, strLedgerSchema.IndexOf("\n-- month tables", StringComparison.Ordinal));
-			RunSql(Path.Combine(strClient, "fibu2024.db3"), strLedgerSchema + File.ReadAllText(FixtureFile("ledger.sql")));
+			// The client folder, written by the ledger stand-in from the shared test client.
+			Ledger = global::Ledger.LedgerClient.Parse(File.ReadAllText(Lanvitra.Tests.Data.ClientFolder.DescriptionFile));
+			Ledger.WriteExport(Folder);
+		}
+
+		/// <summary>The test client of the ledger stand-in (Data/Mandant.txt).</summary>
+		public global::Ledger.LedgerClient Ledger { get; }
+
+		/// <summary>The first user of the test client: short name and password.</summary>
+		public string Kuerzel
+		{
+			get { return User[0]; }
+		}
+
+		public string Passwort
+		{
+			get { return User[2]; }
+		}
+
+		private string[] User
+		{
+			get { return Ledger.Rows("Benutzer").First(); }
+		}
+
+		/// <summary>The client's name as the program shows it (Name1 Name2).</summary>
+		public string MandantName
+		{
+			get { return (Ledger.Value("Mandant", "Name1") + " " + Ledger.Value("Mandant", "Name2")).Trim(); }
 		}
 
 		/// <summary>The program folder (the exe's StartupPath).</summary>
@@ -64,21 +79,6 @@ namespace Lanvitra.Tests.App
 		{
 			string strTests = Path.GetDirectoryName(typeof(ProgramFolder).Assembly.Location);
 			return Path.GetFullPath(Path.Combine(strTests, "..", "..", "..", "004_LanravanErfassung", "bin", "Debug"));
-		}
-
-		private static string FixtureFile(string strName)
-		{
-			return Path.Combine(Path.GetDirectoryName(typeof(ProgramFolder).Assembly.Location), "App", "Fixture", strName);
-		}
-
-		/// <summary>
-		/// Runs the SQL text on the database file (Debian's sqlite3).
-		/// </summary>
-		private void RunSql(string strDatabase, string strSql)
-		{
-			string strScript = Path.Combine(m_strRoot, "script.sql");
-			File.WriteAllText(strScript, strSql);
-			Run("sqlite3", "-bail", strDatabase, ".read '" + strScript + "'");
 		}
 
 		/// <summary>

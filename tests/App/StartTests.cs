@@ -16,7 +16,6 @@ namespace Lanvitra.Tests.App
 	public class StartTests
 	{
 		private const string LoginTitle = "LANVITRA - Anmeldung";
-		private const string MainTitle = "LANVITRA - Muster GmbH";
 
 		[Fact]
 		public void ExeReachesTheLoginWindowWithTheClientAndItsUser()
@@ -26,8 +25,8 @@ namespace Lanvitra.Tests.App
 				program.Start();
 
 				Assert.True(program.WaitForWindow(LoginTitle, 90), "no login window\n" + program.Log);
-				Assert.NotEmpty(program.FindWindows("Muster GmbH"));
-				Assert.NotEmpty(program.FindWindows(ProgramFolder.Kuerzel));
+				Assert.NotEmpty(program.FindWindows(program.MandantName));
+				Assert.NotEmpty(program.FindWindows(program.Kuerzel));
 			}
 		}
 
@@ -39,10 +38,10 @@ namespace Lanvitra.Tests.App
 				program.Start();
 				Assert.True(program.WaitForWindow(LoginTitle, 90), "no login window\n" + program.Log);
 
-				program.Type(LoginTitle, ProgramFolder.Passwort);
+				program.Type(LoginTitle, program.Passwort);
 				program.Key("Return");
 
-				Assert.True(program.WaitForWindow(MainTitle, 60), "no main window\n" + program.Log);
+				Assert.True(program.WaitForWindow("LANVITRA - " + program.MandantName, 60), "no main window\n" + program.Log);
 				Assert.Empty(program.FindWindows(LoginTitle));
 
 				foreach (KeyValuePair<MainMenuItems, Type> host in Hosts())
@@ -66,7 +65,7 @@ namespace Lanvitra.Tests.App
 
 				Assert.True(program.WaitForWindow("IDS_WRONG_PASSWORD", 30), "no refusal\n" + program.Log);
 				Assert.NotEmpty(program.FindWindows(LoginTitle));
-				Assert.Empty(program.FindWindows(MainTitle));
+				Assert.Empty(program.FindWindows("LANVITRA - " + program.MandantName));
 			}
 		}
 

@@ -12,8 +12,9 @@ namespace Lanvitra.Basis.UI
 {
 	/// <summary>
 	/// The login window ("Anmeldefenster"): the client (one of the client databases of the
-	/// program folder), the user's short name and password. The password is checked against the
-	/// stored MD5 of the user (Bearbeiter.Passwort). Right-click offers "Datenbank reparieren" for
+	/// program folder), the user's short name and password. The users of the chosen client are
+	/// brought up to date from its ledger first; the password is checked against the stored MD5
+	/// of the user (Bearbeiter.Passwort). Right-click offers "Datenbank reparieren" for
 	/// the chosen client.
 	/// </summary>
 	public class LoginDialog : Dialog
@@ -107,7 +108,11 @@ namespace Lanvitra.Basis.UI
 				return;
 
 			using (new WaitCursor())
+			{
+				// The users come from the ledger (its user table) into the client's database.
+				CurrentDatabase.UpdateUsers(CurrentDatabase.GetApplicationOptions().MandantID);
 				m_listBearbeiter = CurrentDatabase.GetBearbeiter();
+			}
 
 			string strLastUser = AppContext.Context.Options == null ? null : AppContext.Context.Options.LastLogedInUser;
 			foreach (Bearbeiter hBearbeiter in m_listBearbeiter)
