@@ -501,7 +501,7 @@ namespace Lanvitra.Basis
                 return hKreditor == null ? string.Empty : hKreditor.DisplayName;
             }
             Sachkonto hSachkonto = DBContext.GetSachkonto(iKonto);
-            return hSachkonto == null ? string.Empty : hSachkonto.ToString();
+            return hSachkonto == null ? string.Empty : hSachkonto.Name;
         }
 
         public List<HausbankKonto> GetHausbanken()
