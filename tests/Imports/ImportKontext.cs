@@ -48,6 +48,7 @@ namespace Lanvitra.Tests.Imports
             aDb.Setup(d => d.GetSachkonto(It.IsAny<int>())).Returns((int n) => (n == 1000 || n == 3400 || n == 8400) ? new Sachkonto { ID = n, Name = "Konto " + n } : null);
             aDb.Setup(d => d.GetTaxPercentage(It.IsAny<Sachkonto>())).Returns((Sachkonto s) => s.ID == 1000 ? 0m : 19m);
             aDb.Setup(d => d.GetDebitorList(It.IsAny<List<int>>())).Returns(new List<Debitor>());
+            aDb.Setup(d => d.GetBuchungen(It.IsAny<int>())).Returns(() => new LinkedList<Buchung>());
 
             Lanvitra.Basis.AppContext ctx = Lanvitra.Basis.AppContext.Context;
             ctx.DBContext = aDb.Object;

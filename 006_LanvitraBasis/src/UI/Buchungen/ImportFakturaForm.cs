@@ -120,7 +120,7 @@ namespace Lanvitra.Basis.UI.Buchungen
 					if (t.GetConstructor(Type.EmptyTypes) != null)
 						listFormate.Add((ParserBase)Activator.CreateInstance(t));
 					else if (t.GetConstructor(new[] { typeof(bool) }) != null)
-						listFormate.Add((ParserBase)Activator.CreateInstance(t, true));
+						listFormate.Add((ParserBase)Activator.CreateInstance(t, new object[] { true }));
 				}
 				catch (Exception exc)
 				{

@@ -237,9 +237,11 @@ namespace Lanvitra.Basis.Importe.Faktura.Formate.InternalFormat
                 if (objectBuch == null)
                     return false;
                 ParseAPItoBuchung(objectBuch, hPoolToSave);
+                // Saved as an import: without telling the screens, so the postings (to be
+                // completed in the pool) are not checked as typed-in ones.
                 foreach (Buchung recBuch in m_listBuchungen)
                 {
-                    AppContext.Context.SaveBuchung(recBuch);
+                    AppContext.Context.SaveBuchung(recBuch, false);
                 }
 
                 // The invoices turned into postings are marked as imported, only after all
