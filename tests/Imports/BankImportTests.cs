@@ -9,22 +9,28 @@ using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.Importe.Bank;
 using Lanvitra.Basis.Importe.Bank.Formate;
 using Lanvitra.Basis.Objekte.Buchungen;
+using Lanvitra.Tests.Data;
 using Xunit;
 
 namespace Lanvitra.Tests.Imports
 {
     /// <summary>Bank statement files read by the bank formats into preview bookings of the bank pool.</summary>
-    [Collection("Imports")]
+    [Collection(ClientFolder.Collection)]
     public class BankImportTests
     {
         private static List<Buchung> Lesen(Parser aParser, string sDatei, out bool fOK, out List<string> vsFenster)
         {
-            ImportKontext.Einrichten();
-            bool f = false;
-            vsFenster = ImportKontext.Ausfuehren(() => f = aParser.ReadFile(ImportKontext.Daten("Bank", sDatei), ImportKontext.Bank()));
-            fOK = f;
-            return aParser.Buchungen == null ? new List<Buchung>() : aParser.Buchungen.ToList();
+            using (ImportKontext k = new ImportKontext())
+            {
+                bool f = false;
+                vsFenster = ImportKontext.Ausfuehren(() => f = aParser.ReadFile(ImportKontext.Daten("Bank", sDatei), ImportKontext.Bank()));
+                fOK = f;
+                s_nPool = k.Pool.ID;
+                return aParser.Buchungen == null ? new List<Buchung>() : aParser.Buchungen.ToList();
+            }
         }
+
+        private static int s_nPool;
 
         /// <summary>Each expected booking: "date|amount seen from the bank|part of the text|part of the memo".</summary>
         private static void Pruefen(List<Buchung> vBuchungen, string[] vsErwartet)
@@ -39,7 +45,7 @@ namespace Lanvitra.Tests.Imports
                 Assert.Contains(v[2], b.Buchungstext);
                 Assert.Contains(v[3], b.Memo);
                 Assert.Equal(BuchungsType.ImportBankPreview, b.Type);
-                Assert.Equal(7, b.PoolID);
+                Assert.Equal(s_nPool, b.PoolID);
             }
         }
 

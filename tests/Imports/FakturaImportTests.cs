@@ -11,13 +11,13 @@ using Lanvitra.Basis.Importe.Faktura;
 using Lanvitra.Basis.Importe.Stammdaten.Format;
 using Lanvitra.Basis.Objekte.Buchungen;
 using Lanvitra.Basis.Objekte.Konten;
-using Moq;
+using Lanvitra.Tests.Data;
 using Xunit;
 
 namespace Lanvitra.Tests.Imports
 {
     /// <summary>Invoice, DATEV and master data files read into preview bookings of the pool or person accounts.</summary>
-    [Collection("Imports")]
+    [Collection(ClientFolder.Collection)]
     public class FakturaImportTests
     {
         private static bool Lesen(Parser aParser, string sPfad, out List<string> vsFenster)
@@ -36,6 +36,7 @@ namespace Lanvitra.Tests.Imports
         /// <summary>"date|amount|debit account|credit account|text".</summary>
         private static void Pruefen(Buchung b, string sErwartet)
         {
+            int nPool = Lanvitra.Basis.AppContext.Context.CurrentPool.ID;
             string[] v = sErwartet.Split('|');
             Assert.Equal(DateTime.ParseExact(v[0], "dd.MM.yyyy", null), b.Datum);
             Assert.Equal(decimal.Parse(v[1], System.Globalization.CultureInfo.InvariantCulture), b.Betrag);
@@ -43,13 +44,14 @@ namespace Lanvitra.Tests.Imports
             Assert.Equal(int.Parse(v[3]), b.HabenKonto);
             Assert.Contains(v[4], b.Buchungstext);
             Assert.Equal(BuchungsType.ImportFakturaPreview, b.Type);
-            Assert.Equal(7, b.PoolID);
+            Assert.Equal(nPool, b.PoolID);
         }
 
         [Fact]
         public void Eigenes_Fakturaformat_liest_Rechnungen_und_meldet_unbekannte_Konten()
         {
-            ImportKontext.Einrichten();
+            using (new ImportKontext())
+            {
             CustomCSVFakturaParser aParser;
             using (Stream s = File.OpenRead(ImportKontext.Daten("Faktura", "rechnungen.xml")))
                 aParser = (CustomCSVFakturaParser)new XmlSerializer(typeof(CustomCSVFakturaParser)).Deserialize(s);
@@ -63,19 +65,21 @@ namespace Lanvitra.Tests.Imports
             Assert.Equal(19m, v[0].Steuer);
             // the customer's terms give the due date
             Assert.Equal(new DateTime(2024, 3, 15), v[0].Faellig);
-            Pruefen(v[1], "02.03.2024|238.00|3400|70001|Wareneinkauf");
+            Pruefen(v[1], "02.03.2024|238.00|3400|70000|Wareneinkauf");
             Pruefen(v[2], "04.03.2024|59.50|10002|8400|Neukunde");
-            // the supplier 70001 is known; only the new customer is not
+            // the supplier 70000 is known; only the new customer is not
             Assert.Equal(new[] { 10002 }, aParser.UnknownKonten.Distinct().ToArray());
             // the line with the unreadable date is left out and noted
             Assert.Contains("3.3.24;10,00", aParser.ErrorLog);
             Assert.Empty(vsFenster);
+            }
         }
 
         [Fact]
         public void Fakturaformat_trennt_in_der_Kasse_Buchungen_ohne_Kassenkonto_ab()
         {
-            ImportKontext.Einrichten(fKasse: true);
+            using (new ImportKontext(fKasse: true))
+            {
             CustomCSVFakturaParser aParser;
             using (Stream s = File.OpenRead(ImportKontext.Daten("Faktura", "rechnungen.xml")))
                 aParser = (CustomCSVFakturaParser)new XmlSerializer(typeof(CustomCSVFakturaParser)).Deserialize(s);
@@ -83,12 +87,14 @@ namespace Lanvitra.Tests.Imports
             Assert.True(Lesen(aParser, ImportKontext.Daten("Faktura", "rechnungen.csv"), out vsFenster));
             Assert.Empty(aParser.Buchungen);
             Assert.Equal(3, aParser.NoKassenBuchungen.Count);
+            }
         }
 
         [Fact]
         public void DATEV_ASCII_liest_den_Buchungsstapel()
         {
-            ImportKontext.Einrichten();
+            using (new ImportKontext())
+            {
             DATEVASCIIParser aParser = new DATEVASCIIParser(true) { FaelligBruttoOption = FaelligOption.FromBeleg2 };
             string sOrdner = ImportKontext.Kopieren("Faktura");
             List<string> vsFenster;
@@ -99,19 +105,22 @@ namespace Lanvitra.Tests.Imports
             Pruefen(v[0], "01.03.2024|119.00|10001|8400|Rechnung RE-1");
             Assert.Equal(19m, v[0].Steuer);
             Assert.Equal("RE-1", v[0].BelegNummer);
+            Assert.Contains("DATEV-BELEGLINK", v[0].Memo);
             // Belegfeld 2 holds the due date
             Assert.Equal(new DateTime(2024, 3, 15), v[0].Faellig);
             // "H": the accounts change sides; BU key 9 is input tax 19 %
-            Pruefen(v[1], "02.03.2024|238.00|3400|70001|Wareneinkauf");
+            Pruefen(v[1], "02.03.2024|238.00|3400|70000|Wareneinkauf");
             Assert.Equal(19m, v[1].Steuer);
             // 32.03. is no date: left out and noted
             Assert.Equal(1, Eintraege(aParser.ErrorLog));
+            }
         }
 
         [Fact]
         public void DATEV_ASCII_liest_Personenkonten()
         {
-            ImportKontext.Einrichten();
+            using (new ImportKontext())
+            {
             DATEVASCIIParser aParser = new DATEVASCIIParser(true);
             List<string> vsFenster;
             Assert.True(Lesen(aParser, ImportKontext.Daten("Faktura", "EXTF_Debitoren.csv"), out vsFenster), string.Join("\n", vsFenster));
@@ -127,12 +136,14 @@ namespace Lanvitra.Tests.Imports
             Kreditor k = Assert.IsType<Kreditor>(aParser.ListPersonenKonten[1]);
             Assert.Equal(70001, k.ID);
             Assert.Equal("Lieferant Max", k.Name1);
+            }
         }
 
         [Fact]
         public void DATEV_DAMO_liest_den_Ordner_mit_CSV_und_INI()
         {
-            ImportKontext.Einrichten();
+            using (new ImportKontext())
+            {
             DATEVDAMOParser aParser = new DATEVDAMOParser();
             List<string> vsFenster;
             Assert.True(Lesen(aParser, ImportKontext.Kopieren(Path.Combine("Faktura", "DAMO")), out vsFenster), string.Join("\n", vsFenster));
@@ -142,7 +153,8 @@ namespace Lanvitra.Tests.Imports
             Pruefen(v[0], "01.03.2024|119.00|10001|8400|Rechnung RE-1");
             // the column "Fälligkeitsdatum" of the ANSI INI file
             Assert.Equal(new DateTime(2024, 3, 31), v[0].Faellig);
-            Pruefen(v[1], "02.03.2024|238.00|3400|70001|Wareneinkauf");
+            Pruefen(v[1], "02.03.2024|238.00|3400|70000|Wareneinkauf");
+            }
         }
 
         private static string OnlineZip()
@@ -155,7 +167,8 @@ namespace Lanvitra.Tests.Imports
         [Fact]
         public void DATEV_Online_ZIP_liest_Rechnung_und_Kreditorenbeleg_mit_PDF()
         {
-            ImportKontext.Einrichten();
+            using (new ImportKontext())
+            {
             DATEVOnlineParser aParser = new DATEVOnlineParser();
             List<string> vsFenster;
             Assert.True(Lesen(aParser, OnlineZip(), out vsFenster), string.Join("\n", vsFenster));
@@ -164,36 +177,41 @@ namespace Lanvitra.Tests.Imports
             Assert.Equal(2, v.Count);
             Pruefen(v[0], "01.03.2024|119.00|10001|8400|RE-1");
             Assert.Equal(1, v[0].BelegFiles.Count);
-            Pruefen(v[1], "02.03.2024|238.00|3400|70001|Wareneinkauf");
+            Pruefen(v[1], "02.03.2024|238.00|3400|70000|Wareneinkauf");
             Assert.Empty(vsFenster);
+            }
         }
 
         [Fact]
-        public void DATEV_Belegeimport_haengt_das_PDF_an_die_Buchung_mit_genau_dieser_GUID()
+        public void DATEV_Belegeimport_haengt_das_PDF_an_die_Buchung_mit_genau_diesem_Beleglink()
         {
-            Mock<DatabaseBridge> aDb = ImportKontext.Einrichten();
-            Buchung aTreffer = new Buchung { ID = 5, PoolID = 7 };
-            Buchung aAndere = new Buchung { ID = 6, PoolID = 7 };
-            aDb.Setup(d => d.GetBuchungen(7)).Returns(new LinkedList<Buchung>(new[] { aTreffer, aAndere }));
-            aDb.Setup(d => d.GetBuchungAndImportGUID(7)).Returns(new Dictionary<int, string>
+            using (ImportKontext k = new ImportKontext())
             {
-                { 5, "DATEV-BELEGLINK \"3f2c1a7e-0b1d-4c55-9e0a-5d2b8e4f6a01\"" },
-                // a longer link that only contains the GUID is another document
-                { 6, "DATEV-BELEGLINK \"3f2c1a7e-0b1d-4c55-9e0a-5d2b8e4f6a01-2\"" }
-            });
-            DATEVBelegeImportParser aParser = new DATEVBelegeImportParser();
-            List<string> vsFenster;
-            Assert.True(Lesen(aParser, OnlineZip(), out vsFenster), string.Join("\n", vsFenster));
+                // first the bookings, whose memo keeps the DATEV receipt link, into the pool
+                DATEVASCIIParser aBuchungen = new DATEVASCIIParser(true);
+                List<string> vsFenster;
+                Assert.True(Lesen(aBuchungen, Path.Combine(ImportKontext.Kopieren("Faktura"), "EXTF_Buchungsstapel.csv"), out vsFenster));
+                Assert.Contains("DATEV-BELEGLINK \"3f2c1a7e-0b1d-4c55-9e0a-5d2b8e4f6a01\"", aBuchungen.Buchungen.First.Value.Memo);
+                ImportKontext.Ausfuehren(() => Lanvitra.Basis.AppContext.Context.SaveBuchungen(aBuchungen.Buchungen.ToList(), false, true, false));
 
-            Assert.Same(aTreffer, Assert.Single(aParser.Buchungen));
-            Assert.Equal(1, aTreffer.BelegFiles.Count);
-            Assert.Equal(0, aAndere.BelegFiles.Count);
+                // then the receipts of the ZIP
+                DATEVBelegeImportParser aParser = new DATEVBelegeImportParser();
+                Assert.True(Lesen(aParser, OnlineZip(), out vsFenster), string.Join("\n", vsFenster));
+
+                List<Buchung> vGespeichert = k.Gespeichert();
+                Buchung aTreffer = Assert.Single(aParser.Buchungen);
+                Assert.Equal(vGespeichert[0].ID, aTreffer.ID);
+                Assert.Equal(1, aTreffer.BelegFiles.Count);
+                // the link of the second booking only begins with the GUID: another document
+                Assert.DoesNotContain(aParser.Buchungen, b => b.ID == vGespeichert[1].ID);
+            }
         }
 
         [Fact]
         public void Stammdatenimport_liest_DEBITOR_TXT()
         {
-            ImportKontext.Einrichten();
+            using (new ImportKontext())
+            {
             LanravanFibuTxtStamm aParser = new LanravanFibuTxtStamm();
             bool fOK = false;
             ImportKontext.Ausfuehren(() => fOK = aParser.ReadFile(ImportKontext.Daten("Stamm", "DEBITOR.TXT")));
@@ -212,6 +230,7 @@ namespace Lanvitra.Tests.Imports
             Assert.Equal("COLSDE33", d.BIC);
             // the supplier account is no customer, the broken contact line cannot be read: both noted
             Assert.Equal(2, Eintraege(aParser.ErrorLog));
+            }
         }
     }
 }

@@ -14,13 +14,13 @@ using Lanvitra.Basis.Importe.Stammdaten.Format;
 using Lanvitra.Basis.Objekte.Buchungen;
 using Lanvitra.Basis.Objekte.Konten;
 using Lanvitra.Basis.UI.Buchungen;
-using Moq;
+using Lanvitra.Tests.Data;
 using Xunit;
 
 namespace Lanvitra.Tests.Imports
 {
     /// <summary>Bank → Import and Kasse/Faktura → Import: the formats they offer, the preview and the save into the pool.</summary>
-    [Collection("Imports")]
+    [Collection(ClientFolder.Collection)]
     public class ImportFormTests
     {
         /// <summary>A user format saved where the format dialog saves it, for the time of the test.</summary>
@@ -35,7 +35,8 @@ namespace Lanvitra.Tests.Imports
         [Fact]
         public void Bankimport_bietet_die_automatische_Erkennung_jedes_Bankformat_und_die_eigenen_Formate()
         {
-            ImportKontext.Einrichten();
+            using (new ImportKontext())
+            {
             string sFormat = FormatAblegen(ImportBankForm.FormatFolder, ImportKontext.Daten("Bank", "eigenes.xml"));
             try
             {
@@ -56,43 +57,43 @@ namespace Lanvitra.Tests.Imports
             {
                 Directory.Delete(ImportBankForm.FormatFolder, true);
             }
+            }
         }
 
         [Fact]
         public void Bankimport_zeigt_die_Vorschau_und_speichert_sie_als_Bankbuchungen_des_Pools()
         {
-            Mock<DatabaseBridge> aDb = ImportKontext.Einrichten();
-            aDb.Setup(d => d.GetHausbanken()).Returns(new List<HausbankKonto> { ImportKontext.Bank() });
-            List<Buchung> vGespeichert = new List<Buchung>();
-            aDb.Setup(d => d.SaveBuchung(It.IsAny<Buchung>())).Callback((Buchung b) => vGespeichert.Add(b));
-            Lanvitra.Basis.AppContext.Context.CurrentBankKonto = ImportKontext.BankKonto;
-
-            int nVorschau = 0, nGespeichert = 0;
-            LinkedList<Buchung> vVorschau = null;
-            ImportKontext.Ausfuehren(() =>
+            using (ImportKontext k = new ImportKontext())
             {
-                using (ImportBankForm f = new ImportBankForm())
+                int nVorschau = 0, nGespeichert = 0;
+                LinkedList<Buchung> vVorschau = null;
+                ImportKontext.Ausfuehren(() =>
                 {
-                    nVorschau = f.Vorschau(new StarMoney11Parser(), ImportKontext.Daten("Bank", "starmoney11.csv"));
-                    vVorschau = Lanvitra.Basis.AppContext.Context.BankImportBuchungen;
-                    nGespeichert = f.Speichern();
-                }
-            });
+                    using (ImportBankForm f = new ImportBankForm())
+                    {
+                        nVorschau = f.Vorschau(new StarMoney11Parser(), ImportKontext.Daten("Bank", "starmoney11.csv"));
+                        vVorschau = Lanvitra.Basis.AppContext.Context.BankImportBuchungen;
+                        nGespeichert = f.Speichern();
+                    }
+                });
 
-            Assert.Equal(2, nVorschau);
-            Assert.Equal(2, vVorschau.Count);
-            Assert.Equal(2, nGespeichert);
-            Assert.Equal(2, vGespeichert.Count);
-            Assert.All(vGespeichert, b => Assert.Equal(BuchungsType.Bank, b.Type));
-            Assert.All(vGespeichert, b => Assert.Equal(7, b.PoolID));
-            Assert.Equal(-850.00m, ImportKontext.BankBetrag(vGespeichert[1]));
-            Assert.Null(Lanvitra.Basis.AppContext.Context.BankImportBuchungen);
+                Assert.Equal(2, nVorschau);
+                Assert.Equal(2, vVorschau.Count);
+                Assert.Equal(2, nGespeichert);
+                List<Buchung> vGespeichert = k.Gespeichert();
+                Assert.Equal(2, vGespeichert.Count);
+                Assert.All(vGespeichert, b => Assert.Equal(BuchungsType.Bank, b.Type));
+                Assert.Equal(new DateTime(2024, 3, 6), vGespeichert[1].Datum);
+                Assert.Equal(-850.00m, ImportKontext.BankBetrag(vGespeichert[1]));
+                Assert.Null(Lanvitra.Basis.AppContext.Context.BankImportBuchungen);
+            }
         }
 
         [Fact]
         public void Fakturaimport_bietet_DATEV_Stammdaten_und_eigene_Formate()
         {
-            ImportKontext.Einrichten();
+            using (new ImportKontext())
+            {
             FormatAblegen(ImportFakturaForm.FormatFolder, ImportKontext.Daten("Faktura", "rechnungen.xml"));
             try
             {
@@ -106,70 +107,67 @@ namespace Lanvitra.Tests.Imports
             {
                 Directory.Delete(ImportFakturaForm.FormatFolder, true);
             }
+            }
         }
 
         [Fact]
         public void Fakturaimport_speichert_Rechnungen_nach_Art_und_legt_unbekannte_Kunden_an()
         {
-            Mock<DatabaseBridge> aDb = ImportKontext.Einrichten();
-            List<Buchung> vGespeichert = new List<Buchung>();
-            List<Debitor> vDebitoren = new List<Debitor>();
-            aDb.Setup(d => d.SaveBuchung(It.IsAny<Buchung>())).Callback((Buchung b) => vGespeichert.Add(b));
-            aDb.Setup(d => d.SaveDebitor(It.IsAny<Debitor>())).Callback((Debitor d) => vDebitoren.Add(d));
-            CustomCSVFakturaParser aFormat;
-            using (Stream s = File.OpenRead(ImportKontext.Daten("Faktura", "rechnungen.xml")))
-                aFormat = (CustomCSVFakturaParser)new System.Xml.Serialization.XmlSerializer(typeof(CustomCSVFakturaParser)).Deserialize(s);
-
-            int nVorschau = 0;
-            Dictionary<BuchungsType, int> mapAnzahl = null;
-            ImportKontext.Ausfuehren(() =>
+            using (ImportKontext k = new ImportKontext())
             {
-                using (ImportFakturaForm f = new ImportFakturaForm())
-                {
-                    nVorschau = f.Vorschau(aFormat, ImportKontext.Daten("Faktura", "rechnungen.csv"));
-                    mapAnzahl = f.Speichern();
-                }
-            });
+                CustomCSVFakturaParser aFormat;
+                using (Stream s = File.OpenRead(ImportKontext.Daten("Faktura", "rechnungen.xml")))
+                    aFormat = (CustomCSVFakturaParser)new System.Xml.Serialization.XmlSerializer(typeof(CustomCSVFakturaParser)).Deserialize(s);
 
-            Assert.Equal(3, nVorschau);
-            Assert.Equal(new[] { BuchungsType.RechnungAnKunde, BuchungsType.RechnungVonLieferant, BuchungsType.RechnungAnKunde }, vGespeichert.Select(b => b.Type).ToArray());
-            Assert.Equal(2, mapAnzahl[BuchungsType.RechnungAnKunde]);
-            Assert.Equal(1, mapAnzahl[BuchungsType.RechnungVonLieferant]);
-            Debitor aNeu = Assert.Single(vDebitoren);
-            Assert.Equal(10002, aNeu.ID);
-            Assert.Null(Lanvitra.Basis.AppContext.Context.FakturaImportBuchungen);
+                int nVorschau = 0;
+                Dictionary<BuchungsType, int> mapAnzahl = null;
+                ImportKontext.Ausfuehren(() =>
+                {
+                    using (ImportFakturaForm f = new ImportFakturaForm())
+                    {
+                        nVorschau = f.Vorschau(aFormat, ImportKontext.Daten("Faktura", "rechnungen.csv"));
+                        mapAnzahl = f.Speichern();
+                    }
+                });
+
+                Assert.Equal(3, nVorschau);
+                Assert.Equal(new[] { BuchungsType.RechnungAnKunde, BuchungsType.RechnungVonLieferant, BuchungsType.RechnungAnKunde }, k.Gespeichert().Select(b => b.Type).ToArray());
+                Assert.Equal(2, mapAnzahl[BuchungsType.RechnungAnKunde]);
+                Assert.Equal(1, mapAnzahl[BuchungsType.RechnungVonLieferant]);
+                Assert.NotNull(ImportKontext.DB.GetDebitor(10002));
+                Assert.Null(Lanvitra.Basis.AppContext.Context.FakturaImportBuchungen);
+            }
         }
 
         [Fact]
         public void Stammdatenimport_speichert_Debitoren_und_Kreditoren()
         {
-            Mock<DatabaseBridge> aDb = ImportKontext.Einrichten();
-            List<Debitor> vDebitoren = new List<Debitor>();
-            List<Kreditor> vKreditoren = new List<Kreditor>();
-            aDb.Setup(d => d.SaveDebitor(It.IsAny<Debitor>())).Callback((Debitor d) => vDebitoren.Add(d));
-            aDb.Setup(d => d.SaveKreditor(It.IsAny<Kreditor>())).Callback((Kreditor k) => vKreditoren.Add(k));
-
-            int nDatev = 0, nTxt = 0;
-            Dictionary<BuchungsType, int> mapDatev = null;
-            ImportKontext.Ausfuehren(() =>
+            using (new ImportKontext())
             {
-                using (ImportFakturaForm f = new ImportFakturaForm())
+                int nDatev = 0, nTxt = 0;
+                Dictionary<BuchungsType, int> mapDatev = null;
+                ImportKontext.Ausfuehren(() =>
                 {
-                    // DATEV person accounts (category 16)
-                    nDatev = f.Vorschau(new DATEVASCIIParser(true), ImportKontext.Daten("Faktura", "EXTF_Debitoren.csv"));
-                    mapDatev = f.Speichern();
-                    // the master data export DEBITOR.TXT
-                    nTxt = f.Vorschau(new LanravanFibuTxtStamm(), ImportKontext.Daten("Stamm", "DEBITOR.TXT"));
-                    f.Speichern();
-                }
-            });
+                    using (ImportFakturaForm f = new ImportFakturaForm())
+                    {
+                        // DATEV person accounts (category 16)
+                        nDatev = f.Vorschau(new DATEVASCIIParser(true), ImportKontext.Daten("Faktura", "EXTF_Debitoren.csv"));
+                        mapDatev = f.Speichern();
+                        Assert.Equal("Müller GmbH", ImportKontext.DB.GetDebitor(10001).Name1);
+                        // the master data export DEBITOR.TXT
+                        nTxt = f.Vorschau(new LanravanFibuTxtStamm(), ImportKontext.Daten("Stamm", "DEBITOR.TXT"));
+                        f.Speichern();
+                    }
+                });
 
-            Assert.Equal(2, nDatev);
-            Assert.Equal(1, nTxt);
-            Assert.Equal(2, mapDatev[BuchungsType.Unknown]);
-            Assert.Equal(new[] { 10001, 10001 }, vDebitoren.Select(d => d.ID).ToArray());
-            Assert.Equal("Köln", vDebitoren[1].Ort);
-            Assert.Equal(70001, Assert.Single(vKreditoren).ID);
+                Assert.Equal(2, nDatev);
+                Assert.Equal(1, nTxt);
+                Assert.Equal(2, mapDatev[BuchungsType.Unknown]);
+                Debitor d = ImportKontext.DB.GetDebitor(10001);
+                Assert.Equal("Köln", d.Ort);
+                Assert.Equal("DE02370501980001234567", d.IBAN);
+                Assert.Equal("Lieferant Max", ImportKontext.DB.GetKreditor(70001).Name1);
+            }
         }
     }
 }

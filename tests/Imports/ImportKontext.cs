@@ -13,73 +13,73 @@ using Lanvitra.Basis.Objekte.Buchungen;
 using Lanvitra.Basis.Objekte.Konten;
 using Lanvitra.Basis.Optionen;
 using Lanvitra.Basis.Util;
-using Moq;
+using Lanvitra.Tests.Data;
 using Xunit;
 
 namespace Lanvitra.Tests.Imports
 {
-    /// <summary>The import tests change the one program context, so they run alone, one after the other.</summary>
-    [CollectionDefinition("Imports", DisableParallelization = true)]
-    public class ImportsCollection
-    {
-    }
-
     /// <summary>
-    /// The context an import runs in: an open pool of March 2024 (pool 7), a chart with 4-digit
-    /// ledger and 5-digit person accounts (customers 10000-69999, suppliers 70000-99999) and the
-    /// database the parsers ask, a stand-in with the accounts 1000 (cash), 3400, 8400 (19 %), the
-    /// customer 10001 and the supplier 70001. Until the shared database fixture is on main.
+    /// The context an import runs in: the test client of the shared fixture (tests/Data: chart
+    /// with 4-digit ledger and 5-digit person accounts, the accounts 1000 cash, 1200 bank, 3400,
+    /// 8400, the customer 10001 with 14 days, the supplier 70000) with an open pool of March 2024
+    /// (a cash pool on request) and the bank 1200; the thread's culture is German like the
+    /// program's. Dispose closes the client and deletes its folder.
     /// </summary>
-    internal static class ImportKontext
+    internal sealed class ImportKontext : IDisposable
     {
         internal const int BankKonto = 1200;
 
-        internal static string Daten(params string[] vsTeile)
-        {
-            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Imports", "Daten", Path.Combine(vsTeile));
-        }
+        private readonly ClientFolder m_aClient;
 
-        internal static Mock<DatabaseBridge> Einrichten(bool fKasse = false)
-        {
-            Mock<DatabaseBridge> aDb = new Mock<DatabaseBridge>();
-            aDb.Setup(d => d.GetKasseKonten()).Returns(() => new List<KasseKonto> { new KasseKonto { ID = 1, Sachkonto = 1000 } });
-            aDb.Setup(d => d.GetDebitoren(It.IsAny<string>())).Returns(() => new SortableBindingList<Debitor> { new Debitor { ID = 10001, Name1 = "Müller GmbH", ZahlungsfristTage = 14 } });
-            aDb.Setup(d => d.GetKreditoren(It.IsAny<string>())).Returns(() => new SortableBindingList<Kreditor> { new Kreditor { ID = 70001, Name1 = "Lieferant" } });
-            aDb.Setup(d => d.GetSachkonto(It.IsAny<int>())).Returns((int n) => (n == 1000 || n == 3400 || n == 8400) ? new Sachkonto { ID = n, Name = "Konto " + n } : null);
-            aDb.Setup(d => d.GetTaxPercentage(It.IsAny<Sachkonto>())).Returns((Sachkonto s) => s.ID == 1000 ? 0m : 19m);
-            aDb.Setup(d => d.GetDebitorList(It.IsAny<List<int>>())).Returns(new List<Debitor>());
-            aDb.Setup(d => d.GetBuchungen(It.IsAny<int>())).Returns(() => new LinkedList<Buchung>());
+        internal Pool Pool { get; private set; }
 
+        internal ClientFolder Client { get { return m_aClient; } }
+
+        internal static DatabaseBridge DB { get { return Lanvitra.Basis.AppContext.Context.DBContext; } }
+
+        internal ImportKontext(bool fKasse = false)
+        {
+            m_aClient = new ClientFolder();
             Lanvitra.Basis.AppContext ctx = Lanvitra.Basis.AppContext.Context;
-            ctx.DBContext = aDb.Object;
-            ctx.AdminOptions = new AdministratorOptions();
-            if (ctx.RegKeyUser == null)
-                ctx.RegKeyUser = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\Lanvitra.Tests\Imports");
-            ctx.Options = new Options(null);
-            ctx.Mandant = new Mandant();
-            ctx.KtoRahmen = new Kontenrahmen
+            Pool = new Pool
             {
-                m_iSachkontoLength = 4,
-                m_iPersonenkontoLength = 5,
-                m_iErloesKlasse = 8,
-                m_iWarenKlasse = 3,
-                m_iKostenKlasse1 = 4,
-                m_iKostenKlasse2 = 2
+                Name = fKasse ? "Kasse" : "Import",
+                Monat = 202403,
+                Nummer = 1,
+                AngelegtUm = DateTime.Now,
+                AngelegtVon = ctx.CurrentBearbeiter.Kuerzel,
+                KasseKonto = fKasse ? ctx.DBContext.GetKasseKonten().First(k => k.Sachkonto == 1000) : null
             };
-            ctx.CurrentPool = new Pool { ID = 7, Monat = 202403, KasseKonto = fKasse ? new KasseKonto { ID = 1, Sachkonto = 1000 } : null };
-            ctx.OpenBuchungen = new LinkedList<Buchung>();
+            ctx.DBContext.SavePool(Pool);
+            ctx.CurrentPool = Pool;
+            ctx.CurrentBankKonto = BankKonto;
             ctx.FakturaImportBuchungen = null;
             ctx.FakturaImportNonKassenbuchugen = null;
             ctx.BankImportBuchungen = null;
             // The program runs in German; the imports must not depend on it, but this is where
             // parsing in the thread's culture went wrong.
             Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
-            return aDb;
+        }
+
+        public void Dispose()
+        {
+            m_aClient.Dispose();
+        }
+
+        internal static string Daten(params string[] vsTeile)
+        {
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Imports", "Daten", Path.Combine(vsTeile));
+        }
+
+        /// <summary>The stored bookings of the pool.</summary>
+        internal List<Buchung> Gespeichert()
+        {
+            return DB.GetBuchungen(Pool.ID).Where(b => b.ID != -1).OrderBy(b => b.ID).ToList();
         }
 
         internal static HausbankKonto Bank()
         {
-            return new HausbankKonto { Sachkonto = BankKonto, Bankname = "Hausbank" };
+            return Lanvitra.Basis.AppContext.Context.GetHausbank(BankKonto);
         }
 
         /// <summary>The amount of a bank booking seen from the bank: incoming positive, outgoing negative.</summary>

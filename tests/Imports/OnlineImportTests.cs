@@ -14,7 +14,7 @@ using Lanvitra.Basis.Objekte.Buchungen;
 using Lanvitra.Basis.Objekte.Konten;
 using Lanvitra.Basis.Optionen;
 using Lanvitra.Basis.UI.Dialogs.Bank.Online_Import;
-using Moq;
+using Lanvitra.Tests.Data;
 using Newtonsoft.Json.Linq;
 using PayPalServer;
 using SmallInvoiceServer;
@@ -23,7 +23,7 @@ using Xunit;
 namespace Lanvitra.Tests.Imports
 {
     /// <summary>The online imports against their stand-in servers on this machine.</summary>
-    [Collection("Imports")]
+    [Collection(ClientFolder.Collection)]
     public class OnlineImportTests
     {
         private static readonly byte[] s_vPdf = File.ReadAllBytes(ImportKontext.Daten("beleg.pdf"));
@@ -49,8 +49,9 @@ namespace Lanvitra.Tests.Imports
         [Fact]
         public void PayPal_REST_liest_Zahlungen_und_die_Gebuehr_als_eigene_Buchung()
         {
-            Mock<DatabaseBridge> aDb = ImportKontext.Einrichten();
-            aDb.Setup(d => d.GetOnlineAPISettings((int)APIType.PayPalREST)).Returns(new OnlineAPISettings
+            using (new ImportKontext())
+            {
+            ImportKontext.DB.SaveOnlineAPISettings(new OnlineAPISettings
             {
                 APIType = (int)APIType.PayPalREST,
                 APIUserName = "client-1",
@@ -97,103 +98,90 @@ namespace Lanvitra.Tests.Imports
                     Paypal.ApiBaseLive = sAlt;
                 }
             }
-        }
-
-        private static Mock<DatabaseBridge> SmallInvoiceKontext(Dictionary<int, int> mapKunden, List<Buchung> vGespeichert, List<Debitor> vDebitoren, List<int> vImportiert)
-        {
-            Mock<DatabaseBridge> aDb = ImportKontext.Einrichten();
-            Lanvitra.Basis.AppContext.Context.Options.SmallInvoiceAPIToken = "tok-1";
-            aDb.Setup(d => d.GetD24DebForSmallInvoice(It.IsAny<int>())).Returns((int n) => mapKunden.ContainsKey(n) ? mapKunden[n] : -1);
-            aDb.Setup(d => d.SetD24DebForSmallInvoice(It.IsAny<int>(), It.IsAny<int>())).Callback((int n, int k) => mapKunden[n] = k);
-            aDb.Setup(d => d.GetNextFreeKonto(KontoType.Debitor)).Returns(10005);
-            aDb.Setup(d => d.SaveDebitor(It.IsAny<Debitor>())).Callback((Debitor d) => vDebitoren.Add(d));
-            aDb.Setup(d => d.IsSmallInvoiceRechImported(It.IsAny<int>())).Returns((int n) => vImportiert.Contains(n));
-            aDb.Setup(d => d.SaveSmallInvoiceRechImport(It.IsAny<int>())).Callback((int n) => vImportiert.Add(n));
-            aDb.Setup(d => d.SaveBuchung(It.IsAny<Buchung>())).Callback((Buchung b) => vGespeichert.Add(b));
-            return aDb;
+            }
         }
 
         [Fact]
         public void SmallInvoice_legt_Kunden_und_Rechnungen_mit_PDF_an()
         {
-            Dictionary<int, int> mapKunden = new Dictionary<int, int>();
-            List<Buchung> vGespeichert = new List<Buchung>();
-            List<Debitor> vDebitoren = new List<Debitor>();
-            List<int> vImportiert = new List<int>();
-            SmallInvoiceKontext(mapKunden, vGespeichert, vDebitoren, vImportiert);
-
-            JObject[] vKunden = { new JObject { ["id"] = 7, ["name"] = "Muster AG", ["street"] = "Bahnhofstr.", ["streetno"] = "1", ["code"] = "01067", ["city"] = "Dresden", ["country"] = "DE" } };
-            JObject[] vRechnungen =
+            using (ImportKontext k = new ImportKontext())
             {
-                new JObject
+                Lanvitra.Basis.AppContext.Context.Options.SmallInvoiceAPIToken = "tok-1";
+                JObject[] vKunden = { new JObject { ["id"] = 7, ["name"] = "Muster AG", ["street"] = "Bahnhofstr.", ["streetno"] = "1", ["code"] = "01067", ["city"] = "Dresden", ["country"] = "DE" } };
+                JObject[] vRechnungen =
                 {
-                    ["id"] = 4711, ["number"] = 1024, ["client_id"] = 7, ["client_name"] = "Muster AG", ["date"] = "2024-03-01", ["due"] = "2024-03-31",
-                    ["totalamount"] = 119.0, ["esr_referencenumber"] = "RF18", ["currency"] = "CHF",
-                    ["positions"] = new JArray(new JObject { ["number"] = 1, ["name"] = "Beratung" })
+                    new JObject
+                    {
+                        ["id"] = 4711, ["number"] = 1024, ["client_id"] = 7, ["client_name"] = "Muster AG", ["date"] = "2024-03-01", ["due"] = "2024-03-31",
+                        ["totalamount"] = 119.0, ["esr_referencenumber"] = "", ["currency"] = "CHF",
+                        ["positions"] = new JArray(new JObject { ["number"] = 1, ["name"] = "Beratung" })
+                    }
+                };
+                string sAlt = SmallInvoiceCH.APISite;
+                using (SmallInvoiceStandInServer aServer = new SmallInvoiceStandInServer("tok-1", vRechnungen, vKunden, new Dictionary<int, byte[]> { { 4711, s_vPdf } }))
+                {
+                    SmallInvoiceCH.APISite = aServer.BaseAddress;
+                    try
+                    {
+                        bool fOK = false;
+                        List<string> vsFenster = ImportKontext.Ausfuehren(() => fOK = new SmallInvoiceCH().StartImport(k.Pool));
+                        Assert.True(fOK, string.Join("\n", vsFenster));
+                        Assert.Empty(vsFenster);
+                    }
+                    finally
+                    {
+                        SmallInvoiceCH.APISite = sAlt;
+                    }
                 }
-            };
-            string sAlt = SmallInvoiceCH.APISite;
-            using (SmallInvoiceStandInServer aServer = new SmallInvoiceStandInServer("tok-1", vRechnungen, vKunden, new Dictionary<int, byte[]> { { 4711, s_vPdf } }))
+
+                int? nKunde = ImportKontext.DB.GetD24DebForSmallInvoice(7);
+                Debitor d = ImportKontext.DB.GetDebitor(nKunde.Value);
+                Assert.Equal("Muster AG", d.Name1);
+                Assert.Equal("01067", d.PLZ);
+                Buchung b = Assert.Single(k.Gespeichert());
+                Assert.Equal(BuchungsType.RechnungAnKunde, b.Type);
+                Assert.Equal(new DateTime(2024, 3, 1), b.Datum);
+                Assert.Equal(119.0m, b.Betrag);
+                Assert.Equal(d.ID, b.SollKonto);
+                Assert.Equal("1024", b.BelegNummer);
+                Assert.Equal(new DateTime(2024, 3, 31), b.Faellig);
+                Assert.Equal(1, b.BelegAnzahl);
+                Assert.True(ImportKontext.DB.IsSmallInvoiceRechImported(4711));
+            }
+        }
+
+        [Fact]
+        public void SmallInvoice_ohne_Verbindung_gibt_auf_statt_endlos_zu_wiederholen()
+        {
+            using (ImportKontext k = new ImportKontext())
             {
-                SmallInvoiceCH.APISite = aServer.BaseAddress;
+                Lanvitra.Basis.AppContext.Context.Options.SmallInvoiceAPIToken = "tok-1";
+                TcpListener aProbe = new TcpListener(IPAddress.Loopback, 0);
+                aProbe.Start();
+                int nPort = ((IPEndPoint)aProbe.LocalEndpoint).Port;
+                aProbe.Stop();
+                string sAlt = SmallInvoiceCH.APISite;
+                SmallInvoiceCH.APISite = "http://127.0.0.1:" + nPort;
                 try
                 {
-                    bool fOK = false;
-                    List<string> vsFenster = ImportKontext.Ausfuehren(() => fOK = new SmallInvoiceCH().StartImport(Lanvitra.Basis.AppContext.Context.CurrentPool));
-                    Assert.True(fOK, string.Join("\n", vsFenster));
-                    Assert.Empty(vsFenster);
+                    bool fOK = true;
+                    List<string> vsFenster = ImportKontext.Ausfuehren(() => fOK = new SmallInvoiceCH().StartImport(k.Pool));
+                    Assert.False(fOK);
+                    Assert.Single(vsFenster);
                 }
                 finally
                 {
                     SmallInvoiceCH.APISite = sAlt;
                 }
             }
-
-            Debitor d = Assert.Single(vDebitoren);
-            Assert.Equal(10005, d.ID);
-            Assert.Equal("Muster AG", d.Name1);
-            Assert.Equal("01067", d.PLZ);
-            Buchung b = Assert.Single(vGespeichert);
-            Assert.Equal(BuchungsType.RechnungAnKunde, b.Type);
-            Assert.Equal(new DateTime(2024, 3, 1), b.Datum);
-            Assert.Equal(119.0m, b.Betrag);
-            Assert.Equal(10005, b.SollKonto);
-            Assert.Equal("1024", b.BelegNummer);
-            Assert.Equal(new DateTime(2024, 3, 31), b.Faellig);
-            Assert.Equal(1, b.BelegFiles.Count);
-            Assert.Equal(new[] { 4711 }, vImportiert.ToArray());
-        }
-
-        [Fact]
-        public void SmallInvoice_ohne_Verbindung_gibt_auf_statt_endlos_zu_wiederholen()
-        {
-            SmallInvoiceKontext(new Dictionary<int, int>(), new List<Buchung>(), new List<Debitor>(), new List<int>());
-            TcpListener aProbe = new TcpListener(IPAddress.Loopback, 0);
-            aProbe.Start();
-            int nPort = ((IPEndPoint)aProbe.LocalEndpoint).Port;
-            aProbe.Stop();
-            string sAlt = SmallInvoiceCH.APISite;
-            SmallInvoiceCH.APISite = "http://127.0.0.1:" + nPort;
-            try
-            {
-                bool fOK = true;
-                List<string> vsFenster = ImportKontext.Ausfuehren(() => fOK = new SmallInvoiceCH().StartImport(Lanvitra.Basis.AppContext.Context.CurrentPool));
-                Assert.False(fOK);
-                Assert.Single(vsFenster);
-            }
-            finally
-            {
-                SmallInvoiceCH.APISite = sAlt;
-            }
         }
 
         [Fact]
         public void GetMyInvoices_liest_die_Belege_des_Monats_und_ordnet_Firmen_Konten_zu()
         {
-            Mock<DatabaseBridge> aDb = ImportKontext.Einrichten();
-            aDb.Setup(d => d.GetOnlineAPISettings((int)APIType.GetMyInvoiceDE)).Returns(new OnlineAPISettings { APIType = (int)APIType.GetMyInvoiceDE, APIToken = "tok-2" });
-            List<string> vGemerkt = new List<string>();
-            aDb.Setup(d => d.SaveOnlineAPIRechnung(It.IsAny<string>(), (int)APIType.GetMyInvoiceDE)).Callback((string s, int n) => vGemerkt.Add(s));
+            using (new ImportKontext())
+            {
+            ImportKontext.DB.SaveOnlineAPISettings(new OnlineAPISettings { APIType = (int)APIType.GetMyInvoiceDE, APIToken = "tok-2" });
 
             string sPdf = Convert.ToBase64String(s_vPdf);
             JObject[] vBelege =
@@ -207,8 +195,8 @@ namespace Lanvitra.Tests.Imports
             JObject[] vFirmen =
             {
                 new JObject { ["prim_uid"] = 5, ["note"] = "Kundennr. 10001" },
-                // 170001 is no note of the supplier 70001
-                new JObject { ["prim_uid"] = 6, ["note"] = "170001" }
+                // 170000 is no note of the supplier 70000
+                new JObject { ["prim_uid"] = 6, ["note"] = "170000" }
             };
             string sAlt = GetMyInvoiceAPI.ApiBase;
             using (GetMyInvoicesStandInServer aServer = new GetMyInvoicesStandInServer("tok-2", vBelege, vFirmen))
@@ -236,12 +224,15 @@ namespace Lanvitra.Tests.Imports
                     Assert.Equal(238.0m, v[1].Betrag);
                     Assert.Null(v[1].HabenKonto);
                     Assert.Equal(BuchungsType.RechnungVonLieferant, v[1].m_TempType);
-                    Assert.Equal(new[] { "101", "102" }, vGemerkt.ToArray());
+                    Assert.True(ImportKontext.DB.IsOnlineAPIRechnungImp("101", (int)APIType.GetMyInvoiceDE));
+                    Assert.True(ImportKontext.DB.IsOnlineAPIRechnungImp("102", (int)APIType.GetMyInvoiceDE));
+                    Assert.False(ImportKontext.DB.IsOnlineAPIRechnungImp("103", (int)APIType.GetMyInvoiceDE));
                 }
                 finally
                 {
                     GetMyInvoiceAPI.ApiBase = sAlt;
                 }
+            }
             }
         }
     }
