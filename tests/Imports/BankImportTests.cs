@@ -74,6 +74,24 @@ namespace Lanvitra.Tests.Imports
             Pruefen(vBuchungen, new[] { sErste, sZweite });
         }
 
+        [Theory]
+        // Swiss ledger: camt.053.001.04, one booking per transaction of a batch, every statement
+        [InlineData("CH", typeof(CAMT53Parser), "camt053_ch.xml", new[] { "05.03.2024|100.00|N1|Berg AG", "05.03.2024|200.00|N1|See GmbH", "06.03.2024|-45.50|N2|Post CH" })]
+        // Austrian ledger: the Austrian camt.053.001.02
+        [InlineData("A", typeof(CAMT53V2Parser), "camt053_at.xml", new[] { "05.03.2024|250.00|AT-E2E-1|Alpen Handel GmbH" })]
+        public void CAMT_nach_dem_Land_der_Fibu(string sLand, Type tParser, string sDatei, string[] vsErwartet)
+        {
+            using (ImportKontext k = new ImportKontext(sLand: sLand))
+            {
+                Parser aParser = (Parser)Activator.CreateInstance(tParser);
+                bool fOK = false;
+                List<string> vsFenster = ImportKontext.Ausfuehren(() => fOK = aParser.ReadFile(ImportKontext.Daten("Bank", sDatei), ImportKontext.Bank()));
+                Assert.True(fOK, string.Join("\n", vsFenster));
+                s_nPool = k.Pool.ID;
+                Pruefen(aParser.Buchungen.ToList(), vsErwartet);
+            }
+        }
+
         [Fact]
         public void CAMT52_nennt_den_Anfangssaldo_des_Berichts()
         {

@@ -37,9 +37,11 @@ namespace Lanvitra.Tests.Imports
 
         internal static DatabaseBridge DB { get { return Lanvitra.Basis.AppContext.Context.DBContext; } }
 
-        internal ImportKontext(bool fKasse = false)
+        /// <param name="sLand">"A" or "CH": the ledger of the client is Austrian or Swiss.</param>
+        internal ImportKontext(bool fKasse = false, string sLand = null)
         {
-            m_aClient = new ClientFolder();
+            m_aClient = sLand == null ? new ClientFolder()
+                : new ClientFolder(File.ReadAllText(ClientFolder.DescriptionFile).Replace("install.system.version = 2024.01", "install.system.version = 2024.01 " + sLand));
             Lanvitra.Basis.AppContext ctx = Lanvitra.Basis.AppContext.Context;
             Pool = new Pool
             {
