@@ -446,6 +446,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
                                                         { continue; }
                                                     }
                                                     #endregion
+                                                    oBuchungList.Add(hBuchung);
                                                 }
                                             }
                                         }

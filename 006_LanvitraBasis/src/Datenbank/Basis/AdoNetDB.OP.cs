@@ -110,7 +110,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
                 }
                 else
                 {
-                    int iStammPool = AppContext.Context.CurrentStammdatenPoolID;
+                    int iStammPool = GetStammdatenPoolIDForChange();
                     hDelete.CommandText = "DELETE FROM MahnStufen WHERE OPNR = @ID AND SplitNr = @SplitNr AND StammdatenPoolID = @Pool";
                     AddOPParameter(hDelete, "@ID", hOP.ID);
                     AddOPParameter(hDelete, "@SplitNr", iSplitNr);

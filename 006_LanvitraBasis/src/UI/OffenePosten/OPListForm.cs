@@ -3046,10 +3046,13 @@ namespace Lanvitra.Basis.UI.OffenePosten
                     return;
 			}
             AppContext.Context.DBContext.MarkAsAusgeziffert(hOPList, hBuchung, hPoolID);
-            // SelectedIndices is read again after each removal, because the indices below the
-            // removed row shift up by one.
-            while (listBox.SelectedIndices.Count > 0)
-                listBox.Items.RemoveAt(listBox.SelectedIndices[0]);
+            // The selected rows are removed from the bottom up, so the rows still to remove keep
+            // their indices (Mono's list box drops its selection on a removal).
+            int[] aiSelected = new int[listBox.SelectedIndices.Count];
+            listBox.SelectedIndices.CopyTo(aiSelected, 0);
+            Array.Sort(aiSelected);
+            for (int iSel = aiSelected.Length - 1; iSel >= 0; iSel--)
+                listBox.Items.RemoveAt(aiSelected[iSel]);
             // The recalculation sets the sums of documents that lost OPs.
             this.RecalcPersKontoAfterChangeOfOPs(hPersKonto);
         }
@@ -3220,10 +3223,13 @@ namespace Lanvitra.Basis.UI.OffenePosten
                 AppContext.Context.DBContext.MarkAsAusgeziffert(hOP);
             }
 
-            // Removing at SelectedIndices[0] each time works because the remaining selected
-            // indices shift after every removal.
-            while (listBox.SelectedIndices.Count > 0)
-                listBox.Items.RemoveAt(listBox.SelectedIndices[0]);
+            // The selected rows are removed from the bottom up, so the rows still to remove keep
+            // their indices (Mono's list box drops its selection on a removal).
+            int[] aiSelected = new int[listBox.SelectedIndices.Count];
+            listBox.SelectedIndices.CopyTo(aiSelected, 0);
+            Array.Sort(aiSelected);
+            for (int iSel = aiSelected.Length - 1; iSel >= 0; iSel--)
+                listBox.Items.RemoveAt(aiSelected[iSel]);
 
             //knoten position einfügen
             int i = listBox.Items.IndexOf(hPersKonto);

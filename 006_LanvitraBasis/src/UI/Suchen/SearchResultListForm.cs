@@ -950,7 +950,7 @@ namespace Lanvitra.Basis.UI.Suchen
 			// KStColumn
 			// 
 			this.KStColumn.DataPropertyName = "KSt";
-			this.KStColumn.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+			this.KStColumn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
 			this.KStColumn.HeaderText = "Kst";
 			this.KStColumn.Name = "KStColumn";
 			this.KStColumn.ReadOnly = true;
@@ -996,7 +996,7 @@ namespace Lanvitra.Basis.UI.Suchen
 			// SplitColumn
 			// 
 			this.SplitColumn.DataPropertyName = "IstSplit";
-			this.SplitColumn.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+			this.SplitColumn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
 			this.SplitColumn.HeaderText = "Split";
 			this.SplitColumn.Name = "SplitColumn";
 			this.SplitColumn.ReadOnly = true;

@@ -378,6 +378,8 @@ namespace Lanvitra.Basis.UI.USt
                 if (e.Node.FirstNode.Name != "emptyYear")
                     return;
 
+                // The year being expanded is filled (also when another node is selected).
+                treeView.SelectedNode = e.Node;
                 treeView.SelectedNode.Nodes.Clear();
 
                 int year = int.Parse(treeView.SelectedNode.Name);

@@ -1,0 +1,154 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Lanvitra.Basis.Enums;
+using Lanvitra.Basis.Objekte;
+using Lanvitra.Basis.Objekte.Buchungen;
+using Lanvitra.Basis.UI.Auswertungen;
+using Lanvitra.Basis.UI.Suchen;
+using Lanvitra.Basis.UI.USt;
+using Lanvitra.Tests.Data;
+using Xunit;
+using AppContext = Lanvitra.Basis.AppContext;
+
+namespace Lanvitra.Tests.OPArea
+{
+    /// <summary>
+    /// The evaluation and search screens on the ledger export of the stand-in: the account
+    /// sheet, the month list with the evaluations of a period, a VAT return and the global search.
+    /// </summary>
+    [Collection(ClientFolder.Collection)]
+    public class AuswertungenSucheTests
+    {
+        [Fact]
+        public void AccountSheetShowsOpeningBalanceAndTheBookingsOfThePeriod()
+        {
+            using (OPKontext.Client())
+            {
+                OPKontext.Run(() =>
+                {
+                    KontoblattForm hForm = new KontoblattForm();
+                    OPKontext.Show(hForm);
+                    OPKontext.Field<Lanravan.UI.Controls.SearchKontoTextBox>(hForm, "editKonto").Value = 10000;
+                    OPKontext.Field<RadioButton>(hForm, "radioCustom").Checked = true;
+                    OPKontext.Field<Lanravan.UI.Controls.DateTextBox>(hForm, "editDateFrom").Value = new DateTime(2024, 4, 1);
+                    OPKontext.Field<Lanravan.UI.Controls.DateTextBox>(hForm, "editDateTo").Value = new DateTime(2024, 12, 31);
+
+                    OPKontext.Field<Button>(hForm, "buttonShow").PerformClick();
+
+                    // Opening balance: the invoice of March; in April the invoice R-1003 and the payment of R-1001.
+                    Assert.Equal("119,00", OPKontext.Field<Label>(hForm, "labelStartSaldo").Text);
+                    Assert.Equal("238,00", OPKontext.Field<Label>(hForm, "labelSoll").Text);
+                    Assert.Equal("119,00", OPKontext.Field<Label>(hForm, "labelHaben").Text);
+                    Assert.Equal("238,00", OPKontext.Field<Label>(hForm, "labelEndSaldo").Text);
+                    BindingSource hRows = OPKontext.Field<BindingSource>(hForm, "buchungBindingSource");
+                    Assert.Equal(new[] { "R-1001", "R-1003" }, hRows.Cast<Buchung>().Select(b => b.BelegNummer).OrderBy(s => s));
+                });
+            }
+        }
+
+        [Fact]
+        public void MonthListCountsTheEvaluationsAndListsThoseOfThePeriodChosen()
+        {
+            using (OPKontext.Client())
+            {
+                Auswertung hBWA = Evaluation("BWA", AuswertungenType.Auswertungen, 2024, 3);
+                Auswertung hSuSa = Evaluation("Summen und Salden", AuswertungenType.Auswertungen, 2024, 3);
+                AppContext.Context.Auswertungen.Clear();
+                AppContext.Context.Auswertungen["202403"] = new List<Auswertung> { hBWA, hSuSa };
+
+                OPKontext.Run(() =>
+                {
+                    MonthListForm hMonths = new MonthListForm(AuswertungenType.Auswertungen);
+                    AuswertungenListForm hList = new AuswertungenListForm(AuswertungenType.Auswertungen);
+                    OPKontext.Show(hMonths);
+                    OPKontext.Show(hList);
+
+                    // The month with evaluations is chosen: its period goes to the list below.
+                    TreeView hTree = OPKontext.Field<TreeView>(hMonths, "treeView");
+                    Assert.Equal("03", hTree.SelectedNode.Name);
+                    Assert.Equal(2, ((MonthValues)hTree.SelectedNode.Tag).iAuswertungen);
+                    Assert.Equal(2, ((MonthValues)hTree.SelectedNode.Parent.Tag).iAuswertungen);
+                    Assert.Equal("202403", AppContext.Context.CurrentAuswertungenPeriode);
+
+                    ListBox hBox = OPKontext.Field<ListBox>(hList, "listBox");
+                    Assert.Equal(new[] { hBWA, hSuSa }, hBox.Items.Cast<Auswertung>());
+                    hBox.SelectedIndex = 1;
+                    Assert.Same(hSuSa, AppContext.Context.CurrentAuswertung);
+                    Assert.Equal(0, AppContext.Context.CurrentAuswertungPage);
+                });
+            }
+        }
+
+        [Fact]
+        public void VatReturnOfAPeriodIsShownWithItsAmountAndDocument()
+        {
+            using (ClientFolder client = OPKontext.Client())
+            {
+                using (SQLiteConnection con = new SQLiteConnection("Data Source=" + Path.Combine(client.MandantFolder, "fibu2024.db3")))
+                {
+                    con.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand("INSERT INTO UVAD24 (ID, PERIODE, SENTTOFA, SENTDAT, BERICHT, BETRAG, ZAHLDAT, SCHKDAT) VALUES (1, '202403', 'T', '10042024', 'F', 4750, '', '')", con))
+                        cmd.ExecuteNonQuery();
+                }
+                Auswertung hDokument = Evaluation("Umsatzsteuervoranmeldung", AuswertungenType.Umsatzsteuer, 2024, 3);
+                AppContext.Context.Auswertungen.Clear();
+                AppContext.Context.Auswertungen["202403"] = new List<Auswertung> { hDokument };
+
+                OPKontext.Run(() =>
+                {
+                    UStVAListForm hForm = new UStVAListForm();
+                    OPKontext.Show(hForm);
+                    TreeView hTree = OPKontext.Field<TreeView>(hForm, "treeView");
+                    TreeNode hYear = hTree.Nodes["2024"];
+                    hYear.Expand();
+                    TreeNode hMarch = hYear.Nodes.Cast<TreeNode>().Single(n => n.Tag is UStVA);
+
+                    hTree.SelectedNode = hMarch;
+
+                    UStVA hUStVA = AppContext.Context.CurrentUStVA;
+                    Assert.Equal(3, hUStVA.Month);
+                    Assert.Equal(47.50m, hUStVA.Betrag);
+                    Assert.Equal(new DateTime(2024, 4, 10), hUStVA.GesendetUm);
+                    Assert.Equal(1, hUStVA.PageCount);
+                    Assert.Equal(hDokument.GetPageFile(0), hUStVA.GetPageFile(0));
+                });
+            }
+        }
+
+        [Fact]
+        public void SearchByAmountFindsTheBooking()
+        {
+            int iJahr = DateTime.Today.Year;
+            using (OPKontext.Client(iJahr))
+            {
+                OPKontext.Run(() =>
+                {
+                    SearchResultListForm hForm = new SearchResultListForm();
+                    OPKontext.Show(hForm);
+
+                    AppContext.Context.SearchBuchungenGlobal("238.00", null, null, null, null, "");
+
+                    BindingSource hRows = OPKontext.Field<BindingSource>(hForm, "buchungBindingSource");
+                    List<Buchung> listHits = hRows.Cast<Buchung>().ToList();
+                    Assert.Contains(listHits, b => b.BelegNummer == "R-1003");
+                    Assert.Contains(listHits, b => b.BelegNummer == "ER-77");
+                    Assert.DoesNotContain(listHits, b => b.BelegNummer == "R-1002");
+                });
+            }
+        }
+
+        private static Auswertung Evaluation(string strName, AuswertungenType type, int iYear, int iMonth)
+        {
+            string strFile = Path.Combine(Path.GetTempPath(), "auswertung-" + Guid.NewGuid().ToString("N") + ".png");
+            using (System.Drawing.Bitmap hPage = new System.Drawing.Bitmap(20, 30))
+                hPage.Save(strFile, System.Drawing.Imaging.ImageFormat.Png);
+            Auswertung hAuswertung = new Auswertung { Name = strName, Type = type, Year = iYear, Month = iMonth };
+            hAuswertung.AddPageFile(strFile);
+            return hAuswertung;
+        }
+    }
+}
