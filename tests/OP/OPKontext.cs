@@ -59,7 +59,7 @@ namespace Lanvitra.Tests.OPArea
 
         /// <summary>
         /// Runs screen code on an STA thread with the program's German culture; modal windows it
-        /// opens are written down ("title: text") and closed, or answered by fAntwort when it
+        /// opens are written down ("type title: texts") and closed, or answered by fAntwort when it
         /// takes them.
         /// </summary>
         internal static List<string> Run(Action aAktion, Func<Form, bool> fAntwort = null)
@@ -75,7 +75,7 @@ namespace Lanvitra.Tests.OPArea
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                     {
-                        listFenster.Add(f.Text + ": " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text).Where(t => !string.IsNullOrEmpty(t))));
+                        listFenster.Add(f.GetType().Name + " " + f.Text + ": " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text).Where(t => !string.IsNullOrEmpty(t))));
                         if (fAntwort == null || !fAntwort(f))
                             f.Close();
                     }

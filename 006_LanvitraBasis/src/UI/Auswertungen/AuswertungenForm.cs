@@ -174,18 +174,21 @@ namespace Lanvitra.Basis.UI.Auswertungen
                 RemoveContent();
                 AppContext.Context.CurrentAuswertung = null;
                 AppContext.Context.CurrentReport = null;
-                searchForm = new SearchForm();
-                AddContent(searchForm, 0, 1);
-                searchForm.Margin = new Padding(0);
+                // The search host fills the area below the submenu; it keeps its own size (a host
+                // of zero size is not shown under Mono).
+                searchForm = new SearchForm { Margin = new Padding(0), Dock = DockStyle.Fill, TopLevel = false, TabIndex = 1 };
+                AttachChild(searchForm);
+                tableLayoutPanel.Controls.Add(searchForm, 0, 1);
                 tableLayoutPanel.SetColumnSpan(searchForm, 2);
                 tableLayoutPanel.SetRowSpan(searchForm, 2);
             }
+            tableLayoutPanel.ResumeLayout();
+            // The search host is shown before it shows its own forms.
+            ShowChildForms();
             searchForm.SetContent(cMenuNr, cSubMenuNr);
             subMenuForm.SelectMenu(cSubMenuNr);
-            tableLayoutPanel.ResumeLayout();
             CurrentContentID = cMenuNr;
             CurrentSubContentID = cSubMenuNr;
-            ShowChildForms();
         }
 
         private bool HasRight(AuswertungenType type)
