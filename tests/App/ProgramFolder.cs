@@ -19,8 +19,8 @@ namespace Lanvitra.Tests.App
 	/// <summary>
 	/// A program folder of its own for one run of the real exe: the built program with its
 	/// template databases (004_LanravanErfassung/bin/Debug, linked), the client folder the ledger
-	/// stand-in (stubs/Ledger) writes for the shared test client (Data/Mandant.txt), and a home
-	/// folder of its own for the user registry. The exe is started with
+	/// stand-in (stubs/Ledger) writes for the shared test client (Data/Mandant.txt) with one open
+	/// pool, and a home folder of its own for the user registry. The exe is started with
 	/// mono on the test's X display (the tests run under xvfb-run) and driven with xdotool.
 	/// </summary>
 	internal sealed class ProgramFolder : IDisposable
@@ -41,7 +41,20 @@ namespace Lanvitra.Tests.App
 
 			// The client folder, written by the ledger stand-in from the shared test client.
 			Ledger = global::Ledger.LedgerClient.Parse(File.ReadAllText(Lanvitra.Tests.Data.ClientFolder.DescriptionFile));
-			Ledger.WriteExport(Folder);
+			string strClient = Ledger.WriteExport(Folder);
+			// one open pool of March of the ledger year, which the entry sections open
+			RunSql(Path.Combine(strClient, "pool.db3"), "INSERT INTO Pool (Name, AngelegtVon, AngelegtUm, Monat, Nummer, PoolType) VALUES ('Maerz', '"
+				+ Kuerzel + "', '" + Ledger.Jahr + "-03-01T08:00:00', " + (Ledger.Jahr * 100 + 3) + ", 1, 0);");
+		}
+
+		/// <summary>
+		/// Runs the SQL text on the database file (Debian's sqlite3).
+		/// </summary>
+		private void RunSql(string strDatabase, string strSql)
+		{
+			string strScript = Path.Combine(m_strRoot, "script.sql");
+			File.WriteAllText(strScript, strSql);
+			Run("sqlite3", "-bail", strDatabase, ".read '" + strScript + "'");
 		}
 
 		/// <summary>The test client of the ledger stand-in (Data/Mandant.txt).</summary>

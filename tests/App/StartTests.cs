@@ -44,11 +44,13 @@ namespace Lanvitra.Tests.App
 				Assert.True(program.WaitForWindow("LANVITRA - " + program.MandantName, 60), "no main window\n" + program.Log);
 				Assert.Empty(program.FindWindows(LoginTitle));
 
-				foreach (KeyValuePair<MainMenuItems, Type> host in Hosts())
+				// each host once, from the first of its buttons
+				foreach (KeyValuePair<MainMenuItems, Type> host in Hosts().GroupBy(h => h.Value).Select(g => g.OrderBy(h => h.Key).First()))
 				{
 					program.Click(MenuTexts()[host.Key]);
 					Assert.True(program.WaitForWindow(host.Value.Name, 60), host.Key + " did not open " + host.Value.Name + "\n" + program.Log);
 				}
+				Assert.DoesNotContain("Exception", program.Log);
 			}
 		}
 

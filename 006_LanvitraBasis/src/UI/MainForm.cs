@@ -153,6 +153,14 @@ namespace Lanvitra.Basis.UI
 			if (m_hHost != null && m_hHost.CurrentContentID == cMenuNr && m_hHost.CurrentSubContentID == cSubMenuNr)
 				return;
 
+			// The entry sections work on the open pool: without one, the only pool that fits the
+			// section is opened, else the user is told (the import section sees to it itself).
+			if (cMenuNr <= (byte)MainMenuItems.BANK && AppContext.Context.CurrentPool == null && !AppContext.Context.OpenPoolIfOnlyOne(cMenuNr))
+			{
+				Lanravan.UI.MessageBoxEx.Show(this, Global.RES("IDS_NO_POOL"), Global.RES("IDS_INFORMATION"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+				return;
+			}
+
 			using (new WaitCursor())
 			{
 				if (m_hHost != null && m_hHost.GetType() != hHostType)
