@@ -27,7 +27,10 @@ namespace Lanvitra.Basis.UI
 		/// </summary>
 		private static readonly Dictionary<MainMenuItems, Type> s_dictHosts = new Dictionary<MainMenuItems, Type>
 		{
+			{ MainMenuItems.POOL_MANAGEMENT, typeof(Lanvitra.Basis.UI.PoolForms.PoolManagementForm) },
+			{ MainMenuItems.EXTRAS, typeof(Lanvitra.Basis.UI.Extras.ExtrasForm) },
 			{ MainMenuItems.HELP, typeof(Lanvitra.Basis.UI.Hilfe.HelpMainForm) },
+			{ MainMenuItems.DBOX_ERFASSUNG, typeof(Lanvitra.Basis.UI.D_Box.DBoxManagementForm) },
 		};
 
 		/// <summary>
