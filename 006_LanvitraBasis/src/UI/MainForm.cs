@@ -69,6 +69,7 @@ namespace Lanvitra.Basis.UI
 		public MainForm()
 		{
 			InitializeComponent();
+			FormBorderStyle = FormBorderStyle.Sizable;
 			KeyPreview = false;
 			m_curtainForm = new CurtainForm();
 
