@@ -3,8 +3,8 @@
 // program calls.
 //   sendPool.php       a pool file sent by the program (multipart form of HttpFormPoster: id,
 //                      accessCode, mandant, filename, file "pool"). The accountant's side: the
-//                      file is kept in <root>\<mandant>\Eingang and its bookings are booked into
-//                      the client's ledger (<root>\<mandant>\fibu<year>.db3: month tables
+//                      file is kept in the client's ledger folder (Eingang) and its bookings are
+//                      booked into the client's ledger export (fibu<year>.db3: month tables
 //                      H/B<yymm>, DOK_FIBU with the pool and booking ids, PERIODE.LASTBUCH).
 //                      Answer "OK".
 //   getData.php        GET with id, accessCode, mandant: the ledger export of the client as
@@ -15,7 +15,9 @@
 //                      been given (HotlineNumberDelay after the registration), else "0".
 //   hotlineCode.php    form post with code: the customer number issued with that hotline code.
 //   updateAnydeskID.php   form post with the remote maintenance id: kept per office, "OK".
-// Every request must name an office id and access code the server knows (AddClient).
+// Every request must name an office id and access code the server knows (AddClient). The ledger
+// of a client is written by the ledger stand-in (stubs/Ledger) from its description into
+// <root>\<client folder>.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -39,6 +41,7 @@ namespace D24Server
             public string OfficeID;
             public string AccessCode;
             public string Mandant;
+            public string Folder;
             public bool NewData;
             public string AnydeskID;
         }
@@ -84,11 +87,16 @@ namespace D24Server
         /// <summary>How long a hotline registration waits for its customer number.</summary>
         public TimeSpan HotlineNumberDelay { get; set; }
 
-        /// <summary>A client the server serves: office id, access code, 4-digit client id.</summary>
-        public void AddClient(string strOfficeID, string strAccessCode, string strMandant)
+        /// <summary>
+        /// A client the server serves (office id, access code): its ledger, written from the
+        /// ledger description into the server's folder; the program names it by its D24ID.
+        /// </summary>
+        public void AddClient(string strOfficeID, string strAccessCode, Ledger.LedgerClient hLedger)
         {
+            string strFolder = hLedger.WriteExport(m_strRoot);
+            int iD24ID = int.Parse(hLedger.Value("Mandant", "D24ID", hLedger.Nummer.ToString(CultureInfo.InvariantCulture)), CultureInfo.InvariantCulture);
             lock (m_hLock)
-                m_listClients.Add(new Client { OfficeID = strOfficeID, AccessCode = strAccessCode, Mandant = strMandant });
+                m_listClients.Add(new Client { OfficeID = strOfficeID, AccessCode = strAccessCode, Mandant = iD24ID.ToString("0000"), Folder = strFolder });
         }
 
         /// <summary>A hotline code issued to an existing hotline customer.</summary>
@@ -178,9 +186,9 @@ namespace D24Server
             }
         }
 
-        private string ClientFolder(Client hClient)
+        private static string ClientFolder(Client hClient)
         {
-            return Path.Combine(m_strRoot, hClient.Mandant);
+            return hClient.Folder;
         }
 
         private void ReceivePool(HttpListenerContext ctx, Client hClient, NameValueCollection values, Dictionary<string, byte[]> dictFiles)

@@ -1,6 +1,7 @@
-// Starts the service stand-in (D24StandInServer) on a folder of client ledgers until Enter is
-// pressed. clients.txt in that folder lists the clients ("office id;access code;client id" per
-// line), hotlinecodes.txt the issued hotline codes ("code;customer number").
+// Starts the service stand-in (D24StandInServer) on a folder until Enter is pressed. clients.txt in
+// that folder lists the clients ("office id;access code;ledger description file" per line; the
+// ledger stand-in writes each client's ledger into the folder), hotlinecodes.txt the issued
+// hotline codes ("code;customer number").
 using System;
 using System.IO;
 
@@ -12,13 +13,13 @@ namespace D24Server
         {
             if (args.Length < 1 || !Directory.Exists(args[0]))
             {
-                Console.Error.WriteLine("Aufruf: D24Server.exe <Ordner der Mandanten-Buchhaltungen>");
+                Console.Error.WriteLine("Aufruf: D24Server.exe <Ordner mit clients.txt und hotlinecodes.txt>");
                 return 1;
             }
             using (D24StandInServer hServer = new D24StandInServer(args[0]))
             {
                 foreach (string[] arrayLine in Lines(Path.Combine(args[0], "clients.txt"), 3))
-                    hServer.AddClient(arrayLine[0], arrayLine[1], arrayLine[2]);
+                    hServer.AddClient(arrayLine[0], arrayLine[1], Ledger.LedgerClient.Load(Path.Combine(args[0], arrayLine[2])));
                 foreach (string[] arrayLine in Lines(Path.Combine(args[0], "hotlinecodes.txt"), 2))
                     hServer.AddHotlineCode(arrayLine[0], arrayLine[1]);
                 Console.WriteLine(hServer.BaseAddress);

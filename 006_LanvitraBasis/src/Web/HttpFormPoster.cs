@@ -239,7 +239,8 @@ namespace Lanvitra.Basis.Web
 			if (m_hDataStream != null)
 				m_hDataStream.Close();
 			GC.Collect();
-			GC.WaitForFullGCComplete();
+			// GC.WaitForFullGCComplete() is not implemented in Mono (it throws); without a registered
+			// full-GC notification it returns at once in .NET, so the collection above is all it did.
 		}
 
 		/// <summary>

@@ -444,7 +444,9 @@ namespace Lanvitra.Basis.UI.PoolForms
                 // to show it.
                 poolBindingSource.Add(dialog.m_hPool);
                 poolBindingSource.MoveLast();
-                dataGridPools.FirstDisplayedScrollingRowIndex = dataGridPools.CurrentRow.Index;
+                // Mono's grid has no current row yet when the first pool joins an empty list.
+                if (dataGridPools.CurrentRow != null)
+                    dataGridPools.FirstDisplayedScrollingRowIndex = dataGridPools.CurrentRow.Index;
 
                 dataGridPools.Focus();
                 Controls.SetChildIndex(dataGridPools, 0);

@@ -1,0 +1,103 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Lanravan.UI;
+
+namespace Lanvitra.Tests.Pools
+{
+    /// <summary>
+    /// Answers the modal dialogs a job opens, one after the other in the expected order (through
+    /// a timer of the UI thread), and keeps the texts of the message boxes it answered.
+    /// </summary>
+    internal sealed class Dialoge : IDisposable
+    {
+        private readonly Queue<KeyValuePair<Type, Action<Form>>> m_queue = new Queue<KeyValuePair<Type, Action<Form>>>();
+        private readonly HashSet<Form> m_setDone = new HashSet<Form>();
+        private readonly Timer m_timer = new Timer { Interval = 100 };
+
+        public Dialoge()
+        {
+            Texte = new List<string>();
+            m_timer.Tick += OnTick;
+            m_timer.Start();
+        }
+
+        /// <summary>The texts of the answered message boxes, in order.</summary>
+        public List<string> Texte { get; private set; }
+
+        /// <summary>Every expected dialog has been answered.</summary>
+        public bool Fertig
+        {
+            get { return m_queue.Count == 0; }
+        }
+
+        public Dialoge Then<T>(Action<T> answer) where T : Form
+        {
+            m_queue.Enqueue(new KeyValuePair<Type, Action<Form>>(typeof(T), f => answer((T)f)));
+            return this;
+        }
+
+        /// <summary>A message box answered with the button of that text ("&amp;Ja", "&amp;OK" …).</summary>
+        public Dialoge Box(string strButton)
+        {
+            return Then<MessageBoxExForm>(f =>
+            {
+                Texte.Add(string.Join(" ", Controls<TextBoxBase>(f).Select(t => t.Text)));
+                Controls<Button>(f).First(b => b.Text == strButton).PerformClick();
+            });
+        }
+
+        /// <summary>A folder or file dialog (Mono's dialog form) confirmed with the given button.</summary>
+        public Dialoge CommonDialog(string strButton)
+        {
+            m_queue.Enqueue(new KeyValuePair<Type, Action<Form>>(typeof(Form), f => Controls<Button>(f).First(b => b.Text == strButton).PerformClick()));
+            return this;
+        }
+
+        private void OnTick(object sender, EventArgs e)
+        {
+            if (m_queue.Count == 0)
+                return;
+            KeyValuePair<Type, Action<Form>> step = m_queue.Peek();
+            Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !f.InvokeRequired && !m_setDone.Contains(f)
+                && (step.Key == typeof(Form) ? f.GetType().FullName.StartsWith("System.Windows.Forms.") : f.GetType() == step.Key));
+            if (form == null)
+                return;
+            m_queue.Dequeue();
+            m_setDone.Add(form);
+            Application.DoEvents();
+            step.Value(form);
+        }
+
+        public static IEnumerable<T> Controls<T>(Control parent) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is T)
+                    yield return (T)c;
+                foreach (T inner in Controls<T>(c))
+                    yield return inner;
+            }
+        }
+
+        /// <summary>A private or protected field of a form (its controls).</summary>
+        public static T Feld<T>(object obj, string strName)
+        {
+            for (Type type = obj.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo fi = type.GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (fi != null)
+                    return (T)fi.GetValue(obj);
+            }
+            throw new MissingFieldException(obj.GetType().Name, strName);
+        }
+
+        public void Dispose()
+        {
+            m_timer.Stop();
+            m_timer.Dispose();
+        }
+    }
+}

@@ -1,0 +1,192 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Windows.Forms;
+using Lanvitra.Basis;
+using AppContext = Lanvitra.Basis.AppContext;
+using Lanvitra.Basis.Enums;
+using Lanvitra.Basis.Objekte;
+using Lanvitra.Basis.Objekte.Buchungen;
+using Lanvitra.Basis.UI.Dialogs;
+using Lanvitra.Basis.UI.PoolForms;
+using Lanvitra.Tests.Data;
+using Lanvitra.Tests.Part009;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Lanvitra.Tests.Pools
+{
+    /// <summary>
+    /// Pools through their screens on a client folder: created, closed and sent to a folder or to
+    /// the service stand-in, and the accountant's ledger export received from it.
+    /// </summary>
+    [Collection(ClientFolder.Collection)]
+    public class PoolTests
+    {
+        /// <summary>A stored pool of March 2024 with one booking on 4930/1200.</summary>
+        internal static Pool PoolMitBuchung(bool bGeschlossen)
+        {
+            AppContext ctx = AppContext.Context;
+            Pool hPool = new Pool { Name = "März", Monat = 202403, Nummer = 1, AngelegtUm = DateTime.Now, AngelegtVon = ctx.CurrentBearbeiter.Kuerzel };
+            if (bGeschlossen)
+                hPool.GeschlossenUm = DateTime.Now;
+            ctx.DBContext.SavePool(hPool);
+
+            Buchung hBuchung = new Buchung { PoolID = hPool.ID, Type = BuchungsType.Sonstige, Datum = new DateTime(2024, 3, 18), BelegNummer = "Q-17" };
+            LinkedList<Bewegung> lines = new LinkedList<Bewegung>();
+            lines.AddLast(new Bewegung(hBuchung) { Position = 0, IstHabenNichtSoll = false, Konto = 4930, Betrag = 23.80m, USt = 19m, Buchungstext = "Papier" });
+            lines.AddLast(new Bewegung(hBuchung) { Position = 0, IstHabenNichtSoll = true, Konto = 1200, Betrag = 23.80m, Buchungstext = "Papier" });
+            hBuchung.Bewegungen = lines;
+            ctx.SaveBuchung(hBuchung, false);
+            return hPool;
+        }
+
+        private static Pool Gespeichert(Pool hPool)
+        {
+            return AppContext.Context.DBContext.GetPool(hPool.ID);
+        }
+
+        [Fact]
+        public void PoolIsCreatedClosedAndSentToAFolder()
+        {
+            using (ClientFolder client = new ClientFolder())
+            {
+                string strZiel = Path.Combine(client.ProgramFolder, "Datentraeger");
+                Directory.CreateDirectory(strZiel);
+                Bearbeiter hUser = AppContext.Context.CurrentBearbeiter;
+                hUser.RightCreatePool = true;
+                hUser.RightPoolsSchliessen = true;
+                hUser.RightPoolsSenden = true;
+
+                Ui.Sta(() =>
+                {
+                    // Pool verwalten: "Anlegen" (EditPoolDialog), then "Versandfertig markieren".
+                    PoolManagementListForm list = new PoolManagementListForm();
+                    list.Show();
+                    using (Dialoge dlg = new Dialoge()
+                        .Then<EditPoolDialog>(d => { Dialoge.Feld<TextBox>(d, "editName").Text = "Belege März"; Dialoge.Feld<Button>(d, "buttonSave").PerformClick(); })
+                        .Box("&Ja"))
+                    {
+                        Dialoge.Feld<Button>(list, "buttonCreate").PerformClick();
+                        Pool hNeu = (Pool)Dialoge.Feld<BindingSource>(list, "poolBindingSource").Current;
+                        Assert.Equal("Belege März", hNeu.Name);
+                        Assert.True(hNeu.ID > 0);
+
+                        // The user selects the new pool in the list.
+                        DataGridView grid = Dialoge.Feld<DataGridView>(list, "dataGridPools");
+                        grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[1];
+                        Dialoge.Feld<Button>(list, "buttonClose").PerformClick();
+                        Assert.True(dlg.Fertig);
+                        Assert.NotNull(Gespeichert(hNeu).GeschlossenUm);
+                    }
+                    list.Close();
+
+                    // Pools senden, to a data medium: the closed pool goes as its pool file.
+                    PoolSendListForm send = new PoolSendListForm();
+                    send.Show();
+                    Pool hPool = (Pool)Dialoge.Feld<BindingSource>(send, "poolBindingSource").Current;
+                    Assert.Equal("Belege März", hPool.Name);
+                    Dialoge.Feld<CheckBox>(send, "checkBoxDisk").Checked = true;
+                    Dialoge.Feld<FolderBrowserDialog>(send, "folderBrowserDialog").SelectedPath = strZiel;
+                    using (Dialoge dlg = new Dialoge().Box("&OK").CommonDialog("OK").Box("&OK"))
+                    {
+                        Dialoge.Feld<Button>(send, "buttonSend").PerformClick();
+                        Assert.True(dlg.Fertig);
+                        Assert.Equal("Der Pool wurde gesendet.", dlg.Texte.Last());
+                    }
+                    send.Close();
+
+                    Pool hGesendet = Gespeichert(hPool);
+                    Assert.NotNull(hGesendet.GesendetUm);
+                    Assert.Null(hGesendet.OnlineUm);
+                    string strFile = Path.Combine(strZiel, "pool0042_" + hPool.NummerString + ".dat");
+                    using (ZipArchive zip = ZipFile.OpenRead(strFile))
+                    using (StreamReader reader = new StreamReader(zip.GetEntry("pool.json").Open()))
+                        Assert.Equal(hPool.ID, (int)JObject.Parse(reader.ReadToEnd())["Pool"]["ID"]);
+                });
+            }
+        }
+
+        /// <summary>The service stand-in serving the client; the program's setting points at it.</summary>
+        internal static D24Server.D24StandInServer Server(ClientFolder client)
+        {
+            string strRoot = Path.Combine(client.ProgramFolder, "Server");
+            Directory.CreateDirectory(strRoot);
+            D24Server.D24StandInServer server = new D24Server.D24StandInServer(strRoot);
+            AppContext ctx = AppContext.Context;
+            server.AddClient(ctx.Options.OfficeID, ctx.getAccessCode(), client.Ledger);
+            ctx.RegKeyUser.SetValue("D24Server", server.BaseAddress);
+            ctx.Options = new Lanvitra.Basis.Optionen.Options(ctx.DBContext.GetApplicationOptions());
+            return server;
+        }
+
+        private static int DokFibuRows(string strFibu, int iPoolID)
+        {
+            using (SQLiteConnection con = new SQLiteConnection("Data Source=" + strFibu))
+            {
+                con.Open();
+                using (SQLiteCommand cmd = new SQLiteCommand("SELECT COUNT(*) FROM DOK_FIBU WHERE POOLID = @id", con))
+                {
+                    cmd.Parameters.AddWithValue("@id", (double)iPoolID);
+                    return Convert.ToInt32(cmd.ExecuteScalar());
+                }
+            }
+        }
+
+        [Fact]
+        public void PoolIsSentOnlineAndTheLedgerExportReceived()
+        {
+            using (ClientFolder client = new ClientFolder())
+            using (D24Server.D24StandInServer server = Server(client))
+            {
+                AppContext.Context.CurrentBearbeiter.RightPoolsSenden = true;
+                AppContext.Context.CurrentBearbeiter.RightDatenEmpfangen = true;
+                Pool hPool = PoolMitBuchung(true);
+                string strServerFibu = Path.Combine(client.ProgramFolder, "Server", "0042", "fibu2024.db3");
+                string strClientFibu = Path.Combine(client.MandantFolder, "fibu2024.db3");
+
+                Ui.Sta(() =>
+                {
+                    // Pools senden, online: the service books the pool into the client's ledger.
+                    PoolSendListForm send = new PoolSendListForm();
+                    send.Show();
+                    Assert.False(Dialoge.Feld<CheckBox>(send, "checkBoxDisk").Checked);
+                    using (Dialoge dlg = new Dialoge().Box("&OK"))
+                    {
+                        Dialoge.Feld<Button>(send, "buttonSend").PerformClick();
+                        Assert.True(dlg.Fertig);
+                        Assert.True("Der Pool wurde gesendet." == dlg.Texte.Single(), dlg.Texte.Single());
+                    }
+                    send.Close();
+                    Assert.True(Gespeichert(hPool).OnlineUm != null, "gesendet=" + Gespeichert(hPool).GesendetUm + " online=" + Gespeichert(hPool).OnlineUm + " all=" + string.Join(";", AppContext.Context.DBContext.GetPools().Select(p => p.ID + "/" + p.Name + "/" + p.GesendetUm + "/" + p.OnlineUm)) + " me=" + hPool.ID);
+                    Assert.Equal(1, DokFibuRows(strServerFibu, hPool.ID));
+                    Assert.Equal(0, DokFibuRows(strClientFibu, hPool.ID));
+
+                    // Daten empfangen, "Online prüfen": the ledger export comes back and the pool
+                    // counts as received.
+                    PoolReceiveListForm receive = new PoolReceiveListForm();
+                    receive.Show();
+                    using (Dialoge dlg = new Dialoge().Box("&OK"))
+                    {
+                        Dialoge.Feld<Button>(receive, "buttonCheck").PerformClick();
+                        Assert.True(dlg.Fertig);
+                        Assert.Contains("1 Pools empfangen", dlg.Texte.Single());
+                    }
+                    Assert.Equal(1, DokFibuRows(strClientFibu, hPool.ID));
+                    Assert.NotNull(Gespeichert(hPool).EmpfangenUm);
+
+                    // Nothing new at the service: the user is told so and nothing changes.
+                    using (Dialoge dlg = new Dialoge().Box("&OK"))
+                    {
+                        Dialoge.Feld<Button>(receive, "buttonCheck").PerformClick();
+                        Assert.Contains("keine neuen Daten", dlg.Texte.Single());
+                    }
+                    receive.Close();
+                });
+            }
+        }
+    }
+}
