@@ -18,9 +18,6 @@ namespace CrystalDecisions.Windows.Forms
 		private readonly TextBox m_hTextBox;
 		private object m_oReportSource;
 
-		/// <summary>Raised after PrintReport has sent the report to the printer.</summary>
-		public event EventHandler ReportPrinted;
-
 		public CrystalReportViewer()
 		{
 			m_hTextBox = new TextBox();
@@ -61,6 +58,13 @@ namespace CrystalDecisions.Windows.Forms
 			}
 		}
 
+		/// <summary>Whether the tool bar offers printing (on by default).</summary>
+		public bool ShowPrintButton
+		{
+			get { return m_hPrintButton.Available; }
+			set { m_hPrintButton.Available = value; }
+		}
+
 		/// <summary>Shows the report again with its current values.</summary>
 		public void RefreshReport()
 		{
@@ -89,7 +93,6 @@ namespace CrystalDecisions.Windows.Forms
 				hReport.PrintToPrinter(hDialog.PrinterSettings.Copies, hDialog.PrinterSettings.Collate,
 					bSome ? hDialog.PrinterSettings.FromPage : 0, bSome ? hDialog.PrinterSettings.ToPage : 0);
 			}
-			ReportPrinted?.Invoke(this, EventArgs.Empty);
 		}
 
 		/// <summary>Asks for a file name and exports the report there as PDF.</summary>

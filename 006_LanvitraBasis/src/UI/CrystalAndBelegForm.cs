@@ -108,7 +108,7 @@ namespace Lanvitra.Basis.UI
 
 		protected void OnReportPrinted(object sender, System.EventArgs e)
 		{
-			OnAfterPrint(this, System.EventArgs.Empty);
+			OnAfterPrint?.Invoke(this, System.EventArgs.Empty);
 		}
 
 		protected void OnCurrentReportChanged(object sender, System.EventArgs e)

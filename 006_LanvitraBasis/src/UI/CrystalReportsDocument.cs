@@ -1,12 +1,17 @@
 using System;
+using CrystalDecisions.CrystalReports.Engine;
 
 namespace Lanvitra.Basis.UI
 {
     /// <summary>
-    /// The report the screens print (AppContext.Context.CurrentReport). Declared here with what
-    /// the core needs; the report wrapper over the Crystal Reports stand-in completes it.
+    /// The report the screens print, export and show (AppContext.Context.CurrentReport): a Crystal
+    /// report document. The letters, the mandate letter, the daily cash sheet, the dunning letter,
+    /// the payment forms, the open-item lists and the pool print load their layout from
+    /// Berichte\ next to the program and use Load, DataDefinition.FormulaFields, Database.Tables,
+    /// Subreports, ReportDefinition, DataSourceConnections, PrintOptions, PrintToPrinter, Export
+    /// and FormatEngine as the report document has them.
     /// </summary>
-    public partial class CrystalReportsDocument
+    public partial class CrystalReportsDocument : ReportDocument
     {
         public CrystalReportsDocument()
         {
