@@ -2721,7 +2721,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
                                     "@FBrutto", hFirst.m_dtFaelligBrutto, "@Text", hFirst.m_strBuchungstext,
                                     "@Zweck", string.Join(", ", listRow.Select(o => o.m_strVerwendungszweck).Where(s => !string.IsNullOrEmpty(s))),
                                     "@Soll", decSoll, "@Haben", decHaben, "@Skonto", decSkonto, "@Zahl", decZahl, "@Mahn", iMahnstufe,
-                                    "@Zinsen", listRow.Sum(o => o.m_decInterest ?? 0), "@Gebuehren", listRow.Sum(o => o.DecFees),
+                                    "@Zinsen", listRow.Sum(o => bDebitorNotKreditor ? o.m_decTempInterest : o.m_decInterest ?? 0), "@Gebuehren", listRow.Sum(o => o.DecFees),
                                     "@RefNr", hFirst.m_strRefNr, "@Waehrung", hFirst.m_strWaehrung);
                             }
                         }
