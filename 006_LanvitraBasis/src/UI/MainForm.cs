@@ -33,7 +33,10 @@ namespace Lanvitra.Basis.UI
 			{ MainMenuItems.KASSE, typeof(Lanvitra.Basis.UI.Buchungen.BuchungsForm) },
 			{ MainMenuItems.BANK, typeof(Lanvitra.Basis.UI.Buchungen.BuchungsForm) },
 			{ MainMenuItems.IMPORT, typeof(Lanvitra.Basis.UI.Buchungen.BuchungsForm) },
+			{ MainMenuItems.POOL_MANAGEMENT, typeof(Lanvitra.Basis.UI.PoolForms.PoolManagementForm) },
+			{ MainMenuItems.EXTRAS, typeof(Lanvitra.Basis.UI.Extras.ExtrasForm) },
 			{ MainMenuItems.HELP, typeof(Lanvitra.Basis.UI.Hilfe.HelpMainForm) },
+			{ MainMenuItems.DBOX_ERFASSUNG, typeof(Lanvitra.Basis.UI.D_Box.DBoxManagementForm) },
 		};
 
 		/// <summary>
