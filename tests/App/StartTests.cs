@@ -47,8 +47,17 @@ namespace Lanvitra.Tests.App
 				// each host once, from the first of its buttons
 				foreach (KeyValuePair<MainMenuItems, Type> host in Hosts().GroupBy(h => h.Value).Select(g => g.OrderBy(h => h.Key).First()))
 				{
-					program.Click(MenuTexts()[host.Key]);
-					Assert.True(program.WaitForWindow(host.Value.Name, 60), host.Key + " did not open " + host.Value.Name + "\n" + program.Log);
+					// a click while the window still rebuilds the previous section may get lost:
+					// the button is clicked again (at most three times)
+					bool bOpened = false;
+					for (int i = 0; i < 3 && !bOpened; i++)
+					{
+						program.Click(MenuTexts()[host.Key]);
+						bOpened = program.WaitForWindow(host.Value.Name, 20);
+					}
+					Assert.True(bOpened, host.Key + " did not open " + host.Value.Name + "\n" + program.Log);
+					// the section finishes building its screens before the next button is clicked
+					System.Threading.Thread.Sleep(2000);
 				}
 				Assert.DoesNotContain("Exception", program.Log);
 			}
