@@ -265,12 +265,13 @@ namespace Lanvitra.Tests.Buchungen
                 {
                     BuchungsForm hHost = Erfassung.Show(5, 1);
                     ImportDocumentForm hEdit = Assert.IsType<ImportDocumentForm>(hHost.editBuchungsForm);
+                    Erfassung.Field<System.Windows.Forms.TextBox>(hEdit, "editFile").Text = client.ProgramFolder;
                     Erfassung.Press(hEdit, "buttonBrowse");
                     Assert.Single(AppContext.Context.FakturaImportBuchungen);
                     Erfassung.Press(hEdit, "buttonStart");
                 }, f =>
                 {
-                    if (Erfassung.ChooseFile(f, strPdf))
+                    if (Erfassung.ChooseFile(f, System.IO.Path.GetFileName(strPdf)))
                         return true;
                     // Import the previewed document, keep the file.
                     return Erfassung.Answer(f, f.Controls.Count > 0 && Erfassung.Texts(f).Contains(Lanvitra.Basis.Global.RES("IDS_FAKTURA_IMPORT_DONE_INFO")) ? "Nein" : "Ja");

@@ -184,6 +184,8 @@ namespace Lanvitra.Tests.Buchungen
                 .ToList();
         }
 
+        private static readonly List<Form> s_listAnswered = new List<Form>();
+
         /// <summary>All texts of the window (for telling windows apart).</summary>
         public static string Texts(Form f)
         {
@@ -201,10 +203,14 @@ namespace Lanvitra.Tests.Buchungen
         }
 
         /// <summary>
-        /// Chooses the file in the file dialog: its name into the name field, then Open.
+        /// Chooses the file (a name in the dialog's folder) in the file dialog: its name into the
+        /// name field, then Open.
         /// </summary>
         public static bool ChooseFile(Form f, string strFile)
         {
+            // A dialog is answered once; if it stays open it is closed (cancelled).
+            if (s_listAnswered.Contains(f))
+                return false;
             // The name field is the combo box on the line of the label "File name:".
             Label hLabel = AllControls(f).OfType<Label>().FirstOrDefault(l => l.Text.StartsWith("File name"));
             ComboBox hName = hLabel == null ? null : AllControls(f).OfType<ComboBox>()
@@ -212,6 +218,7 @@ namespace Lanvitra.Tests.Buchungen
             Button hOpen = AllControls(f).OfType<Button>().FirstOrDefault(b => b.Visible && b.Text.Replace("&", "") == "Open");
             if (hName == null || hOpen == null)
                 return false;
+            s_listAnswered.Add(f);
             hName.Text = strFile;
             hOpen.PerformClick();
             return true;
