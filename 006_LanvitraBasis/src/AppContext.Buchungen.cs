@@ -45,24 +45,18 @@ namespace Lanvitra.Basis
         }
 
         /// <summary>
-        /// Refuses a booking dated in a closed period (GeschlossenePerioden): no booking may be
-        /// stored there.
-        /// </summary>
-        public void CheckBuchungPeriode(Buchung hBuchung)
-        {
-            if (hBuchung.Datum.HasValue && DBContext.IsPeriodeClosed(hBuchung.Datum.Value.Year * 100 + hBuchung.Datum.Value.Month))
-                RefuseInput(InputErrorEventArg.Field.BelegDatum, Global.RES("IDS_PERIODE_IS_CLOSED"));
-        }
-
-        /// <summary>
-        /// Refuses a booking typed in on an entry screen that cannot be posted: no amount, no
+        /// Refuses a booking typed in on an entry screen that cannot be stored: a date in a closed
+        /// period (the database refuses it too), and for a booking to be posted no amount, no
         /// date, an invalid Swiss reference number, or an empty account. Receipts stored to be
-        /// completed later (other receipts, pre-scans, statement pages, import previews) are not
-        /// checked. The field is reported (OnInputError) and the save is ended with
-        /// InputException.
+        /// completed later (other receipts, pre-scans, statement pages, import previews) are only
+        /// checked for the period. The field is reported (OnInputError) and the save is ended
+        /// with InputException.
         /// </summary>
         public void CheckBuchungInput(Buchung hBuchung)
         {
+            if (hBuchung.Datum.HasValue && DBContext.IsPeriodeClosed(hBuchung.Datum.Value.Year * 100 + hBuchung.Datum.Value.Month))
+                RefuseInput(InputErrorEventArg.Field.BelegDatum, Global.RES("IDS_PERIODE_IS_CLOSED"));
+
             switch (hBuchung.Type)
             {
                 case BuchungsType.Unknown:

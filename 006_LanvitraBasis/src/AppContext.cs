@@ -654,7 +654,6 @@ namespace Lanvitra.Basis
             if (hBuchung == null)
                 return;
 
-            CheckBuchungPeriode(hBuchung);
             DBContext.SaveBuchung(hBuchung);
             AfterSaveBuchung(hBuchung);
             if (hBuchung == m_hCurrentBuchung)
@@ -998,8 +997,8 @@ namespace Lanvitra.Basis
         public bool SaveKassenbuchBuchung(Buchung hBuchung, bool bNew, int iLaufendeNr, bool bDelete)
         {
             // The pool booking is saved first (an input error throws InputException); then its
-            // cash-book entry is written with the running number and the balance after it, and
-            // the balances of the later entries follow.
+            // cash-book entry is written with the running number, the cash book keeping the
+            // balances.
             KasseKonto hKasse = CurrentPool == null ? null : CurrentPool.KasseKonto;
             if (hKasse == null)
                 return false;
@@ -1008,7 +1007,9 @@ namespace Lanvitra.Basis
             {
                 if (hBuchung.ID != -1)
                 {
-                    DBContext.MarkKassenbuchBuchungGeloescht(hBuchung.ID, DateTime.Now, CurrentBearbeiter.Kuerzel);
+                    KassenbuchBuchung hGeloescht = DBContext.GetKassenbuchBuchung(hBuchung.ID);
+                    if (hGeloescht != null)
+                        DBContext.DeleteKassenbuchBuchung(hGeloescht, CurrentBearbeiter.Kuerzel, DateTime.Now);
                     DeleteBuchung(hBuchung);
                 }
                 return true;
@@ -1017,48 +1018,22 @@ namespace Lanvitra.Basis
             CheckBuchungInput(hBuchung);
             SaveBuchung(hBuchung);
 
-            decimal decBestand = hKasse.LastBestand ?? 0m;
-            bool bFound = false;
-            foreach (Buchung hOther in OpenBuchungen)
+            KassenbuchBuchung hEntry = bNew ? null : DBContext.GetKassenbuchBuchung(hBuchung.ID);
+            if (hEntry == null)
             {
-                if (hOther.Type != BuchungsType.Kassenbuch || hOther.ID == -1)
-                    continue;
-                decimal decBetrag = GetFinanzkontoBetrag(hOther, hKasse.Sachkonto);
-                if (hOther.SollKonto != hKasse.Sachkonto && hOther.HabenKonto != hKasse.Sachkonto)
-                    continue;
-                decBestand += decBetrag;
-
-                if (hOther == hBuchung)
-                {
-                    bFound = true;
-                    KassenbuchBuchung hEntry = bNew ? null : DBContext.GetKassenbuchBuchung(hBuchung.ID);
-                    if (hEntry == null)
-                    {
-                        hEntry = new KassenbuchBuchung();
-                        hEntry.AngelegtVon = CurrentBearbeiter.Kuerzel;
-                        hEntry.AngelegtUm = DateTime.Now;
-                    }
-                    hEntry.PoolBuchungID = hBuchung.ID;
-                    hEntry.Kasse = hKasse.Sachkonto;
-                    hEntry.KassenLfdNr = iLaufendeNr;
-                    hEntry.Datum = hBuchung.Datum ?? DateTime.Now.Date;
-                    hEntry.Betrag = decBetrag;
-                    hEntry.Bestand = decBestand;
-                    hEntry.Buchungstext = hBuchung.Buchungstext;
-                    hEntry.Belege = new List<string>(hBuchung.BelegFiles);
-                    DBContext.WriteKassenbuchBuchung(hEntry);
-                }
-                else if (bFound)
-                {
-                    KassenbuchBuchung hLater = DBContext.GetKassenbuchBuchung(hOther.ID);
-                    if (hLater != null && hLater.Bestand != decBestand)
-                    {
-                        hLater.Bestand = decBestand;
-                        DBContext.WriteKassenbuchBuchung(hLater);
-                    }
-                }
+                hEntry = new KassenbuchBuchung();
+                hEntry.AngelegtVon = CurrentBearbeiter.Kuerzel;
+                hEntry.AngelegtUm = DateTime.Now;
             }
-            return bFound;
+            hEntry.PoolBuchungID = hBuchung.ID;
+            hEntry.Kasse = hKasse.Sachkonto;
+            hEntry.KassenLfdNr = iLaufendeNr;
+            hEntry.Datum = hBuchung.Datum ?? DateTime.Now.Date;
+            hEntry.Betrag = GetFinanzkontoBetrag(hBuchung, hKasse.Sachkonto);
+            hEntry.Buchungstext = hBuchung.Buchungstext;
+            hEntry.Belege = new List<string>(hBuchung.BelegFiles);
+            DBContext.SaveKassenbuchBuchung(hEntry);
+            return true;
         }
 
         public void DeleteKassenbuchBuchung(LinkedList<Buchung> listBuchungen, DateTime dtGeloeschtUm, string strGeloeschtVon, bool bMitPool, Pool hPool)
@@ -1069,7 +1044,9 @@ namespace Lanvitra.Basis
             {
                 if (hBuchung.ID == -1 || hBuchung.Type != BuchungsType.Kassenbuch)
                     continue;
-                DBContext.MarkKassenbuchBuchungGeloescht(hBuchung.ID, dtGeloeschtUm, strGeloeschtVon);
+                KassenbuchBuchung hEntry = DBContext.GetKassenbuchBuchung(hBuchung.ID);
+                if (hEntry != null)
+                    DBContext.DeleteKassenbuchBuchung(hEntry, strGeloeschtVon, dtGeloeschtUm);
                 if (!bMitPool)
                     DeleteBuchung(hBuchung);
             }
