@@ -64,6 +64,7 @@ namespace Lanvitra.Basis
             if (!OpenMandant(hDatabase, hBearbeiter))
                 return;
 
+            if (UtilCol.TOCRAvailable()) OCRErfassung = new OCR.OCRErfassung();
             MainForm = new MainForm();
             MainForm.RestoreLastMenu();
             Application.Run(MainForm);
