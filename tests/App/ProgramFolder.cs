@@ -77,6 +77,7 @@ namespace Lanvitra.Tests.App
 		private void MakeDatabase(string strFile, string strSql)
 		{
 			string strPath = Path.Combine(Folder, strFile);
+			if (File.Exists(strPath)) return; // the build's template databases lie beside the exe
 			Directory.CreateDirectory(Path.GetDirectoryName(strPath));
 			string strScript = Path.Combine(Path.GetDirectoryName(typeof(ProgramFolder).Assembly.Location), "App", "Fixture", strSql);
 			Run("sqlite3", "-bail", strPath, ".read '" + strScript + "'");

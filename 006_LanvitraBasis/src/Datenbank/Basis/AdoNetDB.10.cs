@@ -301,11 +301,9 @@ namespace Lanvitra.Basis.Datenbank.Basis {
             } catch (Exception) {
             }
 
-            // These are cast to nullable, but GetInt32 has already thrown on NULL, so the result
-            // is never null here.
-            deb.MahnTage1 = (Int32?)reader.GetInt32(45);
-            deb.MahnTage2 = (Int32?)reader.GetInt32(46);
-            deb.MahnTage3 = (Int32?)reader.GetInt32(47);
+            deb.MahnTage1 = reader.GetNInt32(45);
+            deb.MahnTage2 = reader.GetNInt32(46);
+            deb.MahnTage3 = reader.GetNInt32(47);
             // The limit is stored in hundredths, for example 150000.0 becomes 1500.00.
             deb.Limit = (decimal)(reader.GetDouble(48) / 100.0);
             // The one-time flag is stored as the text "T". Any other value, including NULL, counts

@@ -617,6 +617,10 @@ namespace Lanvitra.Basis.Datenbank.Basis
         /// </summary>
         protected virtual void AddOPToDict(SortedDictionary<int, SortedDictionary<string, LinkedList<OP>>> hDictTempOP, OP hOP)
         {
+            // A booking without a document number is kept under the empty one.
+            if (hOP.m_strBelegNumber == null)
+                hOP.m_strBelegNumber = "";
+
             if (hDictTempOP.ContainsKey(hOP.m_iKonto))
             {
                 if (hDictTempOP[hOP.m_iKonto].ContainsKey(hOP.m_strBelegNumber))
@@ -656,13 +660,6 @@ namespace Lanvitra.Basis.Datenbank.Basis
                 SortedDictionary<string, LinkedList<OP>> hDictTempBlgList = new SortedDictionary<string, LinkedList<OP>>();
                 LinkedList<OP> hTempBlgList = new LinkedList<OP>();
                 hTempBlgList.AddLast(hOP);
-                // A null document number is replaced by an empty string only when the account is
-                // new. In the other branches, a null key would make the SortedDictionary lookup
-                // throw.
-                if (hOP.m_strBelegNumber == null)
-                {
-                    hOP.m_strBelegNumber = "";
-                }
                 hDictTempBlgList.Add(hOP.m_strBelegNumber, hTempBlgList);
                 hDictTempOP.Add(hOP.m_iKonto, hDictTempBlgList);
             }
@@ -748,8 +745,9 @@ namespace Lanvitra.Basis.Datenbank.Basis
         /// <returns>letzte Stornierung</returns>
         public override KassenbuchHistory GetKassenbuchHistory(int KassenBuchungID)
         {
-            // This throws if the booking has no history, because Last is null for an empty list.
-            return GetKassenbuchHistoryList(KassenBuchungID).Last.Value;
+            // Null for a booking without history.
+            LinkedList<KassenbuchHistory> list = GetKassenbuchHistoryList(KassenBuchungID);
+            return list.Count == 0 ? null : list.Last.Value;
         }
 
         #endregion

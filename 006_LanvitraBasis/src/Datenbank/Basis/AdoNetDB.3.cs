@@ -771,10 +771,9 @@ namespace Lanvitra.Basis.Datenbank.Basis
                             }
                         }
                     }
-                    // This reuses the command, which is already bound to this connection only if
-                    // FILA_D24 existed.
                     if (CheckIfTableExists("FILEAD24", conn))
                     {
+                        cmd.Connection = conn;
                         cmd.CommandText = "SELECT NAME FROM FILEAD24 WHERE D24ID = " + GetSqlInt32(iD24ID);
                         using (DbDataReader reader = cmd.ExecuteReader())
                         {

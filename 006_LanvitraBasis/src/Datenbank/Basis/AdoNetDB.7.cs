@@ -385,9 +385,8 @@ namespace Lanvitra.Basis.Datenbank.Basis
 						}
 
 						liste.Add(objKB);
-						// The check is "> 100", so up to 101 results are returned, and the ledger
-						// years are then not searched at all.
-						if (bSelectTop100Only && liste.Count > 100)
+						// With 100 results the ledger years are not searched at all.
+						if (bSelectTop100Only && liste.Count >= 100)
 							return liste;
 					}
 				}
@@ -832,8 +831,8 @@ namespace Lanvitra.Basis.Datenbank.Basis
 											}
 
 											liste.Add(objKB);
-											// As in the pool, up to 101 results are returned.
-											if (bSelectTop100Only && liste.Count > 100)
+											// As in the pool, up to 100 results are returned.
+											if (bSelectTop100Only && liste.Count >= 100)
 												return liste;
 										}
 									}

@@ -255,9 +255,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
                                 // load accounts from old access files
                                 foreach (string file in Directory.GetFiles(Application.StartupPath + @"\" + tmp.ToString().PadLeft(4, '0') + @"\Kassenbuch", "*.mdb"))
                                 {
-                                    // Access files from the Kassenbuch subfolder are written to
-                                    // the client folder, not to the Kassenbuch subfolder.
-                                    AccessSQLiteConverter.ConvertToSQLite(file, Application.StartupPath + @"\" + tmp.ToString().PadLeft(4, '0') + @"\" + Path.GetFileNameWithoutExtension(file) + ".db3");
+                                    AccessSQLiteConverter.ConvertToSQLite(file, Application.StartupPath + @"\" + tmp.ToString().PadLeft(4, '0') + @"\Kassenbuch\" + Path.GetFileNameWithoutExtension(file) + ".db3");
                                     UtilCol.DeleteFile(file);
                                 }
                             }
