@@ -65,7 +65,7 @@ namespace Lanvitra.Tests.Data
                 Assert.True(hBuchung.AddNewBelegFile(strScan));
                 hBuchung.DictBelegAndVolltext[hBuchung.BelegFiles[0]] = "Rechnung 78 Summe 238,00";
 
-                AppContext.Context.SaveBuchung(hBuchung);
+                AppContext.Context.DBContext.SaveBuchung(hBuchung);
                 Assert.NotEqual(-1, hBuchung.ID);
 
                 Buchung hLoaded = AppContext.Context.DBContext.GetBuchung(hBuchung.ID);
@@ -91,7 +91,7 @@ namespace Lanvitra.Tests.Data
                 // Changing the split replaces the lines.
                 hLoaded.Bewegungen.RemoveLast();
                 hLoaded.Bewegungen.Last.Value.Betrag = 238.00m;
-                AppContext.Context.SaveBuchung(hLoaded);
+                AppContext.Context.DBContext.SaveBuchung(hLoaded);
                 Assert.Equal(3, AppContext.Context.DBContext.GetBuchung(hBuchung.ID).Bewegungen.Count);
                 Assert.Single(AppContext.Context.DBContext.GetBuchungen(hPool.ID));
             }
@@ -231,12 +231,12 @@ namespace Lanvitra.Tests.Data
 
                 Buchung hBuchung = new Buchung { PoolID = hPool.ID, Type = BuchungsType.Sonstige, Datum = new DateTime(2024, 3, 8) };
                 hBuchung.SetValues(new DateTime(2024, 3, 8), 10.00m, 4930, 1200, "Briefmarken", null);
-                Assert.Throws<InvalidOperationException>(() => AppContext.Context.SaveBuchung(hBuchung));
+                Assert.Throws<InvalidOperationException>(() => AppContext.Context.DBContext.SaveBuchung(hBuchung));
                 Assert.Equal(-1, hBuchung.ID);
                 Assert.Equal(0, AppContext.Context.DBContext.GetBuchungsAnzahl(hPool.ID));
 
                 AppContext.Context.DBContext.ClosePeriode(202403, false);
-                AppContext.Context.SaveBuchung(hBuchung);
+                AppContext.Context.DBContext.SaveBuchung(hBuchung);
                 Assert.Equal(1, AppContext.Context.DBContext.GetBuchungsAnzahl(hPool.ID));
             }
         }
