@@ -242,6 +242,21 @@ namespace Lanvitra.Tests.Data
         }
 
         [Fact]
+        public void LedgerUsersBecomeUsersWithTheirPasswordAndAccounts()
+        {
+            using (ClientFolder client = new ClientFolder())
+            {
+                Bearbeiter hBearbeiter = AppContext.Context.DBContext.GetBearbeiter().Single();
+                Assert.Equal("TEST", hBearbeiter.Kuerzel);
+                Assert.Equal("Tina Test", hBearbeiter.Name);
+                Assert.Equal(Lanvitra.Basis.Util.UtilCol.GetMD5("test-kennwort-42"), hBearbeiter.Passwort);
+                Assert.Equal(new[] { 1000 }, hBearbeiter.RightAllowedKassen.ToArray());
+                Assert.Equal(new[] { 1200 }, hBearbeiter.RightAllowedBanken.ToArray());
+                Assert.True(hBearbeiter.RightKassenbuch);
+            }
+        }
+
+        [Fact]
         public void ClientWithoutLedgerExportIsRefused()
         {
             using (ClientFolder client = new ClientFolder(bOpen: false))

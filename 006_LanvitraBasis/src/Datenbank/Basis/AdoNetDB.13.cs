@@ -249,6 +249,9 @@ namespace Lanvitra.Basis.Datenbank.Basis
             using (DbCommand cmd = GetNewCommandObject())
             using (DbConnection con = OpenConnection("fibu" + m_iLastFibuDbYear.ToString()))
             {
+                // An export without these columns leaves the user's lists as they are.
+                if (!CheckIfColumnExists("D24USER", "KASSEN", con) || !CheckIfColumnExists("D24USER", "BANKEN", con))
+                    return;
                 cmd.Connection = con;
                 using (DbDataReader reader = ExecuteReader(cmd, "SELECT KASSEN, BANKEN FROM D24USER WHERE D24ID = @D24ID AND KRZ = @KRZ",
                     "@D24ID", Convert.ToInt32(strMandantID), "@KRZ", hBearbeiter.Kuerzel))
