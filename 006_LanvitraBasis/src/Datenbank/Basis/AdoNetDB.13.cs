@@ -1568,6 +1568,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
         {
             int iPoolID = GetStammdatenPoolIDForChange();
             hDebitor.StammdatenPoolID = iPoolID;
+            hDebitor.IsBebucht = true; // as CreatePoolDebitor reads a pool customer back
             object[] aValues = new object[]
             {
                 "@ID", hDebitor.ID, "@Pool", iPoolID, "@BearbeitetVon", hDebitor.BearbeitetVon, "@BearbeitetUm", hDebitor.BearbeitetUm,

@@ -120,13 +120,16 @@ namespace Lanvitra.Basis.UI.Dialogs
 		}
 
 		/// <summary>
-		/// Takes the shared fields into m_hPersKonto; the derived dialog then writes its account.
+		/// Takes the shared fields into m_hPersKonto and notes who changed it when; the derived
+		/// dialog then writes its account.
 		/// </summary>
 		protected virtual void Save()
 		{
 			if (m_hPersKonto == null)
 				return;
 			TakeValues();
+			m_hPersKonto.BearbeitetVon = AppContext.Context.CurrentBearbeiter.Kuerzel;
+			m_hPersKonto.BearbeitetUm = DateTime.Now;
 		}
 
 		protected abstract void ShowNext();
