@@ -1,4 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Runtime.ExceptionServices;
+using System.Threading;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -22,11 +26,56 @@ namespace Lanvitra.Tests.Dialogs
 		/// </summary>
 		public static void Run(Action<ClientFolder> body)
 		{
-			Ui.Sta(() =>
+			s_listFailures.Clear();
+			ExceptionDispatchInfo failure = null;
+			Thread thread = new Thread(() =>
 			{
-				using (ClientFolder client = new ClientFolder())
-					body(client);
+				try
+				{
+					Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+					Thread.CurrentThread.CurrentUICulture = new CultureInfo("de-DE");
+					// Notes the open windows shortly before the time runs out (the timer runs in the
+					// modal loop that hangs).
+					System.Windows.Forms.Timer watch = new System.Windows.Forms.Timer { Interval = 50000 };
+					watch.Tick += (s, e) => s_strOpenForms = string.Join("; ", Application.OpenForms.Cast<Form>()
+						.Select(f => f.GetType().FullName + " \"" + f.Text + "\" " + string.Join("|", AllControls(f).Select(c => c.Text).Where(t => !string.IsNullOrEmpty(t)))));
+					watch.Start();
+					using (ClientFolder client = new ClientFolder())
+						body(client);
+					watch.Stop();
+				}
+				catch (Exception ex)
+				{
+					failure = ExceptionDispatchInfo.Capture(ex);
+				}
+				finally
+				{
+					foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList())
+						form.Dispose();
+				}
 			});
+			thread.IsBackground = true;
+			thread.SetApartmentState(ApartmentState.STA);
+			thread.Start();
+			s_strOpenForms = null;
+			if (!thread.Join(TimeSpan.FromSeconds(60)))
+				throw new TimeoutException("Dialog test did not finish; open: " + s_strOpenForms);
+			if (s_listFailures.Count > 0)
+				throw new AggregateException("A dialog answer failed.", s_listFailures);
+			failure?.Throw();
+		}
+
+		private static readonly List<Exception> s_listFailures = new List<Exception>();
+		private static string s_strOpenForms;
+
+		private static IEnumerable<Control> AllControls(Control parent)
+		{
+			foreach (Control c in parent.Controls)
+			{
+				yield return c;
+				foreach (Control child in AllControls(c))
+					yield return child;
+			}
 		}
 
 		public static T Get<T>(object owner, string strName)
@@ -71,7 +120,7 @@ namespace Lanvitra.Tests.Dialogs
 		/// </summary>
 		public static void When(Func<Form, bool> match, Action<Form> answer)
 		{
-			Timer timer = new Timer { Interval = 100 };
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
 			timer.Tick += (s, e) =>
 			{
 				Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !f.InvokeRequired && match(f));
@@ -80,7 +129,17 @@ namespace Lanvitra.Tests.Dialogs
 				timer.Stop();
 				timer.Dispose();
 				Application.DoEvents();
-				answer(form);
+				try
+				{
+					answer(form);
+				}
+				catch (Exception ex)
+				{
+					// A failed answer closes the window, so the waiting call returns; the test fails
+					// with it when it ends.
+					s_listFailures.Add(ex);
+					form.Close();
+				}
 			};
 			timer.Start();
 		}
@@ -105,12 +164,34 @@ namespace Lanvitra.Tests.Dialogs
 		/// </summary>
 		public static void AnswerFileDialog(string strFile)
 		{
-			When(f => f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm", f =>
+			// Mono's file window opens in its last folder and makes thumbnails of the images there
+			// on a thread that waits for the window, which can deadlock the save; it is pointed at
+			// an empty folder first.
+			string strEmpty = Path.Combine(Path.GetDirectoryName(strFile), "Dateiauswahl");
+			Directory.CreateDirectory(strEmpty);
+			typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)
+				.Invoke(null, new object[] { "FileDialog", "LastFolder", strEmpty });
+			// The file name is given again until the window has taken it and closed.
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+			Form hAnswered = null;
+			timer.Tick += (s, e) =>
 			{
-				FileDialog dialog = Get<FileDialog>(f, "owner");
+				if (hAnswered != null && !hAnswered.Visible)
+				{
+					timer.Stop();
+					timer.Dispose();
+					return;
+				}
+				Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !f.InvokeRequired
+					&& f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
+				if (form == null)
+					return;
+				hAnswered = form;
+				FileDialog dialog = Get<FileDialog>(form, "owner");
 				Get<ComboBox>(dialog, "fileNameComboBox").Text = strFile;
 				Get<Button>(dialog, "openSaveButton").PerformClick();
-			});
+			};
+			timer.Start();
 		}
 
 		/// <summary>

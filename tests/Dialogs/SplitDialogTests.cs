@@ -186,6 +186,7 @@ namespace Lanvitra.Tests.Dialogs
 				DialogUi.Call(dlg, "OnSearchBuchungstext", rows.Text(0), new StringEventArg("porto"));
 				Assert.Equal("Porto Briefmarken", rows.Text(0).Text);
 				dlg.Close();
+				AppContext.Context.MainForm = null;
 			});
 		}
 	}
