@@ -238,5 +238,95 @@ namespace Lanvitra.Tests.Buchungen
                 Assert.True(listWindows.Count == 0, string.Join("\n", listWindows));
             }
         }
+
+        /// <summary>
+        /// Document import (BuchungsForm 5/1): a PDF chosen in the file dialog becomes a preview
+        /// booking and, on start, a stored receipt booking of the pool with the PDF archived as
+        /// its document.
+        /// </summary>
+        [Fact]
+        public void DocumentImportAttachesThePdf()
+        {
+            using (ClientFolder client = new ClientFolder())
+            {
+                Pool hPool = Erfassung.OpenNewPool(202403, "Belege März");
+                string strPdf = System.IO.Path.Combine(client.ProgramFolder, "Rechnung-4711.pdf");
+                using (System.IO.FileStream hStream = new System.IO.FileStream(strPdf, System.IO.FileMode.Create))
+                {
+                    iTextSharp.text.Document hDocument = new iTextSharp.text.Document(iTextSharp.text.PageSize.A4);
+                    iTextSharp.text.pdf.PdfWriter.GetInstance(hDocument, hStream);
+                    hDocument.Open();
+                    hDocument.Add(new iTextSharp.text.Paragraph("Rechnung 4711"));
+                    hDocument.Close();
+                }
+                byte[] arrayPdf = System.IO.File.ReadAllBytes(strPdf);
+
+                List<string> listWindows = Erfassung.Run(() =>
+                {
+                    BuchungsForm hHost = Erfassung.Show(5, 1);
+                    ImportDocumentForm hEdit = Assert.IsType<ImportDocumentForm>(hHost.editBuchungsForm);
+                    Erfassung.Press(hEdit, "buttonBrowse");
+                    Assert.Single(AppContext.Context.FakturaImportBuchungen);
+                    Erfassung.Press(hEdit, "buttonStart");
+                }, f =>
+                {
+                    if (Erfassung.ChooseFile(f, strPdf))
+                        return true;
+                    // Import the previewed document, keep the file.
+                    return Erfassung.Answer(f, f.Controls.Count > 0 && Erfassung.Texts(f).Contains(Lanvitra.Basis.Global.RES("IDS_FAKTURA_IMPORT_DONE_INFO")) ? "Nein" : "Ja");
+                });
+
+                Buchung hBuchung = Stored(hPool);
+                Assert.Equal(BuchungsType.Sonstige, hBuchung.Type);
+                Assert.Equal(1, hBuchung.HauptdokumentAnzahl);
+                string strArchiv = hBuchung.GetBelegFile(0);
+                Assert.StartsWith(AppContext.Context.Options.PoolArchivPath, strArchiv);
+                Assert.Equal(arrayPdf, System.IO.File.ReadAllBytes(strArchiv));
+                Assert.True(System.IO.File.Exists(strPdf));
+                Assert.True(listWindows.Count == 3, string.Join("\n", listWindows));
+            }
+        }
+
+        /// <summary>
+        /// Every submenu entry of the booking menus 0-5 opens its screen in BuchungsForm (the
+        /// client allows full entry and has no EA account, so 2/2 is full entry).
+        /// </summary>
+        [Fact]
+        public void EachSubmenuEntryOpensItsScreen()
+        {
+            using (new ClientFolder())
+            {
+                Erfassung.OpenNewPool(202403, "Alles");
+                Dictionary<string, string> dictScreens = new Dictionary<string, string>();
+                List<string> listWindows = Erfassung.Run(() =>
+                {
+                    BuchungsForm hHost = Erfassung.Show(0, 0);
+                    foreach (byte[] entry in new[] { new byte[] { 0, 0 }, new byte[] { 0, 1 }, new byte[] { 1, 0 }, new byte[] { 1, 1 },
+                        new byte[] { 2, 0 }, new byte[] { 2, 1 }, new byte[] { 2, 2 }, new byte[] { 4, 0 }, new byte[] { 4, 1 }, new byte[] { 4, 3 },
+                        new byte[] { 5, 0 }, new byte[] { 5, 1 }, new byte[] { 5, 2 }, new byte[] { 5, 3 } })
+                    {
+                        hHost.SetContent(entry[0], entry[1]);
+                        System.Windows.Forms.Application.DoEvents();
+                        dictScreens[entry[0] + "/" + entry[1]] = hHost.editBuchungsForm.GetType().Name;
+                    }
+                });
+
+                Assert.Equal("EditRAKBuchungForm", dictScreens["0/0"]);
+                Assert.Equal("EditGAKBuchungForm", dictScreens["0/1"]);
+                Assert.Equal("EditRVLBuchungForm", dictScreens["1/0"]);
+                Assert.Equal("EditGVLBuchungForm", dictScreens["1/1"]);
+                Assert.Equal("EditSonstigeBuchungForm", dictScreens["2/0"]);
+                Assert.Equal("StapelscanForm", dictScreens["2/1"]);
+                Assert.Equal("EditVollBuchungForm", dictScreens["2/2"]);
+                Assert.Equal("EditBankBuchungForm", dictScreens["4/0"]);
+                Assert.Equal("ScanKontoauszugForm", dictScreens["4/1"]);
+                Assert.Equal("ImportBankForm", dictScreens["4/3"]);
+                Assert.Equal("ImportFakturaForm", dictScreens["5/0"]);
+                Assert.Equal("ImportDocumentForm", dictScreens["5/1"]);
+                Assert.Equal("ImportAutomaticForm", dictScreens["5/2"]);
+                Assert.Equal("ImportMailAppForm", dictScreens["5/3"]);
+                Assert.True(listWindows.Count == 0, string.Join("\n", listWindows));
+            }
+        }
     }
 }
