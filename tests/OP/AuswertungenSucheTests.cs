@@ -18,7 +18,8 @@ namespace Lanvitra.Tests.OPArea
 {
     /// <summary>
     /// The evaluation and search screens on the ledger export of the stand-in: the account
-    /// sheet, the month list with the evaluations of a period, a VAT return and the global search.
+    /// sheet, the month list with the evaluations of a period and a VAT return (the global search
+    /// is tested through its host, HostTests).
     /// </summary>
     [Collection(ClientFolder.Collection)]
     public class AuswertungenSucheTests
@@ -115,28 +116,6 @@ namespace Lanvitra.Tests.OPArea
                     Assert.Equal(new DateTime(2024, 4, 10), hUStVA.GesendetUm);
                     Assert.Equal(1, hUStVA.PageCount);
                     Assert.Equal(hDokument.GetPageFile(0), hUStVA.GetPageFile(0));
-                });
-            }
-        }
-
-        [Fact]
-        public void SearchByAmountFindsTheBooking()
-        {
-            int iJahr = DateTime.Today.Year;
-            using (OPKontext.Client(iJahr))
-            {
-                OPKontext.Run(() =>
-                {
-                    SearchResultListForm hForm = new SearchResultListForm();
-                    OPKontext.Show(hForm);
-
-                    AppContext.Context.SearchBuchungenGlobal("238.00", null, null, null, null, "");
-
-                    BindingSource hRows = OPKontext.Field<BindingSource>(hForm, "buchungBindingSource");
-                    List<Buchung> listHits = hRows.Cast<Buchung>().ToList();
-                    Assert.Contains(listHits, b => b.BelegNummer == "R-1003");
-                    Assert.Contains(listHits, b => b.BelegNummer == "ER-77");
-                    Assert.DoesNotContain(listHits, b => b.BelegNummer == "R-1002");
                 });
             }
         }

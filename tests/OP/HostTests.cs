@@ -1,0 +1,119 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Lanvitra.Basis.Enums;
+using Lanvitra.Basis.Objekte.Buchungen;
+using Lanvitra.Basis.Objekte.OPWesen;
+using Lanvitra.Basis.UI;
+using Lanvitra.Basis.UI.Auswertungen;
+using Lanvitra.Basis.UI.OffenePosten;
+using Lanvitra.Basis.UI.Suchen;
+using Lanvitra.Tests.Data;
+using Xunit;
+using AppContext = Lanvitra.Basis.AppContext;
+
+namespace Lanvitra.Tests.OPArea
+{
+    /// <summary>
+    /// The section hosts as the main window shows them: the open items (OP_MANAGEMENT) and the
+    /// evaluations with the search (ANALIZE).
+    /// </summary>
+    [Collection(ClientFolder.Collection)]
+    public class HostTests
+    {
+        private static Form Host(ContentForm hHost)
+        {
+            Form hWindow = new Form { Size = new System.Drawing.Size(1200, 800) };
+            hHost.TopLevel = false;
+            hHost.Dock = DockStyle.Fill;
+            hWindow.Controls.Add(hHost);
+            hHost.Show();
+            hWindow.Show();
+            Application.DoEvents();
+            return hWindow;
+        }
+
+        [Fact]
+        public void OpenItemHostJumpsInTheCustomerListAndPaysTheProposalWithThePaymentDialog()
+        {
+            using (OPKontext.Client())
+            {
+                List<string> listFenster = OPKontext.Run(() =>
+                {
+                    OPManagementForm hHost = new OPManagementForm();
+                    Host(hHost);
+                    hHost.SetContent((byte)MainMenuItems.OP_MANAGEMENT, (byte)OPListLocation.OP_DEBITOR);
+                    Assert.IsType<OPDebitorListsForm>(hHost.panelForm);
+
+                    // The jump field of the customers' panel finds the document in the list below.
+                    Assert.True(AppContext.Context.JumpToOP("R-1003"));
+                    ListBox hList = OPKontext.Field<ListBox>(hHost.listForm, "listBox");
+                    Assert.Equal("R-1003", ((OP)hList.SelectedItem).m_strBelegNumber);
+
+                    hHost.SetContent((byte)MainMenuItems.OP_MANAGEMENT, (byte)OPListLocation.OP_PAY);
+                    OPKreditorPayForm hPay = (OPKreditorPayForm)hHost.panelForm;
+                    OPKontext.Field<Lanravan.UI.Controls.DateTextBox>(hPay, "dateExecutionDay").Value = new DateTime(2024, 4, 2);
+                    OPKontext.Field<Lanravan.UI.Controls.DateTextBox>(hPay, "dateFaelligTo").Value = new DateTime(2024, 4, 30);
+                    OPKontext.Field<Button>(hPay, "buttonShow").PerformClick();
+
+                    // The new proposal shows in the payment list at once.
+                    hList = OPKontext.Field<ListBox>(hHost.listForm, "listBox");
+                    Assert.Equal(new[] { "ER-77", "ER-90" }, hList.Items.OfType<OP>().Select(o => o.m_strBelegNumber).OrderBy(s => s));
+
+                    OPKontext.Field<Button>(hPay, "buttonPay").PerformClick();
+                });
+                Assert.Contains(listFenster, f => f.StartsWith("OPPayDialog "));
+            }
+        }
+
+        [Fact]
+        public void ArchiveEntryHandsOutItsPanelAndListToEachOther()
+        {
+            using (OPKontext.Client())
+            {
+                AppContext.Context.CurrentBearbeiter.RightOPViewArchiv = true;
+                OPKontext.Run(() =>
+                {
+                    OPManagementForm hHost = new OPManagementForm();
+                    Host(hHost);
+                    hHost.SetContent((byte)MainMenuItems.OP_MANAGEMENT, (byte)OPListLocation.OP_ARCHIVDEB);
+
+                    Assert.Same(hHost.panelForm, AppContext.Context.GetArchivOPForm());
+                    Assert.Same(hHost.listForm, AppContext.Context.GetArchivOPListForm());
+                    Assert.IsType<ArchivOPListForm>(hHost.listForm);
+                });
+            }
+        }
+
+        [Fact]
+        public void EvaluationHostShowsTheSearchAndItsFieldsFindABookingByAmount()
+        {
+            using (OPKontext.Client(DateTime.Today.Year))
+            {
+                OPKontext.Run(() =>
+                {
+                    AuswertungenForm hHost = new AuswertungenForm();
+                    Host(hHost);
+                    hHost.SetContent((byte)MainMenuItems.ANALIZE, (byte)AuswertungenType.Auswertungen);
+                    Assert.IsType<MonthListForm>(hHost.periodeForm);
+
+                    hHost.SetContent((byte)MainMenuItems.ANALIZE, SearchForm.SubSuche);
+                    SearchForm hSearch = hHost.searchForm;
+                    Assert.IsType<SearchResultListForm>(hSearch.contentForm);
+                    OPKontext.Field<Lanravan.UI.Controls.UnitTextBox>(hSearch, "editBetrag").Value = 238.00m;
+                    OPKontext.Field<Button>(hSearch, "buttonSearch").PerformClick();
+
+                    BindingSource hRows = OPKontext.Field<BindingSource>(hSearch.contentForm, "buchungBindingSource");
+                    List<Buchung> listHits = hRows.Cast<Buchung>().ToList();
+                    Assert.Contains(listHits, b => b.BelegNummer == "R-1003");
+                    Assert.Contains(listHits, b => b.BelegNummer == "ER-77");
+                    Assert.DoesNotContain(listHits, b => b.BelegNummer == "R-1002");
+
+                    hHost.SetContent((byte)MainMenuItems.ANALIZE, SearchForm.SubKontoblatt);
+                    Assert.IsType<KontoblattForm>(hHost.searchForm.contentForm);
+                });
+            }
+        }
+    }
+}
