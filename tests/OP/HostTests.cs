@@ -35,6 +35,28 @@ namespace Lanvitra.Tests.OPArea
         }
 
         [Fact]
+        public void MainWindowShowsTheOpenItemsAndTheEvaluationsFromTheirMenuEntries()
+        {
+            using (OPKontext.Client())
+            {
+                OPKontext.Run(() =>
+                {
+                    MainForm hMain = new MainForm();
+                    hMain.Show();
+                    Application.DoEvents();
+
+                    hMain.SetContent((byte)MainMenuItems.OP_MANAGEMENT, 0);
+                    Assert.IsType<OPManagementForm>(OPKontext.Field<ContentForm>(hMain, "m_hHost"));
+                    Assert.Equal((byte)OPListLocation.OP_DEBITOR, hMain.CurrentSubContentID);
+
+                    hMain.SetContent((byte)MainMenuItems.ANALIZE, 0);
+                    Assert.IsType<AuswertungenForm>(OPKontext.Field<ContentForm>(hMain, "m_hHost"));
+                    Assert.Equal((byte)MainMenuItems.ANALIZE, hMain.CurrentContentID);
+                });
+            }
+        }
+
+        [Fact]
         public void OpenItemHostJumpsInTheCustomerListAndPaysTheProposalWithThePaymentDialog()
         {
             using (OPKontext.Client())

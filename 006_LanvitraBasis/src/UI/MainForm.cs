@@ -33,6 +33,8 @@ namespace Lanvitra.Basis.UI
 			{ MainMenuItems.KASSE, typeof(Lanvitra.Basis.UI.Buchungen.BuchungsForm) },
 			{ MainMenuItems.BANK, typeof(Lanvitra.Basis.UI.Buchungen.BuchungsForm) },
 			{ MainMenuItems.IMPORT, typeof(Lanvitra.Basis.UI.Buchungen.BuchungsForm) },
+			{ MainMenuItems.ANALIZE, typeof(Lanvitra.Basis.UI.Auswertungen.AuswertungenForm) },
+			{ MainMenuItems.OP_MANAGEMENT, typeof(Lanvitra.Basis.UI.OffenePosten.OPManagementForm) },
 			{ MainMenuItems.POOL_MANAGEMENT, typeof(Lanvitra.Basis.UI.PoolForms.PoolManagementForm) },
 			{ MainMenuItems.EXTRAS, typeof(Lanvitra.Basis.UI.Extras.ExtrasForm) },
 			{ MainMenuItems.HELP, typeof(Lanvitra.Basis.UI.Hilfe.HelpMainForm) },
