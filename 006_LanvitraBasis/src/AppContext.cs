@@ -743,18 +743,16 @@ namespace Lanvitra.Basis
         }
 
         /// <summary>
-        /// Moves the bookings into the pool: their receipts go to the pool's archive folder and
-        /// the stored bookings are saved with the new pool.
+        /// Moves the bookings into the pool: the stored bookings are saved with the new pool,
+        /// which moves their receipts to the pool's archive folder.
         /// </summary>
         public void MoveBuchungenToNewPool(List<Buchung> listBuchungen, Pool hPool)
         {
             foreach (Buchung hBuchung in listBuchungen)
             {
                 hBuchung.PoolID = hPool.ID;
-                if (hBuchung.ID == -1)
-                    continue;
-                hBuchung.SaveBelegFiles();
-                DBContext.SaveBuchung(hBuchung);
+                if (hBuchung.ID != -1)
+                    DBContext.SaveBuchung(hBuchung);
             }
         }
 

@@ -27,6 +27,9 @@ namespace Lanvitra.Tests.Pools
         /// <summary>The texts of the answered message boxes, in order.</summary>
         public List<string> Texte { get; private set; }
 
+        /// <summary>Message boxes that came when none was expected (closed, so no job hangs).</summary>
+        public List<string> Unerwartet { get; } = new List<string>();
+
         /// <summary>Every expected dialog has been answered.</summary>
         public bool Fertig
         {
@@ -59,7 +62,16 @@ namespace Lanvitra.Tests.Pools
         private void OnTick(object sender, EventArgs e)
         {
             if (m_queue.Count == 0)
+            {
+                MessageBoxExForm box = Application.OpenForms.OfType<MessageBoxExForm>().LastOrDefault(f => f.Visible && !f.InvokeRequired && !m_setDone.Contains(f));
+                if (box != null)
+                {
+                    m_setDone.Add(box);
+                    Unerwartet.Add(string.Join(" ", Controls<TextBoxBase>(box).Select(t => t.Text)));
+                    box.DialogResult = DialogResult.Cancel;
+                }
                 return;
+            }
             KeyValuePair<Type, Action<Form>> step = m_queue.Peek();
             Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !f.InvokeRequired && !m_setDone.Contains(f)
                 && (step.Key == typeof(Form) ? f.GetType().FullName.StartsWith("System.Windows.Forms.") : f.GetType() == step.Key));

@@ -2163,7 +2163,7 @@ namespace Lanvitra.Basis.Objekte.Buchungen
                     {
                         if (UtilCol.GetFileName(strFile).StartsWith(ID.ToString() + "_"))
                         {
-                            if (arrayExistierendeFiles.Contains(strFile) == false)
+                            if (!arrayExistierendeFiles.Cast<string>().Any(s => string.Equals(Path.GetFullPath(s.Replace('\\', Path.DirectorySeparatorChar)), Path.GetFullPath(strFile))))
                             {
                                 UtilCol.DeleteFile(strFile, true);
                             }

@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Lanvitra.Basis.Enums;
+using Lanvitra.Basis.Objekte;
+using Lanvitra.Basis.Objekte.Buchungen;
+using Lanvitra.Basis.UI.D_Box;
+using Lanvitra.Tests.Data;
+using Lanvitra.Tests.Part009;
+using Xunit;
+using AppContext = Lanvitra.Basis.AppContext;
+
+namespace Lanvitra.Tests.Pools
+{
+    /// <summary>
+    /// The D-Box basket list: a basket is created, a document of the inbox is dragged onto it and
+    /// the basket's kind is changed.
+    /// </summary>
+    [Collection(ClientFolder.Collection)]
+    public class DBoxTests
+    {
+        [Fact]
+        public void BasketIsCreatedFilledByDragAndChanged()
+        {
+            using (ClientFolder client = new ClientFolder())
+            {
+                AppContext ctx = AppContext.Context;
+                ctx.CurrentBearbeiter.CanDistributeDBox = true;
+
+                Pool hInbox = new Pool { Name = "POSTEINGANG", PoolType = PoolType.DBoxEntry, Monat = 202403, Nummer = 1, AngelegtUm = DateTime.Now, AngelegtVon = ctx.CurrentBearbeiter.Kuerzel };
+                ctx.DBContext.SavePool(hInbox);
+                string strScan = Path.Combine(client.ProgramFolder, "rechnung.png");
+                File.WriteAllBytes(strScan, new byte[] { 1, 2, 3, 4 });
+                Buchung hDoc = new Buchung { PoolID = hInbox.ID, Type = BuchungsType.Sonstige, Datum = new DateTime(2024, 3, 4), BelegNummer = "D-1" };
+                Assert.True(hDoc.AddNewBelegFile(strScan));
+                ctx.SaveBuchung(hDoc, false);
+
+                Ui.Sta(() =>
+                {
+                    Form host = new Form { ClientSize = new Size(260, 700) };
+                    DBoxListForm list = new DBoxListForm { TopLevel = false, Dock = DockStyle.Fill };
+                    host.Controls.Add(list);
+                    host.Show();
+                    list.Show();
+                    Application.DoEvents();
+                    DataGridView grid = Dialoge.Feld<DataGridView>(list, "dataGridView1");
+                    Assert.Equal(2, grid.Rows.Count);
+
+                    // A double click on the "+" row creates a basket for incoming invoices.
+                    using (Dialoge dlg = new Dialoge().Then<NewDboxPool>(d =>
+                    {
+                        Dialoge.Feld<TextBox>(d, "editName1").Text = "Eingangsrechnungen";
+                        Dialoge.Feld<ComboBox>(d, "comboType").SelectedIndex = 2;
+                        Dialoge.Feld<Button>(d, "buttonOK").PerformClick();
+                    }))
+                    {
+                        typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                            .Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, grid.Rows.Count - 1) });
+                        Assert.True(dlg.Fertig);
+                    }
+                    Assert.Equal(3, grid.Rows.Count);
+                    Pool hKorb = (Pool)grid.Rows[1].Tag;
+                    Assert.Equal(PoolType.ERPool, hKorb.PoolType);
+                    Assert.Contains(ctx.DBoxPools, p => p.ID == hKorb.ID);
+
+                    // The document is dropped onto the basket: it moves there with its receipt.
+                    Buchung hGezogen = ctx.DBContext.GetBuchung(hDoc.ID);
+                    Rectangle rect = grid.GetRowDisplayRectangle(1, false);
+                    Point pt = grid.PointToScreen(new Point(rect.Left + rect.Width / 2, rect.Top + rect.Height / 2));
+                    DragEventArgs e = new DragEventArgs(new DataObject(new List<Buchung> { hGezogen }), 0, pt.X, pt.Y, DragDropEffects.Move, DragDropEffects.Move);
+                    using (Dialoge dlg = new Dialoge())
+                    {
+                        typeof(Control).GetMethod("OnDragDrop", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { e });
+                        Assert.Empty(dlg.Unerwartet);
+                    }
+
+                    // "Korb bearbeiten": the basket becomes one for outgoing invoices; its
+                    // documents follow and keep their receipts.
+                    grid.ClearSelection();
+                    grid.Rows[1].Selected = true;
+                    using (Dialoge dlg = new Dialoge().Then<NewDboxPool>(d =>
+                    {
+                        Dialoge.Feld<ComboBox>(d, "comboType").SelectedIndex = 1;
+                        Dialoge.Feld<Button>(d, "buttonOK").PerformClick();
+                    }))
+                    {
+                        Dialoge.Feld<ToolStripMenuItem>(list, "korbBearbeitenToolStripMenuItem").PerformClick();
+                        Assert.True(dlg.Fertig);
+                    }
+                    host.Close();
+                });
+
+                Buchung hMoved = ctx.DBContext.GetBuchung(hDoc.ID);
+                Pool hBasket = ctx.DBoxPools.Single(p => p.PoolType == PoolType.ARPool);
+                Assert.Equal(hBasket.ID, hMoved.PoolID);
+                Assert.Equal(BuchungsType.RechnungAnKunde, hMoved.Type);
+                Assert.StartsWith(ctx.Options.PoolArchivPath + hBasket.ID, hMoved.BelegFiles[0]);
+                Assert.True(File.Exists(hMoved.BelegFiles[0]));
+            }
+        }
+    }
+}
