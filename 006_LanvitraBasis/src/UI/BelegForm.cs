@@ -519,7 +519,7 @@ namespace Lanvitra.Basis.UI
 				m_hPdf.Destroy();
 				m_hPdf = null;
 			}
-			labelNoDoc.Text = Global.RES("IDS_NO_BELEG_ON_OP");
+			labelNoDoc.Text = "Kein Beleg vorhanden";
 		}
 
 		private bool IsPdfShown
@@ -1005,6 +1005,23 @@ namespace Lanvitra.Basis.UI
 			this.panelButtons.Dock = System.Windows.Forms.DockStyle.Top;
 			this.panelButtons.Name = "panelButtons";
 			this.panelButtons.TabIndex = 0;
+			// 
+			// buttons (image, text and click in InitializeButtons)
+			// 
+			this.buttonFirst.Name = "buttonFirst";
+			this.buttonPrevious.Name = "buttonPrevious";
+			this.buttonNext.Name = "buttonNext";
+			this.buttonLast.Name = "buttonLast";
+			this.buttonZoomPlus.Name = "buttonZoomPlus";
+			this.buttonZoomMinus.Name = "buttonZoomMinus";
+			this.buttonZoomFit.Name = "buttonZoomFit";
+			this.buttonTurnLeft.Name = "buttonTurnLeft";
+			this.buttonTurnRight.Name = "buttonTurnRight";
+			this.buttonFullscreen.Name = "buttonFullscreen";
+			this.buttonPrint.Name = "buttonPrint";
+			this.buttonOCRVolltext.Name = "buttonOCRVolltext";
+			this.buttonDelete.Name = "buttonDelete";
+			this.buttonReturnPreScan.Name = "buttonReturnPreScan";
 			// 
 			// labelPage
 			// 
