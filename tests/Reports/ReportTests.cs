@@ -10,10 +10,14 @@ using System.Windows.Forms;
 using CrystalDecisions.Shared;
 using CrystalDecisions.Windows.Forms;
 using Lanravan.UI.Controls;
+using Lanvitra.Basis.Objekte;
+using Lanvitra.Basis.Objekte.Buchungen;
 using Lanvitra.Basis.Objekte.Konten;
 using Lanvitra.Basis.Objekte.OPWesen;
 using Lanvitra.Basis.UI;
+using Lanvitra.Basis.UI.Buchungen;
 using Lanvitra.Basis.UI.Dialogs;
+using Lanvitra.Tests.Buchungen;
 using Lanvitra.Tests.Data;
 using UglyToad.PdfPig;
 using Xunit;
@@ -58,6 +62,23 @@ namespace Lanvitra.Tests.Reports
                 throw new Exception("The screen threw", hFailure);
         }
 
+        /// <summary>
+        /// The program loads its report layouts from Berichte beside it (Application.StartupPath,
+        /// under the test host the folder of the host program): the blank placeholders the build
+        /// copied next to the tests are put there, as the build puts them next to the exe.
+        /// </summary>
+        private static void BerichteBereitstellen()
+        {
+            string strZiel = Path.Combine(Application.StartupPath, "Berichte");
+            Directory.CreateDirectory(strZiel);
+            foreach (string strFile in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Berichte"), "*.rpt"))
+            {
+                string strTarget = Path.Combine(strZiel, Path.GetFileName(strFile));
+                if (!File.Exists(strTarget))
+                    File.Copy(strFile, strTarget);
+            }
+        }
+
         private static T Field<T>(object hForm, string strName) where T : class
         {
             return (T)hForm.GetType().GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(hForm);
@@ -73,6 +94,7 @@ namespace Lanvitra.Tests.Reports
         [Fact]
         public void DunningLetterShowsInTheReportPaneAndItsPdfHoldsTheComputedInterest()
         {
+            BerichteBereitstellen();
             using (ClientFolder client = new ClientFolder())
             {
                 string strPdf = Path.Combine(client.ProgramFolder, "Mahnung.pdf");
@@ -132,6 +154,70 @@ namespace Lanvitra.Tests.Reports
                 Assert.Contains("BelegNummer: R-1001", strText);
                 Assert.Contains("BetragSoll: 119;", strText);
                 Assert.Contains("Zinsen: 0,79", strText);
+            }
+        }
+
+        /// <summary>
+        /// Closing the day of the day cash book 1000 (opening balance 250.00) after an income of
+        /// 50.00 and an expense of 20.00, with 30.00 takings typed into the closing dialog: the
+        /// daily cash sheet (Tageskasse.rpt) is exported to PDF and attached to the takings entry;
+        /// it holds the day, the cash account and the balances the screen worked out.
+        /// </summary>
+        [Fact]
+        public void DailyCashSheetPdfHoldsTheBalancesOfTheDay()
+        {
+            BerichteBereitstellen();
+            using (new ClientFolder())
+            {
+                KasseKonto hKasse = AppContext.Context.DBContext.GetKasseKonto(1000);
+                hKasse.TageskasseAbPeriode = 202403;
+                hKasse.TageskasseGegenkonto = 8400;
+                AppContext.Context.DBContext.SaveKasseKonto(hKasse);
+                Pool hPool = Erfassung.OpenNewPool(202403, "Kasse März", 1000);
+
+                List<string> listWindows = Erfassung.Run(() =>
+                {
+                    BuchungsForm hHost = Erfassung.Show(3, 0);
+                    EditKasseBuchungForm hEdit = Assert.IsType<EditKasseBuchungForm>(hHost.editBuchungsForm);
+
+                    Erfassung.Enter(hEdit, "dateBeleg", new DateTime(2024, 3, 5));
+                    Erfassung.Enter(hEdit, "editZugang", 50.00m);
+                    Erfassung.EnterKonto(hEdit, "editKonto", 8400);
+                    Erfassung.EnterText(hEdit, "editBuchungstext", "Barverkauf");
+                    Erfassung.Press(hEdit, "buttonSave");
+
+                    Erfassung.Enter(hEdit, "dateBeleg", new DateTime(2024, 3, 5));
+                    Erfassung.Enter(hEdit, "editAbgang", 20.00m);
+                    Erfassung.EnterKonto(hEdit, "editKonto", 3400);
+                    Erfassung.EnterText(hEdit, "editBuchungstext", "Ware bar");
+                    Erfassung.Press(hEdit, "buttonSave");
+
+                    Erfassung.Enter(hEdit, "dateBeleg", new DateTime(2024, 3, 5));
+                    Erfassung.Press(hEdit, "buttonOP");
+                }, f =>
+                {
+                    // The closing dialog: 30.00 takings, then close the day.
+                    if (!(f is TageskasseDialog))
+                        return false;
+                    Erfassung.Enter(f, "editTageseinnahme", 30.00m);
+                    Erfassung.Press(f, "buttonOK");
+                    return true;
+                });
+
+                Buchung hTageseinnahme = AppContext.Context.DBContext.GetBuchungen(hPool.ID).OrderBy(b => b.ID).Last();
+                Assert.True(hTageseinnahme.IstKasseTagesAbschluss, string.Join("\n", listWindows));
+                Assert.Equal(30.00m, hTageseinnahme.Betrag);
+                string strPdf = Assert.Single(hTageseinnahme.BelegFiles);
+                string strText = PdfText(strPdf);
+                Assert.Contains("Tageskasse", strText);
+                Assert.Contains("Tag = \"05.03.2024\"", strText);
+                Assert.Contains("Kasse = \"1000\"", strText);
+                Assert.Contains("Mandant = \"" + AppContext.Context.Mandant.DisplayName + "\"", strText);
+                Assert.Contains("AnfangsBestand = 250.00", strText);
+                Assert.Contains("SonstEinnahmen = 50.00", strText);
+                Assert.Contains("SonstAusgaben = 20.00", strText);
+                Assert.Contains("Einnahmen = 30.00", strText);
+                Assert.Contains("EndBestand = 310.00", strText);
             }
         }
     }
