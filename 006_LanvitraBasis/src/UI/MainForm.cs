@@ -27,7 +27,18 @@ namespace Lanvitra.Basis.UI
 		/// </summary>
 		private static readonly Dictionary<MainMenuItems, Type> s_dictHosts = new Dictionary<MainMenuItems, Type>
 		{
+			{ MainMenuItems.RE_AN_KUNDE, typeof(Lanvitra.Basis.UI.Buchungen.BuchungsForm) },
+			{ MainMenuItems.RE_VON_LIEFERANT, typeof(Lanvitra.Basis.UI.Buchungen.BuchungsForm) },
+			{ MainMenuItems.SONSTIGE, typeof(Lanvitra.Basis.UI.Buchungen.BuchungsForm) },
+			{ MainMenuItems.KASSE, typeof(Lanvitra.Basis.UI.Buchungen.BuchungsForm) },
+			{ MainMenuItems.BANK, typeof(Lanvitra.Basis.UI.Buchungen.BuchungsForm) },
+			{ MainMenuItems.IMPORT, typeof(Lanvitra.Basis.UI.Buchungen.BuchungsForm) },
+			{ MainMenuItems.ANALIZE, typeof(Lanvitra.Basis.UI.Auswertungen.AuswertungenForm) },
+			{ MainMenuItems.OP_MANAGEMENT, typeof(Lanvitra.Basis.UI.OffenePosten.OPManagementForm) },
+			{ MainMenuItems.POOL_MANAGEMENT, typeof(Lanvitra.Basis.UI.PoolForms.PoolManagementForm) },
+			{ MainMenuItems.EXTRAS, typeof(Lanvitra.Basis.UI.Extras.ExtrasForm) },
 			{ MainMenuItems.HELP, typeof(Lanvitra.Basis.UI.Hilfe.HelpMainForm) },
+			{ MainMenuItems.DBOX_ERFASSUNG, typeof(Lanvitra.Basis.UI.D_Box.DBoxManagementForm) },
 		};
 
 		/// <summary>
@@ -125,12 +136,13 @@ namespace Lanvitra.Basis.UI
 		}
 
 		/// <summary>
-		/// Shows the menu entry of the user's last session, when its section is in the program.
+		/// Shows the menu entry the user worked in last, when a pool is open at the start (the
+		/// entry screens work on the open pool, as when a pool is opened in the pool list).
 		/// </summary>
 		public void RestoreLastMenu()
 		{
 			Bearbeiter hBearbeiter = AppContext.Context.CurrentBearbeiter;
-			if (hBearbeiter != null && Enum.IsDefined(typeof(MainMenuItems), hBearbeiter.LastMenuID))
+			if (hBearbeiter != null && AppContext.Context.CurrentPool != null && Enum.IsDefined(typeof(MainMenuItems), hBearbeiter.LastMenuID))
 				SetContent(hBearbeiter.LastMenuID, hBearbeiter.LastSubMenuID);
 		}
 
@@ -145,6 +157,14 @@ namespace Lanvitra.Basis.UI
 				return;
 			if (m_hHost != null && m_hHost.CurrentContentID == cMenuNr && m_hHost.CurrentSubContentID == cSubMenuNr)
 				return;
+
+			// The entry sections work on the open pool: without one, the only pool that fits the
+			// section is opened, else the user is told (the import section sees to it itself).
+			if (cMenuNr <= (byte)MainMenuItems.BANK && AppContext.Context.CurrentPool == null && !AppContext.Context.OpenPoolIfOnlyOne(cMenuNr))
+			{
+				Lanravan.UI.MessageBoxEx.Show(this, Global.RES("IDS_NO_POOL"), Global.RES("IDS_INFORMATION"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+				return;
+			}
 
 			using (new WaitCursor())
 			{
