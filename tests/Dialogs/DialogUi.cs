@@ -195,8 +195,8 @@ namespace Lanvitra.Tests.Dialogs
 		}
 
 		/// <summary>
-		/// Report layouts live in Berichte beside the program; the Crystal stand-in only needs the
-		/// file to exist.
+		/// The program loads its report layouts from Berichte beside it (Application.StartupPath,
+		/// here the test host's folder): the shipped placeholder of the layout is put there.
 		/// </summary>
 		public static void EnsureReport(string strName)
 		{
@@ -204,7 +204,7 @@ namespace Lanvitra.Tests.Dialogs
 			Directory.CreateDirectory(strFolder);
 			string strFile = Path.Combine(strFolder, strName);
 			if (!File.Exists(strFile))
-				File.WriteAllText(strFile, "");
+				File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Berichte", strName), strFile);
 		}
 	}
 }
