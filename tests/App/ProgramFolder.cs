@@ -17,17 +17,14 @@ namespace Lanvitra.Tests.App
 	}
 
 	/// <summary>
-	/// A program folder of its own for one run of the real exe: the built program
-	/// (004_LanravanErfassung/bin/Debug, linked), the template databases and one client folder
-	/// "0001" made from the SQL files in Fixture/ (client "Muster GmbH", user SYS, password
-	/// "geheim"), and a home folder of its own for the user registry. The exe is started with
+	/// A program folder of its own for one run of the real exe: the built program with its
+	/// template databases (004_LanravanErfassung/bin/Debug, linked), the client folder the ledger
+	/// stand-in (stubs/Ledger) writes for the shared test client (Data/Mandant.txt) with one open
+	/// pool, and a home folder of its own for the user registry. The exe is started with
 	/// mono on the test's X display (the tests run under xvfb-run) and driven with xdotool.
 	/// </summary>
 	internal sealed class ProgramFolder : IDisposable
 	{
-		public const string Kuerzel = "SYS";
-		public const string Passwort = "geheim";
-
 		private readonly string m_strRoot;
 		private Process m_hProcess;
 
@@ -40,26 +37,49 @@ namespace Lanvitra.Tests.App
 
 			string strBuild = ExeFolder();
 			foreach (string strEntry in Directory.GetFileSystemEntries(strBuild))
-			{
-				string strTarget = Path.Combine(Folder, Path.GetFileName(strEntry));
-				// Mono looks for an assembly's .config beside the linked file's target, so the
-				// SQLite assembly and the configs are copies.
-				if (strEntry.EndsWith(".config", StringComparison.OrdinalIgnoreCase) || Path.GetFileName(strEntry) == "System.Data.SQLite.dll")
-					File.Copy(strEntry, strTarget);
-				else
-					Run("ln", "-s", strEntry, strTarget);
-			}
+				Run("ln", "-s", strEntry, Path.Combine(Folder, Path.GetFileName(strEntry)));
 
-			string strSqliteConfig = Path.Combine(Folder, "System.Data.SQLite.dll.config");
-			if (!File.Exists(strSqliteConfig))
-				File.WriteAllText(strSqliteConfig, "<configuration>\n  <dllmap dll=\"e_sqlite3\" target=\"libsqlite3.so.0\" />\n</configuration>\n");
+			// The client folder, written by the ledger stand-in from the shared test client.
+			Ledger = global::Ledger.LedgerClient.Parse(File.ReadAllText(Lanvitra.Tests.Data.ClientFolder.DescriptionFile));
+			string strClient = Ledger.WriteExport(Folder);
+			// one open pool of March of the ledger year, which the entry sections open
+			RunSql(Path.Combine(strClient, "pool.db3"), "INSERT INTO Pool (Name, AngelegtVon, AngelegtUm, Monat, Nummer, PoolType) VALUES ('Maerz', '"
+				+ Kuerzel + "', '" + Ledger.Jahr + "-03-01T08:00:00', " + (Ledger.Jahr * 100 + 3) + ", 1, 0);");
+		}
 
-			MakeDatabase("emptyoptions.db3", "options.sql");
-			MakeDatabase("empty.db3", "pool.sql");
-			MakeDatabase("emptykassenbuch.db3", "kassenbuch.sql");
-			MakeDatabase(Path.Combine("0001", "pool.db3"), "pool.sql");
-			MakeDatabase(Path.Combine("0001", "fibu2024.db3"), "fibu.sql");
-			MakeDatabase(Path.Combine("0001", "Kassenbuch", "Kassenbuch.db3"), "kassenbuch.sql");
+		/// <summary>
+		/// Runs the SQL text on the database file (Debian's sqlite3).
+		/// </summary>
+		private void RunSql(string strDatabase, string strSql)
+		{
+			string strScript = Path.Combine(m_strRoot, "script.sql");
+			File.WriteAllText(strScript, strSql);
+			Run("sqlite3", "-bail", strDatabase, ".read '" + strScript + "'");
+		}
+
+		/// <summary>The test client of the ledger stand-in (Data/Mandant.txt).</summary>
+		public global::Ledger.LedgerClient Ledger { get; }
+
+		/// <summary>The first user of the test client: short name and password.</summary>
+		public string Kuerzel
+		{
+			get { return User[0]; }
+		}
+
+		public string Passwort
+		{
+			get { return User[2]; }
+		}
+
+		private string[] User
+		{
+			get { return Ledger.Rows("Benutzer").First(); }
+		}
+
+		/// <summary>The client's name as the program shows it (Name1 Name2).</summary>
+		public string MandantName
+		{
+			get { return (Ledger.Value("Mandant", "Name1") + " " + Ledger.Value("Mandant", "Name2")).Trim(); }
 		}
 
 		/// <summary>The program folder (the exe's StartupPath).</summary>
@@ -72,15 +92,6 @@ namespace Lanvitra.Tests.App
 		{
 			string strTests = Path.GetDirectoryName(typeof(ProgramFolder).Assembly.Location);
 			return Path.GetFullPath(Path.Combine(strTests, "..", "..", "..", "004_LanravanErfassung", "bin", "Debug"));
-		}
-
-		private void MakeDatabase(string strFile, string strSql)
-		{
-			string strPath = Path.Combine(Folder, strFile);
-			if (File.Exists(strPath)) return; // the build's template databases lie beside the exe
-			Directory.CreateDirectory(Path.GetDirectoryName(strPath));
-			string strScript = Path.Combine(Path.GetDirectoryName(typeof(ProgramFolder).Assembly.Location), "App", "Fixture", strSql);
-			Run("sqlite3", "-bail", strPath, ".read '" + strScript + "'");
 		}
 
 		/// <summary>

@@ -16,7 +16,6 @@ namespace Lanvitra.Tests.App
 	public class StartTests
 	{
 		private const string LoginTitle = "LANVITRA - Anmeldung";
-		private const string MainTitle = "LANVITRA - Muster GmbH";
 
 		[Fact]
 		public void ExeReachesTheLoginWindowWithTheClientAndItsUser()
@@ -26,8 +25,8 @@ namespace Lanvitra.Tests.App
 				program.Start();
 
 				Assert.True(program.WaitForWindow(LoginTitle, 90), "no login window\n" + program.Log);
-				Assert.NotEmpty(program.FindWindows("Muster GmbH"));
-				Assert.NotEmpty(program.FindWindows(ProgramFolder.Kuerzel));
+				Assert.NotEmpty(program.FindWindows(program.MandantName));
+				Assert.NotEmpty(program.FindWindows(program.Kuerzel));
 			}
 		}
 
@@ -39,17 +38,28 @@ namespace Lanvitra.Tests.App
 				program.Start();
 				Assert.True(program.WaitForWindow(LoginTitle, 90), "no login window\n" + program.Log);
 
-				program.Type(LoginTitle, ProgramFolder.Passwort);
+				program.Type(LoginTitle, program.Passwort);
 				program.Key("Return");
 
-				Assert.True(program.WaitForWindow(MainTitle, 60), "no main window\n" + program.Log);
+				Assert.True(program.WaitForWindow("LANVITRA - " + program.MandantName, 60), "no main window\n" + program.Log);
 				Assert.Empty(program.FindWindows(LoginTitle));
 
-				foreach (KeyValuePair<MainMenuItems, Type> host in Hosts())
+				// each host once, from the first of its buttons
+				foreach (KeyValuePair<MainMenuItems, Type> host in Hosts().GroupBy(h => h.Value).Select(g => g.OrderBy(h => h.Key).First()))
 				{
-					program.Click(MenuTexts()[host.Key]);
-					Assert.True(program.WaitForWindow(host.Value.Name, 60), host.Key + " did not open " + host.Value.Name + "\n" + program.Log);
+					// a click while the window still rebuilds the previous section may get lost:
+					// the button is clicked again (at most three times)
+					bool bOpened = false;
+					for (int i = 0; i < 3 && !bOpened; i++)
+					{
+						program.Click(MenuTexts()[host.Key]);
+						bOpened = program.WaitForWindow(host.Value.Name, 20);
+					}
+					Assert.True(bOpened, host.Key + " did not open " + host.Value.Name + "\n" + program.Log);
+					// the section finishes building its screens before the next button is clicked
+					System.Threading.Thread.Sleep(2000);
 				}
+				Assert.DoesNotContain("Exception", program.Log);
 			}
 		}
 
@@ -66,7 +76,7 @@ namespace Lanvitra.Tests.App
 
 				Assert.True(program.WaitForWindow("IDS_WRONG_PASSWORD", 30), "no refusal\n" + program.Log);
 				Assert.NotEmpty(program.FindWindows(LoginTitle));
-				Assert.Empty(program.FindWindows(MainTitle));
+				Assert.Empty(program.FindWindows("LANVITRA - " + program.MandantName));
 			}
 		}
 

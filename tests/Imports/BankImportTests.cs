@@ -9,22 +9,28 @@ using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.Importe.Bank;
 using Lanvitra.Basis.Importe.Bank.Formate;
 using Lanvitra.Basis.Objekte.Buchungen;
+using Lanvitra.Tests.Data;
 using Xunit;
 
 namespace Lanvitra.Tests.Imports
 {
     /// <summary>Bank statement files read by the bank formats into preview bookings of the bank pool.</summary>
-    [Collection("Imports")]
+    [Collection(ClientFolder.Collection)]
     public class BankImportTests
     {
         private static List<Buchung> Lesen(Parser aParser, string sDatei, out bool fOK, out List<string> vsFenster)
         {
-            ImportKontext.Einrichten();
-            bool f = false;
-            vsFenster = ImportKontext.Ausfuehren(() => f = aParser.ReadFile(ImportKontext.Daten("Bank", sDatei), ImportKontext.Bank()));
-            fOK = f;
-            return aParser.Buchungen == null ? new List<Buchung>() : aParser.Buchungen.ToList();
+            using (ImportKontext k = new ImportKontext())
+            {
+                bool f = false;
+                vsFenster = ImportKontext.Ausfuehren(() => f = aParser.ReadFile(ImportKontext.Daten("Bank", sDatei), ImportKontext.Bank()));
+                fOK = f;
+                s_nPool = k.Pool.ID;
+                return aParser.Buchungen == null ? new List<Buchung>() : aParser.Buchungen.ToList();
+            }
         }
+
+        private static int s_nPool;
 
         /// <summary>Each expected booking: "date|amount seen from the bank|part of the text|part of the memo".</summary>
         private static void Pruefen(List<Buchung> vBuchungen, string[] vsErwartet)
@@ -39,7 +45,7 @@ namespace Lanvitra.Tests.Imports
                 Assert.Contains(v[2], b.Buchungstext);
                 Assert.Contains(v[3], b.Memo);
                 Assert.Equal(BuchungsType.ImportBankPreview, b.Type);
-                Assert.Equal(7, b.PoolID);
+                Assert.Equal(s_nPool, b.PoolID);
             }
         }
 
@@ -66,6 +72,24 @@ namespace Lanvitra.Tests.Imports
             Assert.True(fOK, string.Join("\n", vsFenster));
             Assert.Empty(vsFenster);
             Pruefen(vBuchungen, new[] { sErste, sZweite });
+        }
+
+        [Theory]
+        // Swiss ledger: camt.053.001.04, one booking per transaction of a batch, every statement
+        [InlineData("CH", typeof(CAMT53Parser), "camt053_ch.xml", new[] { "05.03.2024|100.00|N1|Berg AG", "05.03.2024|200.00|N1|See GmbH", "06.03.2024|-45.50|N2|Post CH" })]
+        // Austrian ledger: the Austrian camt.053.001.02
+        [InlineData("A", typeof(CAMT53V2Parser), "camt053_at.xml", new[] { "05.03.2024|250.00|AT-E2E-1|Alpen Handel GmbH" })]
+        public void CAMT_nach_dem_Land_der_Fibu(string sLand, Type tParser, string sDatei, string[] vsErwartet)
+        {
+            using (ImportKontext k = new ImportKontext(sLand: sLand))
+            {
+                Parser aParser = (Parser)Activator.CreateInstance(tParser);
+                bool fOK = false;
+                List<string> vsFenster = ImportKontext.Ausfuehren(() => fOK = aParser.ReadFile(ImportKontext.Daten("Bank", sDatei), ImportKontext.Bank()));
+                Assert.True(fOK, string.Join("\n", vsFenster));
+                s_nPool = k.Pool.ID;
+                Pruefen(aParser.Buchungen.ToList(), vsErwartet);
+            }
         }
 
         [Fact]
