@@ -30,6 +30,7 @@ namespace Lanvitra.Tests.Imports
         internal const int BankKonto = 1200;
 
         private readonly ClientFolder m_aClient;
+        private readonly CultureInfo m_aKultur = Thread.CurrentThread.CurrentCulture;
 
         internal Pool Pool { get; private set; }
 
@@ -65,6 +66,7 @@ namespace Lanvitra.Tests.Imports
 
         public void Dispose()
         {
+            Thread.CurrentThread.CurrentCulture = m_aKultur;
             m_aClient.Dispose();
         }
 
