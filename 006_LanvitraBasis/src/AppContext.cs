@@ -501,7 +501,7 @@ namespace Lanvitra.Basis
                 return hKreditor == null ? string.Empty : hKreditor.DisplayName;
             }
             Sachkonto hSachkonto = DBContext.GetSachkonto(iKonto);
-            return hSachkonto == null ? string.Empty : hSachkonto.ToString();
+            return hSachkonto == null ? string.Empty : hSachkonto.Name;
         }
 
         public List<HausbankKonto> GetHausbanken()
@@ -634,7 +634,11 @@ namespace Lanvitra.Basis
         public void SaveCurrentBuchung(bool bNotify)
         {
             if (m_hCurrentBuchung != null)
+            {
+                if (bNotify)
+                    CheckBuchungInput(m_hCurrentBuchung);
                 SaveBuchung(m_hCurrentBuchung, bNotify);
+            }
         }
 
         public void SaveBuchung(Buchung hBuchung)
@@ -650,7 +654,7 @@ namespace Lanvitra.Basis
             if (hBuchung == null)
                 return;
 
-            CheckBuchungInput(hBuchung, bNotify);
+            CheckBuchungPeriode(hBuchung);
             DBContext.SaveBuchung(hBuchung);
             AfterSaveBuchung(hBuchung);
             if (hBuchung == m_hCurrentBuchung)
@@ -747,18 +751,16 @@ namespace Lanvitra.Basis
         }
 
         /// <summary>
-        /// Moves the bookings into the pool: their receipts go to the pool's archive folder and
-        /// the stored bookings are saved with the new pool.
+        /// Moves the bookings into the pool: the stored bookings are saved with the new pool,
+        /// which moves their receipts to the pool's archive folder.
         /// </summary>
         public void MoveBuchungenToNewPool(List<Buchung> listBuchungen, Pool hPool)
         {
             foreach (Buchung hBuchung in listBuchungen)
             {
                 hBuchung.PoolID = hPool.ID;
-                if (hBuchung.ID == -1)
-                    continue;
-                hBuchung.SaveBelegFiles();
-                DBContext.SaveBuchung(hBuchung);
+                if (hBuchung.ID != -1)
+                    DBContext.SaveBuchung(hBuchung);
             }
         }
 
@@ -1010,6 +1012,7 @@ namespace Lanvitra.Basis
                 return true;
             }
 
+            CheckBuchungInput(hBuchung);
             SaveBuchung(hBuchung);
 
             decimal decBestand = hKasse.LastBestand ?? 0m;

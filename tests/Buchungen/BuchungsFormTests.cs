@@ -1,0 +1,332 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Lanvitra.Basis.Enums;
+using Lanvitra.Basis.Objekte;
+using Lanvitra.Basis.Objekte.Buchungen;
+using Lanvitra.Basis.UI.Buchungen;
+using Lanvitra.Basis.UI.Dialogs;
+using Lanvitra.Tests.Data;
+using Xunit;
+using AppContext = Lanvitra.Basis.AppContext;
+
+namespace Lanvitra.Tests.Buchungen
+{
+    /// <summary>
+    /// The booking screens through BuchungsForm on a client folder of the ledger stand-in
+    /// (Data/Mandant.txt: customer 10000, supplier 70000, revenue 8400 and goods 3400 at 19 %,
+    /// cash 1000 with 250.00, bank 1200, the open invoice R-1001 of customer 10000 over 119.00).
+    /// </summary>
+    [Collection(ClientFolder.Collection)]
+    public class BuchungsFormTests
+    {
+        private static Buchung Stored(Pool hPool)
+        {
+            return Assert.Single(AppContext.Context.DBContext.GetBuchungen(hPool.ID));
+        }
+
+        [Fact]
+        public void CustomerInvoiceWithTaxAndDueDateIsSavedToThePoolAndListed()
+        {
+            using (new ClientFolder())
+            {
+                Pool hPool = Erfassung.OpenNewPool(202403, "Ausgangsrechnungen");
+                List<string> listRows = null;
+                List<string> listWindows = Erfassung.Run(() =>
+                {
+                    BuchungsForm hHost = Erfassung.Show(0, 0);
+                    EditRAKBuchungForm hEdit = Assert.IsType<EditRAKBuchungForm>(hHost.editBuchungsForm);
+
+                    Erfassung.Enter(hEdit, "editBetrag", 238.00m);
+                    Erfassung.Enter(hEdit, "dateBeleg", new DateTime(2024, 3, 12));
+                    Erfassung.EnterText(hEdit, "editBelegNumber", "R-1010");
+                    Erfassung.EnterKonto(hEdit, "editPersKonto", 10000);
+                    Erfassung.EnterKonto(hEdit, "editSachKonto", 8400);
+                    Erfassung.Enter(hEdit, "editTaxPercent", 19m);
+                    Erfassung.Enter(hEdit, "dateFaellig", new DateTime(2024, 4, 11));
+                    Erfassung.EnterText(hEdit, "editBuchungstext", "Beratung März");
+                    Erfassung.Press(hEdit, "buttonSave");
+
+                    listRows = Erfassung.PoolRows(hHost);
+                });
+
+                Buchung hBuchung = Stored(hPool);
+                Assert.Equal(BuchungsType.RechnungAnKunde, hBuchung.Type);
+                Assert.Equal(238.00m, hBuchung.Betrag);
+                Assert.Equal(10000, hBuchung.SollKonto);
+                Assert.Equal(8400, hBuchung.HabenKonto);
+                Assert.Equal(19m, hBuchung.Steuer);
+                Assert.Equal(new DateTime(2024, 3, 12), hBuchung.Datum);
+                Assert.Equal(new DateTime(2024, 4, 11), hBuchung.Faellig);
+                Assert.Equal("R-1010", hBuchung.BelegNummer);
+                Assert.Contains(listRows, r => r.Contains("R-1010") && r.Contains("238,00"));
+                Assert.True(listWindows.Count == 0, string.Join("\n", listWindows));
+            }
+        }
+
+        [Fact]
+        public void SupplierCreditIsPostedWithTheSupplierOnTheDebitSide()
+        {
+            using (new ClientFolder())
+            {
+                Pool hPool = Erfassung.OpenNewPool(202403, "Eingangsrechnungen");
+                List<string> listWindows = Erfassung.Run(() =>
+                {
+                    BuchungsForm hHost = Erfassung.Show(1, 1);
+                    EditGVLBuchungForm hEdit = Assert.IsType<EditGVLBuchungForm>(hHost.editBuchungsForm);
+
+                    Erfassung.Enter(hEdit, "editBetrag", 59.50m);
+                    Erfassung.Enter(hEdit, "dateBeleg", new DateTime(2024, 3, 18));
+                    Erfassung.EnterText(hEdit, "editBelegNumber", "GS-5");
+                    Erfassung.EnterKonto(hEdit, "editPersKonto", 70000);
+                    Erfassung.EnterKonto(hEdit, "editSachKonto", 3400);
+                    Erfassung.Enter(hEdit, "editTaxPercent", 19m);
+                    Erfassung.Press(hEdit, "buttonSave");
+                });
+
+                Buchung hBuchung = Stored(hPool);
+                Assert.Equal(BuchungsType.GutschriftVonLieferant, hBuchung.Type);
+                Assert.Equal(59.50m, hBuchung.Betrag);
+                Assert.Equal(70000, hBuchung.SollKonto);
+                Assert.Equal(3400, hBuchung.HabenKonto);
+                Assert.Equal("GS-5", hBuchung.BelegNummer);
+                Assert.True(listWindows.Count == 0, string.Join("\n", listWindows));
+            }
+        }
+
+        /// <summary>
+        /// A booking typed in without its revenue account is not stored: the user is told the
+        /// account is missing and the booking stays open in the form.
+        /// </summary>
+        [Fact]
+        public void BookingWithAnEmptyAccountIsRefused()
+        {
+            using (new ClientFolder())
+            {
+                Pool hPool = Erfassung.OpenNewPool(202403, "Ausgangsrechnungen");
+                Buchung hOffen = null;
+                List<string> listWindows = Erfassung.Run(() =>
+                {
+                    BuchungsForm hHost = Erfassung.Show(0, 0);
+                    EditRAKBuchungForm hEdit = Assert.IsType<EditRAKBuchungForm>(hHost.editBuchungsForm);
+
+                    Erfassung.Enter(hEdit, "editBetrag", 119.00m);
+                    Erfassung.Enter(hEdit, "dateBeleg", new DateTime(2024, 3, 12));
+                    Erfassung.EnterKonto(hEdit, "editPersKonto", 10000);
+                    Erfassung.Press(hEdit, "buttonSave");
+                    hOffen = AppContext.Context.CurrentBuchung;
+                });
+
+                Assert.Empty(AppContext.Context.DBContext.GetBuchungen(hPool.ID));
+                Assert.Contains(listWindows, w => w.Contains(Lanvitra.Basis.Global.RES("IDS_ACCOUNT_MISSING")));
+                Assert.Equal(-1, hOffen.ID);
+                Assert.Equal(119.00m, hOffen.Betrag);
+            }
+        }
+
+        /// <summary>
+        /// A booking dated in a period the ledger has closed is not stored, whatever is typed in.
+        /// </summary>
+        [Fact]
+        public void BookingInAClosedPeriodIsRefused()
+        {
+            using (new ClientFolder())
+            {
+                Pool hPool = Erfassung.OpenNewPool(202403, "Ausgangsrechnungen");
+                AppContext.Context.DBContext.ClosePeriode(202403, true);
+                List<string> listWindows = Erfassung.Run(() =>
+                {
+                    BuchungsForm hHost = Erfassung.Show(0, 0);
+                    EditRAKBuchungForm hEdit = Assert.IsType<EditRAKBuchungForm>(hHost.editBuchungsForm);
+
+                    Erfassung.Enter(hEdit, "editBetrag", 119.00m);
+                    Erfassung.Enter(hEdit, "dateBeleg", new DateTime(2024, 3, 12));
+                    Erfassung.EnterKonto(hEdit, "editPersKonto", 10000);
+                    Erfassung.EnterKonto(hEdit, "editSachKonto", 8400);
+                    Erfassung.Press(hEdit, "buttonSave");
+                });
+
+                Assert.Empty(AppContext.Context.DBContext.GetBuchungen(hPool.ID));
+                Assert.Contains(listWindows, w => w.Contains(Lanvitra.Basis.Global.RES("IDS_PERIODE_IS_CLOSED")));
+            }
+        }
+
+        /// <summary>
+        /// A bank receipt of 119.00 is matched with the customer's open invoice R-1001 (OP search
+        /// among the customers' items): document number and customer account are taken from the
+        /// item and the booking is saved.
+        /// </summary>
+        [Fact]
+        public void BankBookingAgainstAnOpenItemTakesOverTheItem()
+        {
+            using (new ClientFolder())
+            {
+                Pool hPool = Erfassung.OpenNewPool(202403, "Bank März");
+                List<string> listWindows = Erfassung.Run(() =>
+                {
+                    BuchungsForm hHost = Erfassung.Show(4, 0);
+                    EditBankBuchungForm hEdit = Assert.IsType<EditBankBuchungForm>(hHost.editBuchungsForm);
+
+                    Erfassung.Field<System.Windows.Forms.ComboBox>(hEdit, "comboKonto").SelectedIndex = 0;
+                    Erfassung.Enter(hEdit, "dateBeleg", new DateTime(2024, 3, 22));
+                    Erfassung.Enter(hEdit, "editZugang", 119.00m);
+                    Erfassung.Press(hEdit, "buttonOP");
+                }, f =>
+                {
+                    OPMatchingDialog hDialog = f as OPMatchingDialog;
+                    if (hDialog == null)
+                        return false;
+                    System.Windows.Forms.DataGridView hGrid = Erfassung.Field<System.Windows.Forms.DataGridView>(hDialog, "gridOPs");
+                    System.Windows.Forms.DataGridViewRow hRow = hGrid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(r => Convert.ToString(r.Cells["columnBelegNr"].Value) == "R-1001");
+                    hGrid.ClearSelection();
+                    hRow.Selected = true;
+                    Erfassung.Press(hDialog, "buttonOK");
+                    return true;
+                });
+
+                Buchung hBuchung = Stored(hPool);
+                Assert.Equal(BuchungsType.Bank, hBuchung.Type);
+                Assert.Equal(119.00m, hBuchung.Betrag);
+                Assert.Equal(1200, hBuchung.SollKonto);
+                Assert.Equal(10000, hBuchung.HabenKonto);
+                Assert.Equal("R-1001", hBuchung.BelegNummer);
+                Assert.Equal(new DateTime(2024, 3, 22), hBuchung.Datum);
+                Assert.True(listWindows.Count == 1 && listWindows[0].StartsWith("OPMatchingDialog"), string.Join("\n", listWindows));
+            }
+        }
+
+        /// <summary>
+        /// The cash book of the cash account 1000 (opening balance 250.00): an income of 50.00 and
+        /// an expense of 20.00 are entered; the cash book keeps the balance after each entry and
+        /// the screen shows the running balance for the next one.
+        /// </summary>
+        [Fact]
+        public void CashEntriesKeepTheRunningBalance()
+        {
+            using (new ClientFolder())
+            {
+                Pool hPool = Erfassung.OpenNewPool(202403, "Kasse März", 1000);
+                decimal? decBestandNachher = null;
+                List<string> listWindows = Erfassung.Run(() =>
+                {
+                    BuchungsForm hHost = Erfassung.Show(3, 0);
+                    EditKasseBuchungForm hEdit = Assert.IsType<EditKasseBuchungForm>(hHost.editBuchungsForm);
+
+                    Erfassung.Enter(hEdit, "dateBeleg", new DateTime(2024, 3, 5));
+                    Erfassung.Enter(hEdit, "editZugang", 50.00m);
+                    Erfassung.EnterKonto(hEdit, "editKonto", 8400);
+                    Erfassung.EnterText(hEdit, "editBuchungstext", "Barverkauf");
+                    Erfassung.Press(hEdit, "buttonSave");
+
+                    Erfassung.Enter(hEdit, "dateBeleg", new DateTime(2024, 3, 5));
+                    Erfassung.Enter(hEdit, "editAbgang", 20.00m);
+                    Erfassung.EnterKonto(hEdit, "editKonto", 3400);
+                    Erfassung.EnterText(hEdit, "editBuchungstext", "Ware bar");
+                    Erfassung.Press(hEdit, "buttonSave");
+
+                    decBestandNachher = Erfassung.Field<Lanravan.UI.Controls.UnitTextBox>(hEdit, "editBestand").Value;
+                });
+
+                List<Buchung> listBuchungen = AppContext.Context.DBContext.GetBuchungen(hPool.ID).OrderBy(b => b.ID).ToList();
+                Assert.Equal(2, listBuchungen.Count);
+                Assert.Equal(BuchungsType.Kassenbuch, listBuchungen[0].Type);
+                Assert.Equal(1000, listBuchungen[0].SollKonto);
+                Assert.Equal(1000, listBuchungen[1].HabenKonto);
+                Assert.Equal(300.00m, AppContext.Context.DBContext.GetKassenbuchBuchung(listBuchungen[0].ID).Bestand);
+                Assert.Equal(280.00m, AppContext.Context.DBContext.GetKassenbuchBuchung(listBuchungen[1].ID).Bestand);
+                Assert.Equal(280.00m, decBestandNachher);
+                Assert.True(listWindows.Count == 0, string.Join("\n", listWindows));
+            }
+        }
+
+        /// <summary>
+        /// Document import (BuchungsForm 5/1): a PDF chosen in the file dialog becomes a preview
+        /// booking and, on start, a stored receipt booking of the pool with the PDF archived as
+        /// its document.
+        /// </summary>
+        [Fact]
+        public void DocumentImportAttachesThePdf()
+        {
+            using (ClientFolder client = new ClientFolder())
+            {
+                Pool hPool = Erfassung.OpenNewPool(202403, "Belege März");
+                string strPdf = System.IO.Path.Combine(client.ProgramFolder, "Rechnung-4711.pdf");
+                using (System.IO.FileStream hStream = new System.IO.FileStream(strPdf, System.IO.FileMode.Create))
+                {
+                    iTextSharp.text.Document hDocument = new iTextSharp.text.Document(iTextSharp.text.PageSize.A4);
+                    iTextSharp.text.pdf.PdfWriter.GetInstance(hDocument, hStream);
+                    hDocument.Open();
+                    hDocument.Add(new iTextSharp.text.Paragraph("Rechnung 4711"));
+                    hDocument.Close();
+                }
+                byte[] arrayPdf = System.IO.File.ReadAllBytes(strPdf);
+
+                List<string> listWindows = Erfassung.Run(() =>
+                {
+                    BuchungsForm hHost = Erfassung.Show(5, 1);
+                    ImportDocumentForm hEdit = Assert.IsType<ImportDocumentForm>(hHost.editBuchungsForm);
+                    Erfassung.Press(hEdit, "buttonBrowse");
+                    Assert.Single(AppContext.Context.FakturaImportBuchungen);
+                    Erfassung.Press(hEdit, "buttonStart");
+                }, f =>
+                {
+                    if (Erfassung.ChooseFile(f, strPdf))
+                        return true;
+                    // Import the previewed document, keep the file.
+                    return Erfassung.Answer(f, f.Controls.Count > 0 && Erfassung.Texts(f).Contains(Lanvitra.Basis.Global.RES("IDS_FAKTURA_IMPORT_DONE_INFO")) ? "Nein" : "Ja");
+                });
+
+                Buchung hBuchung = Stored(hPool);
+                Assert.Equal(BuchungsType.Sonstige, hBuchung.Type);
+                Assert.Equal(1, hBuchung.HauptdokumentAnzahl);
+                string strArchiv = hBuchung.GetBelegFile(0);
+                Assert.StartsWith(AppContext.Context.Options.PoolArchivPath, strArchiv);
+                Assert.Equal(arrayPdf, System.IO.File.ReadAllBytes(strArchiv));
+                Assert.True(System.IO.File.Exists(strPdf));
+                Assert.True(listWindows.Count == 3, string.Join("\n", listWindows));
+            }
+        }
+
+        /// <summary>
+        /// Every submenu entry of the booking menus 0-5 opens its screen in BuchungsForm (the
+        /// client allows full entry and has no EA account, so 2/2 is full entry).
+        /// </summary>
+        [Fact]
+        public void EachSubmenuEntryOpensItsScreen()
+        {
+            using (new ClientFolder())
+            {
+                Erfassung.OpenNewPool(202403, "Alles");
+                Dictionary<string, string> dictScreens = new Dictionary<string, string>();
+                List<string> listWindows = Erfassung.Run(() =>
+                {
+                    BuchungsForm hHost = Erfassung.Show(0, 0);
+                    foreach (byte[] entry in new[] { new byte[] { 0, 0 }, new byte[] { 0, 1 }, new byte[] { 1, 0 }, new byte[] { 1, 1 },
+                        new byte[] { 2, 0 }, new byte[] { 2, 1 }, new byte[] { 2, 2 }, new byte[] { 4, 0 }, new byte[] { 4, 1 }, new byte[] { 4, 3 },
+                        new byte[] { 5, 0 }, new byte[] { 5, 1 }, new byte[] { 5, 2 }, new byte[] { 5, 3 } })
+                    {
+                        hHost.SetContent(entry[0], entry[1]);
+                        System.Windows.Forms.Application.DoEvents();
+                        dictScreens[entry[0] + "/" + entry[1]] = hHost.editBuchungsForm.GetType().Name;
+                    }
+                });
+
+                Assert.Equal("EditRAKBuchungForm", dictScreens["0/0"]);
+                Assert.Equal("EditGAKBuchungForm", dictScreens["0/1"]);
+                Assert.Equal("EditRVLBuchungForm", dictScreens["1/0"]);
+                Assert.Equal("EditGVLBuchungForm", dictScreens["1/1"]);
+                Assert.Equal("EditSonstigeBuchungForm", dictScreens["2/0"]);
+                Assert.Equal("StapelscanForm", dictScreens["2/1"]);
+                Assert.Equal("EditVollBuchungForm", dictScreens["2/2"]);
+                Assert.Equal("EditBankBuchungForm", dictScreens["4/0"]);
+                Assert.Equal("ScanKontoauszugForm", dictScreens["4/1"]);
+                Assert.Equal("ImportBankForm", dictScreens["4/3"]);
+                Assert.Equal("ImportFakturaForm", dictScreens["5/0"]);
+                Assert.Equal("ImportDocumentForm", dictScreens["5/1"]);
+                Assert.Equal("ImportAutomaticForm", dictScreens["5/2"]);
+                Assert.Equal("ImportMailAppForm", dictScreens["5/3"]);
+                Assert.True(listWindows.Count == 0, string.Join("\n", listWindows));
+            }
+        }
+    }
+}
