@@ -119,6 +119,9 @@ namespace Lanvitra.Tests.OPArea
                     Host(hHost);
                     hHost.SetContent((byte)MainMenuItems.ANALIZE, (byte)AuswertungenType.Auswertungen);
                     Assert.IsType<MonthListForm>(hHost.periodeForm);
+                    AppContext.Context.CurrentBearbeiter.RightKassenSehen = true;
+                    hHost.SetContent((byte)MainMenuItems.ANALIZE, (byte)AuswertungenType.Kassen);
+                    Assert.IsType<KassenbuchContentForm>(hHost.viewerForm);
 
                     hHost.SetContent((byte)MainMenuItems.ANALIZE, SearchForm.SubSuche);
                     SearchForm hSearch = hHost.searchForm;

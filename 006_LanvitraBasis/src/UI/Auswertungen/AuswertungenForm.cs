@@ -137,7 +137,7 @@ namespace Lanvitra.Basis.UI.Auswertungen
                 try
                 {
                     if (type == AuswertungenType.Kassen)
-                        viewerForm = new KassenbuchContentForm(new BelegForm(true, false));
+                        viewerForm = new KassenbuchContentForm(new BelegForm(false, false) { TopLevel = false });
                     else
                         viewerForm = new CrystalAndBelegForm();
                     AddContent(viewerForm, 1, 1);
