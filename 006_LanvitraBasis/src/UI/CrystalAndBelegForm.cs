@@ -96,6 +96,11 @@ namespace Lanvitra.Basis.UI
 				{
 					components.Dispose();
 				}
+				// The viewer not shown is no child control: it is disposed here, so its own
+				// handlers on the shared context go with it.
+				if (m_hCrystalForm != null)
+					m_hCrystalForm.Dispose();
+				m_hBelegForm.Dispose();
 			}
 			base.Dispose( disposing );
 		}
