@@ -249,6 +249,9 @@ namespace Lanvitra.Basis.Datenbank.Basis
             using (DbCommand cmd = GetNewCommandObject())
             using (DbConnection con = OpenConnection("fibu" + m_iLastFibuDbYear.ToString()))
             {
+                // An export without these columns leaves the user's lists as they are.
+                if (!CheckIfColumnExists("D24USER", "KASSEN", con) || !CheckIfColumnExists("D24USER", "BANKEN", con))
+                    return;
                 cmd.Connection = con;
                 using (DbDataReader reader = ExecuteReader(cmd, "SELECT KASSEN, BANKEN FROM D24USER WHERE D24ID = @D24ID AND KRZ = @KRZ",
                     "@D24ID", Convert.ToInt32(strMandantID), "@KRZ", hBearbeiter.Kuerzel))
@@ -1568,6 +1571,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
         {
             int iPoolID = GetStammdatenPoolIDForChange();
             hDebitor.StammdatenPoolID = iPoolID;
+            hDebitor.IsBebucht = true; // as CreatePoolDebitor reads a pool customer back
             object[] aValues = new object[]
             {
                 "@ID", hDebitor.ID, "@Pool", iPoolID, "@BearbeitetVon", hDebitor.BearbeitetVon, "@BearbeitetUm", hDebitor.BearbeitetUm,
