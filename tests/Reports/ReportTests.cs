@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text.RegularExpressions;
-using System.Threading;
 using System.Windows.Forms;
 using CrystalDecisions.Shared;
 using CrystalDecisions.Windows.Forms;
@@ -32,36 +29,6 @@ namespace Lanvitra.Tests.Reports
     [Collection(ClientFolder.Collection)]
     public class ReportTests
     {
-        /// <summary>Runs the body on an STA thread (German culture); forms left open are disposed.</summary>
-        private static void RunSta(Action body)
-        {
-            Exception hFailure = null;
-            Thread hThread = new Thread(() =>
-            {
-                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
-                Thread.CurrentThread.CurrentUICulture = new CultureInfo("de-DE");
-                try
-                {
-                    body();
-                }
-                catch (Exception ex)
-                {
-                    hFailure = ex;
-                }
-                finally
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                        f.Dispose();
-                }
-            });
-            hThread.SetApartmentState(ApartmentState.STA);
-            hThread.Start();
-            if (!hThread.Join(TimeSpan.FromMinutes(2)))
-                throw new TimeoutException("The screen did not return.");
-            if (hFailure != null)
-                throw new Exception("The screen threw", hFailure);
-        }
-
         /// <summary>
         /// The program loads its report layouts from Berichte beside it (Application.StartupPath,
         /// under the test host the folder of the host program): the blank placeholders the build
@@ -77,11 +44,6 @@ namespace Lanvitra.Tests.Reports
                 if (!File.Exists(strTarget))
                     File.Copy(strFile, strTarget);
             }
-        }
-
-        private static T Field<T>(object hForm, string strName) where T : class
-        {
-            return (T)hForm.GetType().GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(hForm);
         }
 
         /// <summary>The text of a PDF, each run of blanks and line breaks as one blank.</summary>
@@ -112,7 +74,7 @@ namespace Lanvitra.Tests.Reports
                 SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> dictMahn = new SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>>();
                 dictMahn.Add(hKunde, new SortedDictionary<string, LinkedList<OP>> { { "R-1001", dictOP[hKunde]["R-1001"] } });
 
-                RunSta(() =>
+                List<string> listWindows = Erfassung.Run(() =>
                 {
                     // The report pane of the open-item host shows the receipt until a report comes.
                     Form hWindow = new Form { Width = 800, Height = 600 };
@@ -124,11 +86,10 @@ namespace Lanvitra.Tests.Reports
 
                     OPMahnDialog hDialog = new OPMahnDialog(dictMahn);
                     hDialog.Show();
-                    Field<DateTextBox>(hDialog, "dateMahn").Value = new DateTime(2024, 5, 14);
-                    Field<DateTextBox>(hDialog, "dateFrist").Value = new DateTime(2024, 5, 28);
-                    Field<DateTextBox>(hDialog, "dateRecognized").Value = new DateTime(2024, 5, 13);
-                    Field<Button>(hDialog, "buttonStart").PerformClick();
-                    Application.DoEvents();
+                    Erfassung.Field<DateTextBox>(hDialog, "dateMahn").Value = new DateTime(2024, 5, 14);
+                    Erfassung.Field<DateTextBox>(hDialog, "dateFrist").Value = new DateTime(2024, 5, 28);
+                    Erfassung.Field<DateTextBox>(hDialog, "dateRecognized").Value = new DateTime(2024, 5, 13);
+                    Erfassung.Press(hDialog, "buttonStart");
                     Assert.Equal(DialogResult.OK, hDialog.DialogResult);
 
                     CrystalReportsDocument hReport = AppContext.Context.CurrentReport;
@@ -143,6 +104,7 @@ namespace Lanvitra.Tests.Reports
                     AppContext.Context.CurrentReport = null;
                     Assert.Null(hViewer.ReportSource);
                 });
+                Assert.True(listWindows.Count == 0, string.Join("\n", listWindows));
 
                 string strText = PdfText(strPdf);
                 Assert.Contains("Mahnung", strText);
