@@ -268,28 +268,12 @@ namespace Lanravan.UI.Controls
 		}
 
 		/// <summary>
-		/// Plays the system sound of the MessageBoxIcon value (MB_ICON…); 0 is the default beep.
+		/// Sounds the framework's beep for every MessageBoxIcon value (MB_ICON…). Mono's
+		/// SystemSounds keep a pool thread spinning for good where no audio device is open.
 		/// </summary>
 		public static bool MessageBeep(int uType)
 		{
-			switch ((MessageBoxIcon)uType)
-			{
-				case MessageBoxIcon.Hand:
-					System.Media.SystemSounds.Hand.Play();
-					break;
-				case MessageBoxIcon.Question:
-					System.Media.SystemSounds.Question.Play();
-					break;
-				case MessageBoxIcon.Exclamation:
-					System.Media.SystemSounds.Exclamation.Play();
-					break;
-				case MessageBoxIcon.Asterisk:
-					System.Media.SystemSounds.Asterisk.Play();
-					break;
-				default:
-					System.Media.SystemSounds.Beep.Play();
-					break;
-			}
+			Console.Beep();
 			return true;
 		}
 
