@@ -190,6 +190,59 @@ namespace Lanvitra.Tests.Data
             }
         }
 
+        private static OP[] Items(string strBeleg)
+        {
+            return AppContext.Context.GetOP(true).SelectMany(k => k.Value.Values).SelectMany(l => l)
+                .Where(o => o.m_strBelegNumber == strBeleg).OrderBy(o => o.IntID).ThenBy(o => o.m_iSplitNr).ToArray();
+        }
+
+        private static OPSplit Part(string strID, decimal decBetrag, DateTime dtFaellig)
+        {
+            return new OPSplit { m_strID = strID, m_decBetragSoll = decBetrag, m_dtFaelligBrutto = dtFaellig, m_strBuchungstext = "Rate" };
+        }
+
+        [Fact]
+        public void ChangesAndSplitsOfPoolAndMergedItemsAreStored()
+        {
+            using (ClientFolder client = new ClientFolder())
+            {
+                DatabaseBridge db = AppContext.Context.DBContext;
+                Buchung hBuchung = new Buchung { PoolID = NewPool(202404, "April").ID, Type = BuchungsType.RechnungAnKunde, BelegNummer = "R-2000" };
+                hBuchung.SetValues(new DateTime(2024, 4, 12), 119.00m, 10000, 8400, "Rechnung 2000", null);
+                db.SaveBuchung(hBuchung);
+
+                // A pool item changed and then split is its parts alone.
+                OP hPoolOP = Items("R-2000").Single();
+                hPoolOP.m_strOPMemo = "Ratenzahlung";
+                db.SaveOPUpdates(hPoolOP);
+                db.SaveOPSplits(hPoolOP, new List<OPSplit> { Part(hPoolOP.ID, 100.00m, new DateTime(2024, 5, 12)), Part(hPoolOP.ID, 19.00m, new DateTime(2024, 6, 12)) });
+                Assert.Equal(new decimal?[] { 100.00m, 19.00m }, Items("R-2000").Select(o => o.m_decBetragSoll));
+
+                // The parts merged into one item; the merged item keeps its changes, and its parts
+                // become merged items of their own.
+                LinkedList<OP> listParts = new LinkedList<OP>(Items("R-2000"));
+                OP hMerged = new OP { m_iKonto = 10000, m_strBelegNumber = "S-1", m_dtDate = new DateTime(2024, 4, 20), m_dtFaelligBrutto = new DateTime(2024, 5, 20) };
+                db.SaveOPMerge(hMerged, listParts, null);
+                foreach (OP hOP in listParts)
+                    db.MarkAsAusgeziffert(hOP);
+                Assert.Empty(Items("R-2000"));
+
+                hMerged = Items("S-1").Single();
+                Assert.Equal(119.00m, hMerged.m_decBetragSoll);
+                hMerged.m_strBuchungstext = "Sammelposten";
+                db.SaveOPUpdates(hMerged);
+                Assert.Equal("Sammelposten", Items("S-1").Single().m_strBuchungstext);
+
+                List<OPSplit> listSplits = new List<OPSplit> { Part(hMerged.ID, 80.00m, new DateTime(2024, 5, 20)), Part(hMerged.ID, 39.00m, new DateTime(2024, 6, 20)) };
+                db.SaveOPSplits(hMerged, listSplits);
+                OP[] aMerged = Items("S-1");
+                Assert.Equal(new decimal?[] { 80.00m, 39.00m }, aMerged.Select(o => o.m_decBetragSoll));
+                Assert.Equal(listSplits.Select(p => p.m_strID), aMerged.Select(o => o.ID));
+                Assert.All(aMerged, o => Assert.True(o.m_bIsMerged && o.m_bInPool));
+                Assert.Equal(new DateTime(2024, 6, 20), aMerged[1].m_dtFaelligBrutto);
+            }
+        }
+
         [Fact]
         public void CashBookEntryUpdatesTheRunningBalance()
         {

@@ -2570,8 +2570,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
 
         /// <summary>
         /// The settled open items of customers or suppliers: the ledger's archive (OPDEBARCH,
-        /// OPKREDARCH), the ledger's items settled here, the settled pool bookings and merged
-        /// items.
+        /// OPKREDARCH), the ledger's items settled here and the settled pool bookings.
         /// </summary>
         public override SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> GetArchivOPDict(bool bDebitorNotKreditor)
         {

@@ -8,7 +8,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
     /// <summary>
     /// The changes of the open-item dialogs: a ledger item's changes are rows of MahnStufen in the
     /// master-data pool (the newest pool's row per item and split wins, see GetOPDict), a pool
-    /// item's changes are rows of PoolOPSplit.
+    /// item's changes are rows of PoolOPSplit, a merged item's its row of (Pool)OPZusammen.
     /// </summary>
     public abstract partial class AdoNetDB : DatabaseBridge
     {
@@ -16,6 +16,12 @@ namespace Lanvitra.Basis.Datenbank.Basis
         {
             using (DbConnection hConnection = this.OpenConnection("pool"))
             {
+                // A merged item is its own row of (Pool)OPZusammen.
+                if (hOP.m_bIsMerged)
+                {
+                    WriteMergedOPRow(hConnection, hOP, null);
+                    return;
+                }
                 // A part of a split item carries its own amount; an unsplit item keeps the amount
                 // of its booking.
                 WriteOPRow(hConnection, hOP, hOP.m_iSplitNr, hOP.m_iSplitNr != 0 ? (hOP.m_decBetragHaben ?? hOP.m_decBetragSoll) : null);
@@ -26,6 +32,23 @@ namespace Lanvitra.Basis.Datenbank.Basis
         {
             using (DbConnection hConnection = this.OpenConnection("pool"))
             {
+                // A merged item: the first part stays its row, each further part becomes a merged
+                // item of its own.
+                if (hOP.m_bIsMerged)
+                {
+                    for (int i = 0; i < listSplits.Count; i++)
+                        WriteMergedOPRow(hConnection, hOP, listSplits[i], i > 0);
+                    return;
+                }
+                // A pool item read with its stored changes (split 0) is replaced by its parts.
+                if (hOP.m_bInPool && hOP.m_iSplitNr == 0)
+                {
+                    using (DbCommand hCommand = this.GetNewCommandObject())
+                    {
+                        hCommand.Connection = hConnection;
+                        ExecuteNonQuery(hCommand, "DELETE FROM PoolOPSplit WHERE BuchungsID = @ID AND SplitNr = 0", "@ID", hOP.IntID);
+                    }
+                }
                 int iNextNr = GetMaxOPSplitNr(hConnection, hOP) + 1;
                 bool bFirst = true;
                 foreach (OPSplit hSplit in listSplits)
@@ -62,6 +85,44 @@ namespace Lanvitra.Basis.Datenbank.Basis
                     };
                     WriteOPRow(hConnection, hPart, hPart.m_iSplitNr, hSplit.m_decBetragHaben ?? hSplit.m_decBetragSoll);
                 }
+            }
+        }
+
+        /// <summary>
+        /// Stores the data of a merged item in its row of OPZusammen (PoolOPZusammen for pool
+        /// items); with a part of a split its amount, due dates, text and memo, with bNew as a new
+        /// merged item copied from the item's row (the part gets the new item's ID).
+        /// </summary>
+        private void WriteMergedOPRow(DbConnection hConnection, OP hOP, OPSplit hSplit, bool bNew = false)
+        {
+            string strTable = hOP.m_bInPool ? "PoolOPZusammen" : "OPZusammen";
+            using (DbCommand hCommand = this.GetNewCommandObject())
+            {
+                hCommand.Connection = hConnection;
+                object[] aValues = new object[]
+                {
+                    "@ID", hOP.IntID, "@Beleg", hOP.m_strBelegNumber, "@Datum", hOP.m_dtDate, "@Skonto", hOP.m_decSkonto, "@Status", (int)hOP.m_status,
+                    "@Unberecht", hOP.m_bUnberechtigteSkontierung, "@Gezahlt", hOP.m_bIsPayed, "@Mahn1", hOP.m_dtMahn1, "@Mahn2", hOP.m_dtMahn2, "@Mahn3", hOP.m_dtMahn3,
+                    "@RefNr", hOP.m_strRefNr,
+                    "@Haben", hSplit == null ? hOP.m_decBetragHaben : hSplit.m_decBetragHaben, "@Soll", hSplit == null ? hOP.m_decBetragSoll : hSplit.m_decBetragSoll,
+                    "@Faellig", (hSplit == null ? hOP.m_dtFaelligBrutto : hSplit.m_dtFaelligBrutto) ?? DateTime.Today,
+                    "@FSkonto", (hSplit == null ? hOP.m_dtFaelligSkonto : hSplit.m_dtFaelligSkonto) ?? (hSplit == null ? hOP.m_dtFaelligBrutto : hSplit.m_dtFaelligBrutto) ?? DateTime.Today,
+                    "@Text", hSplit == null ? hOP.m_strBuchungstext : hSplit.m_strBuchungstext, "@Memo", hSplit == null ? hOP.m_strOPMemo : hSplit.m_strOPMemo
+                };
+                if (!bNew)
+                {
+                    ExecuteNonQuery(hCommand, "UPDATE " + strTable + " SET BetragHaben = @Haben, BetragSoll = @Soll, Faellig = @Faellig, FaelligSkonto = @FSkonto, Buchungstext = @Text, " +
+                        "Gezahlt = @Gezahlt, BelegNummer = @Beleg, Datum = @Datum, Skontosatz = @Skonto, Status = @Status, UnberechtSkonto = @Unberecht, Mahn1 = @Mahn1, Mahn2 = @Mahn2, " +
+                        "Mahn3 = @Mahn3, RefNr = @RefNr, OPMemo = @Memo WHERE ID = @ID", aValues);
+                    return;
+                }
+                string strKeep = hOP.m_bInPool ? "PoolID" : "StammdatenPoolID";
+                ExecuteNonQuery(hCommand, "INSERT INTO " + strTable + " (" + strKeep + ", Konto, BetragHaben, BetragSoll, Faellig, FaelligSkonto, Buchungstext, Gezahlt, Ausgeziffert, " +
+                    "BelegNummer, Datum, Skontosatz, Status, UnberechtSkonto, Mahn1, Mahn2, Mahn3, MwSt, RefNr, Währung, WährungBetrag, WährungsKurs, OPMemo) SELECT " + strKeep + ", Konto, " +
+                    "@Haben, @Soll, @Faellig, @FSkonto, @Text, @Gezahlt, 0, @Beleg, @Datum, @Skonto, @Status, @Unberecht, @Mahn1, @Mahn2, @Mahn3, MwSt, @RefNr, Währung, WährungBetrag, " +
+                    "WährungsKurs, @Memo FROM " + strTable + " WHERE ID = @ID", aValues);
+                hCommand.Parameters.Clear();
+                hSplit.m_strID = GetSqlLastInsertedRowID(hCommand).ToString();
             }
         }
 
