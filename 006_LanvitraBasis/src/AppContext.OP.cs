@@ -116,6 +116,39 @@ namespace Lanvitra.Basis
 
         #endregion
 
+        #region Evaluations
+
+        /// <summary>
+        /// Fills the cash books of the evaluations (AuswertungenKassen, key yyyyMM): one per cash
+        /// account the user may see and month of the ledger years (up to the current year) that
+        /// has entries in the cash book.
+        /// </summary>
+        public void ReadKassenAuswertungen()
+        {
+            Dictionary<string, List<Auswertung>> dict = new Dictionary<string, List<Auswertung>>();
+            int iLastYear = Math.Max(DBContext.GetLastAvailableFibuPeriodeYear(), DateTime.Now.Year);
+            foreach (KasseKonto hKasse in DBContext.GetKasseKonten())
+            {
+                if (!CurrentBearbeiter.RightAllKassen && !CurrentBearbeiter.RightAllowedKassen.Contains(hKasse.Sachkonto))
+                    continue;
+                for (int iYear = DBContext.GetFirstAvailableFibuPeriodeYear(); iYear <= iLastYear; iYear++)
+                {
+                    for (int iMonth = 1; iMonth <= 12; iMonth++)
+                    {
+                        if (DBContext.GetKassenbuchBuchungen(iYear, iMonth, hKasse.Sachkonto).Count == 0)
+                            continue;
+                        string strKey = iYear.ToString() + iMonth.ToString("D2");
+                        if (!dict.ContainsKey(strKey))
+                            dict.Add(strKey, new List<Auswertung>());
+                        dict[strKey].Add(new KassenAuswertung { Name = "Kassenbuch", Type = AuswertungenType.Kassen, Year = iYear, Month = iMonth, KasseKonto = hKasse.Sachkonto });
+                    }
+                }
+            }
+            AuswertungenKassen = dict;
+        }
+
+        #endregion
+
         #region VAT returns
 
         /// <summary>

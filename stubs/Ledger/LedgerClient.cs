@@ -24,6 +24,8 @@
 //   [Kostenstellen], [Kostentraeger]  Nummer; Name
 //   [Buchungen]     Datum (dd.MM.yyyy); Beleg; Soll; Haben; Betrag; MwSt (percent); Text;
 //                   Faellig; Skonto (percent); Skonto faellig
+//   [UStVA]         Periode (yyyyMM); ID (1, a correction 2 …); Gesendet (dd.MM.yyyy, empty: not
+//                   sent); Betrag; Berichtigt (T/F); Zahldatum; Scheckdatum — the VAT returns
 // A booking on a customer or supplier is also an open item (OPDEB/OPKRED, OPNR = yymm and the
 // 5-digit booking number). Amounts and percentages are written in hundredths as the ledger keeps
 // them.
@@ -126,6 +128,15 @@ namespace Ledger
             if (string.IsNullOrEmpty(str))
                 return null;
             return DateTime.ParseExact(str, "dd.MM.yyyy", CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// A date of the VAT returns as the ledger keeps it (ddMMyyyy; empty when not set).
+        /// </summary>
+        private static string UVADate(string str)
+        {
+            DateTime? dt = Date(str);
+            return dt.HasValue ? dt.Value.ToString("ddMMyyyy") : "";
         }
 
         public int Nummer
@@ -323,6 +334,11 @@ namespace Ledger
                         "@FB", dtBrutto.ToString("yyMMdd"), "@T", strText, "@Sk", Cents(decSkonto), "@M", lMwSt);
                 }
             }
+
+            foreach (string[] row in Rows("UStVA"))
+                Execute(con, "INSERT INTO UVAD24 (ID, PERIODE, SENTTOFA, SENTDAT, BERICHT, BETRAG, ZAHLDAT, SCHKDAT) VALUES (@ID, @P, @S, @SD, @B, @Betrag, @ZD, @SchD)",
+                    "@ID", Int(Col(row, 1)), "@P", Col(row, 0), "@S", Flag(Col(row, 2) != null), "@SD", UVADate(Col(row, 2)), "@B", Col(row, 4) ?? "F",
+                    "@Betrag", Cents(Dec(Col(row, 3))), "@ZD", UVADate(Col(row, 5)), "@SchD", UVADate(Col(row, 6)));
 
             for (int iMonth = 1; iMonth <= 12; iMonth++)
             {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -87,14 +86,8 @@ namespace Lanvitra.Tests.OPArea
         [Fact]
         public void VatReturnOfAPeriodIsShownWithItsAmountAndDocument()
         {
-            using (ClientFolder client = OPKontext.Client())
+            using (OPKontext.Client(2024, "[UStVA]\n202403; 1; 10.04.2024; 47.50; F\n"))
             {
-                using (SQLiteConnection con = new SQLiteConnection("Data Source=" + Path.Combine(client.MandantFolder, "fibu2024.db3")))
-                {
-                    con.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand("INSERT INTO UVAD24 (ID, PERIODE, SENTTOFA, SENTDAT, BERICHT, BETRAG, ZAHLDAT, SCHKDAT) VALUES (1, '202403', 'T', '10042024', 'F', 4750, '', '')", con))
-                        cmd.ExecuteNonQuery();
-                }
                 Auswertung hDokument = Evaluation("Umsatzsteuervoranmeldung", AuswertungenType.Umsatzsteuer, 2024, 3);
                 AppContext.Context.Auswertungen.Clear();
                 AppContext.Context.Auswertungen["202403"] = new List<Auswertung> { hDokument };

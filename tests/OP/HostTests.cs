@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Lanvitra.Basis.Enums;
+using Lanvitra.Basis.Objekte;
+using Lanvitra.Basis.Objekte.Kassenbuch;
 using Lanvitra.Basis.Objekte.Buchungen;
 using Lanvitra.Basis.Objekte.OPWesen;
 using Lanvitra.Basis.UI;
@@ -104,6 +106,35 @@ namespace Lanvitra.Tests.OPArea
                     Assert.Same(hHost.panelForm, AppContext.Context.GetArchivOPForm());
                     Assert.Same(hHost.listForm, AppContext.Context.GetArchivOPListForm());
                     Assert.IsType<ArchivOPListForm>(hHost.listForm);
+                });
+            }
+        }
+
+        [Fact]
+        public void CashBookSectionListsTheMonthsWithCashEntriesAndShowsTheEntriesOfTheOneChosen()
+        {
+            using (OPKontext.Client())
+            {
+                AppContext.Context.CurrentBearbeiter.RightKassenSehen = AppContext.Context.CurrentBearbeiter.RightAllKassen = true;
+                AppContext.Context.DBContext.SaveKassenbuchBuchung(new KassenbuchBuchung { Kasse = 1000, PoolBuchungID = 11, Datum = new DateTime(2024, 3, 4), Betrag = -20.00m, Buchungstext = "Porto", AngelegtVon = "TEST" });
+                OPKontext.Run(() =>
+                {
+                    AuswertungenForm hHost = new AuswertungenForm();
+                    Host(hHost);
+                    hHost.SetContent((byte)MainMenuItems.ANALIZE, (byte)AuswertungenType.Kassen);
+
+                    // March 2024 has the cash book of the cash account 1000 and is chosen.
+                    TreeView hTree = OPKontext.Field<TreeView>(hHost.periodeForm, "treeView");
+                    Assert.Equal("202403", AppContext.Context.CurrentAuswertungenPeriode);
+                    Assert.Equal(1, ((MonthValues)hTree.SelectedNode.Tag).iAuswertungen);
+                    ListBox hBox = OPKontext.Field<ListBox>(hHost.listForm, "listBox");
+                    KassenAuswertung hKassenbuch = Assert.IsType<KassenAuswertung>(Assert.Single(hBox.Items.Cast<object>()));
+                    Assert.Equal(1000, hKassenbuch.KasseKonto);
+
+                    hBox.SelectedIndex = 0;
+                    Application.DoEvents();
+                    KassenbuchArchivListForm hArchiv = OPKontext.Field<KassenbuchArchivListForm>(hHost.viewerForm, "listFormKassenbuch");
+                    Assert.Equal(new[] { "Porto" }, OPKontext.Field<ListBox>(hArchiv, "listBox").Items.Cast<KassenbuchBuchung>().Select(k => k.Buchungstext));
                 });
             }
         }

@@ -40,12 +40,12 @@ namespace Lanvitra.Tests.OPArea
         }
 
         /// <summary>
-        /// A client folder of the ledger year, opened into the program context; the user may see
-        /// and search everything.
+        /// A client folder of the ledger year (with further sections of the description), opened
+        /// into the program context; the user may see and search everything.
         /// </summary>
-        internal static ClientFolder Client(int iJahr = 2024)
+        internal static ClientFolder Client(int iJahr = 2024, string strWeitere = "")
         {
-            ClientFolder client = new ClientFolder(Mandant(iJahr));
+            ClientFolder client = new ClientFolder(Mandant(iJahr) + strWeitere);
             Lanvitra.Basis.Objekte.Bearbeiter hBearbeiter = Lanvitra.Basis.AppContext.Context.CurrentBearbeiter;
             hBearbeiter.RightRechnungAnKunde = hBearbeiter.RightGutschriftAnKunde = true;
             hBearbeiter.RightRechnungVonLieferant = hBearbeiter.RightGutschriftVonLieferant = true;

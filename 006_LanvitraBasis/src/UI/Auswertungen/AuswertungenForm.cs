@@ -120,6 +120,8 @@ namespace Lanvitra.Basis.UI.Auswertungen
                 AppContext.Context.CurrentUStVA = null;
                 AppContext.Context.CurrentReport = null;
 
+                if (type == AuswertungenType.Kassen)
+                    AppContext.Context.ReadKassenAuswertungen();
                 if (type == AuswertungenType.Umsatzsteuer)
                 {
                     periodeForm = new UStVAListForm();
