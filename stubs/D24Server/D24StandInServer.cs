@@ -15,7 +15,10 @@
 //                      been given (HotlineNumberDelay after the registration), else "0".
 //   hotlineCode.php    form post with code: the customer number issued with that hotline code.
 //   updateAnydeskID.php   form post with the remote maintenance id: kept per office, "OK".
-// Every request must name an office id and access code the server knows (AddClient). The ledger
+//   bugreport.php      a bug report (multipart: officeid, mandantid, user, version, file
+//                      "bugreport"): kept in <root>\Fehlerberichte\<n>\ (the zip and the values in
+//                      info.txt), "OK". It names no access code, so any office may send one.
+// Every other request must name an office id and access code the server knows (AddClient). The ledger
 // of a client is written by the ledger stand-in (stubs/Ledger) from its description into
 // <root>\<client folder>.
 using System;
@@ -61,6 +64,7 @@ namespace D24Server
         private readonly Dictionary<string, string> m_dictHotlineCodes = new Dictionary<string, string>();
         private readonly Dictionary<string, HotlineRegistration> m_dictHotline = new Dictionary<string, HotlineRegistration>();
         private int m_iNextCustomerNumber = 100001;
+        private int m_iBugReports;
 
         /// <summary>
         /// Starts serving; strRoot holds a ledger folder per client (named by its 4-digit id).
@@ -151,6 +155,12 @@ namespace D24Server
                 values = ctx.Request.QueryString;
             else
                 values = ReadForm(ctx.Request, dictFiles);
+
+            if (strScript == "bugreport.php")
+            {
+                KeepBugReport(ctx, values, dictFiles);
+                return;
+            }
 
             Client hClient;
             lock (m_hLock)
@@ -264,6 +274,24 @@ namespace D24Server
                 strAnswer = hReg.CustomerNumber ?? "0";
             }
             Reply(ctx, 200, strAnswer);
+        }
+
+        private void KeepBugReport(HttpListenerContext ctx, NameValueCollection values, Dictionary<string, byte[]> dictFiles)
+        {
+            byte[] arrayZip;
+            if (!dictFiles.TryGetValue("bugreport", out arrayZip))
+            {
+                Reply(ctx, 400, "Kein Fehlerbericht erhalten.");
+                return;
+            }
+            lock (m_hLock)
+            {
+                string strFolder = Path.Combine(m_strRoot, "Fehlerberichte", (++m_iBugReports).ToString(CultureInfo.InvariantCulture));
+                Directory.CreateDirectory(strFolder);
+                File.WriteAllBytes(Path.Combine(strFolder, "bugreport.zip"), arrayZip);
+                File.WriteAllLines(Path.Combine(strFolder, "info.txt"), values.AllKeys.Select(k => k + "=" + values[k]));
+            }
+            Reply(ctx, 200, "OK");
         }
 
         private void HotlineCode(HttpListenerContext ctx, NameValueCollection values)

@@ -1,3 +1,5 @@
+using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Windows.Forms;
 using Lanravan.UI;
@@ -5,6 +7,8 @@ using Lanvitra.Basis.Datenbank.Basis;
 using Lanvitra.Basis.Objekte;
 using Lanvitra.Basis.UI;
 using Lanvitra.Basis.UI.Extras;
+using Lanvitra.Basis.UI.Hilfe;
+using Lanvitra.Basis.Util;
 using Lanvitra.Tests.Data;
 using Lanvitra.Tests.Part009;
 using Xunit;
@@ -13,7 +17,8 @@ using AppContext = Lanvitra.Basis.AppContext;
 namespace Lanvitra.Tests.Pools
 {
     /// <summary>
-    /// Extras (options, users) and the hotline code of Help → Hotline.
+    /// Extras (options, users), the bug report of Help → Fehlerbericht and the hotline code of
+    /// Help → Hotline.
     /// </summary>
     [Collection(ClientFolder.Collection)]
     public class ExtrasTests
@@ -103,6 +108,37 @@ namespace Lanvitra.Tests.Pools
                 });
 
                 Assert.Equal("100777", ctx.DBContext.GetHotlineInfo().CustomerNumberHotline);
+            }
+        }
+
+        [Fact]
+        public void BugReportFromTheHelpMenuReachesTheService()
+        {
+            using (ClientFolder client = new ClientFolder())
+            using (D24Server.D24StandInServer server = PoolTests.Server(client))
+            {
+                AppContext ctx = AppContext.Context;
+
+                Ui.Sta(() =>
+                {
+                    HelpMainForm help = new HelpMainForm();
+                    help.Show();
+                    // Hilfe → Fehlerbericht: asked first, then sent while the progress dialog shows.
+                    using (Dialoge dlg = new Dialoge().Box("&Ja").Box("&OK"))
+                    {
+                        help.SetContent(10, 3);
+                        Assert.True(dlg.Fertig);
+                        Assert.Contains(Lanvitra.Basis.Global.RES("IDS_THANKS"), dlg.Texte.Last());
+                    }
+                    help.Close();
+                });
+
+                string strReport = Path.Combine(client.ProgramFolder, "Server", "Fehlerberichte", "1");
+                string[] arrayInfo = File.ReadAllLines(Path.Combine(strReport, "info.txt"));
+                Assert.Contains("officeid=" + ctx.Options.OfficeID, arrayInfo);
+                Assert.Contains("user=TEST", arrayInfo);
+                using (ZipArchive zip = ZipFile.OpenRead(Path.Combine(strReport, "bugreport.zip")))
+                    Assert.Contains(zip.Entries, e => e.Name == Path.GetFileName(UtilCol.Log.FileName));
             }
         }
     }
