@@ -141,5 +141,27 @@ namespace Lanvitra.Tests.Pools
                     Assert.Contains(zip.Entries, e => e.Name == Path.GetFileName(UtilCol.Log.FileName));
             }
         }
+
+        [Fact]
+        public void RemoteMaintenanceWithoutItsProgramTellsTheUser()
+        {
+            using (ClientFolder client = new ClientFolder())
+            {
+                Assert.False(File.Exists(Path.Combine(System.Windows.Forms.Application.StartupPath, "Fernwartung_LANRAVAN.exe")));
+                Ui.Sta(() =>
+                {
+                    HelpMainForm help = new HelpMainForm();
+                    help.Show();
+                    // Hilfe → Fernwartung: the outside program is not there.
+                    using (Dialoge dlg = new Dialoge().Box("&OK"))
+                    {
+                        help.SetContent(10, 4);
+                        Assert.True(dlg.Fertig);
+                        Assert.StartsWith(Lanvitra.Basis.Global.RES("IDS_ERROR_STARTING_REMOTE_CONTROL"), dlg.Texte.Single());
+                    }
+                    help.Close();
+                });
+            }
+        }
     }
 }
