@@ -65,21 +65,28 @@ namespace Lanvitra.Tests.Imports
         {
             using (ImportKontext k = new ImportKontext())
             {
-                int nVorschau = 0, nGespeichert = 0;
-                LinkedList<Buchung> vVorschau = null;
-                ImportKontext.Ausfuehren(() =>
+                int nVorschau = 0;
+                List<string> vsZeilen = null;
+                // Bank → Import of the booking screen (4/3): format and file chosen, Vorschau, Start answered Ja
+                List<string> vsFenster = Lanvitra.Tests.Buchungen.Erfassung.Run(() =>
                 {
-                    using (ImportBankForm f = new ImportBankForm())
-                    {
-                        nVorschau = f.Vorschau(new StarMoney11Parser(), ImportKontext.Daten("Bank", "starmoney11.csv"));
-                        vVorschau = Lanvitra.Basis.AppContext.Context.BankImportBuchungen;
-                        nGespeichert = f.Speichern();
-                    }
-                });
+                    BuchungsForm aHost = Lanvitra.Tests.Buchungen.Erfassung.Show(4, 3);
+                    ImportBankForm f = Assert.IsType<ImportBankForm>(aHost.editBuchungsForm);
+                    System.Windows.Forms.ComboBox aFormat = Lanvitra.Tests.Buchungen.Erfassung.Field<System.Windows.Forms.ComboBox>(f, "comboFormat");
+                    aFormat.SelectedItem = aFormat.Items.Cast<Parser>().Single(p => p is StarMoney11Parser);
+                    Lanvitra.Tests.Buchungen.Erfassung.Field<System.Windows.Forms.TextBox>(f, "editFile").Text = ImportKontext.Daten("Bank", "starmoney11.csv");
+                    Lanvitra.Tests.Buchungen.Erfassung.Press(f, "buttonPreview");
+                    nVorschau = Lanvitra.Basis.AppContext.Context.BankImportBuchungen.Count;
+                    vsZeilen = Lanvitra.Tests.Buchungen.Erfassung.PoolRows(aHost);
+                    Lanvitra.Tests.Buchungen.Erfassung.Press(f, "buttonStart");
+                }, w => Lanvitra.Tests.Buchungen.Erfassung.Answer(w, "Ja"));
 
                 Assert.Equal(2, nVorschau);
-                Assert.Equal(2, vVorschau.Count);
-                Assert.Equal(2, nGespeichert);
+                // the preview stands in the pool list beside the form
+                Assert.Equal(2, vsZeilen.Count);
+                // the only window is the question before saving (no error, no "nothing found")
+                Assert.NotEmpty(vsFenster);
+                Assert.All(vsFenster, w => Assert.Contains(string.Format(Lanvitra.Basis.Global.RES("IDS_IMPORT_X_BUCHUNGEN_QUESTION"), 2), w));
                 List<Buchung> vGespeichert = k.Gespeichert();
                 Assert.Equal(2, vGespeichert.Count);
                 Assert.All(vGespeichert, b => Assert.Equal(BuchungsType.Bank, b.Type));
@@ -115,27 +122,36 @@ namespace Lanvitra.Tests.Imports
         {
             using (ImportKontext k = new ImportKontext())
             {
-                CustomCSVFakturaParser aFormat;
-                using (Stream s = File.OpenRead(ImportKontext.Daten("Faktura", "rechnungen.xml")))
-                    aFormat = (CustomCSVFakturaParser)new System.Xml.Serialization.XmlSerializer(typeof(CustomCSVFakturaParser)).Deserialize(s);
-
+            FormatAblegen(ImportFakturaForm.FormatFolder, ImportKontext.Daten("Faktura", "rechnungen.xml"));
+            try
+            {
                 int nVorschau = 0;
-                Dictionary<BuchungsType, int> mapAnzahl = null;
-                ImportKontext.Ausfuehren(() =>
+                List<string> vsZeilen = null;
+                // Import → Faktura of the booking screen (5/0) with the user format, Vorschau, Start answered Ja
+                List<string> vsFenster = Lanvitra.Tests.Buchungen.Erfassung.Run(() =>
                 {
-                    using (ImportFakturaForm f = new ImportFakturaForm())
-                    {
-                        nVorschau = f.Vorschau(aFormat, ImportKontext.Daten("Faktura", "rechnungen.csv"));
-                        mapAnzahl = f.Speichern();
-                    }
-                });
+                    BuchungsForm aHost = Lanvitra.Tests.Buchungen.Erfassung.Show(5, 0);
+                    ImportFakturaForm f = Assert.IsType<ImportFakturaForm>(aHost.editBuchungsForm);
+                    System.Windows.Forms.ComboBox aFormat = Lanvitra.Tests.Buchungen.Erfassung.Field<System.Windows.Forms.ComboBox>(f, "comboFormat");
+                    aFormat.SelectedItem = aFormat.Items.OfType<CustomCSVFakturaParser>().Single();
+                    Lanvitra.Tests.Buchungen.Erfassung.Field<System.Windows.Forms.TextBox>(f, "editFile").Text = ImportKontext.Daten("Faktura", "rechnungen.csv");
+                    Lanvitra.Tests.Buchungen.Erfassung.Press(f, "buttonPreview");
+                    nVorschau = Lanvitra.Basis.AppContext.Context.FakturaImportBuchungen.Count;
+                    vsZeilen = Lanvitra.Tests.Buchungen.Erfassung.PoolRows(aHost);
+                    Lanvitra.Tests.Buchungen.Erfassung.Press(f, "buttonStart");
+                }, w => Lanvitra.Tests.Buchungen.Erfassung.Answer(w, Lanvitra.Tests.Buchungen.Erfassung.Texts(w).Contains(Lanvitra.Basis.Global.RES("IDS_FAKTURA_IMPORT_DONE_INFO")) ? "Nein" : "Ja"));
 
                 Assert.Equal(3, nVorschau);
+                // the preview stands in the pool list beside the form
+                Assert.Equal(3, vsZeilen.Count);
                 Assert.Equal(new[] { BuchungsType.RechnungAnKunde, BuchungsType.RechnungVonLieferant, BuchungsType.RechnungAnKunde }, k.Gespeichert().Select(b => b.Type).ToArray());
-                Assert.Equal(2, mapAnzahl[BuchungsType.RechnungAnKunde]);
-                Assert.Equal(1, mapAnzahl[BuchungsType.RechnungVonLieferant]);
                 Assert.NotNull(ImportKontext.DB.GetDebitor(10002));
                 Assert.Null(Lanvitra.Basis.AppContext.Context.FakturaImportBuchungen);
+            }
+            finally
+            {
+                Directory.Delete(ImportFakturaForm.FormatFolder, true);
+            }
             }
         }
 

@@ -106,6 +106,7 @@ namespace Lanvitra.Tests.Imports
         internal static List<string> Ausfuehren(Action aAktion, Func<Form, bool> fAntwort)
         {
             List<string> vsFenster = new List<string>();
+            HashSet<Form> vGesehen = new HashSet<Form>();
             Exception aFehler = null;
             Thread aThread = new Thread(() =>
             {
@@ -115,7 +116,9 @@ namespace Lanvitra.Tests.Imports
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                     {
-                        vsFenster.Add(Beschreibung(f));
+                        // a window still open at the next tick (a slow machine) is written down once
+                        if (vGesehen.Add(f))
+                            vsFenster.Add(Beschreibung(f));
                         if (fAntwort == null || !fAntwort(f))
                             f.Close();
                     }
