@@ -155,6 +155,39 @@ namespace Lanvitra.Tests.App
 		}
 
 		/// <summary>
+		/// Waits until the program has done its work (its processor time, /proc/PID/stat, grows by
+		/// less than 50 ms in each of two half seconds after another) or the time is over.
+		/// </summary>
+		public void WaitForIdle(int iSeconds)
+		{
+			DateTime dtEnd = DateTime.Now.AddSeconds(iSeconds);
+			long lLast = CpuTicks();
+			int iQuiet = 0;
+			while (iQuiet < 2 && DateTime.Now < dtEnd && !HasExited)
+			{
+				Thread.Sleep(500);
+				long lNow = CpuTicks();
+				iQuiet = lNow - lLast < 5 ? iQuiet + 1 : 0;
+				lLast = lNow;
+			}
+		}
+
+		/// <summary>User and system time of the program in clock ticks (1/100 s).</summary>
+		private long CpuTicks()
+		{
+			try
+			{
+				string strStat = File.ReadAllText("/proc/" + m_hProcess.Id + "/stat");
+				string[] fields = strStat.Substring(strStat.LastIndexOf(')') + 2).Split(' ');
+				return long.Parse(fields[11]) + long.Parse(fields[12]);
+			}
+			catch (IOException)
+			{
+				return 0;
+			}
+		}
+
+		/// <summary>
 		/// Gives the window the keyboard focus and types the text (XTEST keys).
 		/// </summary>
 		public void Type(string strWindowName, string strText)

@@ -57,7 +57,7 @@ namespace Lanvitra.Tests.App
 					}
 					Assert.True(bOpened, host.Key + " did not open " + host.Value.Name + "\n" + program.Log);
 					// the section finishes building its screens before the next button is clicked
-					System.Threading.Thread.Sleep(2000);
+					program.WaitForIdle(60);
 				}
 				Assert.DoesNotContain("Exception", program.Log);
 			}
