@@ -204,11 +204,13 @@ namespace Lanvitra.Basis
                 }
 
                 ProgressThreadDialog.RaiseUpdateProgress(0, Global.RES("IDS_UPLOAD_BUGREPORT_TASK"), 50);
-                using (HttpFormPoster hPoster = new HttpFormPoster(Context.GetServiceURL(BugReportScript)))
+                string strServer = Context.Options.D24Server;
+                if (!strServer.StartsWith("http", StringComparison.OrdinalIgnoreCase))
+                    strServer = "https://" + strServer;
+                using (HttpFormPoster hPoster = new HttpFormPoster(strServer.TrimEnd('/') + "/" + BugReportScript))
                 {
-                    // The client is named as in every request to the service (before the login there is none).
-                    if (Context.Mandant != null)
-                        Context.AddServiceValues(hPoster);
+                    hPoster.AddValue("officeid", Context.Options.OfficeID ?? string.Empty);
+                    hPoster.AddValue("mandantid", Context.Mandant == null ? string.Empty : Context.Mandant.D24ID.ToString());
                     hPoster.AddValue("user", Context.CurrentBearbeiter == null ? string.Empty : Context.CurrentBearbeiter.Kuerzel);
                     hPoster.AddValue("version", Context.GetCurrentVersion());
                     hPoster.AddBinary(File.ReadAllBytes(strZip), "bugreport");
