@@ -63,6 +63,8 @@ namespace Lanvitra.Basis
 
             if (!OpenMandant(hDatabase, hBearbeiter))
                 return;
+            if (CurrentBearbeiter.OptionCheckForDataOnStartup)
+                CheckForDataOnline();
 
             if (UtilCol.TOCRAvailable()) OCRErfassung = new OCR.OCRErfassung();
             MainForm = new MainForm();
