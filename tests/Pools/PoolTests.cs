@@ -10,9 +10,11 @@ using AppContext = Lanvitra.Basis.AppContext;
 using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.Objekte;
 using Lanvitra.Basis.Objekte.Buchungen;
+using Lanvitra.Basis.UI;
 using Lanvitra.Basis.UI.Dialogs;
 using Lanvitra.Basis.UI.PoolForms;
 using Lanvitra.Tests.Data;
+using Lanvitra.Tests.Dialogs;
 using Lanvitra.Tests.Part009;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -106,6 +108,62 @@ namespace Lanvitra.Tests.Pools
                     using (ZipArchive zip = ZipFile.OpenRead(strFile))
                     using (StreamReader reader = new StreamReader(zip.GetEntry("pool.json").Open()))
                         Assert.Equal(hPool.ID, (int)JObject.Parse(reader.ReadToEnd())["Pool"]["ID"]);
+                });
+            }
+        }
+
+        [Fact]
+        public void CashPoolOfTheClientsYearIsCreatedAndOpensTheCashBook()
+        {
+            using (ClientFolder client = new ClientFolder())
+            {
+                Bearbeiter hUser = AppContext.Context.CurrentBearbeiter;
+                hUser.RightCreatePool = true;
+                hUser.RightKassenbuch = true;
+                // The client's cash account has passed the one-time GoBD check of balance and number.
+                AppContext.Context.AdminOptions.KasseKontoValidatedByUser.Add(AppContext.Context.DBContext.GetKasseKonten().Single().ID, true);
+
+                Ui.Sta(() =>
+                {
+                    MainForm hMain = new MainForm();
+                    AppContext.Context.MainForm = hMain;
+                    // Pool verwalten: "Anlegen" a pool of March 2024 (the client's year) with the
+                    // cash box; the period far from today is confirmed.
+                    PoolManagementListForm list = new PoolManagementListForm();
+                    list.Show();
+                    using (Dialoge dlg = new Dialoge()
+                        .Then<EditPoolDialog>(d =>
+                        {
+                            // Posted, so the boxes it opens come after the timer's tick.
+                            d.BeginInvoke((Action)(() =>
+                            {
+                                ComboBox periode = Dialoge.Feld<ComboBox>(d, "comboPeriode");
+                                periode.Text = "2024-03";
+                                DialogUi.Leave(periode);
+                                Dialoge.Feld<CheckBox>(d, "checkKasse").Checked = true;
+                                Dialoge.Feld<Button>(d, "buttonSave").PerformClick();
+                            }));
+                        })
+                        .Box("&Ja"))
+                    {
+                        Dialoge.Feld<Button>(list, "buttonCreate").PerformClick();
+                        Pool hNeu = (Pool)Dialoge.Feld<BindingSource>(list, "poolBindingSource").Current;
+                        Assert.True(dlg.Fertig);
+                        Assert.Empty(dlg.Unerwartet);
+                        Assert.Equal(202403, hNeu.Monat);
+                        Assert.Equal(1000, hNeu.KasseKonto.Sachkonto);
+
+                        // The user selects the new pool and opens it ("Bearbeiten"): a cash pool
+                        // goes to the cash book.
+                        DataGridView grid = Dialoge.Feld<DataGridView>(list, "dataGridPools");
+                        grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[1];
+                        Dialoge.Feld<Button>(list, "buttonOpen").PerformClick();
+                        Assert.Empty(dlg.Unerwartet);
+                        Assert.Same(hNeu, AppContext.Context.CurrentPool);
+                        Assert.Equal((byte)MainMenuItems.KASSE, hMain.CurrentContentID);
+                    }
+                    list.Close();
+                    AppContext.Context.MainForm = null;
                 });
             }
         }
