@@ -114,7 +114,7 @@ namespace Lanvitra.Tests.Imports
                 System.Windows.Forms.Timer aTimer = new System.Windows.Forms.Timer { Interval = 100 };
                 aTimer.Tick += (s, e) =>
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !f.InvokeRequired).ToList())
                     {
                         // a window still open at the next tick (a slow machine) is written down once
                         if (vGesehen.Add(f))

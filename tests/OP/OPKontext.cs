@@ -73,7 +73,7 @@ namespace Lanvitra.Tests.OPArea
                 System.Windows.Forms.Timer hTimer = new System.Windows.Forms.Timer { Interval = 100 };
                 hTimer.Tick += (s, e) =>
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !f.InvokeRequired).ToList())
                     {
                         listFenster.Add(f.GetType().Name + " " + f.Text + ": " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text).Where(t => !string.IsNullOrEmpty(t))));
                         if (fAntwort == null || !fAntwort(f))

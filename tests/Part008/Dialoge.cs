@@ -20,7 +20,7 @@ namespace Lanvitra.Tests.Part008
                 System.Windows.Forms.Timer aTimer = new System.Windows.Forms.Timer { Interval = 100 };
                 aTimer.Tick += (s, e) =>
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !f.InvokeRequired).ToList())
                     {
                         vsFenster.Add(Beschreibung(f));
                         f.Close();
