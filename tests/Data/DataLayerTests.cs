@@ -244,6 +244,38 @@ namespace Lanvitra.Tests.Data
         }
 
         [Fact]
+        public void SettledSplitPartsAndMergedItemsAreInTheArchive()
+        {
+            using (ClientFolder client = new ClientFolder())
+            {
+                DatabaseBridge db = AppContext.Context.DBContext;
+                Buchung hBuchung = new Buchung { PoolID = NewPool(202404, "April").ID, Type = BuchungsType.RechnungAnKunde, BelegNummer = "R-2000" };
+                hBuchung.SetValues(new DateTime(2024, 4, 12), 119.00m, 10000, 8400, "Rechnung 2000", null);
+                db.SaveBuchung(hBuchung);
+                // A pool item and a ledger item split, the first part of each settled.
+                foreach (string strBeleg in new[] { "R-2000", "R-1001" })
+                {
+                    OP hOP = Items(strBeleg).Single();
+                    db.SaveOPSplits(hOP, new List<OPSplit> { Part(hOP.ID, 100.00m, new DateTime(2024, 5, 12)), Part(hOP.ID, 19.00m, new DateTime(2024, 6, 12)) });
+                    db.MarkAsAusgeziffert(Items(strBeleg)[0]);
+                }
+
+                // The second parts merged (as OPListForm merges), then the merged item settled.
+                LinkedList<OP> listOPs = new LinkedList<OP>(new[] { Items("R-2000").Single(), Items("R-1001").Single() });
+                OP hMerged = new OP { m_iKonto = 10000, m_strBelegNumber = "S-1", m_dtDate = new DateTime(2024, 4, 20), m_dtFaelligBrutto = new DateTime(2024, 5, 20) };
+                db.SaveOPMerge(hMerged, listOPs, null);
+                foreach (OP hOP in listOPs)
+                    db.MarkAsAusgeziffert(hOP);
+                db.MarkAsAusgeziffert(Items("S-1").Single());
+                Assert.Empty(AppContext.Context.GetOP(true).Where(k => k.Key.ID == 10000).SelectMany(k => k.Value.Values).SelectMany(l => l));
+
+                Assert.Equal(new[] { "R-1001/1:100.00", "R-1001/2:19.00", "R-2000/1:100.00", "R-2000/2:19.00", "S-1/Z:38.00" },
+                    db.GetArchivOPDict(true).Single(k => k.Key.ID == 10000).Value.Values.SelectMany(l => l)
+                        .Select(o => o.m_strBelegNumber + "/" + (o.m_bIsMerged ? "Z" : o.m_iSplitNr.ToString()) + ":" + o.m_decBetragSoll.Value.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)).OrderBy(s => s).ToArray());
+            }
+        }
+
+        [Fact]
         public void CashBookEntryUpdatesTheRunningBalance()
         {
             using (ClientFolder client = new ClientFolder())

@@ -31,7 +31,8 @@ namespace Lanvitra.Basis.Datenbank.Basis
         /// <param name="strTable">Die OP Tabellen welche zusammengeführt werden sollen</param>
         /// <param name="hDictTempOP">Die Varible mit der zusammengefügt wird</param>
         /// <param name="bDebitorNotKreditor">Gibt an, ob es Debitor OP's sind</param>
-        protected virtual void AddMergedOPs(string strTable, SortedDictionary<int, SortedDictionary<string, LinkedList<OP>>> hDictTempOP, bool bDebitorNotKreditor, DbConnection poolCon)
+        /// <param name="bAusgeziffert">true: die ausgezifferten statt der offenen (für das Archiv)</param>
+        protected virtual void AddMergedOPs(string strTable, SortedDictionary<int, SortedDictionary<string, LinkedList<OP>>> hDictTempOP, bool bDebitorNotKreditor, DbConnection poolCon, bool bAusgeziffert = false)
         {
             //Ist die Swiss Edition
             bool bCHCheck = AppContext.Context.FibuIsCH() && !bDebitorNotKreditor;
@@ -52,9 +53,9 @@ namespace Lanvitra.Basis.Datenbank.Basis
                 {
                     while (drPool.Read())
                     {
-                        // Column 8 is Ausgeziffert. Rows that are already cleared are skipped, so
-                        // only open items get merged.
-                        if (!drPool.GetBoolean(8))
+                        // Column 8 is Ausgeziffert. Only the open rows are taken, for the archive
+                        // only the cleared ones.
+                        if (drPool.GetBoolean(8) == bAusgeziffert)
                         {
                             OP opTemp = new OP
                             {

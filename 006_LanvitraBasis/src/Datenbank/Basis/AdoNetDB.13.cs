@@ -2569,8 +2569,76 @@ namespace Lanvitra.Basis.Datenbank.Basis
         private const string c_strFibuOPColumns = "OPNR, KONTO, GGKONTO, BELEG, BETRAG, SH, RDATUM, FDATUM_SK, FDATUM_BR, BUCHTEXT, SKONTO, MWST, STATUS, TEXT2, TEXT4, MEM";
 
         /// <summary>
+        /// The changes of an item read by GetArchivOPDict: OPNR or BuchungsID first, then these
+        /// columns (Mahnstufen and PoolOPSplit name the unjustified discount differently).
+        /// </summary>
+        private const string c_strArchivOPUpdateColumns = "SplitNr, Ausgeziffert, Betrag, Faellig, FaelligSkonto, Gezahlt, Buchungstext, BelegNummer, Datum, Skontosatz, Status, {0}, Mahn1, Mahn2, Mahn3, RefNr, OPMemo";
+
+        private void ReadArchivOPUpdates(DbDataReader reader, Dictionary<string, List<OPUpdates>> dict)
+        {
+            while (reader.Read())
+            {
+                OPUpdates hUpdates = new OPUpdates
+                {
+                    m_iSplitNr = reader.IsDBNull(1) ? 0 : reader.GetInt32(1),
+                    m_bAusgeziffert = !reader.IsDBNull(2) && reader.GetBoolean(2),
+                    m_decBetrag = reader.GetNDecimal(3),
+                    m_dtFaellig = reader.GetNDateTime(4),
+                    m_dtFaelligSkonto = reader.GetNDateTime(5),
+                    m_bGezahlt = !reader.IsDBNull(6) && reader.GetBoolean(6),
+                    m_strBuchungstext = reader[7].ToString(),
+                    m_strBelegNumber = reader[8].ToString(),
+                    m_dtDate = reader.GetNDateTime(9),
+                    m_decSkontosatz = reader.GetNDecimal(10),
+                    m_bUnberechtigteSkontierung = !reader.IsDBNull(12) && reader.GetBoolean(12),
+                    m_dtMahn1 = reader.GetNDateTime(13),
+                    m_dtMahn2 = reader.GetNDateTime(14),
+                    m_dtMahn3 = reader.GetNDateTime(15),
+                    m_strRefNr = GetString(reader, 16),
+                    m_strOPMemo = GetString(reader, 17)
+                };
+                if (!reader.IsDBNull(11))
+                    hUpdates.m_status = (OPStatusEnum)reader.GetInt32(11);
+                string strID = reader[0].ToString();
+                if (!dict.ContainsKey(strID))
+                    dict.Add(strID, new List<OPUpdates>());
+                dict[strID].Add(hUpdates);
+            }
+        }
+
+        /// <summary>
+        /// A part of a split item as GetOPDict builds it: the part's own data, its amount on the
+        /// item's side (a negative amount on the other side), the rest from the item.
+        /// </summary>
+        private static OP CreateArchivSplitOP(OP hOP, OPUpdates hUpdates)
+        {
+            OP subOP = new OP
+            {
+                m_bIsMerged = false, m_bInPool = hOP.m_bInPool, m_bIsPayed = hUpdates.m_bGezahlt, m_iSplitNr = hUpdates.m_iSplitNr, ID = hOP.ID,
+                m_iKonto = hOP.m_iKonto, m_iGegenKonto = hOP.m_iGegenKonto, m_strBelegNumber = hUpdates.m_strBelegNumber, m_strRefNr = hUpdates.m_strRefNr,
+                m_dtDate = hUpdates.m_dtDate, m_dtFaelligSkonto = hUpdates.m_dtFaelligSkonto, m_dtFaelligBrutto = hUpdates.m_dtFaellig,
+                m_strBuchungstext = hUpdates.m_strBuchungstext, m_strVerwendungszweck = hOP.m_strVerwendungszweck, m_decSkonto = hUpdates.m_decSkontosatz ?? 0,
+                m_dtMahn1 = hUpdates.m_dtMahn1, m_dtMahn2 = hUpdates.m_dtMahn2, m_dtMahn3 = hUpdates.m_dtMahn3, m_decInterest = hOP.m_decInterest, DecFees = hOP.DecFees,
+                m_decPartPayment = hOP.m_decPartPayment, m_decMwSt = hOP.m_decMwSt, m_status = hUpdates.m_status,
+                m_bUnberechtigteSkontierung = hUpdates.m_bUnberechtigteSkontierung, m_dtExecutionDay = hOP.m_dtExecutionDay, m_strOPMemo = hUpdates.m_strOPMemo
+            };
+            if (!hUpdates.m_decBetrag.HasValue)
+            {
+                subOP.m_decBetragHaben = hOP.m_decBetragHaben;
+                subOP.m_decBetragSoll = hOP.m_decBetragSoll;
+            }
+            else if ((hUpdates.m_decBetrag.Value >= 0) == hOP.m_decBetragHaben.HasValue)
+                subOP.m_decBetragHaben = Math.Abs(hUpdates.m_decBetrag.Value);
+            else
+                subOP.m_decBetragSoll = Math.Abs(hUpdates.m_decBetrag.Value);
+            return subOP;
+        }
+
+        /// <summary>
         /// The settled open items of customers or suppliers: the ledger's archive (OPDEBARCH,
-        /// OPKREDARCH), the ledger's items settled here and the settled pool bookings.
+        /// OPKREDARCH), the ledger's items settled here, the settled pool bookings, and the
+        /// settled parts of split items and settled merged items, each as GetOPDict shows it
+        /// while open (a split item as its parts, never as a whole beside them).
         /// </summary>
         public override SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> GetArchivOPDict(bool bDebitorNotKreditor)
         {
@@ -2578,25 +2646,27 @@ namespace Lanvitra.Basis.Datenbank.Basis
             int iTo = bDebitorNotKreditor ? AppContext.Context.GetMaxDebitor() : AppContext.Context.GetMaxKreditor();
             SortedDictionary<int, SortedDictionary<string, LinkedList<OP>>> hDict = new SortedDictionary<int, SortedDictionary<string, LinkedList<OP>>>();
 
-            // The ledger items settled here: the newest change of each item number.
-            HashSet<string> setAusgeziffert = new HashSet<string>();
+            // The changes of the ledger items (the newest per item number and split) and the parts
+            // of the pool bookings.
+            Dictionary<string, List<OPUpdates>> dictMahn = new Dictionary<string, List<OPUpdates>>();
+            Dictionary<string, List<OPUpdates>> dictPoolSplit = new Dictionary<string, List<OPUpdates>>();
             using (DbCommand cmd = GetNewCommandObject())
             using (DbConnection con = OpenConnection("pool"))
             {
                 cmd.Connection = con;
-                using (DbDataReader reader = ExecuteReader(cmd, "SELECT Mahnstufen.OPNR, Mahnstufen.Ausgeziffert FROM Mahnstufen INNER JOIN " +
-                    "(SELECT MAX(StammdatenPoolID) AS StammdatenPoolID, OPNR, SplitNr FROM Mahnstufen GROUP BY OPNR, SplitNr) AS MAHNTOP " +
-                    "ON Mahnstufen.StammdatenPoolID = MAHNTOP.StammdatenPoolID AND Mahnstufen.OPNR = MAHNTOP.OPNR AND Mahnstufen.SplitNr = MAHNTOP.SplitNr"))
-                {
-                    while (reader.Read())
-                        if (reader.GetBoolean(1))
-                            setAusgeziffert.Add(reader[0].ToString());
-                }
+                using (DbDataReader reader = ExecuteReader(cmd, "SELECT Mahnstufen.OPNR, " + string.Format(c_strArchivOPUpdateColumns, "UnberechtigteSkontierung").Replace("SplitNr", "Mahnstufen.SplitNr") +
+                    " FROM Mahnstufen INNER JOIN (SELECT MAX(StammdatenPoolID) AS StammdatenPoolID, OPNR, SplitNr FROM Mahnstufen GROUP BY OPNR, SplitNr) AS MAHNTOP " +
+                    "ON Mahnstufen.StammdatenPoolID = MAHNTOP.StammdatenPoolID AND Mahnstufen.OPNR = MAHNTOP.OPNR AND Mahnstufen.SplitNr = MAHNTOP.SplitNr ORDER BY Mahnstufen.SplitNr"))
+                    ReadArchivOPUpdates(reader, dictMahn);
+                using (DbDataReader reader = ExecuteReader(cmd, "SELECT BuchungsID, " + string.Format(c_strArchivOPUpdateColumns, "UnberechtSkonto") + " FROM PoolOPSplit ORDER BY BuchungsID, SplitNr"))
+                    ReadArchivOPUpdates(reader, dictPoolSplit);
 
+                // A settled pool booking is listed whole; of a split one its settled parts.
                 using (DbDataReader reader = ExecuteReader(cmd, "SELECT PoolBuchung.ID, PoolBewegung.Konto, PoolBuchung.BelegNummer, PoolBewegung.Betrag, PoolBewegung.IstHabenNichtSoll, " +
-                    "PoolBuchung.Datum, PoolBuchung.FaelligSkonto, PoolBuchung.Faellig, PoolBewegung.Buchungstext, PoolBuchung.Skontosatz, PoolBuchung.Status, PoolBuchung.RefNr, PoolBuchung.OPMemo " +
+                    "PoolBuchung.Datum, PoolBuchung.FaelligSkonto, PoolBuchung.Faellig, PoolBewegung.Buchungstext, PoolBuchung.Skontosatz, PoolBuchung.Status, PoolBuchung.RefNr, PoolBuchung.OPMemo, PoolBuchung.Ausgeziffert " +
                     "FROM (PoolBewegung INNER JOIN PoolBuchung ON PoolBewegung.BuchungsID = PoolBuchung.ID) INNER JOIN Pool ON PoolBuchung.PoolID = Pool.ID " +
-                    "WHERE PoolBewegung.Pos = 0 AND PoolBuchung.Ausgeziffert = 1 AND PoolBewegung.Konto >= @From AND PoolBewegung.Konto <= @To AND Pool.EmpfangenUm IS NULL",
+                    "WHERE PoolBewegung.Pos = 0 AND (PoolBuchung.Ausgeziffert = 1 OR PoolBuchung.ID IN (SELECT BuchungsID FROM PoolOPSplit WHERE Ausgeziffert = 1)) " +
+                    "AND PoolBewegung.Konto >= @From AND PoolBewegung.Konto <= @To AND Pool.EmpfangenUm IS NULL",
                     "@From", iFrom, "@To", iTo))
                 {
                     while (reader.Read())
@@ -2621,9 +2691,16 @@ namespace Lanvitra.Basis.Datenbank.Basis
                         hOP.m_strRefNr = GetString(reader, 11);
                         hOP.m_strOPMemo = GetString(reader, 12);
                         hOP.m_iGegenKonto = -1;
-                        AddOPToDict(hDict, hOP);
+                        if (!reader.IsDBNull(13) && reader.GetBoolean(13))
+                            AddOPToDict(hDict, hOP);
+                        else
+                            foreach (OPUpdates hUpdates in dictPoolSplit[hOP.ID].Where(u => u.m_bAusgeziffert))
+                                AddOPToDict(hDict, CreateArchivSplitOP(hOP, hUpdates));
                     }
                 }
+
+                AddMergedOPs("OPZusammen", hDict, bDebitorNotKreditor, con, true);
+                AddMergedOPs("PoolOPZusammen", hDict, bDebitorNotKreditor, con, true);
             }
 
             if (m_iLastFibuDbYear != 0)
@@ -2642,14 +2719,28 @@ namespace Lanvitra.Basis.Datenbank.Basis
                                 AddOPToDict(hDict, CreateFibuOP(reader));
                         }
                     }
-                    if (setAusgeziffert.Count > 0 && CheckIfTableExists(strOPTable, con))
+                    // A ledger item with one change is settled whole; with several it is split, and
+                    // its settled parts (not split 0) are listed.
+                    if (dictMahn.Values.Any(l => l.Any(u => u.m_bAusgeziffert)) && CheckIfTableExists(strOPTable, con))
                     {
                         using (DbDataReader reader = ExecuteReader(cmd, "SELECT " + c_strFibuOPColumns + " FROM " + strOPTable + " WHERE KONTO >= @From AND KONTO <= @To ORDER BY KONTO, BELEG",
                             "@From", iFrom, "@To", iTo))
                         {
                             while (reader.Read())
-                                if (setAusgeziffert.Contains(reader[0].ToString()))
-                                    AddOPToDict(hDict, CreateFibuOP(reader));
+                            {
+                                List<OPUpdates> listUpdates;
+                                if (!dictMahn.TryGetValue(reader[0].ToString(), out listUpdates))
+                                    continue;
+                                if (listUpdates.Count == 1)
+                                {
+                                    if (listUpdates[0].m_bAusgeziffert)
+                                        AddOPToDict(hDict, CreateFibuOP(reader));
+                                    continue;
+                                }
+                                OP hOP = CreateFibuOP(reader);
+                                foreach (OPUpdates hUpdates in listUpdates.Where(u => u.m_bAusgeziffert && u.m_iSplitNr != 0))
+                                    AddOPToDict(hDict, CreateArchivSplitOP(hOP, hUpdates));
+                            }
                         }
                     }
                 }
