@@ -102,6 +102,8 @@ namespace Lanvitra.Tests.OPArea
                     TreeNode hMarch = hYear.Nodes.Cast<TreeNode>().Single(n => n.Tag is UStVA);
 
                     hTree.SelectedNode = hMarch;
+                    // the tree draws itself once and comes to rest (no endless repaint)
+                    Application.DoEvents();
 
                     UStVA hUStVA = AppContext.Context.CurrentUStVA;
                     Assert.Equal(3, hUStVA.Month);

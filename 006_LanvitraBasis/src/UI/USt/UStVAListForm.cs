@@ -33,12 +33,15 @@ namespace Lanvitra.Basis.UI.USt
                 backgroundColor = new SolidBrush(Color.FromArgb(127, 146, 160));
             else if (e.Node.PrevVisibleNode == null || e.Node.PrevVisibleNode.BackColor == Color.White)
             {
-                e.Node.BackColor = Color.FromArgb(241, 245, 250);
+                // Set only on a change: under Mono each set repaints the tree, without end.
+                if (e.Node.BackColor != Color.FromArgb(241, 245, 250))
+                    e.Node.BackColor = Color.FromArgb(241, 245, 250);
                 backgroundColor = new SolidBrush(e.Node.BackColor);
             }
             else
             {
-                e.Node.BackColor = Color.White;
+                if (e.Node.BackColor != Color.White)
+                    e.Node.BackColor = Color.White;
                 backgroundColor = new SolidBrush(e.Node.BackColor);
             }
 
