@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Lanravan.UI.Controls;
 using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.Objekte.Buchungen;
 using Lanvitra.Basis.Objekte.Konten;
@@ -49,6 +50,29 @@ namespace Lanvitra.Tests.OPArea
                 Assert.Equal("Rechnung 1003 (Raten)", hRead.m_strBuchungstext);
                 Assert.True((hRead.m_status & OPStatusEnum.OP_KZ_ZSPERRE) != 0);
                 Assert.Equal(238.00m, hRead.m_decBetragSoll);
+            }
+        }
+
+        [Fact]
+        public void DiscountTypedIntoThePayAmountDialogIsAPercentage()
+        {
+            using (OPKontext.Client())
+            {
+                OP hOP = Item(true, "R-1003");
+                OPKontext.Run(() =>
+                {
+                    EditOPAmountDialog hDlg = new EditOPAmountDialog(hOP);
+                    OPKontext.Show(hDlg);
+                    UnitTextBox hSkonto = OPKontext.Field<UnitTextBox>(hDlg, "editSkonto");
+                    hSkonto.Text = string.Empty;
+                    hSkonto.Focus();
+                    Lanvitra.Tests.Part009.Ui.Type(hSkonto, "3");
+                    Lanvitra.Tests.Dialogs.DialogUi.Leave(hSkonto);
+                    OPKontext.Field<UnitTextBox>(hDlg, "editZahlBetrag").Value = 100.00m;
+                    OPKontext.Field<Button>(hDlg, "buttonSave").PerformClick();
+                    Assert.Equal(DialogResult.OK, hDlg.DialogResult);
+                });
+                Assert.Equal(3m, hOP.m_decSkonto);
             }
         }
 

@@ -64,7 +64,7 @@ namespace Lanvitra.Basis.UI.Dialogs
             SuspendLayout();
             Text = "Zahlbetrag bearbeiten";
             labelBetrag = OPDialogLayout.AddRow(this, 0, "Betrag", new Label { Name = "labelBetrag" }, 120);
-            editSkonto = OPDialogLayout.AddRow(this, 1, "Skonto %", new UnitTextBox { Unit = "%", Name = "editSkonto" }, 100);
+            editSkonto = OPDialogLayout.AddRow(this, 1, "Skonto %", new UnitTextBox { Unit = "%", EnteringCents = false, Name = "editSkonto" }, 100);
             editZahlBetrag = OPDialogLayout.AddRow(this, 2, "Zahlbetrag", OPDialogLayout.NewAmount(null), 120);
             editZahlBetrag.Name = "editZahlBetrag";
             buttonSave = new Button { Name = "buttonSave" };

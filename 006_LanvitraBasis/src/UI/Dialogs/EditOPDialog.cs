@@ -83,7 +83,7 @@ namespace Lanvitra.Basis.UI.Dialogs
             editDatum = OPDialogLayout.AddRow(this, 1, "Belegdatum", OPDialogLayout.NewDate(null), 100);
             editFaellig = OPDialogLayout.AddRow(this, 2, "Fällig (netto)", OPDialogLayout.NewDate(null), 100);
             editFaelligSkonto = OPDialogLayout.AddRow(this, 3, "Fällig (Skonto)", OPDialogLayout.NewDate(null), 100);
-            editSkonto = OPDialogLayout.AddRow(this, 4, "Skonto %", new UnitTextBox { Unit = "%" }, 100);
+            editSkonto = OPDialogLayout.AddRow(this, 4, "Skonto %", new UnitTextBox { Unit = "%", EnteringCents = false }, 100);
             editBuchungstext = OPDialogLayout.AddRow(this, 5, "Buchungstext", new EnterToTabTextBox(), 250);
             editRefNr = OPDialogLayout.AddRow(this, 6, "Referenz-Nr.", new EnterToTabTextBox(), 250);
             bool bDebitor = m_hOP.m_hPersKonto is Debitor;

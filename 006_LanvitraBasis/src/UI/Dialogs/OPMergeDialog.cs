@@ -93,7 +93,7 @@ namespace Lanvitra.Basis.UI.Dialogs
             editDatum = OPDialogLayout.AddRow(this, 2, "Belegdatum", OPDialogLayout.NewDate(null), 100);
             editFaellig = OPDialogLayout.AddRow(this, 3, "Fällig (netto)", OPDialogLayout.NewDate(null), 100);
             editFaelligSkonto = OPDialogLayout.AddRow(this, 4, "Fällig (Skonto)", OPDialogLayout.NewDate(null), 100);
-            editSkonto = OPDialogLayout.AddRow(this, 5, "Skonto %", new UnitTextBox { Unit = "%" }, 100);
+            editSkonto = OPDialogLayout.AddRow(this, 5, "Skonto %", new UnitTextBox { Unit = "%", EnteringCents = false }, 100);
             editBuchungstext = OPDialogLayout.AddRow(this, 6, "Buchungstext", new EnterToTabTextBox(), 250);
             buttonSave = new Button { Name = "buttonSave" };
             buttonCancel = new Button { Name = "buttonCancel" };
