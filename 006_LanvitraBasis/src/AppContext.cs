@@ -91,6 +91,7 @@ namespace Lanvitra.Basis
         public CurrentBuchungChangedEventHandler OnCurrentBuchungChanged;
         public BuchungSavedEventHandler OnBuchungSaved;
         public BuchungSavedEventHandler OnBuchungReloaded;
+        public BuchungDeletedEventHandler OnBuchungDeleted;
         public InputErrorEventHandler OnInputError;
         public CurrentFinanzkontoChangedEventHandler OnCurrentFinanzkontoChanged;
         public CurrentDboxPoolChangedEventHandler OnDboxPoolChanged;
@@ -725,6 +726,7 @@ namespace Lanvitra.Basis
             OpenBuchungen.Remove(hBuchung);
             if (hBuchung == m_hCurrentBuchung)
                 SetCurrentBuchung(null, false);
+            UtilCol.InvokeEventHandler(OnBuchungDeleted, this, new BuchungEventArg(hBuchung));
         }
 
         /// <summary>

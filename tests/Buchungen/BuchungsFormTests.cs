@@ -95,6 +95,41 @@ namespace Lanvitra.Tests.Buchungen
         }
 
         /// <summary>
+        /// A saved booking chosen again in the pool list and deleted (question answered Yes) is
+        /// gone from the pool and from the list.
+        /// </summary>
+        [Fact]
+        public void DeletedBookingLeavesThePoolList()
+        {
+            using (new ClientFolder())
+            {
+                Pool hPool = Erfassung.OpenNewPool(202403, "Ausgangsrechnungen");
+                List<string> listRows = null;
+                List<string> listWindows = Erfassung.Run(() =>
+                {
+                    BuchungsForm hHost = Erfassung.Show(0, 0);
+                    EditRAKBuchungForm hEdit = Assert.IsType<EditRAKBuchungForm>(hHost.editBuchungsForm);
+                    Erfassung.Enter(hEdit, "editBetrag", 119.00m);
+                    Erfassung.Enter(hEdit, "dateBeleg", new DateTime(2024, 3, 12));
+                    Erfassung.EnterText(hEdit, "editBelegNumber", "R-1011");
+                    Erfassung.EnterKonto(hEdit, "editPersKonto", 10000);
+                    Erfassung.EnterKonto(hEdit, "editSachKonto", 8400);
+                    Erfassung.Press(hEdit, "buttonSave");
+
+                    System.Windows.Forms.DataGridView hGrid = Erfassung.Field<System.Windows.Forms.DataGridView>(hHost.poolForm, "dataGridBuchungen");
+                    hGrid.CurrentCell = hGrid.Rows[1].Cells[0];
+                    Assert.Equal("R-1011", AppContext.Context.CurrentBuchung.BelegNummer);
+                    Erfassung.Press(hEdit, "buttonDelete");
+                    listRows = Erfassung.PoolRows(hHost);
+                }, f => Erfassung.Answer(f, "Ja"));
+
+                Assert.Empty(AppContext.Context.DBContext.GetBuchungen(hPool.ID));
+                Assert.DoesNotContain(listRows, r => r.Contains("R-1011"));
+                Assert.Single(listWindows);
+            }
+        }
+
+        /// <summary>
         /// A booking typed in without its revenue account is not stored: the user is told the
         /// account is missing and the booking stays open in the form.
         /// </summary>

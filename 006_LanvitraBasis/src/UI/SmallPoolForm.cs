@@ -70,6 +70,7 @@ namespace Lanvitra.Basis.UI
 			AppContext.Context.OnCurrentBuchungChanged += OnCurrentBuchungChanged;
 			AppContext.Context.OnBuchungSaved += OnBuchungSaved;
 			AppContext.Context.OnBuchungReloaded += OnBuchungSaved;
+			AppContext.Context.OnBuchungDeleted += OnBuchungSaved;
 			AppContext.Context.DragAndDropVorabFinished += OnDragAndDropVorabFinished;
 			AppContext.Context.UpdateDboxContent += OnDboxContentChanged;
 			AppContext.Context.OnImportBuchungenChanged += OnImportBuchungenChanged;
@@ -430,6 +431,7 @@ namespace Lanvitra.Basis.UI
 			AppContext.Context.OnCurrentBuchungChanged -= OnCurrentBuchungChanged;
 			AppContext.Context.OnBuchungSaved -= OnBuchungSaved;
 			AppContext.Context.OnBuchungReloaded -= OnBuchungSaved;
+			AppContext.Context.OnBuchungDeleted -= OnBuchungSaved;
 			AppContext.Context.DragAndDropVorabFinished -= OnDragAndDropVorabFinished;
 			AppContext.Context.UpdateDboxContent -= OnDboxContentChanged;
 			AppContext.Context.OnImportBuchungenChanged -= OnImportBuchungenChanged;
