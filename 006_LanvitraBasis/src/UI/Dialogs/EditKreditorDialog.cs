@@ -266,24 +266,14 @@ namespace Lanvitra.Basis.UI.Dialogs
 		{
 			if (m_hKreditor == null)
 				return;
-			string strKundenNummer = editKundenNummer.Text.Trim();
-			if ((m_hKreditor.KundenNummer ?? "") != strKundenNummer)
-			{
-				m_bDataChanged = true;
-				m_hKreditor.KundenNummer = strKundenNummer;
-			}
+			m_hKreditor.KundenNummer = Take(m_hKreditor.KundenNummer, editKundenNummer.Text);
 			int? iPrioritaet = editPrioritaet.Value == null ? (int?)null : Convert.ToInt32(editPrioritaet.Value);
 			if (m_hKreditor.Prioritaet != iPrioritaet)
 			{
 				m_bDataChanged = true;
 				m_hKreditor.Prioritaet = iPrioritaet;
 			}
-			string strInhaber = editKontoinhaber.Text.Trim();
-			if ((m_hKreditor.Kontoinhaber ?? "") != strInhaber)
-			{
-				m_bDataChanged = true;
-				m_hKreditor.Kontoinhaber = strInhaber;
-			}
+			m_hKreditor.Kontoinhaber = Take(m_hKreditor.Kontoinhaber, editKontoinhaber.Text);
 		}
 
 		private void OnLeaveOwnField(object sender, System.EventArgs e)

@@ -204,7 +204,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 			}
 		}
 
-		private string Take(string strOld, string strNew)
+		protected string Take(string strOld, string strNew)
 		{
 			strNew = (strNew ?? "").Trim();
 			if ((strOld ?? "") != strNew)
