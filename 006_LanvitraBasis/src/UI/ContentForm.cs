@@ -120,6 +120,43 @@ namespace Lanvitra.Basis.UI
             }
         }
 
+        /// <summary>
+        /// Registers a child form of a host: its status texts and keys go up through this form,
+        /// and ShowChildForms shows it.
+        /// </summary>
+        protected void AttachChild(ContentForm hForm)
+        {
+            hForm.OnPushStatusText += OnPushStatusTextChild;
+            hForm.OnPopStatusText += OnPopStatusTextChild;
+            hForm.KeyDownChild += OnKeyDown;
+            hForm.KeyUpChild += OnKeyUp;
+            hForm.KeyPressChild += OnKeyPress;
+            m_hChildForms.Add(hForm);
+        }
+
+        /// <summary>
+        /// Unhooks a child form registered by AttachChild.
+        /// </summary>
+        protected void DetachChild(ContentForm hForm)
+        {
+            hForm.OnPushStatusText -= OnPushStatusTextChild;
+            hForm.OnPopStatusText -= OnPopStatusTextChild;
+            hForm.KeyDownChild -= OnKeyDown;
+            hForm.KeyUpChild -= OnKeyUp;
+            hForm.KeyPressChild -= OnKeyPress;
+            m_hChildForms.Remove(hForm);
+        }
+
+        protected void OnPushStatusTextChild(object sender, Lanvitra.Basis.EventArgs.EventArgs<string> e)
+        {
+            PushStatusText(e.Value);
+        }
+
+        protected void OnPopStatusTextChild(object sender, System.EventArgs e)
+        {
+            PopStatusText();
+        }
+
         public void PushStatusText(string strText)
         {
             PushStatusTextEventHandler handler = OnPushStatusText;

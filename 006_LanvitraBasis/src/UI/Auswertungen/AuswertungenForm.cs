@@ -71,16 +71,6 @@ namespace Lanvitra.Basis.UI.Auswertungen
             base.Dispose(disposing);
         }
 
-        public override bool CanClose()
-        {
-            foreach (ContentForm hForm in m_hChildForms)
-            {
-                if (!hForm.CanClose())
-                    return false;
-            }
-            return true;
-        }
-
         public override void SetStartFocus()
         {
             if (searchForm != null)
@@ -238,40 +228,10 @@ namespace Lanvitra.Basis.UI.Auswertungen
             searchForm = null;
         }
 
-        private void AttachChild(ContentForm hForm)
-        {
-            hForm.OnPushStatusText += OnPushStatusTextChild;
-            hForm.OnPopStatusText += OnPopStatusTextChild;
-            hForm.KeyDownChild += OnKeyDown;
-            hForm.KeyUpChild += OnKeyUp;
-            hForm.KeyPressChild += OnKeyPress;
-            m_hChildForms.Add(hForm);
-        }
-
-        private void DetachChild(ContentForm hForm)
-        {
-            hForm.OnPushStatusText -= OnPushStatusTextChild;
-            hForm.OnPopStatusText -= OnPopStatusTextChild;
-            hForm.KeyDownChild -= OnKeyDown;
-            hForm.KeyUpChild -= OnKeyUp;
-            hForm.KeyPressChild -= OnKeyPress;
-            m_hChildForms.Remove(hForm);
-        }
-
         protected void OnSubMenuButtonClick(object sender, EventArgs<int> e)
         {
             SetContent(CurrentContentID, (byte)e.Value);
             SetStartFocus();
-        }
-
-        protected void OnPushStatusTextChild(object sender, EventArgs<string> e)
-        {
-            PushStatusText(e.Value);
-        }
-
-        protected void OnPopStatusTextChild(object sender, System.EventArgs e)
-        {
-            PopStatusText();
         }
 
         private void OnFormClosing(object sender, FormClosingEventArgs e)

@@ -294,26 +294,6 @@ namespace Lanvitra.Basis.UI.OffenePosten
             panelForm = null;
         }
 
-        private void AttachChild(ContentForm hForm)
-        {
-            hForm.OnPushStatusText += OnPushStatusTextChild;
-            hForm.OnPopStatusText += OnPopStatusTextChild;
-            hForm.KeyDownChild += OnKeyDown;
-            hForm.KeyUpChild += OnKeyUp;
-            hForm.KeyPressChild += OnKeyPress;
-            m_hChildForms.Add(hForm);
-        }
-
-        private void DetachChild(ContentForm hForm)
-        {
-            hForm.OnPushStatusText -= OnPushStatusTextChild;
-            hForm.OnPopStatusText -= OnPopStatusTextChild;
-            hForm.KeyDownChild -= OnKeyDown;
-            hForm.KeyUpChild -= OnKeyUp;
-            hForm.KeyPressChild -= OnKeyPress;
-            m_hChildForms.Remove(hForm);
-        }
-
         private ContentForm GetArchivOPForm()
         {
             return panelForm as ArchivOPForm;
@@ -395,16 +375,6 @@ namespace Lanvitra.Basis.UI.OffenePosten
         {
             SetContent(CurrentContentID, (byte)e.Value);
             SetStartFocus();
-        }
-
-        protected void OnPushStatusTextChild(object sender, EventArgs<string> e)
-        {
-            PushStatusText(e.Value);
-        }
-
-        protected void OnPopStatusTextChild(object sender, System.EventArgs e)
-        {
-            PopStatusText();
         }
 
         private void OnFormClosing(object sender, FormClosingEventArgs e)

@@ -104,16 +104,6 @@ namespace Lanvitra.Basis.UI.Suchen
             base.Dispose(disposing);
         }
 
-        public override bool CanClose()
-        {
-            foreach (ContentForm hForm in m_hChildForms)
-            {
-                if (!hForm.CanClose())
-                    return false;
-            }
-            return true;
-        }
-
         public override void SetStartFocus()
         {
             if (CurrentSubContentID == SubKontoblatt && contentForm != null)
@@ -212,40 +202,10 @@ namespace Lanvitra.Basis.UI.Suchen
             contentForm = null;
         }
 
-        private void AttachChild(ContentForm hForm)
-        {
-            hForm.OnPushStatusText += OnPushStatusTextChild;
-            hForm.OnPopStatusText += OnPopStatusTextChild;
-            hForm.KeyDownChild += OnKeyDown;
-            hForm.KeyUpChild += OnKeyUp;
-            hForm.KeyPressChild += OnKeyPress;
-            m_hChildForms.Add(hForm);
-        }
-
-        private void DetachChild(ContentForm hForm)
-        {
-            hForm.OnPushStatusText -= OnPushStatusTextChild;
-            hForm.OnPopStatusText -= OnPopStatusTextChild;
-            hForm.KeyDownChild -= OnKeyDown;
-            hForm.KeyUpChild -= OnKeyUp;
-            hForm.KeyPressChild -= OnKeyPress;
-            m_hChildForms.Remove(hForm);
-        }
-
         #region Event handler
         private void OnClickSearch(object sender, System.EventArgs e)
         {
             Search();
-        }
-
-        protected void OnPushStatusTextChild(object sender, EventArgs<string> e)
-        {
-            PushStatusText(e.Value);
-        }
-
-        protected void OnPopStatusTextChild(object sender, System.EventArgs e)
-        {
-            PopStatusText();
         }
 
         private void OnFormClosing(object sender, FormClosingEventArgs e)
