@@ -71,33 +71,35 @@ namespace Lanvitra.Basis.Datenbank.Basis
         }
 
         /// <summary>
+        /// Sets the command text and its parameters (name, value pairs) in place of the old ones.
+        /// </summary>
+        private void SetCommand(DbCommand cmd, string strSQL, object[] aParameters)
+        {
+            cmd.Parameters.Clear();
+            cmd.CommandText = strSQL;
+            for (int i = 0; i + 1 < aParameters.Length; i += 2)
+                AddParameter(cmd, (string)aParameters[i], aParameters[i + 1]);
+        }
+
+        /// <summary>
         /// Runs the command text with the given parameters (name, value pairs) and returns the
         /// rows touched.
         /// </summary>
         protected int ExecuteNonQuery(DbCommand cmd, string strSQL, params object[] aParameters)
         {
-            cmd.Parameters.Clear();
-            cmd.CommandText = strSQL;
-            for (int i = 0; i + 1 < aParameters.Length; i += 2)
-                AddParameter(cmd, (string)aParameters[i], aParameters[i + 1]);
+            SetCommand(cmd, strSQL, aParameters);
             return cmd.ExecuteNonQuery();
         }
 
         protected DbDataReader ExecuteReader(DbCommand cmd, string strSQL, params object[] aParameters)
         {
-            cmd.Parameters.Clear();
-            cmd.CommandText = strSQL;
-            for (int i = 0; i + 1 < aParameters.Length; i += 2)
-                AddParameter(cmd, (string)aParameters[i], aParameters[i + 1]);
+            SetCommand(cmd, strSQL, aParameters);
             return cmd.ExecuteReader();
         }
 
         protected object ExecuteScalar(DbCommand cmd, string strSQL, params object[] aParameters)
         {
-            cmd.Parameters.Clear();
-            cmd.CommandText = strSQL;
-            for (int i = 0; i + 1 < aParameters.Length; i += 2)
-                AddParameter(cmd, (string)aParameters[i], aParameters[i + 1]);
+            SetCommand(cmd, strSQL, aParameters);
             object o = cmd.ExecuteScalar();
             return o == DBNull.Value ? null : o;
         }
