@@ -137,12 +137,12 @@ namespace Lanvitra.Basis.Datenbank.Basis
                 if (hOP.m_bInPool)
                 {
                     hCommand.CommandText = "SELECT MAX(SplitNr) FROM PoolOPSplit WHERE BuchungsID = @ID";
-                    AddOPParameter(hCommand, "@ID", hOP.IntID);
+                    AddParameter(hCommand, "@ID", hOP.IntID);
                 }
                 else
                 {
                     hCommand.CommandText = "SELECT MAX(SplitNr) FROM MahnStufen WHERE OPNR = @ID";
-                    AddOPParameter(hCommand, "@ID", hOP.ID);
+                    AddParameter(hCommand, "@ID", hOP.ID);
                 }
                 object hResult = hCommand.ExecuteScalar();
                 return (hResult == null || hResult is DBNull) ? Math.Max(hOP.m_iSplitNr, 0) : Math.Max(Convert.ToInt32(hResult), hOP.m_iSplitNr);
@@ -162,50 +162,50 @@ namespace Lanvitra.Basis.Datenbank.Basis
                 if (hOP.m_bInPool)
                 {
                     hDelete.CommandText = "DELETE FROM PoolOPSplit WHERE BuchungsID = @ID AND SplitNr = @SplitNr";
-                    AddOPParameter(hDelete, "@ID", hOP.IntID);
-                    AddOPParameter(hDelete, "@SplitNr", iSplitNr);
+                    AddParameter(hDelete, "@ID", hOP.IntID);
+                    AddParameter(hDelete, "@SplitNr", iSplitNr);
 
                     hInsert.CommandText = "INSERT INTO PoolOPSplit (BuchungsID, SplitNr, Faellig, FaelligSkonto, Gezahlt, Betrag, Ausgeziffert, Buchungstext, BelegNummer, Datum, Skontosatz, Status, UnberechtSkonto, Mahn1, Mahn2, Mahn3, RefNr, Währung, WährungBetrag, OPMemo) " +
                         "VALUES (@ID, @SplitNr, @Faellig, @FaelligSkonto, @Gezahlt, @Betrag, @Ausgeziffert, @Buchungstext, @BelegNummer, @Datum, @Skontosatz, @Status, @UnberechtSkonto, @Mahn1, @Mahn2, @Mahn3, @RefNr, @Waehrung, @WaehrungBetrag, @OPMemo)";
-                    AddOPParameter(hInsert, "@ID", hOP.IntID);
+                    AddParameter(hInsert, "@ID", hOP.IntID);
                 }
                 else
                 {
                     int iStammPool = GetStammdatenPoolIDForChange();
                     hDelete.CommandText = "DELETE FROM MahnStufen WHERE OPNR = @ID AND SplitNr = @SplitNr AND StammdatenPoolID = @Pool";
-                    AddOPParameter(hDelete, "@ID", hOP.ID);
-                    AddOPParameter(hDelete, "@SplitNr", iSplitNr);
-                    AddOPParameter(hDelete, "@Pool", iStammPool);
+                    AddParameter(hDelete, "@ID", hOP.ID);
+                    AddParameter(hDelete, "@SplitNr", iSplitNr);
+                    AddParameter(hDelete, "@Pool", iStammPool);
 
                     hInsert.CommandText = "INSERT INTO MahnStufen (OPNR, StammdatenPoolID, SplitNr, Faellig, FaelligSkonto, Gezahlt, Betrag, Ausgeziffert, Buchungstext, BelegNummer, Datum, Skontosatz, Status, UnberechtigteSkontierung, Mahn1, Mahn2, Mahn3, RefNr, Währung, WährungBetrag, Zinsen, Gebuehren, OPMemo) " +
                         "VALUES (@ID, @Pool, @SplitNr, @Faellig, @FaelligSkonto, @Gezahlt, @Betrag, @Ausgeziffert, @Buchungstext, @BelegNummer, @Datum, @Skontosatz, @Status, @UnberechtSkonto, @Mahn1, @Mahn2, @Mahn3, @RefNr, @Waehrung, @WaehrungBetrag, @Zinsen, @Gebuehren, @OPMemo)";
-                    AddOPParameter(hInsert, "@ID", hOP.ID);
-                    AddOPParameter(hInsert, "@Pool", iStammPool);
-                    AddOPParameter(hInsert, "@Zinsen", hOP.m_decInterest);
-                    AddOPParameter(hInsert, "@Gebuehren", hOP.DecFees);
+                    AddParameter(hInsert, "@ID", hOP.ID);
+                    AddParameter(hInsert, "@Pool", iStammPool);
+                    AddParameter(hInsert, "@Zinsen", hOP.m_decInterest);
+                    AddParameter(hInsert, "@Gebuehren", hOP.DecFees);
                 }
 
-                AddOPParameter(hInsert, "@SplitNr", iSplitNr);
-                AddOPParameter(hInsert, "@Faellig", hOP.m_dtFaelligBrutto);
-                AddOPParameter(hInsert, "@FaelligSkonto", hOP.m_dtFaelligSkonto);
-                AddOPParameter(hInsert, "@Gezahlt", hOP.m_bIsPayed);
-                AddOPParameter(hInsert, "@Betrag", decBetrag);
-                AddOPParameter(hInsert, "@Ausgeziffert", false);
-                AddOPParameter(hInsert, "@Buchungstext", hOP.m_strBuchungstext);
-                AddOPParameter(hInsert, "@BelegNummer", hOP.m_strBelegNumber);
-                AddOPParameter(hInsert, "@Datum", hOP.m_dtDate);
-                AddOPParameter(hInsert, "@Skontosatz", hOP.m_decSkonto);
-                AddOPParameter(hInsert, "@Status", (int)hOP.m_status);
-                AddOPParameter(hInsert, "@UnberechtSkonto", hOP.m_bUnberechtigteSkontierung);
-                AddOPParameter(hInsert, "@Mahn1", hOP.m_dtMahn1);
-                AddOPParameter(hInsert, "@Mahn2", hOP.m_dtMahn2);
-                AddOPParameter(hInsert, "@Mahn3", hOP.m_dtMahn3);
-                AddOPParameter(hInsert, "@RefNr", hOP.m_strRefNr);
+                AddParameter(hInsert, "@SplitNr", iSplitNr);
+                AddParameter(hInsert, "@Faellig", hOP.m_dtFaelligBrutto);
+                AddParameter(hInsert, "@FaelligSkonto", hOP.m_dtFaelligSkonto);
+                AddParameter(hInsert, "@Gezahlt", hOP.m_bIsPayed);
+                AddParameter(hInsert, "@Betrag", decBetrag);
+                AddParameter(hInsert, "@Ausgeziffert", false);
+                AddParameter(hInsert, "@Buchungstext", hOP.m_strBuchungstext);
+                AddParameter(hInsert, "@BelegNummer", hOP.m_strBelegNumber);
+                AddParameter(hInsert, "@Datum", hOP.m_dtDate);
+                AddParameter(hInsert, "@Skontosatz", hOP.m_decSkonto);
+                AddParameter(hInsert, "@Status", (int)hOP.m_status);
+                AddParameter(hInsert, "@UnberechtSkonto", hOP.m_bUnberechtigteSkontierung);
+                AddParameter(hInsert, "@Mahn1", hOP.m_dtMahn1);
+                AddParameter(hInsert, "@Mahn2", hOP.m_dtMahn2);
+                AddParameter(hInsert, "@Mahn3", hOP.m_dtMahn3);
+                AddParameter(hInsert, "@RefNr", hOP.m_strRefNr);
                 // A foreign-currency part stores the currency amount as Betrag and the booking
                 // amount beside the currency (as GetOPDict reads it back).
-                AddOPParameter(hInsert, "@Waehrung", string.IsNullOrEmpty(hOP.m_strWaehrung) ? null : hOP.m_strWaehrung);
-                AddOPParameter(hInsert, "@WaehrungBetrag", string.IsNullOrEmpty(hOP.m_strWaehrung) ? null : hOP.m_decWaehrungBetrag);
-                AddOPParameter(hInsert, "@OPMemo", hOP.m_strOPMemo);
+                AddParameter(hInsert, "@Waehrung", string.IsNullOrEmpty(hOP.m_strWaehrung) ? null : hOP.m_strWaehrung);
+                AddParameter(hInsert, "@WaehrungBetrag", string.IsNullOrEmpty(hOP.m_strWaehrung) ? null : hOP.m_decWaehrungBetrag);
+                AddParameter(hInsert, "@OPMemo", hOP.m_strOPMemo);
 
                 using (DbTransaction hTransaction = hConnection.BeginTransaction())
                 {
@@ -216,14 +216,6 @@ namespace Lanvitra.Basis.Datenbank.Basis
                     hTransaction.Commit();
                 }
             }
-        }
-
-        private static void AddOPParameter(DbCommand hCommand, string strName, object hValue)
-        {
-            DbParameter hParameter = hCommand.CreateParameter();
-            hParameter.ParameterName = strName;
-            hParameter.Value = hValue ?? DBNull.Value;
-            hCommand.Parameters.Add(hParameter);
         }
     }
 }
