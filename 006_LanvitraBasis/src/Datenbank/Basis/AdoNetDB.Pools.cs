@@ -76,7 +76,8 @@ namespace Lanvitra.Basis.Datenbank.Basis
                     return;
                 }
                 ExecuteNonQuery(cmd, "INSERT INTO EMailAccount (AccountName, Username, Password, ServerIMAPAddress, ServerPort) VALUES (@Name, @User, @Password, @Server, @Port)", aParameters);
-                hAccount.ID = Convert.ToInt32(ExecuteScalar(cmd, "SELECT MAX(ID) FROM EMailAccount"));
+                cmd.Parameters.Clear();
+                hAccount.ID = GetSqlLastInsertedRowID(cmd);
             }
         }
     }
