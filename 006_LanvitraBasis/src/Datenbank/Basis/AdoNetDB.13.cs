@@ -2521,12 +2521,21 @@ namespace Lanvitra.Basis.Datenbank.Basis
             KasseKonto hKasse = GetKasseKonto(iKasse);
             if (hKasse == null)
                 return;
-            KassenbuchBuchung hLast = ReadKassenbuchBuchungen("WHERE Kasse = @Kasse AND GeloeschtUm IS NULL ORDER BY " + GetSqlLeft("Datum", 4) + " DESC, KassenLfdNr DESC, ID DESC", "@Kasse", iKasse).FirstOrDefault();
-            if (hLast == null)
-                return;
-            hKasse.LastBestand = hLast.Bestand;
-            hKasse.LastNumber = hLast.KassenLfdNr;
-            hKasse.LastDate = hLast.Datum;
+            // Only the last entry is read (not all entries with their receipts and changes).
+            using (DbCommand cmd = GetNewCommandObject())
+            using (DbConnection con = OpenConnection("Kassenbuch\\Kassenbuch"))
+            {
+                cmd.Connection = con;
+                using (DbDataReader reader = ExecuteReader(cmd, GetSqlLimit("Bestand, KassenLfdNr, Datum FROM KassenbuchBuchung WHERE Kasse = @Kasse AND GeloeschtUm IS NULL ORDER BY " +
+                    GetSqlLeft("Datum", 4) + " DESC, KassenLfdNr DESC, ID DESC"), "@Kasse", iKasse))
+                {
+                    if (!reader.Read())
+                        return;
+                    hKasse.LastBestand = reader.GetDecimal(0);
+                    hKasse.LastNumber = reader.GetInt32(1);
+                    hKasse.LastDate = reader.GetDateTime(2);
+                }
+            }
             SaveKasseKonto(hKasse);
         }
 
