@@ -2462,13 +2462,14 @@ namespace Lanvitra.Basis.Datenbank.Basis
                         ExecuteNonQuery(cmd, "INSERT INTO KassenbuchBeleg (KassenbuchungID, Nr, Datei) VALUES (@ID, @Nr, @Datei)", "@ID", hBuchung.ID, "@Nr", i, "@Datei", hBuchung.Belege[i]);
 
                     RecalcKassenbuchBestand(cmd, hBuchung.Kasse, decStart);
+                    // The entry takes the balance the recalculation gave it.
+                    object oBestand = ExecuteScalar(cmd, "SELECT Bestand FROM KassenbuchBuchung WHERE ID = @ID", "@ID", hBuchung.ID);
+                    if (oBestand != null)
+                        hBuchung.Bestand = Convert.ToDecimal(oBestand, CultureInfo.InvariantCulture);
                     trans.Commit();
                 }
             }
 
-            KassenbuchBuchung hStored = ReadKassenbuchBuchungen("WHERE ID = @ID", "@ID", hBuchung.ID).FirstOrDefault();
-            if (hStored != null)
-                hBuchung.Bestand = hStored.Bestand;
             UpdateKasseKontoFromKassenbuch(hBuchung.Kasse);
         }
 
