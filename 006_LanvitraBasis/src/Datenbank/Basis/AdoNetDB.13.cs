@@ -71,33 +71,35 @@ namespace Lanvitra.Basis.Datenbank.Basis
         }
 
         /// <summary>
+        /// Sets the command text and its parameters (name, value pairs) in place of the old ones.
+        /// </summary>
+        private void SetCommand(DbCommand cmd, string strSQL, object[] aParameters)
+        {
+            cmd.Parameters.Clear();
+            cmd.CommandText = strSQL;
+            for (int i = 0; i + 1 < aParameters.Length; i += 2)
+                AddParameter(cmd, (string)aParameters[i], aParameters[i + 1]);
+        }
+
+        /// <summary>
         /// Runs the command text with the given parameters (name, value pairs) and returns the
         /// rows touched.
         /// </summary>
         protected int ExecuteNonQuery(DbCommand cmd, string strSQL, params object[] aParameters)
         {
-            cmd.Parameters.Clear();
-            cmd.CommandText = strSQL;
-            for (int i = 0; i + 1 < aParameters.Length; i += 2)
-                AddParameter(cmd, (string)aParameters[i], aParameters[i + 1]);
+            SetCommand(cmd, strSQL, aParameters);
             return cmd.ExecuteNonQuery();
         }
 
         protected DbDataReader ExecuteReader(DbCommand cmd, string strSQL, params object[] aParameters)
         {
-            cmd.Parameters.Clear();
-            cmd.CommandText = strSQL;
-            for (int i = 0; i + 1 < aParameters.Length; i += 2)
-                AddParameter(cmd, (string)aParameters[i], aParameters[i + 1]);
+            SetCommand(cmd, strSQL, aParameters);
             return cmd.ExecuteReader();
         }
 
         protected object ExecuteScalar(DbCommand cmd, string strSQL, params object[] aParameters)
         {
-            cmd.Parameters.Clear();
-            cmd.CommandText = strSQL;
-            for (int i = 0; i + 1 < aParameters.Length; i += 2)
-                AddParameter(cmd, (string)aParameters[i], aParameters[i + 1]);
+            SetCommand(cmd, strSQL, aParameters);
             object o = cmd.ExecuteScalar();
             return o == DBNull.Value ? null : o;
         }
@@ -2460,13 +2462,14 @@ namespace Lanvitra.Basis.Datenbank.Basis
                         ExecuteNonQuery(cmd, "INSERT INTO KassenbuchBeleg (KassenbuchungID, Nr, Datei) VALUES (@ID, @Nr, @Datei)", "@ID", hBuchung.ID, "@Nr", i, "@Datei", hBuchung.Belege[i]);
 
                     RecalcKassenbuchBestand(cmd, hBuchung.Kasse, decStart);
+                    // The entry takes the balance the recalculation gave it.
+                    object oBestand = ExecuteScalar(cmd, "SELECT Bestand FROM KassenbuchBuchung WHERE ID = @ID", "@ID", hBuchung.ID);
+                    if (oBestand != null)
+                        hBuchung.Bestand = Convert.ToDecimal(oBestand, CultureInfo.InvariantCulture);
                     trans.Commit();
                 }
             }
 
-            KassenbuchBuchung hStored = ReadKassenbuchBuchungen("WHERE ID = @ID", "@ID", hBuchung.ID).FirstOrDefault();
-            if (hStored != null)
-                hBuchung.Bestand = hStored.Bestand;
             UpdateKasseKontoFromKassenbuch(hBuchung.Kasse);
         }
 
@@ -2519,12 +2522,21 @@ namespace Lanvitra.Basis.Datenbank.Basis
             KasseKonto hKasse = GetKasseKonto(iKasse);
             if (hKasse == null)
                 return;
-            KassenbuchBuchung hLast = ReadKassenbuchBuchungen("WHERE Kasse = @Kasse AND GeloeschtUm IS NULL ORDER BY " + GetSqlLeft("Datum", 4) + " DESC, KassenLfdNr DESC, ID DESC", "@Kasse", iKasse).FirstOrDefault();
-            if (hLast == null)
-                return;
-            hKasse.LastBestand = hLast.Bestand;
-            hKasse.LastNumber = hLast.KassenLfdNr;
-            hKasse.LastDate = hLast.Datum;
+            // Only the last entry is read (not all entries with their receipts and changes).
+            using (DbCommand cmd = GetNewCommandObject())
+            using (DbConnection con = OpenConnection("Kassenbuch\\Kassenbuch"))
+            {
+                cmd.Connection = con;
+                using (DbDataReader reader = ExecuteReader(cmd, GetSqlLimit("Bestand, KassenLfdNr, Datum FROM KassenbuchBuchung WHERE Kasse = @Kasse AND GeloeschtUm IS NULL ORDER BY " +
+                    GetSqlLeft("Datum", 4) + " DESC, KassenLfdNr DESC, ID DESC"), "@Kasse", iKasse))
+                {
+                    if (!reader.Read())
+                        return;
+                    hKasse.LastBestand = reader.GetDecimal(0);
+                    hKasse.LastNumber = reader.GetInt32(1);
+                    hKasse.LastDate = reader.GetDateTime(2);
+                }
+            }
             SaveKasseKonto(hKasse);
         }
 
