@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Globalization;
-using System.IO;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml.Serialization;
@@ -140,23 +139,6 @@ namespace Lanvitra.Basis.Importe.Bank
 				}
 			}
 			return true;
-		}
-
-		/// <summary>
-		/// All lines of the file, read as UTF-8 when the file is UTF-8, else in the ANSI code page.
-		/// </summary>
-		protected StringCollection ReadLines(string strFilename)
-		{
-			StringCollection sRows = new StringCollection();
-			using (TextReader sr = new StreamReader(strFilename, Util.CheckUnicodeUTF8.Check(strFilename) ? System.Text.Encoding.UTF8 : AnsiEncoding))
-			{
-				string strLine;
-				while ((strLine = sr.ReadLine()) != null)
-				{
-					sRows.Add(strLine);
-				}
-			}
-			return sRows;
 		}
 
 		/// <summary>

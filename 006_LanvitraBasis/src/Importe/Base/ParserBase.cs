@@ -29,6 +29,19 @@ namespace Lanvitra.Basis.Importe.Base {
         {
             get { return Encoding.GetEncoding(1252); }
         }
+        /// <summary>
+        /// All lines of the file, read as UTF-8 when the file is UTF-8, else in the ANSI code page.
+        /// </summary>
+        protected StringCollection ReadLines(string strFilename) {
+            StringCollection sRows = new StringCollection();
+            using (System.IO.TextReader sr = new System.IO.StreamReader(strFilename, Lanvitra.Basis.Util.CheckUnicodeUTF8.Check(strFilename) ? Encoding.UTF8 : AnsiEncoding)) {
+                string strLine;
+                while ((strLine = sr.ReadLine()) != null) {
+                    sRows.Add(strLine);
+                }
+            }
+            return sRows;
+        }
         public ParserBase() {
             // (für den XML-Serializer)
             SkipFirstXLines = 1;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
-using System.IO;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Lanravan.UI;
@@ -69,15 +68,10 @@ namespace Lanvitra.Basis.Importe.Faktura
 			m_iBuchNr = 0;
 			ErrorLog = null;
 
-			StringCollection sRows = new StringCollection();
+			StringCollection sRows;
 			try
 			{
-				using (TextReader sr = new StreamReader(strFilename, Util.CheckUnicodeUTF8.Check(strFilename) ? System.Text.Encoding.UTF8 : AnsiEncoding))
-				{
-					string strLine;
-					while ((strLine = sr.ReadLine()) != null)
-						sRows.Add(strLine);
-				}
+				sRows = ReadLines(strFilename);
 				FilesUsed.Add(strFilename);
 			}
 			catch (Exception e)
