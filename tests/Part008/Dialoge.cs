@@ -8,12 +8,19 @@ using System.Windows.Forms;
 
 namespace Lanvitra.Tests.Part008
 {
-    /// <summary>Test helpers: runs code of 008 on an STA thread, noting and closing every modal window it opens.</summary>
+    /// <summary>Test helpers: runs code of 008 (or an import) on an STA thread, noting and closing every modal window it opens.</summary>
     internal static class Dialoge
     {
         internal static List<string> Ausfuehren(Action aAktion)
         {
+            return Ausfuehren(aAktion, null);
+        }
+
+        /// <summary>As above; a window fAntwort takes (true) is answered by it instead of closed.</summary>
+        internal static List<string> Ausfuehren(Action aAktion, Func<Form, bool> fAntwort)
+        {
             List<string> vsFenster = new List<string>();
+            HashSet<Form> vGesehen = new HashSet<Form>();
             Exception aFehler = null;
             Thread aThread = new Thread(() =>
             {
@@ -22,8 +29,11 @@ namespace Lanvitra.Tests.Part008
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !f.InvokeRequired).ToList())
                     {
-                        vsFenster.Add(Beschreibung(f));
-                        f.Close();
+                        // a window still open at the next tick (a slow machine) is written down once
+                        if (vGesehen.Add(f))
+                            vsFenster.Add(Beschreibung(f));
+                        if (fAntwort == null || !fAntwort(f))
+                            f.Close();
                     }
                 };
                 aTimer.Start();
@@ -44,10 +54,20 @@ namespace Lanvitra.Tests.Part008
             aThread.SetApartmentState(ApartmentState.STA);
             aThread.Start();
             if (!aThread.Join(TimeSpan.FromMinutes(2)))
-                throw new TimeoutException("Code of 008 did not return.");
+                throw new TimeoutException("The code did not return.");
             if (aFehler != null)
-                throw new Exception("Code of 008 threw.", aFehler);
+                throw new Exception("The code threw.", aFehler);
             return vsFenster;
+        }
+
+        /// <summary>Presses the button of the window with the text (e.g. "OK").</summary>
+        internal static bool Druecken(Form f, string sText)
+        {
+            Button b = AlleControls(f).OfType<Button>().FirstOrDefault(x => x.Text == sText);
+            if (b == null)
+                return false;
+            b.PerformClick();
+            return true;
         }
 
         /// <summary>Title and texts of a window (Mono's message box keeps its text in a field).</summary>
@@ -75,8 +95,13 @@ namespace Lanvitra.Tests.Part008
         /// <summary>A fresh copy of the test bank and contacts (Part008/Daten) in a temporary folder.</summary>
         internal static string DatenKopieren()
         {
-            string sQuelle = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Part008", "Daten");
-            string sZiel = Path.Combine(Path.GetTempPath(), "Part008-" + Guid.NewGuid().ToString("N"));
+            return Kopieren(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Part008", "Daten"), "Part008-");
+        }
+
+        /// <summary>A fresh copy of a folder in a temporary folder named with the prefix.</summary>
+        internal static string Kopieren(string sQuelle, string sPraefix)
+        {
+            string sZiel = Path.Combine(Path.GetTempPath(), sPraefix + Guid.NewGuid().ToString("N"));
             foreach (string sDatei in Directory.GetFiles(sQuelle, "*", SearchOption.AllDirectories))
             {
                 string sNeu = Path.Combine(sZiel, sDatei.Substring(sQuelle.Length + 1));
