@@ -102,6 +102,33 @@ namespace Lanvitra.Basis.UI.Buchungen
         }
 
         /// <summary>
+        /// Asks to save unsaved changes of the current booking; No reloads the stored booking,
+        /// Cancel (or a refused save) keeps the form.
+        /// </summary>
+        public override bool CanClose()
+        {
+            // Moving the focus writes a pending field into the booking before the flag is read.
+            buttonSave.Focus();
+            if (AppContext.Context.CurrentBuchungChanged)
+            {
+                DialogResult dr = MessageBoxEx.Show(this, Global.RES("IDS_SAVE_CHANGES"), Global.RES("IDS_SAVE"), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                if (dr == DialogResult.Yes && !Save())
+                {
+                    return false;
+                }
+                if (dr == DialogResult.No)
+                {
+                    AppContext.Context.ReloadBuchung(AppContext.Context.CurrentBuchung);
+                }
+                if (dr == DialogResult.Cancel)
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
         /// Deletes the current booking after asking; a booking not saved yet is only emptied.
         /// </summary>
         protected virtual void Delete()

@@ -96,29 +96,6 @@ namespace Lanvitra.Basis.UI.Buchungen
 			editBetrag.SelectAll();
 		}
 
-		public override bool CanClose()
-		{
-			// Moving the focus writes a pending field into the booking before the flag is read.
-			buttonSave.Focus();
-			if (AppContext.Context.CurrentBuchungChanged)
-			{
-				DialogResult dr = MessageBoxEx.Show(this, Global.RES("IDS_SAVE_CHANGES"), Global.RES("IDS_SAVE"), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
-				if (dr == DialogResult.Yes && !Save())
-				{
-					return false;
-				}
-				if (dr == DialogResult.No)
-				{
-					AppContext.Context.ReloadBuchung(AppContext.Context.CurrentBuchung);
-				}
-				if (dr == DialogResult.Cancel)
-				{
-					return false;
-				}
-			}
-			return true;
-		}
-
 		protected override void Import()
 		{
 			base.Import();

@@ -117,28 +117,6 @@ namespace Lanvitra.Basis.UI.Buchungen
 			editBetrag.SelectAll();
 		}
 
-		public override bool CanClose()
-		{
-			buttonSave.Focus();
-			if (AppContext.Context.CurrentBuchungChanged)
-			{
-				DialogResult dr = MessageBoxEx.Show(this, Global.RES("IDS_SAVE_CHANGES"), Global.RES("IDS_SAVE"), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
-				if (dr == DialogResult.Yes && !Save())
-				{
-					return false;
-				}
-				if (dr == DialogResult.No)
-				{
-					AppContext.Context.ReloadBuchung(AppContext.Context.CurrentBuchung);
-				}
-				if (dr == DialogResult.Cancel)
-				{
-					return false;
-				}
-			}
-			return true;
-		}
-
 		protected override bool Save()
 		{
 			if (editKontoSoll.Value.HasValue && editKontoSoll.Value == editKontoHaben.Value)
