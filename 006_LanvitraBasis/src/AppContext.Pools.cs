@@ -37,7 +37,7 @@ namespace Lanvitra.Basis
         }
 
         /// <summary>The address of a script of the service (Options.D24Server).</summary>
-        private string GetServiceURL(string strScript)
+        internal string GetServiceURL(string strScript)
         {
             string strServer = Options.D24Server;
             if (!strServer.StartsWith("http", StringComparison.OrdinalIgnoreCase))

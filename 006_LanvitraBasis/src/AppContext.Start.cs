@@ -204,10 +204,7 @@ namespace Lanvitra.Basis
                 }
 
                 ProgressThreadDialog.RaiseUpdateProgress(0, Global.RES("IDS_UPLOAD_BUGREPORT_TASK"), 50);
-                string strServer = Context.Options.D24Server;
-                if (!strServer.StartsWith("http", StringComparison.OrdinalIgnoreCase))
-                    strServer = "https://" + strServer;
-                using (HttpFormPoster hPoster = new HttpFormPoster(strServer.TrimEnd('/') + "/" + BugReportScript))
+                using (HttpFormPoster hPoster = new HttpFormPoster(Context.GetServiceURL(BugReportScript)))
                 {
                     hPoster.AddValue("officeid", Context.Options.OfficeID ?? string.Empty);
                     hPoster.AddValue("mandantid", Context.Mandant == null ? string.Empty : Context.Mandant.D24ID.ToString());

@@ -751,10 +751,7 @@ namespace Lanvitra.Basis.Util
         /// </summary>
         public static void GetResponseStringFromURL(string strScript, Dictionary<string, string> dictParams, ref string strResponse)
         {
-            string strServer = AppContext.Context.Options.D24Server;
-            if (!strServer.StartsWith("http", StringComparison.OrdinalIgnoreCase))
-                strServer = "https://" + strServer;
-            string strURL = strServer.TrimEnd('/') + "/" + strScript;
+            string strURL = AppContext.Context.GetServiceURL(strScript);
 
             System.Collections.Specialized.NameValueCollection values = new System.Collections.Specialized.NameValueCollection();
             if (dictParams != null)
