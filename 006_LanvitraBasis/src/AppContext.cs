@@ -1068,13 +1068,7 @@ namespace Lanvitra.Basis
             hDoc.Load(Path.Combine(Application.StartupPath, "Berichte", "Kontoauszug.rpt"));
             hDoc.Database.Tables[0].SetDataSource(hDataSet.Tables[0]);
             hDoc.DataDefinition.FormulaFields["Bank"].Text = Global.MAKE_CRYSTAL_TEXT(hBank.DisplayName);
-            CrystalDecisions.Shared.DiskFileDestinationOptions hDestination = CrystalDecisions.Shared.ExportOptions.CreateDiskFileDestinationOptions();
-            hDestination.DiskFileName = strFile;
-            CrystalDecisions.Shared.ExportOptions hOptions = new CrystalDecisions.Shared.ExportOptions();
-            hOptions.ExportFormatType = CrystalDecisions.Shared.ExportFormatType.PortableDocFormat;
-            hOptions.ExportDestinationType = CrystalDecisions.Shared.ExportDestinationType.DiskFile;
-            hOptions.ExportDestinationOptions = hDestination;
-            hDoc.Export(hOptions);
+            hDoc.ExportToDisk(CrystalDecisions.Shared.ExportFormatType.PortableDocFormat, strFile);
 
             foreach (Buchung hBuchung in listBuchungen)
             {
