@@ -816,15 +816,8 @@ namespace Lanvitra.Basis.UI
 			}
 			if (m_bUpdating || m_bAuswertung)
 				return;
-			if (m_anzeige != Anzeige.Buchung)
-			{
-				m_anzeige = Anzeige.Buchung;
-				LoadDocuments();
-			}
-			else
-			{
-				LoadDocuments();
-			}
+			m_anzeige = Anzeige.Buchung;
+			LoadDocuments();
 		}
 
 		private void OnCurrentAuswertungChanged(object sender, AuswertungEventArg e)
