@@ -447,22 +447,21 @@ namespace Lanvitra.Basis.UI
 
 		private void ShowImage(string strFile)
 		{
-			using (Stream stream = UtilCol.FileToStream(strFile))
-				m_hImage = new Bitmap(Image.FromStream(stream));
 			m_iImagePage = 0;
 			m_iImagePageCount = 1;
-			try
+			using (Stream stream = UtilCol.FileToStream(strFile))
+			using (Image hAll = Image.FromStream(stream))
 			{
-				using (Stream stream = UtilCol.FileToStream(strFile))
-				using (Image hAll = Image.FromStream(stream))
+				m_hImage = new Bitmap(hAll);
+				try
 				{
 					if (hAll.FrameDimensionsList.Contains(FrameDimension.Page.Guid))
 						m_iImagePageCount = Math.Max(1, hAll.GetFrameCount(FrameDimension.Page));
 				}
-			}
-			catch (Exception)
-			{
-				m_iImagePageCount = 1;
+				catch (Exception)
+				{
+					m_iImagePageCount = 1;
+				}
 			}
 			zoomPicBox.Picture = m_hImage;
 			zoomPicBox.Visible = true;
