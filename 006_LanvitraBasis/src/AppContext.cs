@@ -954,11 +954,8 @@ namespace Lanvitra.Basis
         public decimal GetLastBestand(int iKasse, int iMonat)
         {
             // The account's balance at the start of the month (ledger) plus the stored bookings of
-            // the month's pools on it.
-            decimal decBestand = DBContext.GetFinanzkontoSaldoStart(iKasse, iMonat % 100, iMonat / 100);
-            foreach (Buchung hBuchung in GetMonatsBuchungen(iMonat))
-                decBestand += GetFinanzkontoBetrag(hBuchung, iKasse);
-            return decBestand;
+            // the month's pools on it (no stored booking has the ID -1 of a new one).
+            return GetBestandBeforePosition(iKasse, iMonat, -1);
         }
 
         public decimal GetBestandBeforePosition(int iKasse, int iMonat, int iBuchungsID)
