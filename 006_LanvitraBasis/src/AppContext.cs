@@ -954,11 +954,8 @@ namespace Lanvitra.Basis
         public decimal GetLastBestand(int iKasse, int iMonat)
         {
             // The account's balance at the start of the month (ledger) plus the stored bookings of
-            // the month's pools on it.
-            decimal decBestand = DBContext.GetFinanzkontoSaldoStart(iKasse, iMonat % 100, iMonat / 100);
-            foreach (Buchung hBuchung in GetMonatsBuchungen(iMonat))
-                decBestand += GetFinanzkontoBetrag(hBuchung, iKasse);
-            return decBestand;
+            // the month's pools on it (no stored booking has the ID -1 of a new one).
+            return GetBestandBeforePosition(iKasse, iMonat, -1);
         }
 
         public decimal GetBestandBeforePosition(int iKasse, int iMonat, int iBuchungsID)
@@ -1068,13 +1065,7 @@ namespace Lanvitra.Basis
             hDoc.Load(Path.Combine(Application.StartupPath, "Berichte", "Kontoauszug.rpt"));
             hDoc.Database.Tables[0].SetDataSource(hDataSet.Tables[0]);
             hDoc.DataDefinition.FormulaFields["Bank"].Text = Global.MAKE_CRYSTAL_TEXT(hBank.DisplayName);
-            CrystalDecisions.Shared.DiskFileDestinationOptions hDestination = CrystalDecisions.Shared.ExportOptions.CreateDiskFileDestinationOptions();
-            hDestination.DiskFileName = strFile;
-            CrystalDecisions.Shared.ExportOptions hOptions = new CrystalDecisions.Shared.ExportOptions();
-            hOptions.ExportFormatType = CrystalDecisions.Shared.ExportFormatType.PortableDocFormat;
-            hOptions.ExportDestinationType = CrystalDecisions.Shared.ExportDestinationType.DiskFile;
-            hOptions.ExportDestinationOptions = hDestination;
-            hDoc.Export(hOptions);
+            hDoc.ExportToDisk(CrystalDecisions.Shared.ExportFormatType.PortableDocFormat, strFile);
 
             foreach (Buchung hBuchung in listBuchungen)
             {
