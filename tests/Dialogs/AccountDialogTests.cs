@@ -79,6 +79,33 @@ namespace Lanvitra.Tests.Dialogs
 		}
 
 		[Fact]
+		public void BankIsFoundByCodeAndByBic()
+		{
+			DialogUi.Run(client =>
+			{
+				EditDebitorDialog dlg = new EditDebitorDialog(10000);
+				dlg.Show();
+				Application.DoEvents();
+				EnterToTabTextBox blz = DialogUi.Get<EnterToTabTextBox>(dlg, "editBLZ");
+				EnterToTabTextBox bank = DialogUi.Get<EnterToTabTextBox>(dlg, "editBank");
+				EnterToTabTextBox bic = DialogUi.Get<EnterToTabTextBox>(dlg, "editBIC");
+
+				// One hit each: the bank search answers at once with it.
+				blz.Text = "50010517";
+				DialogUi.Click(dlg, "buttonSearchBank");
+				Assert.Equal("ING-DiBa", bank.Text);
+				Assert.Equal("INGDDEFFXXX", bic.Text);
+
+				blz.Text = "";
+				bank.Text = "SSKMDEMMXXX";
+				DialogUi.Click(dlg, "buttonSearchBank");
+				Assert.Equal("70150000", blz.Text);
+				Assert.Equal("Stadtsparkasse München", bank.Text);
+				dlg.Close();
+			});
+		}
+
+		[Fact]
 		public void SepaMandateIsSavedFromTheDebtor()
 		{
 			DialogUi.Run(client =>
