@@ -14,6 +14,10 @@
 //                      file): kept per office; the answer is the customer number once it has
 //                      been given (HotlineNumberDelay after the registration), else "0".
 //   hotlineCode.php    form post with code: the customer number issued with that hotline code.
+//   kurs.php           form post with waehrung, basis, datum (yyyy-MM-dd), monatskurs (0/1): the
+//                      exchange rate (units of waehrung for one basis, invariant digits) from the
+//                      rates it is given (AddRate): the last one on or before the day, or with
+//                      monatskurs=1 the mean of the month's rates; none known: 404.
 //   updateAnydeskID.php   form post with the remote maintenance id: kept per office, "OK".
 //   bugreport.php      a bug report (multipart: officeid, mandantid, user, version, file
 //                      "bugreport"): kept in <root>\Fehlerberichte\<n>\ (the zip and the values in
@@ -56,6 +60,14 @@ namespace D24Server
             public string CustomerNumber;
         }
 
+        private class Rate
+        {
+            public string Waehrung;
+            public string Basis;
+            public DateTime Datum;
+            public decimal Kurs;
+        }
+
         private readonly HttpListener m_hListener = new HttpListener();
         private readonly Thread m_hThread;
         private readonly string m_strRoot;
@@ -63,6 +75,7 @@ namespace D24Server
         private readonly List<Client> m_listClients = new List<Client>();
         private readonly Dictionary<string, string> m_dictHotlineCodes = new Dictionary<string, string>();
         private readonly Dictionary<string, HotlineRegistration> m_dictHotline = new Dictionary<string, HotlineRegistration>();
+        private readonly List<Rate> m_listRates = new List<Rate>();
         private int m_iNextCustomerNumber = 100001;
         private int m_iBugReports;
 
@@ -108,6 +121,13 @@ namespace D24Server
         {
             lock (m_hLock)
                 m_dictHotlineCodes[strCode] = strCustomerNumber;
+        }
+
+        /// <summary>The rate of the day: decKurs units of strWaehrung for one strBasis.</summary>
+        public void AddRate(string strWaehrung, string strBasis, DateTime dtDatum, decimal decKurs)
+        {
+            lock (m_hLock)
+                m_listRates.Add(new Rate { Waehrung = strWaehrung, Basis = strBasis, Datum = dtDatum.Date, Kurs = decKurs });
         }
 
         /// <summary>The remote maintenance id an office reported last (null when none).</summary>
@@ -178,6 +198,9 @@ namespace D24Server
                     break;
                 case "getData.php":
                     HandOutData(ctx, hClient);
+                    break;
+                case "kurs.php":
+                    AnswerRate(ctx, values);
                     break;
                 case "hotlineAnmeldung.php":
                     RegisterHotline(ctx, hClient, values, dictFiles);
@@ -300,6 +323,23 @@ namespace D24Server
             lock (m_hLock)
                 m_dictHotlineCodes.TryGetValue(values["code"] ?? string.Empty, out strNumber);
             Reply(ctx, 200, strNumber ?? "Der Hotline-Code ist nicht bekannt.");
+        }
+
+        private void AnswerRate(HttpListenerContext ctx, NameValueCollection values)
+        {
+            DateTime dtDatum = DateTime.ParseExact(values["datum"] ?? string.Empty, "yyyy-MM-dd", CultureInfo.InvariantCulture);
+            List<Rate> listRates;
+            lock (m_hLock)
+                listRates = m_listRates.Where(r => string.Equals(r.Waehrung, values["waehrung"], StringComparison.OrdinalIgnoreCase)
+                    && string.Equals(r.Basis, values["basis"], StringComparison.OrdinalIgnoreCase)).ToList();
+            if (values["monatskurs"] == "1")
+                listRates = listRates.Where(r => r.Datum.Year == dtDatum.Year && r.Datum.Month == dtDatum.Month).ToList();
+            else
+                listRates = listRates.Where(r => r.Datum <= dtDatum).OrderByDescending(r => r.Datum).Take(1).ToList();
+            if (listRates.Count == 0)
+                Reply(ctx, 404, "Kein Kurs für " + values["waehrung"] + " am " + values["datum"] + ".");
+            else
+                Reply(ctx, 200, Math.Round(listRates.Average(r => r.Kurs), 6).ToString(CultureInfo.InvariantCulture));
         }
 
         private static void Reply(HttpListenerContext ctx, int iStatus, string strText)

@@ -1,8 +1,10 @@
 // Starts the service stand-in (D24StandInServer) on a folder until Enter is pressed. clients.txt in
 // that folder lists the clients ("office id;access code;ledger description file" per line; the
 // ledger stand-in writes each client's ledger into the folder), hotlinecodes.txt the issued
-// hotline codes ("code;customer number").
+// hotline codes ("code;customer number"), kurse.txt the exchange rates ("currency;base currency;
+// yyyy-MM-dd;units of the currency for one base unit").
 using System;
+using System.Globalization;
 using System.IO;
 
 namespace D24Server
@@ -22,6 +24,8 @@ namespace D24Server
                     hServer.AddClient(arrayLine[0], arrayLine[1], Ledger.LedgerClient.Load(Path.Combine(args[0], arrayLine[2])));
                 foreach (string[] arrayLine in Lines(Path.Combine(args[0], "hotlinecodes.txt"), 2))
                     hServer.AddHotlineCode(arrayLine[0], arrayLine[1]);
+                foreach (string[] arrayLine in Lines(Path.Combine(args[0], "kurse.txt"), 4))
+                    hServer.AddRate(arrayLine[0], arrayLine[1], DateTime.ParseExact(arrayLine[2], "yyyy-MM-dd", CultureInfo.InvariantCulture), decimal.Parse(arrayLine[3], CultureInfo.InvariantCulture));
                 Console.WriteLine(hServer.BaseAddress);
                 Console.ReadLine();
             }

@@ -95,6 +95,50 @@ namespace Lanvitra.Tests.Buchungen
         }
 
         /// <summary>
+        /// A supplier invoice in US dollars: "Währung umrechnen" lists the currencies, takes the
+        /// service's rate of the last day before the invoice date and books the amount in euro.
+        /// </summary>
+        [Fact]
+        public void ForeignCurrencyInvoiceIsConvertedWithTheServiceRate()
+        {
+            using (ClientFolder client = new ClientFolder())
+            using (D24Server.D24StandInServer server = Pools.PoolTests.Server(client))
+            {
+                server.AddRate("USD", "EUR", new DateTime(2024, 3, 15), 1.25m);
+                AppContext.Context.CurrentBearbeiter.OptionCurrencyExchangeEnabled = true;
+                Pool hPool = Erfassung.OpenNewPool(202403, "Eingangsrechnungen");
+                string strKurs = null;
+                Erfassung.Run(() =>
+                {
+                    BuchungsForm hHost = Erfassung.Show(1, 0);
+                    EditRVLBuchungForm hEdit = Assert.IsType<EditRVLBuchungForm>(hHost.editBuchungsForm);
+                    Erfassung.Enter(hEdit, "editBetrag", 100.00m);
+                    Erfassung.Enter(hEdit, "dateBeleg", new DateTime(2024, 3, 18));
+                    Erfassung.EnterText(hEdit, "editBelegNumber", "US-7");
+                    Erfassung.EnterKonto(hEdit, "editPersKonto", 70000);
+                    Erfassung.EnterKonto(hEdit, "editSachKonto", 3400);
+                    Erfassung.Press(hEdit, "buttonWaehrung");
+                    Erfassung.Press(hEdit, "buttonSave");
+                }, f =>
+                {
+                    if (!(f is CurrencyExchangeDialog))
+                        return false;
+                    System.Windows.Forms.ComboBox hCombo = Erfassung.Field<System.Windows.Forms.ComboBox>(f, "comboVonFremdKurs");
+                    hCombo.SelectedItem = hCombo.Items.Cast<Waehrung>().Single(w => w.m_strKürzel == "USD");
+                    strKurs = Erfassung.Field<System.Windows.Forms.TextBox>(f, "editKurs").Text;
+                    Erfassung.Press(f, "buttonOK");
+                    return true;
+                });
+
+                Buchung hBuchung = Stored(hPool);
+                Assert.Equal("1,25", strKurs);
+                Assert.Equal(80.00m, hBuchung.Betrag);
+                Assert.Equal("USD", hBuchung.Waehrung);
+                Assert.Equal(100.00m, hBuchung.WaehrungBetrag);
+            }
+        }
+
+        /// <summary>
         /// A saved booking chosen again in the pool list and deleted (question answered Yes) is
         /// gone from the pool and from the list.
         /// </summary>

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 
 using Lanravan;
@@ -121,6 +123,14 @@ namespace Lanvitra.Basis.UI.Dialogs
             comboVonFremdKurs.Items.Clear();
             comboNachBasisKurs.Items.Clear();
 
+            // The pool's currency list (table Waehrung) starts as the ISO currencies of the
+            // countries the runtime knows; the ones used move up (Waehrung.Verwendet).
+            if (AppContext.Context.DBContext.GetCurrencyRates().Count == 0)
+            {
+                AppContext.Context.DBContext.SetCurrencyRates(CultureInfo.GetCultures(CultureTypes.SpecificCultures)
+                    .Select(c => new RegionInfo(c.Name)).GroupBy(r => r.ISOCurrencySymbol).OrderBy(g => g.Key)
+                    .Select(g => { Waehrung w = new Waehrung(); w.SetValue(g.Key, g.First().CurrencyEnglishName, 0); return w; }).ToList());
+            }
             this.comboVonFremdKurs.Items.AddRange(AppContext.Context.DBContext.GetCurrencyRates().ToArray());
             this.comboVonFremdKurs.DisplayMember = "Waehrungsbeschreibung";
 
