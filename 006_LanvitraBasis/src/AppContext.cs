@@ -1013,9 +1013,21 @@ namespace Lanvitra.Basis
             }
 
             CheckBuchungInput(hBuchung);
+            KassenbuchBuchung hEntry = bNew ? null : DBContext.GetKassenbuchBuchung(hBuchung.ID);
+            // A changed date or amount of a stored entry goes into its history (old and new
+            // values, the reason the user is asked for, who and when); cancelled, nothing is saved.
+            KassenbuchHistory hHistory = null;
+            decimal decBetrag = GetFinanzkontoBetrag(hBuchung, hKasse.Sachkonto);
+            DateTime dtDatum = hBuchung.Datum ?? DateTime.Now.Date;
+            if (hEntry != null && (hEntry.Datum.Date != dtDatum.Date || hEntry.Betrag != decBetrag))
+            {
+                string strGrund = "";
+                if (Lanravan.UI.InputMessageBoxEx.Show(null, ref strGrund, "Grund der Änderung:", "Änderungsgrund", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
+                    return false;
+                hHistory = new KassenbuchHistory { KassenbuchungID = hEntry.ID, OldDatum = hEntry.Datum, NewDatum = dtDatum, OldBetrag = hEntry.Betrag, NewBetrag = decBetrag, Grund = strGrund, GeaendertVon = CurrentBearbeiter.Kuerzel, GeaendertUm = DateTime.Now };
+            }
             SaveBuchung(hBuchung);
 
-            KassenbuchBuchung hEntry = bNew ? null : DBContext.GetKassenbuchBuchung(hBuchung.ID);
             if (hEntry == null)
             {
                 hEntry = new KassenbuchBuchung();
@@ -1025,11 +1037,13 @@ namespace Lanvitra.Basis
             hEntry.PoolBuchungID = hBuchung.ID;
             hEntry.Kasse = hKasse.Sachkonto;
             hEntry.KassenLfdNr = iLaufendeNr;
-            hEntry.Datum = hBuchung.Datum ?? DateTime.Now.Date;
-            hEntry.Betrag = GetFinanzkontoBetrag(hBuchung, hKasse.Sachkonto);
+            hEntry.Datum = dtDatum;
+            hEntry.Betrag = decBetrag;
             hEntry.Buchungstext = hBuchung.Buchungstext;
             hEntry.Belege = new List<string>(hBuchung.BelegFiles);
             DBContext.SaveKassenbuchBuchung(hEntry);
+            if (hHistory != null)
+                DBContext.InsertKassenbuchHistory(hHistory);
             return true;
         }
 

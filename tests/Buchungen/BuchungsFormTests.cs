@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.Objekte;
 using Lanvitra.Basis.Objekte.Buchungen;
+using Lanvitra.Basis.UI.Auswertungen;
 using Lanvitra.Basis.UI.Buchungen;
 using Lanvitra.Basis.UI.Dialogs;
 using Lanvitra.Tests.Data;
@@ -271,6 +274,60 @@ namespace Lanvitra.Tests.Buchungen
                 Assert.Equal(280.00m, AppContext.Context.DBContext.GetKassenbuchBuchung(listBuchungen[1].ID).Bestand);
                 Assert.Equal(280.00m, decBestandNachher);
                 Assert.True(listWindows.Count == 0, string.Join("\n", listWindows));
+            }
+        }
+
+        /// <summary>
+        /// A saved cash entry chosen again and changed from 50.00 to 60.00: the user is asked for
+        /// the reason, the cash book keeps the old and new amount with reason and user in the
+        /// entry's history, and the change history of the evaluations' cash books draws it.
+        /// </summary>
+        [Fact]
+        public void ChangedCashEntryIsKeptInTheCashBookHistory()
+        {
+            using (new ClientFolder())
+            {
+                Erfassung.OpenNewPool(202403, "Kasse März", 1000);
+                List<string> listFehler = new List<string>();
+                List<string> listWindows = Erfassung.Run(() =>
+                {
+                    BuchungsForm hHost = Erfassung.Show(3, 0);
+                    EditKasseBuchungForm hEdit = Assert.IsType<EditKasseBuchungForm>(hHost.editBuchungsForm);
+                    Erfassung.Enter(hEdit, "dateBeleg", new DateTime(2024, 3, 5));
+                    Erfassung.Enter(hEdit, "editZugang", 50.00m);
+                    Erfassung.EnterKonto(hEdit, "editKonto", 8400);
+                    Erfassung.EnterText(hEdit, "editBuchungstext", "Barverkauf");
+                    Erfassung.Press(hEdit, "buttonSave");
+
+                    DataGridView hGrid = Erfassung.Field<DataGridView>(hHost.poolForm, "dataGridBuchungen");
+                    hGrid.CurrentCell = hGrid.Rows[1].Cells[0];
+                    Erfassung.Enter(hEdit, "editZugang", 60.00m);
+                    Erfassung.Press(hEdit, "buttonSave");
+
+                    KassenbuchArchivHistoryForm hView = new KassenbuchArchivHistoryForm(null) { Dock = DockStyle.Fill };
+                    Form hWindow = new Form { Width = 1000, Height = 300 };
+                    hWindow.Controls.Add(hView);
+                    hWindow.Show();
+                    hView.SetCurrentKassenbuchBuchung(AppContext.Context.DBContext.GetKassenbuchBuchungen(2024, 3, 1000).Single());
+                    ThreadExceptionEventHandler hFehler = (s, e) => listFehler.Add(e.Exception.Message);
+                    Application.ThreadException += hFehler;
+                    Application.DoEvents();
+                    Application.ThreadException -= hFehler;
+                }, f =>
+                {
+                    if (!(f is Lanravan.UI.InputMessageBoxExForm))
+                        return false;
+                    f.Controls.Find("textBox", true)[0].Text = "Tippfehler";
+                    return Erfassung.Answer(f, "OK");
+                });
+
+                Lanvitra.Basis.Objekte.Kassenbuch.KassenbuchBuchung hEntry = Assert.Single(AppContext.Context.DBContext.GetKassenbuchBuchungen(2024, 3, 1000));
+                Assert.Equal(60.00m, hEntry.Betrag);
+                Lanvitra.Basis.Objekte.Kassenbuch.KassenbuchHistory hHistory = Assert.Single(hEntry.History);
+                Assert.Equal(new object[] { 50.00m, 60.00m, new DateTime(2024, 3, 5), "Tippfehler", "TEST" },
+                    new object[] { hHistory.OldBetrag, hHistory.NewBetrag, hHistory.NewDatum, hHistory.Grund, hHistory.GeaendertVon });
+                Assert.Empty(listFehler);
+                Assert.True(listWindows.Count == 1 && listWindows[0].StartsWith("InputMessageBoxExForm"), string.Join("\n", listWindows));
             }
         }
 

@@ -130,7 +130,9 @@ namespace Lanvitra.Basis.UI.Auswertungen
                 format.Alignment = StringAlignment.Center;
             }
 
-            using (Graphics g = e.Graphics)
+            // The list view owns the event's Graphics (Mono paints the header and all rows
+            // with one), so the handlers draw on it without disposing it.
+            Graphics g = e.Graphics;
             {
                 g.FillRectangle(new SolidBrush(Color.FromArgb(189, 207, 222)), rectangle);
                 // The text rectangle is narrowed by 2 px so right-aligned captions do not touch
@@ -161,7 +163,7 @@ namespace Lanvitra.Basis.UI.Auswertungen
             // use the same 90 px steps, with 140 px after the timestamp.
             if (e.Item.Tag is GroupObjectDummy)
             {
-                using (Graphics g = e.Graphics)
+                Graphics g = e.Graphics;
                 {
                     g.FillRectangle(new SolidBrush(Color.LightGray), rectangle);
                     g.DrawString("altes Datum", listView1.Font, new SolidBrush(Color.Black), distance, rectangle.Y); distance += 90;
@@ -177,7 +179,7 @@ namespace Lanvitra.Basis.UI.Auswertungen
             }
             else if (e.Item.Tag is KassenbuchHistory)
             {
-                using (Graphics graph = e.Graphics)
+                Graphics graph = e.Graphics;
                 {
                     rectangle.Height = 20;
                     KassenbuchHistory gHistory = e.Item.Tag as KassenbuchHistory;
@@ -222,7 +224,7 @@ namespace Lanvitra.Basis.UI.Auswertungen
             }
             else if (e.Item.Tag is KassenbuchBuchung)
             {
-                using (Graphics g = e.Graphics)
+                Graphics g = e.Graphics;
                 {
                     g.FillRectangle(new SolidBrush(Color.FromArgb(241, 245, 250)), rectangle);
                 }
