@@ -50,6 +50,28 @@ namespace Lanvitra.Tests.OPArea
             }
         }
 
+        /// <summary>
+        /// A user taken over from the ledger sees the columns of the account sheet and of the
+        /// search list (both show only the columns his options name).
+        /// </summary>
+        [Fact]
+        public void AccountSheetAndSearchListShowTheirColumnsToAUserFromTheLedger()
+        {
+            using (OPKontext.Client())
+            {
+                OPKontext.Run(() =>
+                {
+                    Assert.Equal(new[] { "Belegnummer", "Buchungstext", "Dok", "", "Datum", "Ggkonto", "Betrag Soll", "Betrag Haben", "KS/KT", "Fällig", "Fällig Skto", "Notiz", "P" }, Spalten(new KontoblattForm()));
+                    Assert.Equal(new[] { "", "Betrag", "Buchungstext", "Datum", "Dok", "Ggkonto", "Konto", "St" }, Spalten(new SearchResultListForm()));
+                });
+            }
+        }
+
+        private static IEnumerable<string> Spalten(Form hForm)
+        {
+            return OPKontext.Field<DataGridView>(hForm, "dataGridView").Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText);
+        }
+
         [Fact]
         public void MonthListCountsTheEvaluationsAndListsThoseOfThePeriodChosen()
         {

@@ -66,6 +66,11 @@ namespace Lanvitra.Basis.Objekte
             RightAllowedKassen = new LinkedList<int>();
             RightAllowedBanken = new LinkedList<int>();
             LastDBoxOpend = -1;
+            // The grids' columns as the designer shows them, in the format the forms save
+            // (display index, name, width): the account sheet and the search list show no
+            // column that is not named here.
+            OptionKontoblattViewColumns = "0\tBelegNummerColumn\t120\t1\tBuchungstextColumn\t292\t2\tBelegAnzahlColumn\t35\t14\tSpacerColumn\t3\t15\tDatumColumn\t70\t16\tGegenkontoColumn\t60\t17\tBetragSoll\t100\t18\tBetragHaben\t100\t19\tKStColumn\t50\t20\tFaelligColumn\t70\t21\tFaelligSkontoColumn\t70\t22\tHatNotiz\t40\t23\tInPool\t20\t";
+            OptionSearchResultsViewColumns = "0\tSpacerColumn\t3\t1\tBetragColumn\t100\t2\tBuchungstextColumn\t100\t3\tDatumColumn\t70\t4\tBelegAnzahlColumn\t35\t5\tHabenKontoColumn\t60\t6\tSollKontoColumn\t50\t7\tSteuerColumn\t23\t";
         }
 
         public string Kuerzel { get; set; }
