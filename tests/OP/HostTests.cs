@@ -171,5 +171,30 @@ namespace Lanvitra.Tests.OPArea
                 });
             }
         }
+
+        /// <summary>
+        /// A hit of the global search (by text) shows its own date, amount, accounts and document
+        /// number in the list's cells.
+        /// </summary>
+        [Fact]
+        public void SearchHitShowsItsValuesInTheListCells()
+        {
+            using (OPKontext.Client(DateTime.Today.Year))
+            {
+                OPKontext.Run(() =>
+                {
+                    AuswertungenForm hHost = new AuswertungenForm();
+                    Host(hHost);
+                    hHost.SetContent((byte)MainMenuItems.ANALIZE, SearchForm.SubSuche);
+                    SearchForm hSearch = hHost.searchForm;
+                    OPKontext.Field<TextBox>(hSearch, "editBuchungstext").Text = "Rechnung 1003";
+                    OPKontext.Field<Button>(hSearch, "buttonSearch").PerformClick();
+
+                    DataGridViewRow hRow = Assert.Single(OPKontext.Field<DataGridView>(hSearch.contentForm, "dataGridView").Rows.Cast<DataGridViewRow>());
+                    Assert.Equal(new[] { "05.04." + DateTime.Today.Year, "238,00", "8400", "10000", "R-1003" },
+                        new[] { "DatumColumn", "BetragColumn", "HabenKontoColumn", "SollKontoColumn", "BelegNummerColumn" }.Select(c => Convert.ToString(hRow.Cells[c].FormattedValue)));
+                });
+            }
+        }
     }
 }

@@ -564,7 +564,7 @@ namespace Lanvitra.Basis.UI.Suchen
 			// 
 			// buchungBindingSource
 			// 
-			this.buchungBindingSource.DataSource = typeof(Lanvitra.Basis.Objekte.Buchungen.Buchung);
+			this.buchungBindingSource.DataSource = typeof(Lanvitra.Basis.Objekte.Buchungen.KontoBuchung);
 			// 
 			// contextMenuColumns
 			// 
