@@ -67,9 +67,11 @@ namespace Lanvitra.Tests.OPArea
             }
         }
 
-        private static IEnumerable<string> Spalten(Form hForm)
+        private static List<string> Spalten(Form hForm)
         {
-            return OPKontext.Field<DataGridView>(hForm, "dataGridView").Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText);
+            // Disposed, the forms no longer listen to the search results.
+            using (hForm)
+                return OPKontext.Field<DataGridView>(hForm, "dataGridView").Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText).ToList();
         }
 
         [Fact]
