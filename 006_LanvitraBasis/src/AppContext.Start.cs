@@ -132,7 +132,7 @@ namespace Lanvitra.Basis
 
         /// <summary>
         /// The pools of the client from the database; the open pool and the pre-scan pool keep
-        /// their objects.
+        /// their objects, the open pool with its booking count read anew like the others'.
         /// </summary>
         private LinkedList<Pool> ReadPools()
         {
@@ -143,7 +143,10 @@ namespace Lanvitra.Basis
             foreach (Pool hPool in DBContext.GetPools())
             {
                 if (CurrentPool != null && CurrentPool.ID == hPool.ID)
+                {
+                    CurrentPool.UpdateBuchAnzahlAndOCR();
                     listPools.AddLast(CurrentPool);
+                }
                 else if (CurrentPreScanPool != null && CurrentPreScanPool.ID == hPool.ID)
                     listPools.AddLast(CurrentPreScanPool);
                 else

@@ -140,6 +140,13 @@ namespace Lanvitra.Tests.Part009
 			Application.DoEvents();
 		}
 
+		public static void RightClick(Control control, int x, int y)
+		{
+			Send(control, 0x0204, 2, (y << 16) | x);
+			Send(control, 0x0205, 0, (y << 16) | x);
+			Application.DoEvents();
+		}
+
 		/// <summary>
 		/// Runs answer on the first open form of type T once it is shown (while a modal call
 		/// waits), through a timer of the UI thread.

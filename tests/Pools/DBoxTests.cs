@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -8,7 +9,9 @@ using System.Windows.Forms;
 using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.Objekte;
 using Lanvitra.Basis.Objekte.Buchungen;
+using Lanvitra.Basis.UI.Buchungen;
 using Lanvitra.Basis.UI.D_Box;
+using Lanvitra.Basis.UI.Dialogs;
 using Lanvitra.Tests.Data;
 using Lanvitra.Tests.Part009;
 using Xunit;
@@ -100,6 +103,53 @@ namespace Lanvitra.Tests.Pools
                 Assert.Equal(BuchungsType.RechnungAnKunde, hMoved.Type);
                 Assert.StartsWith(ctx.Options.PoolArchivPath + hBasket.ID, hMoved.BelegFiles[0]);
                 Assert.True(File.Exists(hMoved.BelegFiles[0]));
+            }
+        }
+
+        [Fact]
+        public void BatchScanAfterANewBasketGoesIntoTheBasket()
+        {
+            using (ClientFolder client = new ClientFolder())
+            {
+                string strFeeder = Path.Combine(client.ProgramFolder, "Einzug");
+                Directory.CreateDirectory(strFeeder);
+                using (Bitmap page = new Bitmap(20, 30))
+                    page.Save(Path.Combine(strFeeder, "seite1.png"), ImageFormat.Png);
+                Scanner.FolderScanner.Folder = strFeeder;
+                AppContext ctx = AppContext.Context;
+                ctx.Options.UseWIAScan = false;
+                ctx.Options.ScanResolution = 150;
+                ctx.Options.OCRAcquisition = true;
+
+                Ui.Sta(() =>
+                {
+                    // The D-Box section as the main window shows it.
+                    Form host = new Form { ClientSize = new Size(1400, 800) };
+                    DBoxManagementForm dbox = new DBoxManagementForm { TopLevel = false, Dock = DockStyle.Fill };
+                    host.Controls.Add(dbox);
+                    host.Show();
+                    dbox.Show();
+                    dbox.SetContent((byte)MainMenuItems.DBOX_ERFASSUNG, 0);
+                    Application.DoEvents();
+                    DataGridView grid = Dialoge.Feld<DataGridView>(Dialoge.Feld<DBoxListForm>(dbox, "dboxList"), "dataGridView1");
+
+                    // The "+" row is clicked and double-clicked: a basket is made; then "Stapel
+                    // Scan" with one page a document.
+                    grid.Rows[grid.Rows.Count - 1].Selected = true;
+                    using (Dialoge dlg = new Dialoge()
+                        .Then<NewDboxPool>(d => { Dialoge.Feld<TextBox>(d, "editName1").Text = "Belege"; Dialoge.Feld<Button>(d, "buttonOK").PerformClick(); })
+                        .Then<ScanDialog>(d => { Dialoge.Feld<TextBox>(d, "editPages").Text = "1"; Dialoge.Feld<Button>(d, "buttonSave").PerformClick(); }))
+                    {
+                        typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                            .Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, grid.Rows.Count - 1) });
+                        Dialoge.Feld<Button>(Dialoge.Feld<DBoxBuchungsForm>(dbox, "editBuchungsForm"), "buttonStapelScan").PerformClick();
+                        Assert.True(dlg.Fertig);
+                        Assert.Empty(dlg.Unerwartet);
+                    }
+                    Pool hKorb = (Pool)grid.Rows[grid.Rows.Count - 2].Tag;
+                    Assert.Equal("Belege", hKorb.Name);
+                    Assert.Equal(1, ctx.DBContext.GetBuchungsAnzahl(hKorb.ID));
+                });
             }
         }
     }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Data.SQLite;
 using System.IO;
 using System.IO.Compression;
@@ -13,6 +14,8 @@ using Lanvitra.Basis.Objekte.Buchungen;
 using Lanvitra.Basis.UI;
 using Lanvitra.Basis.UI.Dialogs;
 using Lanvitra.Basis.UI.PoolForms;
+using Lanvitra.Basis.UI.Buchungen;
+using Lanvitra.Tests.Buchungen;
 using Lanvitra.Tests.Data;
 using Lanvitra.Tests.Dialogs;
 using Lanvitra.Tests.Part009;
@@ -163,6 +166,84 @@ namespace Lanvitra.Tests.Pools
                         Assert.Equal((byte)MainMenuItems.KASSE, hMain.CurrentContentID);
                     }
                     list.Close();
+                    AppContext.Context.MainForm = null;
+                });
+            }
+        }
+
+        [Fact]
+        public void RightClickOnACashPoolRowShowsItsProperties()
+        {
+            using (new ClientFolder())
+            {
+                Erfassung.OpenNewPool(202403, "Kasse März", 1000);
+                Ui.Sta(() =>
+                {
+                    // Pool verwalten: a right-click on the pool's row, then "Eigenschaften" with
+                    // the pool's name.
+                    PoolManagementListForm list = new PoolManagementListForm();
+                    list.Show();
+                    Application.DoEvents();
+                    DataGridView grid = Dialoge.Feld<DataGridView>(list, "dataGridPools");
+                    Rectangle rect = grid.GetCellDisplayRectangle(grid.Columns["PoolName"].Index, 0, false);
+                    Ui.RightClick(grid, rect.X + 5, rect.Y + 5);
+                    Assert.True(Dialoge.Feld<ContextMenuStrip>(list, "contextMenu").Visible);
+                    using (Dialoge dlg = new Dialoge().Then<EditPoolDialog>(d => { Assert.Equal("Kasse März", Dialoge.Feld<TextBox>(d, "editName").Text); d.Close(); }))
+                    {
+                        Dialoge.Feld<ToolStripMenuItem>(list, "menuItemEdit").PerformClick();
+                        Assert.True(dlg.Fertig);
+                    }
+                });
+            }
+        }
+
+        [Fact]
+        public void PoolListCountsTheCashEntriesSavedInTheOpenPool()
+        {
+            using (new ClientFolder())
+            {
+                // The pool list has shown the cash pool empty before it was opened.
+                Pool hPool = Erfassung.OpenNewPool(202403, "Kasse März", 1000);
+                Assert.Equal(0, hPool.BuchungsAnzahl);
+                Erfassung.Run(() =>
+                {
+                    EditKasseBuchungForm hEdit = (EditKasseBuchungForm)Erfassung.Show(3, 0).editBuchungsForm;
+                    Erfassung.Enter(hEdit, "dateBeleg", new DateTime(2024, 3, 5));
+                    Erfassung.Enter(hEdit, "editZugang", 50.00m);
+                    Erfassung.EnterKonto(hEdit, "editKonto", 8400);
+                    Erfassung.EnterText(hEdit, "editBuchungstext", "Barverkauf");
+                    Erfassung.Press(hEdit, "buttonSave");
+                });
+                Ui.Sta(() =>
+                {
+                    PoolManagementListForm list = new PoolManagementListForm();
+                    list.Show();
+                    DataGridView grid = Dialoge.Feld<DataGridView>(list, "dataGridPools");
+                    Assert.Equal(1, grid.Rows.Cast<DataGridViewRow>().Single(r => ((Pool)r.DataBoundItem).ID == hPool.ID).Cells["BuchungsAnzahl"].Value);
+                });
+            }
+        }
+
+        [Fact]
+        public void StartInTheLastCashPoolOpensTheCashBook()
+        {
+            using (new ClientFolder())
+            {
+                // The user worked in Import last and then in the cash pool, which the start opens.
+                Bearbeiter hUser = AppContext.Context.CurrentBearbeiter;
+                hUser.RightKassenbuch = true;
+                hUser.LastMenuID = (byte)MainMenuItems.IMPORT;
+                Erfassung.OpenNewPool(202403, "Kasse März", 1000);
+                Ui.Sta(() =>
+                {
+                    MainForm hMain = new MainForm();
+                    AppContext.Context.MainForm = hMain;
+                    using (Dialoge dlg = new Dialoge())
+                    {
+                        hMain.RestoreLastMenu();
+                        Assert.Empty(dlg.Unerwartet);
+                    }
+                    Assert.Equal((byte)MainMenuItems.KASSE, hMain.CurrentContentID);
                     AppContext.Context.MainForm = null;
                 });
             }

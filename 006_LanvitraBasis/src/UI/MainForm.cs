@@ -137,12 +137,17 @@ namespace Lanvitra.Basis.UI
 
 		/// <summary>
 		/// Shows the menu entry the user worked in last, when a pool is open at the start (the
-		/// entry screens work on the open pool, as when a pool is opened in the pool list).
+		/// entry screens work on the open pool, as when a pool is opened in the pool list); a cash
+		/// pool opens the cash book there too, as the cash menu is never stored as the last one.
 		/// </summary>
 		public void RestoreLastMenu()
 		{
 			Bearbeiter hBearbeiter = AppContext.Context.CurrentBearbeiter;
-			if (hBearbeiter != null && AppContext.Context.CurrentPool != null && Enum.IsDefined(typeof(MainMenuItems), hBearbeiter.LastMenuID))
+			if (hBearbeiter == null || AppContext.Context.CurrentPool == null)
+				return;
+			if (AppContext.Context.CurrentPool.KasseKonto != null && hBearbeiter.RightKassenbuch)
+				SetContent((byte)MainMenuItems.KASSE, 0);
+			else if (Enum.IsDefined(typeof(MainMenuItems), hBearbeiter.LastMenuID))
 				SetContent(hBearbeiter.LastMenuID, hBearbeiter.LastSubMenuID);
 		}
 

@@ -253,7 +253,11 @@ namespace Lanvitra.Basis.UI.D_Box
                     dataGridView1.Rows[dataGridView1.Rows.Count - 1].Tag = frmNewPool.DboxPool;
                     dataGridView1.Rows.Add(newRow);
                     dataGridView1.ClearSelection();
+                    // The "+" row gets its normal image back when the new basket is selected, and
+                    // the new basket becomes the current pool as a basket chosen in the list does.
+                    lastSelectedRow = newRow.Index;
                     dataGridView1.SelectionChanged += this.dataGridView1_SelectionChanged;
+                    dataGridView1.Rows[newRow.Index - 1].Selected = true;
                     Application.DoEvents();
                 }
             }

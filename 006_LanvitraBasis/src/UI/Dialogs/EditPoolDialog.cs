@@ -76,7 +76,6 @@ public class EditPoolDialog : Lanravan.Controls.UI.Dialog
 			this.toolTip.SetToolTip(this.buttonSave, Global.RES("IDS_SAVE_TOOLTIP"));
 			this.toolTip.SetToolTip(this.buttonCancel, Global.RES("IDS_CANCEL_TOOLTIP"));
 			this.editNumber.Text = hPool.Nummer.ToString();
-			this.editName.Text = hPool.Name;
 			(this.comboPeriode as Control).Enabled = false;
 			// Monat packs year and month as year * 100 + month, so a stored value of 202403 splits
 			// into month 3 and year 2024.
@@ -93,6 +92,8 @@ public class EditPoolDialog : Lanravan.Controls.UI.Dialog
 				this.comboKasse.Items.Add(hPool.KasseKonto);
 				this.comboKasse.SelectedIndex = 0;
 			}
+			// Set after the cash box, whose tick puts the cash pool name in, as for a given name.
+			this.editName.Text = hPool.Name;
 		}
 	}
 

@@ -117,6 +117,7 @@ namespace Lanvitra.Basis.UI.PoolForms
             this.dataGridPools.TabIndex = 0;
             this.dataGridPools.Scroll += new System.Windows.Forms.ScrollEventHandler(this.OnScrollDataGrid);
             this.dataGridPools.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dataGridPools_MouseDown);
+            this.dataGridPools.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridPools_CellMouseClick);
             this.dataGridPools.RowPrePaint += new System.Windows.Forms.DataGridViewRowPrePaintEventHandler(this.OnRowPrePaint);
             this.dataGridPools.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.OnRowPostPaint);
             this.dataGridPools.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.OnColumnWidthChanged);

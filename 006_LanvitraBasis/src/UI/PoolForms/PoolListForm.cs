@@ -21,6 +21,12 @@ namespace Lanvitra.Basis.UI.PoolForms
         /// </summary>
         public CurrentPoolChangedEventHandler PoolChanged;
 
+        /// <summary>
+        /// Asks the list for the menu of a row. Mono's DataGridView never raises its own
+        /// RowContextMenuStripNeeded, so a right-click on a row raises this one and shows the menu.
+        /// </summary>
+        protected event DataGridViewRowContextMenuStripNeededEventHandler RowContextMenuStripNeeded;
+
         #endregion
 
         protected bool m_bAPoolForTheUserExists;
@@ -380,6 +386,16 @@ namespace Lanvitra.Basis.UI.PoolForms
                     this.poolBindingSource.Position = info.RowIndex;
                 }
             }
+        }
+
+        private void dataGridPools_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Right || e.RowIndex < 0)
+                return;
+
+            DataGridViewRowContextMenuStripNeededEventArgs args = new DataGridViewRowContextMenuStripNeededEventArgs(e.RowIndex);
+            RowContextMenuStripNeeded?.Invoke(this, args);
+            args.ContextMenuStrip?.Show(Cursor.Position);
         }
     }
 }

@@ -43,7 +43,7 @@ namespace Lanvitra.Basis.UI.PoolForms
 
             dataGridPools.KeyDown += new KeyEventHandler(OnKeyDown);
             dataGridPools.CellDoubleClick += new DataGridViewCellEventHandler(OnCellDoubleClick);
-            dataGridPools.RowContextMenuStripNeeded += new DataGridViewRowContextMenuStripNeededEventHandler(OnRowContextMenuStripNeeded);
+            RowContextMenuStripNeeded += new DataGridViewRowContextMenuStripNeededEventHandler(OnRowContextMenuStripNeeded);
             dataGridPools.SelectionChanged += new EventHandler(OnSelectionChanged);
 
             blockHeader.Text = Global.RES("IDS_MENU_POOL_SELECT");

@@ -28,7 +28,7 @@ namespace Lanvitra.Basis.UI.PoolForms
 		{
 			InitializeComponent();
 			this.dataGridPools.SelectionChanged += new EventHandler(this.OnSelectionChanged);
-			this.dataGridPools.RowContextMenuStripNeeded += new DataGridViewRowContextMenuStripNeededEventHandler(this.OnRowContextMenuStripNeeded);
+			this.RowContextMenuStripNeeded += new DataGridViewRowContextMenuStripNeededEventHandler(this.OnRowContextMenuStripNeeded);
 
 			this.blockHeader.Text = Global.RES("IDS_MENU_POOL_GET");
 

@@ -26,7 +26,7 @@ namespace Lanvitra.Basis.UI.PoolForms
                 // Menüeinträge zu ergänzen.
                 this.dataGridPools.SelectionChanged +=
                     new EventHandler(this.OnSelectionChanged);
-                this.dataGridPools.RowContextMenuStripNeeded +=
+                this.RowContextMenuStripNeeded +=
                     new DataGridViewRowContextMenuStripNeededEventHandler(
                     this.OnRowContextMenuStripNeeded);
 
@@ -39,7 +39,7 @@ namespace Lanvitra.Basis.UI.PoolForms
         protected override void Dispose(bool disposing)
         {
             // Only the SelectionChanged handler is unsubscribed here. RowContextMenuStripNeeded
-            // stays attached until the grid is disposed.
+            // is this form's own event.
             this.dataGridPools.SelectionChanged -=
                 new EventHandler(this.OnSelectionChanged);
             if (disposing && (this.components != null))
