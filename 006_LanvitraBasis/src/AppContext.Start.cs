@@ -36,9 +36,12 @@ namespace Lanvitra.Basis
         /// <summary>
         /// The program after the checks of Erfassung.Start: the login window (client, user,
         /// password), then the client is opened and the main window runs until it is closed.
+        /// The arguments ImportModeTEXT and KontoblattWithPool set those switches.
         /// </summary>
         public void StartFibu24Programm(string[] args)
         {
+            ImportModeTEXT = args.Contains("ImportModeTEXT");
+            KontoblattWithPool = args.Contains("KontoblattWithPool");
             ResManager = Global.LoadStrings();
             RegKeyUser = Registry.CurrentUser.CreateSubKey(RegistryPathUser);
             // The registry part of the options: the client and the user of the last login.
@@ -69,6 +72,12 @@ namespace Lanvitra.Basis
             if (UtilCol.TOCRAvailable()) OCRErfassung = new OCR.OCRErfassung();
             MainForm = new MainForm();
             MainForm.RestoreLastMenu();
+            // The automatic import saved as running runs again from the start.
+            if (Options.RunAutomaticImport)
+            {
+                AutomaticImportService = new System.Threading.Thread(ImportFilesFromDirectoryDelegate) { IsBackground = true, Priority = System.Threading.ThreadPriority.BelowNormal };
+                AutomaticImportService.Start(true);
+            }
             Application.Run(MainForm);
         }
 

@@ -119,7 +119,7 @@ namespace Lanvitra.Basis
         public JumpToOPHandler JumpToOP;
         public JumpToNextOPHandler JumpToNextOP;
 
-        /// <summary>Runs the import of a folder's files (thread start with the folder).</summary>
+        /// <summary>The automatic import (thread start, ImportFilesFromDirectory).</summary>
         public ParameterizedThreadStart ImportFilesFromDirectoryDelegate;
 
         #endregion
@@ -147,6 +147,7 @@ namespace Lanvitra.Basis
             AuswertungenListen = new Dictionary<string, List<Auswertung>>();
             AuswertungenKassen = new Dictionary<string, List<Auswertung>>();
             m_iCurrentBankKonto = -1;
+            ImportFilesFromDirectoryDelegate = ImportFilesFromDirectory;
         }
 
         /// <summary>The client's databases.</summary>
@@ -929,14 +930,149 @@ namespace Lanvitra.Basis
             return true;
         }
 
+        /// <summary>
+        /// The folder the drag-and-drop tool hands its documents over in: the setting DDToolFolder
+        /// (appSettings), default "DragAndDrop" in the user's documents.
+        /// </summary>
+        public static string DDToolFolder = System.Configuration.ConfigurationManager.AppSettings["DDToolFolder"]
+            ?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "DragAndDrop");
+
+        /// <summary>The script of the service that hands out the documents sent by mail or app.</summary>
+        public const string OnlineDocumentsScript = "getDocuments.php";
+
+        /// <summary>
+        /// The documents the drag-and-drop tool handed over (the files in DDToolFolder) become
+        /// bookings in the pool of the online documents; unless bSilent the user is asked first.
+        /// </summary>
         public void ImportDDToolDokumente(bool bSilent)
         {
-            throw new NotImplementedException("issue 12");
+            string[] arrayFiles = Directory.Exists(DDToolFolder) ? Directory.GetFiles(DDToolFolder) : new string[0];
+            if (arrayFiles.Length == 0)
+            {
+                if (!bSilent)
+                    Lanravan.UI.MessageBoxEx.Show("Das Drag & Drop Tool hat keine Dokumente übergeben.", Global.RES("IDS_INFORMATION"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            if (!bSilent && Lanravan.UI.MessageBoxEx.Show(arrayFiles.Length.ToString() + " Dokumente des Drag & Drop Tools in den Pool \"" + AdminOptions.PoolNameForOnlineDocs + "\" importieren?",
+                "Drag & Drop Import", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return;
+            ImportDokumente(arrayFiles, AdminOptions.PoolNameForOnlineDocs);
+            UtilCol.InvokeEventHandler(ReloadPools, this, System.EventArgs.Empty);
         }
 
+        /// <summary>
+        /// Fetches the documents sent by mail or app for the client's activation code from the
+        /// service (OnlineDocumentsScript: a zip of them, empty when there are none) into the pool
+        /// of the online documents (AdminOptions.PoolNameForOnlineDocs).
+        /// </summary>
         public void ReceiveOnlineDocuments()
         {
-            throw new NotImplementedException("issue 12");
+            string strFile = null;
+            FileStream hFile = null;
+            string strFolder = UtilCol.TempPathMandU + "~onlinedocs" + Guid.NewGuid().ToString("N");
+            int iCount = 0;
+            using (new WaitCursor())
+            {
+                if (!UtilCol.GetResponseFileFromFreeURL(GetServiceURL(OnlineDocumentsScript) + "?" + GetServiceQuery() + "&code=" + UI.Buchungen.ImportMailAppForm.GetAktivierungsCode(), ref strFile, ref hFile))
+                {
+                    Lanravan.UI.MessageBoxEx.Show("Der Server ist nicht erreichbar. Bitte prüfen Sie Ihre Internetverbindung.", Global.RES("IDS_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                long lLength = hFile.Length;
+                hFile.Close();
+                if (lLength > 0)
+                {
+                    System.IO.Compression.ZipFile.ExtractToDirectory(strFile, strFolder);
+                    iCount = ImportDokumente(Directory.GetFiles(strFolder), AdminOptions.PoolNameForOnlineDocs);
+                    UtilCol.DeleteDirectory(strFolder, true);
+                }
+                UtilCol.DeleteFile(strFile, true);
+            }
+            UtilCol.InvokeEventHandler(ReloadPools, this, System.EventArgs.Empty);
+            Lanravan.UI.MessageBoxEx.Show(iCount == 0 ? "Es liegen keine neuen Online-Dokumente vor." : iCount.ToString() + " Online-Dokumente wurden in den Pool \"" + AdminOptions.PoolNameForOnlineDocs + "\" übernommen.",
+                Global.RES("IDS_INFORMATION"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        /// <summary>
+        /// The automatic import of ImportAutomaticForm (thread start; the parameter is not used):
+        /// the files of the watched folder, or the documents of the online service GetMyInvoices,
+        /// become bookings in the pool AutomaticImportPoolName; once, then every 2, 4 or 6 hours as
+        /// AutomaticImportOption says.
+        /// </summary>
+        private void ImportFilesFromDirectory(object none)
+        {
+            while (true)
+            {
+                try
+                {
+                    if (Options.LocalNotOnlineAutomaticImport)
+                        ImportDokumente(Directory.GetFiles(Options.AutomaticImportPath), Options.AutomaticImportPoolName);
+                    else
+                    {
+                        Importe.Faktura.Formate.InternalFormat.GetMyInvoiceAPI hApi = new Importe.Faktura.Formate.InternalFormat.GetMyInvoiceAPI();
+                        Pool hPool = GetImportPool(Options.AutomaticImportPoolName);
+                        List<Buchung> listBuchungen = hApi.GetBuchungen(hPool);
+                        foreach (Buchung hBuchung in listBuchungen)
+                        {
+                            hBuchung.PoolID = hPool.ID;
+                            hBuchung.Type = hBuchung.m_TempType ?? BuchungsType.Sonstige;
+                        }
+                        SaveBuchungen(listBuchungen, false, true, false);
+                        hApi.SaveImportedBuch();
+                    }
+                }
+                catch (Exception exc)
+                {
+                    UtilCol.LogException(exc);
+                }
+                if (Options.AutomaticImportOption <= 0)
+                    return;
+                Thread.Sleep(TimeSpan.FromHours(2 * Options.AutomaticImportOption));
+            }
+        }
+
+        /// <summary>
+        /// The files become other bookings to be completed, each with its file as receipt, as the
+        /// document import takes them, in the open pool of the name (made in the current month when
+        /// there is none); the files taken are deleted. The number of bookings.
+        /// </summary>
+        private int ImportDokumente(IEnumerable<string> listFiles, string strPoolName)
+        {
+            List<string> listTaken = new List<string>();
+            List<Buchung> listBuchungen = new List<Buchung>();
+            foreach (string strFile in listFiles.Where(IsFileImportAllowed))
+            {
+                Buchung hBuchung = new Buchung();
+                hBuchung.Type = BuchungsType.Sonstige;
+                if (!hBuchung.AddNewBelegFile(strFile))
+                    continue;
+                listTaken.Add(strFile);
+                listBuchungen.Add(hBuchung);
+            }
+            if (listBuchungen.Count == 0)
+                return 0;
+
+            Pool hPool = GetImportPool(strPoolName);
+            listBuchungen.ForEach(b => b.PoolID = hPool.ID);
+            SaveBuchungen(listBuchungen, false, true, false);
+            listTaken.ForEach(f => UtilCol.DeleteFile(f, true));
+            return listBuchungen.Count;
+        }
+
+        /// <summary>
+        /// The open pool of the name; made in the current month when there is none.
+        /// </summary>
+        private Pool GetImportPool(string strName)
+        {
+            Pool hPool = Pools.FirstOrDefault(p => p.Name == strName && p.PoolType == PoolType.Normal && p.GesendetUm == null && p.GeschlossenUm == null);
+            if (hPool != null)
+                return hPool;
+            int iMonat = DateTime.Now.Year * 100 + DateTime.Now.Month;
+            hPool = new Pool { Name = strName, Monat = iMonat, Nummer = Pools.Where(p => p.Monat == iMonat).Select(p => p.Nummer).DefaultIfEmpty(0).Max() + 1,
+                AngelegtUm = DateTime.Now, AngelegtVon = CurrentBearbeiter.Kuerzel, BearbeitetUm = DateTime.Now, BearbeitetVon = CurrentBearbeiter.Kuerzel };
+            DBContext.SavePool(hPool);
+            DBContext.SetLastChangeMade(DbWatchType.Pool);
+            return hPool;
         }
 
         public void UpdateOCRStatusText(bool bRunning, string strText)

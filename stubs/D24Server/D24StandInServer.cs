@@ -10,6 +10,10 @@
 //   getData.php        GET with id, accessCode, mandant: the ledger export of the client as
 //                      fibu.dat (zip of its fibu<year>.db3) when something was booked since the
 //                      client last fetched it, else an empty answer.
+//   getDocuments.php   GET with id, accessCode, mandant, code: the documents sent by mail or app
+//                      to the upload address of the activation code (kept in
+//                      <root>\Dokumente\<code>\, see AddDocument) as a zip, handed over once;
+//                      an empty answer when there are none.
 //   hotlineAnmeldung.php  hotline registration (multipart: address, bank account, mandate
 //                      file): kept per office; the answer is the customer number once it has
 //                      been given (HotlineNumberDelay after the registration), else "0".
@@ -173,6 +177,9 @@ namespace D24Server
 
             switch (strScript)
             {
+                case "getDocuments.php":
+                    HandOutDocuments(ctx, values);
+                    break;
                 case "sendPool.php":
                     ReceivePool(ctx, hClient, values, dictFiles);
                     break;
@@ -241,6 +248,49 @@ namespace D24Server
                         arrayData = hStream.ToArray();
                     }
                     hClient.NewData = false;
+                }
+            }
+            ctx.Response.StatusCode = 200;
+            ctx.Response.ContentType = "application/octet-stream";
+            ctx.Response.ContentLength64 = arrayData.Length;
+            ctx.Response.OutputStream.Write(arrayData, 0, arrayData.Length);
+            ctx.Response.Close();
+        }
+
+        /// <summary>
+        /// A document sent by mail or by the app to the upload address of the activation code: kept
+        /// in the server's folder Dokumente\&lt;code&gt; until the client fetches it.
+        /// </summary>
+        public void AddDocument(string strCode, string strName, byte[] arrayData)
+        {
+            string strFolder = Path.Combine(m_strRoot, "Dokumente", strCode);
+            lock (m_hLock)
+            {
+                Directory.CreateDirectory(strFolder);
+                File.WriteAllBytes(Path.Combine(strFolder, Path.GetFileName(strName)), arrayData);
+            }
+        }
+
+        private void HandOutDocuments(HttpListenerContext ctx, NameValueCollection values)
+        {
+            byte[] arrayData = new byte[0];
+            string strFolder = Path.Combine(m_strRoot, "Dokumente", Path.GetFileName(values["code"] ?? string.Empty));
+            lock (m_hLock)
+            {
+                string[] arrayFiles = values["code"] != null && Directory.Exists(strFolder) ? Directory.GetFiles(strFolder) : new string[0];
+                if (arrayFiles.Length > 0)
+                {
+                    using (MemoryStream hStream = new MemoryStream())
+                    {
+                        using (ZipArchive hZip = new ZipArchive(hStream, ZipArchiveMode.Create, true))
+                        {
+                            foreach (string strFile in arrayFiles)
+                                hZip.CreateEntryFromFile(strFile, Path.GetFileName(strFile));
+                        }
+                        arrayData = hStream.ToArray();
+                    }
+                    foreach (string strFile in arrayFiles)
+                        File.Delete(strFile);
                 }
             }
             ctx.Response.StatusCode = 200;

@@ -111,6 +111,15 @@ namespace Lanvitra.Tests.Imports
             }, fAntwort);
         }
 
+        /// <summary>
+        /// The program's start with the arguments (here without a client, so it ends telling so,
+        /// before any client is opened): it takes its switches from them.
+        /// </summary>
+        internal static void Starten(params string[] vsArgs)
+        {
+            Ausfuehren(() => Lanvitra.Basis.AppContext.Context.StartFibu24Programm(vsArgs));
+        }
+
         /// <summary>Presses the button of the window with the text (e.g. "OK").</summary>
         internal static bool Druecken(Form f, string sText)
         {

@@ -171,5 +171,33 @@ namespace Lanvitra.Tests.OPArea
                 });
             }
         }
+
+        [Fact]
+        public void SearchListsTheBookingsOfThePoolsWithTheStartArgumentKontoblattWithPool()
+        {
+            Lanvitra.Tests.Imports.ImportKontext.Starten("KontoblattWithPool");
+            try
+            {
+                using (OPKontext.Client())
+                {
+                    Lanvitra.Tests.Pools.PoolTests.PoolMitBuchung(false);
+                    List<Buchung> listHits = null;
+                    OPKontext.Run(() =>
+                    {
+                        AuswertungenForm hHost = new AuswertungenForm();
+                        Host(hHost);
+                        hHost.SetContent((byte)MainMenuItems.ANALIZE, SearchForm.SubSuche);
+                        OPKontext.Field<TextBox>(hHost.searchForm, "editBelegnummer").Text = "Q-17";
+                        OPKontext.Field<Button>(hHost.searchForm, "buttonSearch").PerformClick();
+                        listHits = OPKontext.Field<BindingSource>(hHost.searchForm.contentForm, "buchungBindingSource").Cast<Buchung>().ToList();
+                    });
+                    Assert.Equal(23.80m, Assert.Single(listHits).Betrag);
+                }
+            }
+            finally
+            {
+                AppContext.KontoblattWithPool = false;
+            }
+        }
     }
 }

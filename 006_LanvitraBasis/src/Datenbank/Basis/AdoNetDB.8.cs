@@ -131,8 +131,9 @@ namespace Lanvitra.Basis.Datenbank.Basis
                                     continue;
                                 }
                                 // The key is the pool booking ID and the value is the account that
-                                // matched.
-                                dictKontenBewegungen.Add(dbdrBuchung.GetInt32(0), dbdrBuchung.GetInt32(1));
+                                // matched first (a booking comes once per account, as in the ledger).
+                                if (!dictKontenBewegungen.ContainsKey(dbdrBuchung.GetInt32(0)))
+                                    dictKontenBewegungen.Add(dbdrBuchung.GetInt32(0), dbdrBuchung.GetInt32(1));
                             }
                         }
                         foreach (KeyValuePair<int, int> kvp in dictKontenBewegungen)

@@ -39,7 +39,7 @@ namespace Lanvitra.Basis.UI.Buchungen
 		/// 10000, or the fields overlap. Example: 1, 2, 3 gives 1000200003000, digit sum 6, then
 		/// 1000200003006 doubled to 2000400006012, shown as hex.
 		/// </summary>
-		public string GetAktivierungsCode()
+		public static string GetAktivierungsCode()
 		{
 			long Code = long.Parse(AppContext.Context.Options.OfficeID)*1000000000000;
 			Code += long.Parse(AppContext.Context.Options.MandantID)*100000000;

@@ -30,7 +30,10 @@ namespace Lanvitra.Basis.Importe.Faktura.Formate.InternalFormat
  
       
 
-        public List<Buchung> GetBuchungen()
+        /// <summary>
+        /// The documents from the start of the month of the pool (default the open pool) on.
+        /// </summary>
+        public List<Buchung> GetBuchungen(Objekte.Pool hPool = null)
         {
            
            
@@ -57,7 +60,7 @@ namespace Lanvitra.Basis.Importe.Faktura.Formate.InternalFormat
             }
 
              
-            var monat = AppContext.Context.CurrentPool.Monat;
+            var monat = (hPool ?? AppContext.Context.CurrentPool).Monat;
             // The pool month is stored as yyyymm, so 202403 splits into year 2024 and month 3.
             int year  = monat / 100;
             int month = monat % 100;                    
