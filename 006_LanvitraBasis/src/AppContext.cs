@@ -954,7 +954,7 @@ namespace Lanvitra.Basis
                 return;
             }
             if (!bSilent && Lanravan.UI.MessageBoxEx.Show(arrayFiles.Length.ToString() + " Dokumente des Drag & Drop Tools in den Pool \"" + AdminOptions.PoolNameForOnlineDocs + "\" importieren?",
-                "Drag & Drop Import", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                "Drag-and-Drop-Import", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 return;
             ImportDokumente(arrayFiles, AdminOptions.PoolNameForOnlineDocs);
             UtilCol.InvokeEventHandler(ReloadPools, this, System.EventArgs.Empty);

@@ -121,7 +121,12 @@ namespace Lanvitra.Basis.Datenbank.Basis
                             while (dbdrBuchung.Read())
                             {
                                 // Column 1 is PoolBewegung.Konto. The account of that row decides
-                                // whether the booking matches the chosen target.
+                                // whether the booking matches the chosen target; a line still
+                                // without an account (a pool booking to be completed) names none.
+                                if (dbdrBuchung.IsDBNull(1))
+                                {
+                                    continue;
+                                }
                                 if (searchTarget == "Kundenkonten" && !skDebitoren.Keys.Contains(dbdrBuchung.GetInt32(1)))
                                 {
                                     continue;
