@@ -1,8 +1,7 @@
 // Starts the service stand-in (D24StandInServer) on a folder until Enter is pressed. clients.txt in
 // that folder lists the clients ("office id;access code;ledger description file" per line; the
 // ledger stand-in writes each client's ledger into the folder), hotlinecodes.txt the issued
-// hotline codes ("code;customer number"); the files in Dokumente\<activation code>\ are the documents
-// sent by mail or app for that code (getDocuments.php hands them over).
+// hotline codes ("code;customer number").
 using System;
 using System.IO;
 
