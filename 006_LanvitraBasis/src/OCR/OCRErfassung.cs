@@ -4,7 +4,12 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Windows.Forms;
+using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.Objekte.Buchungen;
 using Lanvitra.Basis.Util;
 
@@ -12,15 +17,45 @@ namespace Lanvitra.Basis.OCR
 {
     /// <summary>
     /// The background text recognition of receipts (AppContext.OCRErfassung; null while no OCR
-    /// engine is installed, see UtilCol.TOCRAvailable).
+    /// engine is installed, see UtilCol.TOCRAvailable). While one of the options OCRErkennung or
+    /// OCRPermanent is on, its thread reads the main receipts of the bookings waiting with
+    /// OCRStatus 0 and fills their empty fields from the words of GetOCRSettings.
     /// </summary>
     public class OCRErfassung
     {
+        /// <summary>OCRStatus of a booking whose receipts gave no field (or could not be read).</summary>
+        public const int StatusNichtErkannt = -2;
+
+        private const string DatumMuster = @"\d{1,2}\.\d{1,2}\.\d{2,4}";
+
+        /// <summary>
+        /// Per field type: its column of the OCR settings (the words after which the value stands)
+        /// and the form of the value.
+        /// </summary>
+        private static readonly Dictionary<OCRVorlageFeldTyp, string[]> s_dictFelder = new Dictionary<OCRVorlageFeldTyp, string[]>
+        {
+            { OCRVorlageFeldTyp.Belegnummer, new[] { "BELEG", @"[\w/-]*\d[\w/-]*" } },
+            { OCRVorlageFeldTyp.Datum, new[] { "DATUM", DatumMuster } },
+            { OCRVorlageFeldTyp.Betrag, new[] { "BETRAG", @"\d{1,3}(?:\.\d{3})+,\d{2}|\d+,\d{2}" } },
+            { OCRVorlageFeldTyp.Faellig, new[] { "FAELLIG", DatumMuster } },
+        };
+
         private volatile bool m_bRunning;
         private volatile bool m_bPaused;
+        private SynchronizationContext m_hSync;
+        private int m_iLastWartend = -1;
 
+        /// <summary>
+        /// Starts the recognition thread; the bookings are read and saved on the thread that makes
+        /// the object (the UI thread of the program's start).
+        /// </summary>
         public OCRErfassung()
         {
+            m_hSync = SynchronizationContext.Current ?? new WindowsFormsSynchronizationContext();
+            m_bRunning = true;
+            Thread hThread = new Thread(Run);
+            hThread.IsBackground = true;
+            hThread.Start();
         }
 
         public bool IsRunning()
@@ -38,6 +73,183 @@ namespace Lanvitra.Basis.OCR
             m_bPaused = false;
         }
 
+        private void Run()
+        {
+            while (true)
+            {
+                Thread.Sleep(1000);
+                // The thread ends once it is no longer the program's recognition.
+                if (AppContext.OCRErfassung != this)
+                {
+                    m_bRunning = false;
+                    return;
+                }
+                try
+                {
+                    int iID = -1;
+                    List<string> listBelege = null;
+                    m_hSync.Send(o => iID = NextBuchung(out listBelege), null);
+                    if (iID == -1)
+                        continue;
+
+                    // The engine reads outside the UI thread; a receipt it cannot read gives no text.
+                    Dictionary<string, string> dictTexte = new Dictionary<string, string>();
+                    foreach (string strBeleg in listBelege)
+                    {
+                        try
+                        {
+                            dictTexte[strBeleg] = ReadText(strBeleg);
+                        }
+                        catch (Exception exc)
+                        {
+                            UtilCol.LogException(exc);
+                        }
+                    }
+                    m_hSync.Send(o => TakeFields(iID, dictTexte), null);
+                }
+                catch (Exception exc)
+                {
+                    UtilCol.LogException(exc);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The next booking waiting for recognition (-1 for none) and its main receipts; tells the
+        /// status line how many wait. The booking being edited with unsaved changes waits.
+        /// </summary>
+        private int NextBuchung(out List<string> listBelege)
+        {
+            listBelege = null;
+            AppContext ctx = AppContext.Context;
+            if (ctx.DBContext == null || ctx.Options == null || !(ctx.Options.OCRErkennung || ctx.Options.OCRPermanent))
+                return -1;
+
+            List<int> listWartend = ctx.DBContext.GetOCRWartendeBuchungen();
+            if (listWartend.Count != m_iLastWartend)
+            {
+                m_iLastWartend = listWartend.Count;
+                string strModus = ctx.Options.OCRAcquisition ? "Stapelscan" : "Einzelscan";
+                ctx.UpdateOCRStatusText(IsRunning(), m_iLastWartend == 0 ? strModus : strModus + ", " + m_iLastWartend + " Beleg(e) in Erkennung");
+            }
+            if (m_bPaused)
+                return -1;
+
+            foreach (int iID in listWartend)
+            {
+                if (ctx.CurrentBuchung != null && ctx.CurrentBuchung.ID == iID && ctx.CurrentBuchungChanged)
+                    continue;
+                Buchung hBuchung = ctx.DBContext.GetBuchung(iID);
+                listBelege = hBuchung.BelegFiles.Take(hBuchung.HauptdokumentAnzahl).ToList();
+                return iID;
+            }
+            return -1;
+        }
+
+        /// <summary>
+        /// Fills the empty fields of the booking from the recognised texts of its receipts (kept
+        /// as their full text), sets its OCRStatus (the number of fields found, or
+        /// StatusNichtErkannt) and saves it. Paused, or edited or changed meanwhile, it waits.
+        /// </summary>
+        private void TakeFields(int iID, Dictionary<string, string> dictTexte)
+        {
+            AppContext ctx = AppContext.Context;
+            Buchung hBuchung = (ctx.CurrentBuchung != null && ctx.CurrentBuchung.ID == iID) ? ctx.CurrentBuchung
+                : (ctx.OpenBuchungen.LastOrDefault(b => b.ID == iID) ?? ctx.DBContext.GetBuchung(iID));
+            if (m_bPaused || hBuchung == null || hBuchung.OCRStatus != 0 || (hBuchung == ctx.CurrentBuchung && ctx.CurrentBuchungChanged))
+                return;
+
+            if (hBuchung.DictBelegAndVolltext == null)
+                hBuchung.DictBelegAndVolltext = new Dictionary<string, string>();
+            foreach (KeyValuePair<string, string> kv in dictTexte)
+                hBuchung.DictBelegAndVolltext[kv.Key] = kv.Value;
+
+            Dictionary<string, string> dictWoerter = GetWoerter(hBuchung);
+            string[] arrayZeilen = string.Join("\n", dictTexte.Values).Split('\n');
+            int iGefunden = 0;
+            foreach (KeyValuePair<OCRVorlageFeldTyp, string[]> kv in s_dictFelder)
+            {
+                string strWert = FindValue(arrayZeilen, dictWoerter[kv.Value[0]], kv.Value[1]);
+                if (strWert != null && SetField(hBuchung, kv.Key, strWert))
+                    iGefunden++;
+            }
+            hBuchung.OCRStatus = iGefunden > 0 ? iGefunden : StatusNichtErkannt;
+            ctx.SaveBuchung(hBuchung, true);
+            UtilCol.InvokeEventHandler(ctx.UpdateDboxPoolOCR, this, hBuchung.PoolID);
+        }
+
+        /// <summary>
+        /// The words of the OCR settings for the booking: those of its account, else the default of
+        /// outgoing (-1) or incoming (-2) invoices.
+        /// </summary>
+        private static Dictionary<string, string> GetWoerter(Buchung hBuchung)
+        {
+            Dictionary<int, Dictionary<string, string>> dictSettings = AppContext.Context.DBContext.GetOCRSettings();
+            foreach (int? iKonto in new[] { hBuchung.SollKonto, hBuchung.HabenKonto })
+            {
+                if (iKonto.HasValue && dictSettings.ContainsKey(iKonto.Value))
+                    return dictSettings[iKonto.Value];
+            }
+            bool bAusgang = hBuchung.Type == BuchungsType.RechnungAnKunde || hBuchung.Type == BuchungsType.GutschriftAnKunde;
+            return dictSettings[bAusgang ? -1 : -2];
+        }
+
+        /// <summary>
+        /// The first value of the form that stands after one of the words (whole words, in their
+        /// order) on its line or on the next line; null when none is found.
+        /// </summary>
+        private static string FindValue(string[] arrayZeilen, string strWoerter, string strMuster)
+        {
+            foreach (string strWort in strWoerter.Split(',').Select(w => w.Trim()).Where(w => w.Length > 0))
+            {
+                Regex hWort = new Regex(@"(?<!\w)" + Regex.Escape(strWort) + @"(?!\w)", RegexOptions.IgnoreCase);
+                for (int i = 0; i < arrayZeilen.Length; i++)
+                {
+                    Match hTreffer = hWort.Match(arrayZeilen[i]);
+                    if (!hTreffer.Success)
+                        continue;
+                    Match hWert = Regex.Match(arrayZeilen[i].Substring(hTreffer.Index + hTreffer.Length), strMuster);
+                    if (!hWert.Success && i + 1 < arrayZeilen.Length)
+                        hWert = Regex.Match(arrayZeilen[i + 1], strMuster);
+                    if (hWert.Success)
+                        return hWert.Value;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Puts the value into the field of the booking when that is still empty; true when the
+        /// value is one of the field (a number, date or amount).
+        /// </summary>
+        private static bool SetField(Buchung hBuchung, OCRVorlageFeldTyp typ, string strWert)
+        {
+            CultureInfo hCulture = CultureInfo.GetCultureInfo("de-DE");
+            DateTime dtWert;
+            decimal decWert;
+            switch (typ)
+            {
+                case OCRVorlageFeldTyp.Belegnummer:
+                    if (string.IsNullOrEmpty(hBuchung.BelegNummer))
+                        hBuchung.BelegNummer = strWert;
+                    return true;
+                case OCRVorlageFeldTyp.Betrag:
+                    if (!decimal.TryParse(strWert, NumberStyles.Number, hCulture, out decWert) || decWert <= 0m)
+                        return false;
+                    if (!(hBuchung.Betrag > 0m))
+                        hBuchung.Betrag = decWert;
+                    return true;
+                default:
+                    if (!DateTime.TryParseExact(strWert, new[] { "d.M.yyyy", "d.M.yy" }, hCulture, DateTimeStyles.None, out dtWert))
+                        return false;
+                    if (typ == OCRVorlageFeldTyp.Datum && !hBuchung.Datum.HasValue)
+                        hBuchung.Datum = dtWert;
+                    if (typ == OCRVorlageFeldTyp.Faellig && !hBuchung.Faellig.HasValue)
+                        hBuchung.Faellig = dtWert;
+                    return true;
+            }
+        }
+
         /// <summary>
         /// Recognises the text of one page of the booking's main receipt.
         /// </summary>
@@ -47,6 +259,18 @@ namespace Lanvitra.Basis.OCR
             if (string.IsNullOrEmpty(strFile) || !File.Exists(strFile))
                 return null;
 
+            string strVolltext = ReadText(strFile);
+            if (hBuchung.DictBelegAndVolltext == null)
+                hBuchung.DictBelegAndVolltext = new Dictionary<string, string>();
+            hBuchung.DictBelegAndVolltext[strFile] = strVolltext;
+            return strVolltext;
+        }
+
+        /// <summary>
+        /// The recognised text of all pages of the receipt file.
+        /// </summary>
+        private static string ReadText(string strFile)
+        {
             StringBuilder sbText = new StringBuilder();
             foreach (string strImage in GetPageImages(strFile))
             {
@@ -59,12 +283,7 @@ namespace Lanvitra.Basis.OCR
                     UtilCol.DeleteFile(strImage, true);
                 }
             }
-
-            string strVolltext = sbText.ToString().Trim();
-            if (hBuchung.DictBelegAndVolltext == null)
-                hBuchung.DictBelegAndVolltext = new Dictionary<string, string>();
-            hBuchung.DictBelegAndVolltext[strFile] = strVolltext;
-            return strVolltext;
+            return sbText.ToString().Trim();
         }
 
         /// <summary>

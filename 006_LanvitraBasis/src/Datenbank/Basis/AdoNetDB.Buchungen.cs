@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Data.Common;
 
 namespace Lanvitra.Basis.Datenbank.Basis
 {
     /// <summary>
-    /// The booking screens' account locks (pool database). Values go in as parameters.
+    /// The booking screens' account locks and the bookings waiting for the text recognition (pool
+    /// database). Values go in as parameters.
     /// </summary>
     public abstract partial class AdoNetDB
     {
@@ -25,6 +27,23 @@ namespace Lanvitra.Basis.Datenbank.Basis
                 hCommand.CommandText = "INSERT INTO KontoLocks (PoolID, Monat, KontoID) VALUES (@PoolID, @Monat, @KontoID)";
                 hCommand.ExecuteNonQuery();
             }
+        }
+
+        public override List<int> GetOCRWartendeBuchungen()
+        {
+            List<int> listIDs = new List<int>();
+            using (DbCommand cmd = GetNewCommandObject())
+            using (DbConnection con = OpenConnection("pool"))
+            {
+                cmd.Connection = con;
+                using (DbDataReader reader = ExecuteReader(cmd, "SELECT ID FROM PoolBuchung WHERE OCRStatus = @Status AND HauptdokumentAnzahl > 0 " +
+                    "AND PoolID IN (SELECT ID FROM Pool WHERE GesendetUm IS NULL) ORDER BY ID", "@Status", 0))
+                {
+                    while (reader.Read())
+                        listIDs.Add(Convert.ToInt32(reader[0]));
+                }
+            }
+            return listIDs;
         }
     }
 }
