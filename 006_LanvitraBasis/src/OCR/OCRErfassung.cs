@@ -346,9 +346,19 @@ namespace Lanvitra.Basis.OCR
                 hBuchung.Datum = dtBeleg.Date;
             if (decSumme != 0m)
             {
+                // As the cash form reads an entry: the amount on the cash account's line (the
+                // credit line of an expense, the debit line of a refund, unless a line has the cash
+                // account already), the tax rate on the contra line.
                 hBuchung.Betrag = Math.Abs(decSumme);
-                if (iSaetzeMitBetrag == 1 && decSteuer.HasValue && decSteuer.Value != 0m)
-                    hBuchung.Steuer = decSteuer;
+                int iKasse = AppContext.Context.CurrentKasseKonto;
+                bool bKasse = hBuchung.Bewegungen.Any(b => b.Position == 0 && b.Konto == iKasse);
+                foreach (Bewegung hBewegung in hBuchung.Bewegungen.Where(b => b.Position == 0))
+                {
+                    if (hBewegung.Konto == iKasse || (!bKasse && hBewegung.IstHabenNichtSoll == decSumme > 0m))
+                        hBewegung.Konto = iKasse;
+                    else if (iSaetzeMitBetrag == 1 && decSteuer.HasValue && decSteuer.Value != 0m)
+                        hBewegung.USt = decSteuer;
+                }
             }
             AppContext.Context.CurrentBuchungChanged = true;
         }
