@@ -95,6 +95,45 @@ namespace Lanvitra.Tests.Buchungen
         }
 
         /// <summary>
+        /// A cost centre chosen in the booking's cost-centre dialog (picked in its combo cell) is
+        /// kept and stored with the booking.
+        /// </summary>
+        [Fact]
+        public void CostCentreChosenInTheDialogIsStored()
+        {
+            using (new ClientFolder())
+            {
+                Pool hPool = Erfassung.OpenNewPool(202403, "Eingangsrechnungen");
+                Erfassung.Run(() =>
+                {
+                    BuchungsForm hHost = Erfassung.Show(1, 0);
+                    EditRVLBuchungForm hEdit = Assert.IsType<EditRVLBuchungForm>(hHost.editBuchungsForm);
+                    Erfassung.Enter(hEdit, "editBetrag", 59.50m);
+                    Erfassung.Enter(hEdit, "dateBeleg", new DateTime(2024, 3, 12));
+                    Erfassung.EnterKonto(hEdit, "editPersKonto", 70000);
+                    Erfassung.EnterKonto(hEdit, "editSachKonto", 4930);
+                    Erfassung.Press(hEdit, "buttonKS");
+                    Erfassung.Press(hEdit, "buttonSave");
+                }, f =>
+                {
+                    if (!(f is KostenstellenDialog))
+                        return false;
+                    System.Windows.Forms.DataGridView hGrid = Erfassung.Field<System.Windows.Forms.DataGridView>(f, "gridVerteilung");
+                    hGrid.CurrentCell = hGrid.Rows[0].Cells[2];
+                    hGrid.BeginEdit(false);
+                    System.Windows.Forms.ComboBox hCombo = (System.Windows.Forms.ComboBox)hGrid.EditingControl;
+                    hCombo.SelectedIndex = hCombo.FindStringExact("000100 - Verwaltung");
+                    Erfassung.Press(f, "buttonSave");
+                    return true;
+                });
+
+                Bewegung hKS = Assert.Single(Stored(hPool).Bewegungen, b => b.Kostenverteilungen != null);
+                Assert.Equal(4930, hKS.Konto);
+                Assert.Equal(100, ((Kostenverteilung)Assert.Single(hKS.Kostenverteilungen)).Kostenstelle);
+            }
+        }
+
+        /// <summary>
         /// A saved booking chosen again in the pool list and deleted (question answered Yes) is
         /// gone from the pool and from the list.
         /// </summary>

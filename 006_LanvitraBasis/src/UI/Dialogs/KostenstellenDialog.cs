@@ -18,6 +18,8 @@ namespace Lanvitra.Basis.UI.Dialogs
 		private System.ComponentModel.IContainer components = null;
 		private readonly Buchung m_hBuchung;
 		private readonly List<Bewegung> m_listBewegungen = new List<Bewegung>();
+		private List<KSItem> m_listKostenstellen;
+		private List<KSItem> m_listKostentraeger;
 
 		protected System.Windows.Forms.Label labelInfo;
 		protected System.Windows.Forms.DataGridView gridVerteilung;
@@ -75,18 +77,18 @@ namespace Lanvitra.Basis.UI.Dialogs
 
 		private void FillGrid()
 		{
+			// The combo cells hold the texts of their items: Mono takes the chosen item's text as
+			// the cell's value (ToLong finds the number of the text again).
 			columnKonto.Items.Clear();
 			foreach (Bewegung hBewegung in m_listBewegungen)
 			{
-				columnKonto.Items.Add(hBewegung.Konto.Value);
+				columnKonto.Items.Add(hBewegung.Konto.Value.ToString());
 			}
 
-			columnKostenstelle.DisplayMember = "Text";
-			columnKostenstelle.ValueMember = "Value";
-			columnKostenstelle.DataSource = GetItems(AppContext.Context.DBContext.GetKostenstellen(true));
-			columnKostentraeger.DisplayMember = "Text";
-			columnKostentraeger.ValueMember = "Value";
-			columnKostentraeger.DataSource = GetItems(AppContext.Context.DBContext.GetKostentraeger(true));
+			m_listKostenstellen = GetItems(AppContext.Context.DBContext.GetKostenstellen(true));
+			columnKostenstelle.Items.AddRange(m_listKostenstellen.ConvertAll(k => k.Text).ToArray());
+			m_listKostentraeger = GetItems(AppContext.Context.DBContext.GetKostentraeger(true));
+			columnKostentraeger.Items.AddRange(m_listKostentraeger.ConvertAll(k => k.Text).ToArray());
 
 			foreach (Bewegung hBewegung in m_listBewegungen)
 			{
@@ -94,12 +96,12 @@ namespace Lanvitra.Basis.UI.Dialogs
 				{
 					foreach (Kostenverteilung hVerteilung in hBewegung.Kostenverteilungen)
 					{
-						gridVerteilung.Rows.Add(hBewegung.Konto.Value, hVerteilung.Betrag, hVerteilung.Kostenstelle, hVerteilung.Kostentraeger);
+						gridVerteilung.Rows.Add(hBewegung.Konto.Value.ToString(), hVerteilung.Betrag, ToText(m_listKostenstellen, hVerteilung.Kostenstelle), ToText(m_listKostentraeger, hVerteilung.Kostentraeger));
 					}
 				}
 				else
 				{
-					gridVerteilung.Rows.Add(hBewegung.Konto.Value, hBewegung.Betrag, -1L, -1L);
+					gridVerteilung.Rows.Add(hBewegung.Konto.Value.ToString(), hBewegung.Betrag, ToText(m_listKostenstellen, -1), ToText(m_listKostentraeger, -1));
 				}
 			}
 
@@ -148,8 +150,8 @@ namespace Lanvitra.Basis.UI.Dialogs
 
 				Kostenverteilung hVerteilung = new Kostenverteilung();
 				hVerteilung.Betrag = decBetrag;
-				hVerteilung.Kostenstelle = ToLong(hRow.Cells[columnKostenstelle.Index].Value);
-				hVerteilung.Kostentraeger = ToLong(hRow.Cells[columnKostentraeger.Index].Value);
+				hVerteilung.Kostenstelle = ToLong(m_listKostenstellen, hRow.Cells[columnKostenstelle.Index].Value);
+				hVerteilung.Kostentraeger = ToLong(m_listKostentraeger, hRow.Cells[columnKostentraeger.Index].Value);
 				dictVerteilungen[hBewegung].Add(hVerteilung);
 			}
 
@@ -209,9 +211,16 @@ namespace Lanvitra.Basis.UI.Dialogs
 			return null;
 		}
 
-		private static long ToLong(object hValue)
+		private static string ToText(List<KSItem> listItems, long lValue)
 		{
-			return hValue == null ? -1 : Convert.ToInt64(hValue);
+			KSItem hItem = listItems.Find(k => k.Value == lValue);
+			return hItem == null ? null : hItem.Text;
+		}
+
+		private static long ToLong(List<KSItem> listItems, object hValue)
+		{
+			KSItem hItem = listItems.Find(k => k.Text == Convert.ToString(hValue));
+			return hItem == null ? -1 : hItem.Value;
 		}
 
 		private void OnDataError(object sender, DataGridViewDataErrorEventArgs e)
