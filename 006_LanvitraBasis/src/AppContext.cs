@@ -648,13 +648,21 @@ namespace Lanvitra.Basis
         }
 
         /// <summary>
-        /// Stores the booking; with bNotify the screens are told (OnBuchungSaved).
+        /// Stores the booking with the current user as its editor (and author when new); with
+        /// bNotify the screens are told (OnBuchungSaved).
         /// </summary>
         public void SaveBuchung(Buchung hBuchung, bool bNotify)
         {
             if (hBuchung == null)
                 return;
 
+            if (hBuchung.ID == -1)
+            {
+                hBuchung.AngelegtVon = CurrentBearbeiter.Kuerzel;
+                hBuchung.AngelegtUm = DateTime.Now;
+            }
+            hBuchung.BearbeitetVon = CurrentBearbeiter.Kuerzel;
+            hBuchung.BearbeitetUm = DateTime.Now;
             DBContext.SaveBuchung(hBuchung);
             AfterSaveBuchung(hBuchung);
             if (hBuchung == m_hCurrentBuchung)
@@ -706,13 +714,17 @@ namespace Lanvitra.Basis
         }
 
         /// <summary>
-        /// Reads the booking from the database again and tells the screens (OnBuchungReloaded).
+        /// Reads the booking from the database again (a new one, not stored, is emptied) and tells
+        /// the screens (OnBuchungReloaded).
         /// </summary>
         public void ReloadBuchung(Buchung hBuchung)
         {
             if (hBuchung == null)
                 return;
-            DBContext.ReloadBuchung(hBuchung);
+            if (hBuchung.ID == -1)
+                hBuchung.Reset();
+            else
+                DBContext.ReloadBuchung(hBuchung);
             if (hBuchung == m_hCurrentBuchung)
                 CurrentBuchungChanged = false;
             UtilCol.InvokeEventHandler(OnBuchungReloaded, this, new BuchungEventArg(hBuchung));

@@ -59,6 +59,7 @@ namespace Lanvitra.Tests.Buchungen
                 Assert.Equal(new DateTime(2024, 3, 12), hBuchung.Datum);
                 Assert.Equal(new DateTime(2024, 4, 11), hBuchung.Faellig);
                 Assert.Equal("R-1010", hBuchung.BelegNummer);
+                Assert.Equal("TEST|TEST", hBuchung.AngelegtVon + "|" + hBuchung.BearbeitetVon);
                 Assert.Contains(listRows, r => r.Contains("R-1010") && r.Contains("238,00"));
                 Assert.True(listWindows.Count == 0, string.Join("\n", listWindows));
             }
@@ -134,6 +135,35 @@ namespace Lanvitra.Tests.Buchungen
         }
 
         /// <summary>
+        /// A new booking typed in and discarded on leaving the screen (the question to save it
+        /// answered No) is not shown again by the next screen.
+        /// </summary>
+        [Fact]
+        public void DiscardedNewBookingLeavesTheNextScreenEmpty()
+        {
+            using (new ClientFolder())
+            {
+                Erfassung.OpenNewPool(202403, "Rechnungen");
+                string strNext = null;
+                List<string> listWindows = Erfassung.Run(() =>
+                {
+                    BuchungsForm hHost = Erfassung.Show(0, 0);
+                    EditRAKBuchungForm hEdit = Assert.IsType<EditRAKBuchungForm>(hHost.editBuchungsForm);
+                    Erfassung.Enter(hEdit, "editBetrag", 119.00m);
+                    Erfassung.EnterKonto(hEdit, "editPersKonto", 10000);
+                    Erfassung.EnterText(hEdit, "editBuchungstext", "Verworfen");
+
+                    hHost.SetContent(1, 0);
+                    object hNext = Assert.IsType<EditRVLBuchungForm>(hHost.editBuchungsForm);
+                    strNext = Erfassung.Field<Lanravan.UI.Controls.UnitTextBox>(hNext, "editBetrag").Value + "|" + Erfassung.Field<System.Windows.Forms.TextBox>(hNext, "editBuchungstext").Text;
+                }, f => Erfassung.Answer(f, "Nein"));
+
+                Assert.Equal("|", strNext);
+                Assert.Single(listWindows);
+            }
+        }
+
+        /// <summary>
         /// A saved booking chosen again in the pool list and deleted (question answered Yes) is
         /// gone from the pool and from the list.
         /// </summary>
@@ -179,6 +209,7 @@ namespace Lanvitra.Tests.Buchungen
             {
                 Pool hPool = Erfassung.OpenNewPool(202403, "Ausgangsrechnungen");
                 Buchung hOffen = null;
+                decimal? decOffen = null;
                 List<string> listWindows = Erfassung.Run(() =>
                 {
                     BuchungsForm hHost = Erfassung.Show(0, 0);
@@ -189,12 +220,13 @@ namespace Lanvitra.Tests.Buchungen
                     Erfassung.EnterKonto(hEdit, "editPersKonto", 10000);
                     Erfassung.Press(hEdit, "buttonSave");
                     hOffen = AppContext.Context.CurrentBuchung;
+                    decOffen = hOffen.Betrag;
                 });
 
                 Assert.Empty(AppContext.Context.DBContext.GetBuchungen(hPool.ID));
                 Assert.Contains(listWindows, w => w.Contains(Lanvitra.Basis.Global.RES("IDS_ACCOUNT_MISSING")));
                 Assert.Equal(-1, hOffen.ID);
-                Assert.Equal(119.00m, hOffen.Betrag);
+                Assert.Equal(119.00m, decOffen);
             }
         }
 
