@@ -10,7 +10,8 @@
 //                   Steuernummer, Filiale, Mail, Vollerfassung (T/F)
 //   [Kontenrahmen]  Sachkontolaenge, Personenkontolaenge, Erloesklasse, Kostenklasse1..5,
 //                   Warenklasse (INI keys mandant.kontenrahmen.*)
-//   [INI]           further INI keys of the ledger
+//   [INI]           further INI keys of the ledger (the opening-balance account
+//                   mandant.mandant.ebwertkonto is 9000 when not given)
 //   [Benutzer]      Kuerzel; Name; Passwort; Rechte; Kassen (accounts, comma separated); Banken
 //   [Steuer]        Schluessel; Prozent
 //   [Sachkonten]    Konto; Name; Steuerschluessel; Merkmale (A Anlage, M MwSt, B brutto,
@@ -19,7 +20,8 @@
 //                   Konto; Name1; Name2; Strasse; PLZ; Ort; LK; IBAN; BIC; Bank; Zahlungsart;
 //                   Zahlungsziel (days); Skonto (percent); Skontotage
 //   [Sammelkonten]  Konto; Von; Bis; Art (D/K)
-//   [Kassen]        ID; Konto; Name; Bestand; LfdNr
+//   [Kassen]        ID; Konto; Name; Bestand; LfdNr; TageskasseAb (yyyymm, the first period of
+//                   the day close)
 //   [Hausbanken]    ID; Konto; Interimskonto; Bankname; BLZ; Kontonummer; IBAN; BIC
 //   [Kostenstellen], [Kostentraeger]  Nummer; Name
 //   [Buchungen]     Datum (dd.MM.yyyy); Beleg; Soll; Haben; Betrag; MwSt (percent); Text;
@@ -27,8 +29,9 @@
 //   [UStVA]         Periode (yyyyMM); ID (1, a correction 2 …); Gesendet (dd.MM.yyyy, empty: not
 //                   sent); Betrag; Berichtigt (T/F); Zahldatum; Scheckdatum — the VAT returns
 // A booking on a customer or supplier is also an open item (OPDEB/OPKRED, OPNR = yymm and the
-// 5-digit booking number). Amounts and percentages are written in hundredths as the ledger keeps
-// them.
+// 5-digit booking number). A cash account's Bestand less its bookings is its opening balance: a
+// booking "EB" of 1 January against the opening-balance account, before the bookings. Amounts and
+// percentages are written in hundredths as the ledger keeps them.
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
@@ -225,6 +228,7 @@ namespace Ledger
                 if (str != null)
                     dictIni["mandant.kontenrahmen." + strKey.ToLowerInvariant()] = str;
             }
+            dictIni["mandant.mandant.ebwertkonto"] = "9000";
             Dictionary<string, string> dictSection;
             if (m_dictValues.TryGetValue("INI", out dictSection))
                 foreach (KeyValuePair<string, string> kv in dictSection)
@@ -242,7 +246,16 @@ namespace Ledger
             foreach (string[] row in Rows("Steuer"))
                 Execute(con, "INSERT INTO STEUER (SCHLUESSEL, PROZENT) VALUES (@K, @P)", "@K", Col(row, 0), "@P", Cents(Dec(Col(row, 1))));
 
-            List<string[]> listBuchungen = Rows("Buchungen");
+            List<string[]> listBuchungen = new List<string[]>();
+            string strEB = dictIni["mandant.mandant.ebwertkonto"];
+            foreach (string[] row in Rows("Kassen"))
+            {
+                int iKasse = Int(Col(row, 1));
+                decimal decEB = Dec(Col(row, 3)) - Rows("Buchungen").Sum(b => Int(Col(b, 2)) == iKasse ? Dec(Col(b, 4)) : Int(Col(b, 3)) == iKasse ? -Dec(Col(b, 4)) : 0m);
+                if (decEB != 0)
+                    listBuchungen.Add(new string[] { "01.01." + Jahr, "EB", decEB > 0 ? Col(row, 1) : strEB, decEB > 0 ? strEB : Col(row, 1), Math.Abs(decEB).ToString(CultureInfo.InvariantCulture), "", "Eröffnungsbilanz" });
+            }
+            listBuchungen.AddRange(Rows("Buchungen"));
             HashSet<int> setBebucht = new HashSet<int>();
             foreach (string[] row in listBuchungen)
             {
@@ -283,8 +296,8 @@ namespace Ledger
             foreach (string[] row in Rows("Sammelkonten"))
                 Execute(con, "INSERT INTO SAMMELKTO (KONTO, VON, BIS, ART) VALUES (@K, @V, @B, @A)", "@K", Int(Col(row, 0)), "@V", Int(Col(row, 1)), "@B", Int(Col(row, 2)), "@A", Col(row, 3));
             foreach (string[] row in Rows("Kassen"))
-                Execute(con, "INSERT INTO KASSE (ID, KONTO, NAME, BESTAND, LFDNR) VALUES (@ID, @K, @N, @B, @L)",
-                    "@ID", Int(Col(row, 0)), "@K", Int(Col(row, 1)), "@N", Col(row, 2), "@B", Cents(Dec(Col(row, 3))), "@L", Int(Col(row, 4)));
+                Execute(con, "INSERT INTO KASSE (ID, KONTO, NAME, BESTAND, LFDNR, TAGESKASSEAB) VALUES (@ID, @K, @N, @B, @L, @T)",
+                    "@ID", Int(Col(row, 0)), "@K", Int(Col(row, 1)), "@N", Col(row, 2), "@B", Cents(Dec(Col(row, 3))), "@L", Int(Col(row, 4)), "@T", Col(row, 5));
             foreach (string[] row in Rows("Hausbanken"))
                 Execute(con, "INSERT INTO HAUSBANK (ID, KONTO, INTERIM, BANKNAME, BLZ, KONTONR, IBAN, BIC) VALUES (@ID, @K, @I, @N, @BLZ, @Nr, @IBAN, @BIC)",
                     "@ID", Int(Col(row, 0)), "@K", Int(Col(row, 1)), "@I", Int(Col(row, 2)), "@N", Col(row, 3), "@BLZ", Col(row, 4), "@Nr", Col(row, 5),

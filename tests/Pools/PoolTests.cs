@@ -168,6 +168,63 @@ namespace Lanvitra.Tests.Pools
             }
         }
 
+        /// <summary>
+        /// A new cash pool of January (the client's year) asks the user to check the cash
+        /// account's balance: it is the ledger's opening balance (250.00 in Data/Mandant.txt).
+        /// </summary>
+        [Fact]
+        public void NewCashPoolShowsTheLedgersBalance()
+        {
+            using (ClientFolder client = new ClientFolder())
+            {
+                AppContext.Context.CurrentBearbeiter.RightCreatePool = true;
+                string strBox = null;
+                Ui.Sta(() =>
+                {
+                    PoolManagementListForm list = new PoolManagementListForm();
+                    list.Show();
+                    EditPoolDialog hDialog = null;
+                    using (Dialoge dlg = new Dialoge()
+                        .Then<EditPoolDialog>(d =>
+                        {
+                            hDialog = d;
+                            d.BeginInvoke((Action)(() =>
+                            {
+                                ComboBox periode = Dialoge.Feld<ComboBox>(d, "comboPeriode");
+                                periode.Text = "2024-01";
+                                DialogUi.Leave(periode);
+                                Dialoge.Feld<CheckBox>(d, "checkKasse").Checked = true;
+                                Dialoge.Feld<Button>(d, "buttonSave").PerformClick();
+                            }));
+                        })
+                        .Box("&Ja")
+                        .Then<Lanravan.UI.MessageBoxExForm>(f =>
+                        {
+                            // The check of balance and number is cancelled once its countdown has
+                            // run out, and the dialog closed.
+                            strBox = string.Join(" ", Dialoge.Controls<TextBoxBase>(f).Select(t => t.Text));
+                            Timer hWait = new Timer { Interval = 250 };
+                            hWait.Tick += (s, e) =>
+                            {
+                                Button hCancel = Dialoge.Controls<Button>(f).FirstOrDefault(b => b.Enabled && b.Text.Replace("&", "") == "Abbrechen");
+                                if (hCancel == null)
+                                    return;
+                                hWait.Stop();
+                                hCancel.PerformClick();
+                                hDialog.BeginInvoke((Action)hDialog.Close);
+                            };
+                            hWait.Start();
+                        }))
+                    {
+                        Dialoge.Feld<Button>(list, "buttonCreate").PerformClick();
+                        Assert.True(dlg.Fertig);
+                    }
+                    list.Close();
+                });
+                Assert.Contains("Bestand von 250,00 €", strBox);
+            }
+        }
+
         /// <summary>The service stand-in serving the client; the program's setting points at it.</summary>
         internal static D24Server.D24StandInServer Server(ClientFolder client)
         {

@@ -567,7 +567,8 @@ namespace Lanvitra.Basis.Datenbank.Basis
 
         /// <summary>
         /// Balance (debit less credit) of the account in the ledger of the date's year before that
-        /// date; 0 without a date or a ledger of that year. A collective account counts its range.
+        /// date, with its opening balances (booked against the EB account) whatever their date; 0
+        /// without a date or a ledger of that year. A collective account counts its range.
         /// </summary>
         public override decimal GetFibuStartSaldo(int iKonto, DateTime? dtFrom)
         {
@@ -582,6 +583,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
                 iBis = hSammel.KontoBis;
             }
 
+            int iEBKonto = GetEBWertKonto();
             decimal decSaldo = 0;
             using (DbCommand cmd = GetNewCommandObject())
             using (DbConnection con = OpenConnection("fibu" + dtFrom.Value.Year.ToString()))
@@ -597,14 +599,14 @@ namespace Lanvitra.Basis.Datenbank.Basis
                     string strH = "H" + strPeriode, strB = "B" + strPeriode;
                     if (!CheckIfTableExists(strH, con) || !CheckIfTableExists(strB, con))
                         continue;
-                    using (DbDataReader reader = ExecuteReader(cmd, "SELECT " + strH + ".DATUM, " + strB + ".BETRAG, " + strB + ".SH FROM " + strH +
+                    using (DbDataReader reader = ExecuteReader(cmd, "SELECT " + strH + ".DATUM, " + strB + ".BETRAG, " + strB + ".SH, (SELECT COUNT(*) FROM " + strB + " EB WHERE EB.BUCHNR = " + strB + ".BUCHNR AND EB.KONTO = @EB) FROM " + strH +
                         " INNER JOIN " + strB + " ON " + strH + ".BUCHNR = " + strB + ".BUCHNR WHERE " + strB + ".KONTO >= @Von AND " + strB + ".KONTO <= @Bis",
-                        "@Von", iVon, "@Bis", iBis))
+                        "@Von", iVon, "@Bis", iBis, "@EB", iEBKonto))
                     {
                         while (reader.Read())
                         {
                             DateTime? dt = ParseLedgerDate(reader[0], "ddMMyy");
-                            if (!dt.HasValue || dt.Value >= dtFrom.Value)
+                            if (!dt.HasValue || (dt.Value >= dtFrom.Value && Convert.ToInt32(reader[3]) == 0))
                                 continue;
                             decimal decBetrag = Convert.ToDecimal(reader[1], CultureInfo.InvariantCulture) / 100m;
                             decSaldo += reader[2].ToString() == "H" ? -decBetrag : decBetrag;
