@@ -36,9 +36,12 @@ namespace Lanvitra.Basis
         /// <summary>
         /// The program after the checks of Erfassung.Start: the login window (client, user,
         /// password), then the client is opened and the main window runs until it is closed.
+        /// The arguments ImportModeTEXT and KontoblattWithPool set those switches.
         /// </summary>
         public void StartFibu24Programm(string[] args)
         {
+            ImportModeTEXT = args.Contains("ImportModeTEXT");
+            KontoblattWithPool = args.Contains("KontoblattWithPool");
             ResManager = Global.LoadStrings();
             RegKeyUser = Registry.CurrentUser.CreateSubKey(RegistryPathUser);
             // The registry part of the options: the client and the user of the last login.
@@ -69,6 +72,12 @@ namespace Lanvitra.Basis
             if (UtilCol.TOCRAvailable()) OCRErfassung = new OCR.OCRErfassung();
             MainForm = new MainForm();
             MainForm.RestoreLastMenu();
+            // The automatic import saved as running runs again from the start.
+            if (Options.RunAutomaticImport)
+            {
+                AutomaticImportService = new System.Threading.Thread(ImportFilesFromDirectoryDelegate) { IsBackground = true, Priority = System.Threading.ThreadPriority.BelowNormal };
+                AutomaticImportService.Start(true);
+            }
             Application.Run(MainForm);
         }
 
@@ -132,7 +141,7 @@ namespace Lanvitra.Basis
 
         /// <summary>
         /// The pools of the client from the database; the open pool and the pre-scan pool keep
-        /// their objects.
+        /// their objects, the open pool with its booking count read anew like the others'.
         /// </summary>
         private LinkedList<Pool> ReadPools()
         {
@@ -143,7 +152,10 @@ namespace Lanvitra.Basis
             foreach (Pool hPool in DBContext.GetPools())
             {
                 if (CurrentPool != null && CurrentPool.ID == hPool.ID)
+                {
+                    CurrentPool.UpdateBuchAnzahlAndOCR();
                     listPools.AddLast(CurrentPool);
+                }
                 else if (CurrentPreScanPool != null && CurrentPreScanPool.ID == hPool.ID)
                     listPools.AddLast(CurrentPreScanPool);
                 else

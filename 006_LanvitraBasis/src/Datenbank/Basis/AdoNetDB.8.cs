@@ -121,7 +121,12 @@ namespace Lanvitra.Basis.Datenbank.Basis
                             while (dbdrBuchung.Read())
                             {
                                 // Column 1 is PoolBewegung.Konto. The account of that row decides
-                                // whether the booking matches the chosen target.
+                                // whether the booking matches the chosen target; a line still
+                                // without an account (a pool booking to be completed) names none.
+                                if (dbdrBuchung.IsDBNull(1))
+                                {
+                                    continue;
+                                }
                                 if (searchTarget == "Kundenkonten" && !skDebitoren.Keys.Contains(dbdrBuchung.GetInt32(1)))
                                 {
                                     continue;
@@ -131,8 +136,9 @@ namespace Lanvitra.Basis.Datenbank.Basis
                                     continue;
                                 }
                                 // The key is the pool booking ID and the value is the account that
-                                // matched.
-                                dictKontenBewegungen.Add(dbdrBuchung.GetInt32(0), dbdrBuchung.GetInt32(1));
+                                // matched first (a booking comes once per account, as in the ledger).
+                                if (!dictKontenBewegungen.ContainsKey(dbdrBuchung.GetInt32(0)))
+                                    dictKontenBewegungen.Add(dbdrBuchung.GetInt32(0), dbdrBuchung.GetInt32(1));
                             }
                         }
                         foreach (KeyValuePair<int, int> kvp in dictKontenBewegungen)
