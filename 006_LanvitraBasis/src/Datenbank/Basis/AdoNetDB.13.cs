@@ -323,9 +323,12 @@ namespace Lanvitra.Basis.Datenbank.Basis
             return list;
         }
 
+        /// <summary>
+        /// The stored hotline registration; null when none is stored.
+        /// </summary>
         public override HotlineInfo GetHotlineInfo()
         {
-            HotlineInfo hInfo = new HotlineInfo();
+            HotlineInfo hInfo = null;
             using (DbCommand cmd = GetNewCommandObject())
             using (DbConnection con = OpenConnection("pool"))
             {
@@ -334,6 +337,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
                 {
                     if (reader.Read())
                     {
+                        hInfo = new HotlineInfo();
                         hInfo.Name1 = GetString(reader, 0);
                         hInfo.Name2 = GetString(reader, 1);
                         hInfo.Street = GetString(reader, 2);
