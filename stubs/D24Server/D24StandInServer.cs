@@ -11,7 +11,8 @@
 //                      fibu.dat (zip of its fibu<year>.db3) when something was booked since the
 //                      client last fetched it, else an empty answer.
 //   hotlineAnmeldung.php  hotline registration (multipart: address, bank account, mandate
-//                      file): kept per office; the answer is the customer number once it has
+//                      file): kept per office (<root>\Hotline\LSMandat.<office> and the values in
+//                      Anmeldung.<office>.txt); the answer is the customer number once it has
 //                      been given (HotlineNumberDelay after the registration), else "0".
 //   hotlineCode.php    form post with code: the customer number issued with that hotline code.
 //   updateAnydeskID.php   form post with the remote maintenance id: kept per office, "OK".
@@ -266,6 +267,7 @@ namespace D24Server
                     string strFolder = Path.Combine(m_strRoot, "Hotline");
                     Directory.CreateDirectory(strFolder);
                     File.WriteAllBytes(Path.Combine(strFolder, "LSMandat." + hClient.OfficeID), dictFiles["mandate"]);
+                    File.WriteAllLines(Path.Combine(strFolder, "Anmeldung." + hClient.OfficeID + ".txt"), values.AllKeys.Select(k => k + "=" + values[k]));
                     hReg = new HotlineRegistration { Received = DateTime.Now, Values = new NameValueCollection(values) };
                     m_dictHotline[hClient.OfficeID] = hReg;
                 }
