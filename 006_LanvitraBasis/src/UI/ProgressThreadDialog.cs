@@ -172,9 +172,9 @@ namespace Lanvitra.Basis.UI
         }
 
         /// <summary>
-        /// Makes a backup copy of pool.mdb as pool.rep, compacts it with JETCOMP into poolRep.mdb,
-        /// then copies the result back over pool.mdb. Every failure path shows a message and resets
-        /// the wait cursor before returning.
+        /// Makes a backup copy of pool.db3 as pool.rep, compacts it with SQLite's VACUUM INTO into
+        /// poolRep.db3, then copies the result back over pool.db3. Every failure path shows a
+        /// message and resets the wait cursor before returning.
         /// </summary>
         public static void repairDatabase()
         {
@@ -191,10 +191,10 @@ namespace Lanvitra.Basis.UI
                 poolpath = Application.StartupPath + "\\" + AppContext.Context.Mandant.D24ID.ToString("0000");
 
                 // DB sichern
-                File.Copy(poolpath + "\\pool.mdb", poolpath + "\\pool.rep", true);
+                File.Copy(poolpath + "\\pool.db3", poolpath + "\\pool.rep", true);
 
                 // evtl. vorhandene schlampige Reparaturversuche löschen
-                File.Delete(poolpath + "\\poolRep.mdb");
+                File.Delete(poolpath + "\\poolRep.db3");
             }
             catch (Exception e1)
             {
@@ -209,23 +209,22 @@ namespace Lanvitra.Basis.UI
                 return;
             }
             
-            // versuchen zu reparieren (JETCOMP.exe muss im Programmverzeichnis liegen)
+            // versuchen zu reparieren (SQLite schreibt die Datenbank verdichtet in die Kopie)
             try
             {
-                System.Diagnostics.Process proc = new Process();
-                proc.StartInfo.FileName = Application.StartupPath + "\\JETCOMP.exe";
-                // The paths are quoted so folders with spaces still work.
-                proc.StartInfo.Arguments = "-src:\"" + poolpath + "\\pool.mdb\" -w" + Util.UtilCol.DBKennwort + " -dest:\"" + poolpath + "\\poolRep.mdb\"";
-                proc.Start();
-                // Blocks the calling thread until JETCOMP exits.
-                proc.WaitForExit();
-                proc.Close();
+                using (System.Data.SQLite.SQLiteConnection con = new System.Data.SQLite.SQLiteConnection("Data Source=" + poolpath + "\\pool.db3;FailIfMissing=True"))
+                using (System.Data.SQLite.SQLiteCommand cmd = new System.Data.SQLite.SQLiteCommand("VACUUM INTO @Dest", con))
+                {
+                    con.Open();
+                    cmd.Parameters.AddWithValue("@Dest", Path.GetFullPath(poolpath + "\\poolRep.db3"));
+                    cmd.ExecuteNonQuery();
+                }
 
                 // nachsehen, ob was passiert ist
-                if (!File.Exists(poolpath + "\\poolRep.mdb"))
+                if (!File.Exists(poolpath + "\\poolRep.db3"))
                 {
-                    // Reached when JETCOMP left no poolRep.mdb. The delete above makes sure a file
-                    // from an earlier attempt cannot count as success.
+                    // Reached when the compaction left no poolRep.db3. The delete above makes sure a
+                    // file from an earlier attempt cannot count as success.
                     MessageBox.Show("Die Reparatur der Datenbank war leider nicht erfolgreich. Bitte senden Sie einen Fehlerbericht mit diesem Programm an die LANRAVAN.", "Nicht erfolgreich", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     Application.UseWaitCursor = false;
                     System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
@@ -237,7 +236,7 @@ namespace Lanvitra.Basis.UI
                     {
                         // reparierte DB übernehmen
                         poolpath = Application.StartupPath + "\\" + AppContext.Context.Mandant.D24ID.ToString("0000");
-                        File.Copy(poolpath + "\\poolRep.mdb", poolpath + "\\pool.mdb", true);
+                        File.Copy(poolpath + "\\poolRep.db3", poolpath + "\\pool.db3", true);
                     }
                     catch (Exception ex2)
                     {
