@@ -203,12 +203,12 @@ namespace Lanvitra.Tests.App
 		}
 
 		/// <summary>
-		/// Clicks into the window with the name (a button by its text).
+		/// Clicks into the window with the name (a button by its text); button "3" right-clicks.
 		/// </summary>
-		public void Click(string strWindowName)
+		public void Click(string strWindowName, string strButton = "1")
 		{
 			string strWindow = FindWindows(strWindowName).First();
-			Xdotool(true, "mousemove", "--window", strWindow, "5", "5", "click", "1");
+			Xdotool(true, "mousemove", "--window", strWindow, "5", "5", "click", strButton);
 		}
 
 		/// <summary>

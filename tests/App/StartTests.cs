@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using Lanvitra.Basis.Enums;
@@ -77,6 +78,29 @@ namespace Lanvitra.Tests.App
 				Assert.True(program.WaitForWindow("IDS_WRONG_PASSWORD", 30), "no refusal\n" + program.Log);
 				Assert.NotEmpty(program.FindWindows(LoginTitle));
 				Assert.Empty(program.FindWindows("LANVITRA - " + program.MandantName));
+			}
+		}
+
+		[Fact]
+		public void RepairFromTheLoginWindowCompactsThePoolDatabaseWhichStillOpens()
+		{
+			using (ProgramFolder program = new ProgramFolder())
+			{
+				program.Start();
+				Assert.True(program.WaitForWindow(LoginTitle, 90), "no login window\n" + program.Log);
+
+				// right-click: "Datenbank reparieren", the only entry of the menu
+				program.Click(LoginTitle, "3");
+				program.WaitForIdle(10);
+				program.Key("Down");
+				program.Key("Return");
+				Assert.True(program.WaitForWindow("Abgeschlossen", 30), "no repair\n" + program.Log);
+				Assert.True(File.Exists(Path.Combine(program.Folder, program.Ledger.Nummer.ToString("0000"), "poolRep.db3")));
+				program.Key("Return");
+
+				program.Type(LoginTitle, program.Passwort);
+				program.Key("Return");
+				Assert.True(program.WaitForWindow("LANVITRA - " + program.MandantName, 60), "no main window\n" + program.Log);
 			}
 		}
 

@@ -2,6 +2,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Windows.Forms;
+using iTextSharp.text.pdf;
 using Lanravan.UI;
 using Lanvitra.Basis.Datenbank.Basis;
 using Lanvitra.Basis.Objekte;
@@ -100,7 +101,7 @@ namespace Lanvitra.Tests.Pools
                     // 0x12D654 = 1234516: the digits 1+2+3+4+5 = 15 do not match "16".
                     CodeEingeben(dialog, "12D654");
                     Assert.True(dialog.Visible);
-                    Assert.Null(ctx.DBContext.GetHotlineInfo().CustomerNumberHotline);
+                    Assert.Null(ctx.DBContext.GetHotlineInfo());
 
                     // 0x12D653 = 1234515: the check holds, the service gives the number.
                     CodeEingeben(dialog, "12D653");
@@ -108,6 +109,98 @@ namespace Lanvitra.Tests.Pools
                 });
 
                 Assert.Equal("100777", ctx.DBContext.GetHotlineInfo().CustomerNumberHotline);
+            }
+        }
+
+        /// <summary>
+        /// Hotline\ as the build puts it next to the program, here next to the test host
+        /// (Application.StartupPath): the mandate form and the terms.
+        /// </summary>
+        private static string HotlineOrdner()
+        {
+            string strHotline = Path.Combine(Application.StartupPath, "Hotline");
+            Directory.CreateDirectory(strHotline);
+            foreach (string strFile in Directory.GetFiles(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Hotline")))
+                File.Copy(strFile, Path.Combine(strHotline, Path.GetFileName(strFile)), true);
+            return strHotline;
+        }
+
+        [Fact]
+        public void HotlineMandateFormIsFilledWithTheAddressAndTheAccount()
+        {
+            string strFilled = Path.Combine(HotlineOrdner(), "SEPALSMHotline.filled.pdf");
+            using (ClientFolder client = new ClientFolder())
+            {
+                HotlineInfo info = new HotlineInfo { Name1 = "Nordlicht", Name2 = "Handel KG", Street = "Hafenweg", StreetNumber = "3", Postcode = "24103", City = "Kiel" };
+                Ui.Sta(() =>
+                {
+                    Hotline2Dialog dialog = new Hotline2Dialog(info);
+                    dialog.Show();
+                    Dialoge.Feld<TextBox>(dialog, "editBank").Text = "Kieler Volksbank";
+                    Dialoge.Feld<TextBox>(dialog, "editBankOwner").Text = "Nordlicht Handel KG";
+                    Dialoge.Feld<TextBox>(dialog, "editIBAN").Text = "DE02120300000000202051";
+                    Dialoge.Feld<CheckBox>(dialog, "cbAGBs").Checked = true;
+                    // asked to print the filled form and scan it signed (what comes after is not answered)
+                    using (new Dialoge().Box("&OK"))
+                        Dialoge.Feld<Button>(dialog, "buttonSendHotline").PerformClick();
+                });
+            }
+
+            PdfReader reader = new PdfReader(strFilled);
+            Assert.Equal(Enumerable.Range(1, 14).Select(i => "Text" + i).OrderBy(s => s), reader.AcroFields.Fields.Keys.OrderBy(s => s));
+            Assert.Equal(new[] { "Nordlicht Handel KG", "Hafenweg 3", "24103 Kiel", "Kieler Volksbank", "DE02", "1203", "0000", "0000", "2020", "51" },
+                new[] { 1, 2, 3, 4, 7, 8, 9, 10, 11, 12 }.Select(i => reader.AcroFields.GetField("Text" + i)));
+            reader.Close();
+            File.Delete(strFilled);
+        }
+
+        [Fact]
+        public void HotlineRegistrationFromTheHelpMenuSendsTheTypedAddress()
+        {
+            using (ClientFolder client = new ClientFolder())
+            using (D24Server.D24StandInServer server = PoolTests.Server(client))
+            {
+                // a mandate scanned at an earlier registration: the registration is sent again
+                string strScan = Path.Combine(HotlineOrdner(), "LSMandatScan." + AppContext.Context.Mandant.D24ID + ".jpg");
+                File.WriteAllText(strScan, "Scan");
+                try
+                {
+                    Ui.Sta(() =>
+                    {
+                        HelpMainForm help = new HelpMainForm();
+                        help.Show();
+                        // Posted, so the dialogs they open come after the timer's tick.
+                        using (Dialoge dlg = new Dialoge().Then<HotlineDialog>(f => f.BeginInvoke((System.Action)(() =>
+                        {
+                            foreach (string strBox in new[] { "editName1", "editStreet", "editStreetNum", "editPostCode", "editCity", "editPhone", "editMail" })
+                                Dialoge.Feld<TextBox>(f, strBox).Text = strBox.Substring(4);
+                            Dialoge.Feld<Button>(f, "buttonNextSave").PerformClick();
+                        }))).Then<Hotline2Dialog>(f => f.BeginInvoke((System.Action)(() =>
+                        {
+                            Dialoge.Feld<TextBox>(f, "editBank").Text = "Kieler Volksbank";
+                            Dialoge.Feld<TextBox>(f, "editBankOwner").Text = "Name1";
+                            Dialoge.Feld<TextBox>(f, "editIBAN").Text = "DE02120300000000202051";
+                            Dialoge.Feld<CheckBox>(f, "cbAGBs").Checked = true;
+                            Dialoge.Feld<Button>(f, "buttonSendHotline").PerformClick();
+                            f.Close();
+                        }))).Box("&Ja"))
+                        {
+                            // Hilfe → Hotline
+                            help.SetContent(10, 5);
+                            Assert.True(dlg.Fertig);
+                        }
+                        help.Close();
+                    });
+                }
+                finally
+                {
+                    File.Delete(strScan);
+                }
+
+                string[] arrayValues = File.ReadAllLines(Path.Combine(client.ProgramFolder, "Server", "Hotline", "Anmeldung." + AppContext.Context.Options.OfficeID + ".txt"));
+                Assert.Contains("name1=Name1", arrayValues);
+                Assert.Contains("city=City", arrayValues);
+                Assert.Contains("mail=Mail", arrayValues);
             }
         }
 
