@@ -88,6 +88,7 @@ namespace Lanvitra.Tests.App
 			{
 				program.Start();
 				Assert.True(program.WaitForWindow(LoginTitle, 90), "no login window\n" + program.Log);
+				program.Type(LoginTitle, program.Passwort);
 
 				// right-click: "Datenbank reparieren", the only entry of the menu
 				program.Click(LoginTitle, "3");
@@ -96,10 +97,10 @@ namespace Lanvitra.Tests.App
 				program.Key("Return");
 				Assert.True(program.WaitForWindow("Abgeschlossen", 30), "no repair\n" + program.Log);
 				Assert.True(File.Exists(Path.Combine(program.Folder, program.Ledger.Nummer.ToString("0000"), "poolRep.db3")));
-				program.Key("Return");
+				program.Click("OK");
+				program.WaitForIdle(10);
 
-				program.Type(LoginTitle, program.Passwort);
-				program.Key("Return");
+				program.Click("Anmelden");
 				Assert.True(program.WaitForWindow("LANVITRA - " + program.MandantName, 60), "no main window\n" + program.Log);
 			}
 		}
