@@ -64,6 +64,34 @@ namespace Lanvitra.Tests.Buchungen
             }
         }
 
+        /// <summary>
+        /// F9 typed in a field of the invoice form saves the booking: the key goes up from the
+        /// edit form through BuchungsForm and comes back down as the main window relays it.
+        /// </summary>
+        [Fact]
+        public void F9InAFieldOfTheEditFormSavesTheBooking()
+        {
+            using (new ClientFolder())
+            {
+                Pool hPool = Erfassung.OpenNewPool(202403, "Ausgangsrechnungen");
+                List<string> listWindows = Erfassung.Run(() =>
+                {
+                    BuchungsForm hHost = Erfassung.Show(0, 0);
+                    EditRAKBuchungForm hEdit = Assert.IsType<EditRAKBuchungForm>(hHost.editBuchungsForm);
+
+                    Erfassung.Enter(hEdit, "editBetrag", 119.00m);
+                    Erfassung.Enter(hEdit, "dateBeleg", new DateTime(2024, 3, 12));
+                    Erfassung.EnterKonto(hEdit, "editPersKonto", 10000);
+                    Erfassung.EnterKonto(hEdit, "editSachKonto", 8400);
+                    Erfassung.Field<System.Windows.Forms.TextBox>(hEdit, "editBuchungstext").Focus();
+                    Erfassung.Key(hHost, "F9");
+                });
+
+                Assert.Equal(119.00m, Stored(hPool).Betrag);
+                Assert.True(listWindows.Count == 0, string.Join("\n", listWindows));
+            }
+        }
+
         [Fact]
         public void SupplierCreditIsPostedWithTheSupplierOnTheDebitSide()
         {

@@ -105,12 +105,16 @@ namespace Lanvitra.Tests.Buchungen
 
         /// <summary>
         /// The booking screen in a window of its own, showing the menu and submenu entry (as the
-        /// main window's button and the submenu do).
+        /// main window's button and the submenu do); its keys come back down as the main window
+        /// relays them.
         /// </summary>
         public static BuchungsForm Show(byte cMenu, byte cSubMenu)
         {
             Form hWindow = new Form { Width = 1200, Height = 800 };
             BuchungsForm hHost = new BuchungsForm { TopLevel = false, Dock = DockStyle.Fill, FormBorderStyle = FormBorderStyle.None };
+            hHost.KeyDownChild += hHost.OnKeyDownParent;
+            hHost.KeyUpChild += hHost.OnKeyUpParent;
+            hHost.KeyPressChild += hHost.OnKeyPressParent;
             hWindow.Controls.Add(hHost);
             hWindow.Show();
             hHost.Show();
@@ -173,6 +177,20 @@ namespace Lanvitra.Tests.Buchungen
         {
             Field<Button>(hForm, strButton).PerformClick();
             Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Presses the key (xdotool's name) as the user does: the X server hands it to the window
+        /// of the screen, where the focused field gets it; then the screen handles it.
+        /// </summary>
+        public static void Key(Control hControl, string strKey)
+        {
+            System.Diagnostics.Process.Start("xdotool", "key --window " + hControl.TopLevelControl.Handle + " " + strKey).WaitForExit();
+            for (int i = 0; i < 10; i++)
+            {
+                Thread.Sleep(50);
+                Application.DoEvents();
+            }
         }
 
         /// <summary>The rows of the pool list beside the entry form (date, number, text, amount).</summary>

@@ -46,6 +46,10 @@ namespace Lanvitra.Basis.UI.Buchungen
             : base()
         {
             InitializeComponent();
+            KeyPreview = true;
+            KeyDown += new KeyEventHandler(OnKeyDown);
+            KeyUp += new KeyEventHandler(OnKeyUp);
+            KeyPress += new KeyPressEventHandler(OnKeyPress);
 
             toolTip.SetToolTip(buttonSave, Global.RES("IDS_SAVE_TOOLTIP"));
             toolTip.SetToolTip(buttonDelete, Global.RES("IDS_DELETE_TOOLTIP"));
