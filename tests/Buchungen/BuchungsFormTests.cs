@@ -352,6 +352,36 @@ namespace Lanvitra.Tests.Buchungen
         }
 
         /// <summary>
+        /// The button row of the edit screens (Scannen … Speichern) lies inside the screen's edit
+        /// row at the font the forms are scaled to (invoice, bank, statement scan).
+        /// </summary>
+        [Fact]
+        public void ButtonRowOfTheEditScreensLiesInTheEditRow()
+        {
+            using (new ClientFolder())
+            {
+                Erfassung.OpenNewPool(202403, "Alles");
+                List<string> listOutside = new List<string>();
+                Erfassung.Run(() =>
+                {
+                    BuchungsForm hHost = Erfassung.Show(0, 0);
+                    foreach (byte[] entry in new[] { new byte[] { 0, 0 }, new byte[] { 4, 0 }, new byte[] { 4, 1 } })
+                    {
+                        hHost.SetContent(entry[0], entry[1]);
+                        System.Windows.Forms.Application.DoEvents();
+                        foreach (string strButton in new[] { "buttonScan", "buttonSave" })
+                        {
+                            if (!hHost.editBuchungsForm.ClientRectangle.Contains(Erfassung.Field<System.Windows.Forms.Button>(hHost.editBuchungsForm, strButton).Bounds))
+                                listOutside.Add(entry[0] + "/" + entry[1] + " " + strButton);
+                        }
+                    }
+                });
+
+                Assert.Empty(listOutside);
+            }
+        }
+
+        /// <summary>
         /// Every submenu entry of the booking menus 0-5 opens its screen in BuchungsForm (the
         /// client allows full entry and has no EA account, so 2/2 is full entry).
         /// </summary>

@@ -52,6 +52,9 @@ namespace Lanvitra.Basis.UI.Buchungen
                 }
 
                 this.tableLayoutPanel.ColumnStyles[0].Width = fPoolWidth;
+                // The edit row grows with the font height as the pool column with its width
+                // (265 designer pixels at a height of 13), so the edit form's button row stays in it.
+                this.tableLayoutPanel.RowStyles[1].Height = 265 * this.CurrentAutoScaleDimensions.Height / 13;
 
                 // The separator label is the drag handle for resizing the pool column. Its X
                 // position is the column width, and Y 30 keeps it below the 29-pixel submenu row.

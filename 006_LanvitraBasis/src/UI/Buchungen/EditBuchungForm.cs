@@ -719,6 +719,8 @@ namespace Lanvitra.Basis.UI.Buchungen
             //
             // labelEditor
             //
+            // Sized to its text: empty, it covers none of the derived forms' buttons on its line.
+            this.labelEditor.AutoSize = true;
             this.labelEditor.Location = new System.Drawing.Point(219, 200);
             this.labelEditor.Name = "labelEditor";
             this.labelEditor.Size = new System.Drawing.Size(200, 15);
@@ -739,7 +741,9 @@ namespace Lanvitra.Basis.UI.Buchungen
             // EditBuchungForm
             //
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            // The base scales nothing itself, so no control is scaled more than once (Mono scales
+            // every control again at each designer level that sets Font scaling).
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(537, 266);
             this.Controls.Add(this.blockHeader1);
             this.Controls.Add(this.buttonScan);

@@ -1236,8 +1236,6 @@ namespace Lanvitra.Basis.UI.Dialogs
 			// 
 			// EditPersKontoDialog
 			// 
-			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(537, 385);
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.editMainKonto);

@@ -888,19 +888,20 @@ namespace Lanvitra.Basis.UI.Dialogs
 
 	/// <summary>
 	/// Shows or hides the fee panel and moves the selection panel into the gap. The values 274 and
-	/// 185 must stay in step with the designer layout. This method is also called from the
+	/// 185 must stay in step with the designer layout; they are designer pixels (font height 13)
+	/// and grow with the font as the designer layout does. This method is also called from the
 	/// constructor so the initial layout matches the stored option.
 	/// </summary>
 	private void OnCheckFee(object sender, System.EventArgs e)
 	{
 		if (checkFees.Checked)
 		{
-			panelSelection.Top = 274;
+			panelSelection.Top = (int)(274 * CurrentAutoScaleDimensions.Height / 13);
 			panelFees.Visible = true;
 		}
 		else
 		{
-			panelSelection.Top = 185;
+			panelSelection.Top = (int)(185 * CurrentAutoScaleDimensions.Height / 13);
 			panelFees.Visible = false;
 		}
 	}
