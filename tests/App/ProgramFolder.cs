@@ -95,7 +95,8 @@ namespace Lanvitra.Tests.App
 		}
 
 		/// <summary>
-		/// Starts the exe (mono, MONO_IOMAP=all) in the program folder.
+		/// Starts the exe (mono, MONO_IOMAP=all) in the program folder, in the German locale its
+		/// users run it in (amounts typed as 150,00).
 		/// </summary>
 		public void Start()
 		{
@@ -107,6 +108,7 @@ namespace Lanvitra.Tests.App
 				RedirectStandardError = true,
 			};
 			info.EnvironmentVariables["MONO_IOMAP"] = "all";
+			info.EnvironmentVariables["LANG"] = "de_DE.UTF-8";
 			info.EnvironmentVariables["HOME"] = Path.Combine(m_strRoot, "home");
 			m_hProcess = Process.Start(info);
 			m_hProcess.OutputDataReceived += (s, e) => { };
