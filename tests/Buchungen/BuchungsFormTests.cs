@@ -68,6 +68,34 @@ namespace Lanvitra.Tests.Buchungen
             }
         }
 
+        /// <summary>
+        /// F9 typed in a field of the invoice form saves the booking: the key goes up from the
+        /// edit form through BuchungsForm and comes back down as the main window relays it.
+        /// </summary>
+        [Fact]
+        public void F9InAFieldOfTheEditFormSavesTheBooking()
+        {
+            using (new ClientFolder())
+            {
+                Pool hPool = Erfassung.OpenNewPool(202403, "Ausgangsrechnungen");
+                List<string> listWindows = Erfassung.Run(() =>
+                {
+                    BuchungsForm hHost = Erfassung.Show(0, 0);
+                    EditRAKBuchungForm hEdit = Assert.IsType<EditRAKBuchungForm>(hHost.editBuchungsForm);
+
+                    Erfassung.Enter(hEdit, "editBetrag", 119.00m);
+                    Erfassung.Enter(hEdit, "dateBeleg", new DateTime(2024, 3, 12));
+                    Erfassung.EnterKonto(hEdit, "editPersKonto", 10000);
+                    Erfassung.EnterKonto(hEdit, "editSachKonto", 8400);
+                    Erfassung.Field<System.Windows.Forms.TextBox>(hEdit, "editBuchungstext").Focus();
+                    Erfassung.Key(hHost, "F9");
+                });
+
+                Assert.Equal(119.00m, Stored(hPool).Betrag);
+                Assert.True(listWindows.Count == 0, string.Join("\n", listWindows));
+            }
+        }
+
         [Fact]
         public void SupplierCreditIsPostedWithTheSupplierOnTheDebitSide()
         {
@@ -492,6 +520,36 @@ namespace Lanvitra.Tests.Buchungen
                 Assert.Equal(arrayPdf, System.IO.File.ReadAllBytes(strArchiv));
                 Assert.True(System.IO.File.Exists(strPdf));
                 Assert.True(listWindows.Count == 3, string.Join("\n", listWindows));
+            }
+        }
+
+        /// <summary>
+        /// The button row of the edit screens (Scannen … Speichern) lies inside the screen's edit
+        /// row at the font the forms are scaled to (invoice, bank, statement scan).
+        /// </summary>
+        [Fact]
+        public void ButtonRowOfTheEditScreensLiesInTheEditRow()
+        {
+            using (new ClientFolder())
+            {
+                Erfassung.OpenNewPool(202403, "Alles");
+                List<string> listOutside = new List<string>();
+                Erfassung.Run(() =>
+                {
+                    BuchungsForm hHost = Erfassung.Show(0, 0);
+                    foreach (byte[] entry in new[] { new byte[] { 0, 0 }, new byte[] { 4, 0 }, new byte[] { 4, 1 } })
+                    {
+                        hHost.SetContent(entry[0], entry[1]);
+                        System.Windows.Forms.Application.DoEvents();
+                        foreach (string strButton in new[] { "buttonScan", "buttonSave" })
+                        {
+                            if (!hHost.editBuchungsForm.ClientRectangle.Contains(Erfassung.Field<System.Windows.Forms.Button>(hHost.editBuchungsForm, strButton).Bounds))
+                                listOutside.Add(entry[0] + "/" + entry[1] + " " + strButton);
+                        }
+                    }
+                });
+
+                Assert.Empty(listOutside);
             }
         }
 
