@@ -172,15 +172,16 @@ namespace Lanvitra.Tests.Pools
         }
 
         [Fact]
-        public void RightClickOnACashPoolRowShowsItsProperties()
+        public void RightClickOnACashPoolRowShowsItsPropertiesAndSavesThem()
         {
             using (new ClientFolder())
             {
-                Erfassung.OpenNewPool(202403, "Kasse März", 1000);
+                Pool hPool = Erfassung.OpenNewPool(202403, "Kasse März", 1000);
+                AppContext.Context.AdminOptions.KasseKontoValidatedByUser.Add(hPool.KasseKonto.ID, true);
                 Ui.Sta(() =>
                 {
                     // Pool verwalten: a right-click on the pool's row, then "Eigenschaften" with
-                    // the pool's name.
+                    // the pool's name, renamed and saved.
                     PoolManagementListForm list = new PoolManagementListForm();
                     list.Show();
                     Application.DoEvents();
@@ -188,12 +189,20 @@ namespace Lanvitra.Tests.Pools
                     Rectangle rect = grid.GetCellDisplayRectangle(grid.Columns["PoolName"].Index, 0, false);
                     Ui.RightClick(grid, rect.X + 5, rect.Y + 5);
                     Assert.True(Dialoge.Feld<ContextMenuStrip>(list, "contextMenu").Visible);
-                    using (Dialoge dlg = new Dialoge().Then<EditPoolDialog>(d => { Assert.Equal("Kasse März", Dialoge.Feld<TextBox>(d, "editName").Text); d.Close(); }))
+                    using (Dialoge dlg = new Dialoge().Then<EditPoolDialog>(d =>
+                    {
+                        TextBox name = Dialoge.Feld<TextBox>(d, "editName");
+                        Assert.Equal("Kasse März", name.Text);
+                        name.Text = "Kasse März 2";
+                        Dialoge.Feld<Button>(d, "buttonSave").PerformClick();
+                    }))
                     {
                         Dialoge.Feld<ToolStripMenuItem>(list, "menuItemEdit").PerformClick();
                         Assert.True(dlg.Fertig);
+                        Assert.Empty(dlg.Unerwartet);
                     }
                 });
+                Assert.Equal("Kasse März 2", AppContext.Context.DBContext.GetPools().Single(p => p.ID == hPool.ID).Name);
             }
         }
 

@@ -479,11 +479,11 @@ public class EditPoolDialog : Lanravan.Controls.UI.Dialog
 				MessageBoxEx.Show(this, Global.RES("IDS_NO_RIGHT_TO_THIS_KASSE"), Global.RES("IDS_RIGHTS_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
-			// A cash account that already has KassenPoolID set is held by another pool and cannot
-			// be chosen.
-			if (hK.KassenPoolID.HasValue)
+			// A cash account whose KassenPoolID is set to another pool than the edited one is held
+			// by that pool and cannot be chosen ({0} of the text is the line break).
+			if (hK.KassenPoolID.HasValue && hK.KassenPoolID != this.m_hPool?.ID)
 			{
-				MessageBoxEx.Show(this, string.Format(Global.RES("IDS_KASSE_LOCKED_BY_POOL"), hK.KassenPoolNumber, hK.KassenPoolName), Global.RES("IDS_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBoxEx.Show(this, string.Format(Global.RES("IDS_KASSE_LOCKED_BY_POOL"), "\n", hK.KassenPoolNumber, hK.KassenPoolName, hK.LastDate?.ToShortDateString()), Global.RES("IDS_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				this.comboKasse.Focus();
 				return;
 			}
@@ -660,7 +660,7 @@ public class EditPoolDialog : Lanravan.Controls.UI.Dialog
 		}
 		if (hList.KassenPoolID.HasValue)
 		{
-			MessageBoxEx.Show(this, string.Format(Global.RES("IDS_KASSE_LOCKED_BY_POOL"), hList.KassenPoolNumber, hList.KassenPoolName), Global.RES("IDS_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBoxEx.Show(this, string.Format(Global.RES("IDS_KASSE_LOCKED_BY_POOL"), "\n", hList.KassenPoolNumber, hList.KassenPoolName, hList.LastDate?.ToShortDateString()), Global.RES("IDS_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			this.comboKasse.Focus();
 		}
 		if (hList.LastPeriode.HasValue && hList.LastPeriode > this.m_iYear * 100 + this.m_iMonth)
