@@ -192,7 +192,7 @@ namespace Lanvitra.Basis
         public Pool CurrentPool
         {
             get { return m_hCurrentPool; }
-            set { m_hCurrentPool = value; LoadOpenBuchungen(); }
+            set { m_hCurrentPool = value; LoadOpenBuchungen(); UtilCol.InvokeEventHandler(OnDboxPoolChanged, this, new PoolEventArg(value)); }
         }
 
         /// <summary>The bookings of the open pool.</summary>

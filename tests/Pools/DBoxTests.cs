@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.Objekte;
 using Lanvitra.Basis.Objekte.Buchungen;
+using Lanvitra.Basis.UI;
 using Lanvitra.Basis.UI.Buchungen;
 using Lanvitra.Basis.UI.D_Box;
 using Lanvitra.Basis.UI.Dialogs;
@@ -123,14 +124,7 @@ namespace Lanvitra.Tests.Pools
 
                 Ui.Sta(() =>
                 {
-                    // The D-Box section as the main window shows it.
-                    Form host = new Form { ClientSize = new Size(1400, 800) };
-                    DBoxManagementForm dbox = new DBoxManagementForm { TopLevel = false, Dock = DockStyle.Fill };
-                    host.Controls.Add(dbox);
-                    host.Show();
-                    dbox.Show();
-                    dbox.SetContent((byte)MainMenuItems.DBOX_ERFASSUNG, 0);
-                    Application.DoEvents();
+                    DBoxManagementForm dbox = ShowDBox();
                     DataGridView grid = Dialoge.Feld<DataGridView>(Dialoge.Feld<DBoxListForm>(dbox, "dboxList"), "dataGridView1");
 
                     // The "+" row is clicked and double-clicked: a basket is made; then "Stapel
@@ -151,6 +145,42 @@ namespace Lanvitra.Tests.Pools
                     Assert.Equal(1, ctx.DBContext.GetBuchungsAnzahl(hKorb.ID));
                 });
             }
+        }
+
+        [Fact]
+        public void ChosenBasketIsShownInTheListAndOpensTheInputs()
+        {
+            using (new ClientFolder())
+            {
+                AppContext ctx = AppContext.Context;
+                foreach (PoolType type in new[] { PoolType.DBox, PoolType.ERPool })
+                    ctx.DBContext.SavePool(new Pool { Name = type.ToString(), PoolType = type, Monat = 202403, Nummer = 1, AngelegtUm = DateTime.Now, AngelegtVon = ctx.CurrentBearbeiter.Kuerzel });
+                Ui.Sta(() =>
+                {
+                    // The basket for incoming invoices is chosen in the basket list: the list on
+                    // the left shows it, the inputs take its kind (with the account).
+                    DBoxManagementForm dbox = ShowDBox();
+                    DataGridView grid = Dialoge.Feld<DataGridView>(Dialoge.Feld<DBoxListForm>(dbox, "dboxList"), "dataGridView1");
+                    DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (r.Tag as Pool)?.PoolType == PoolType.ERPool);
+                    grid.ClearSelection();
+                    row.Selected = true;
+                    Assert.Same(row.Tag, Dialoge.Feld<SmallPoolForm>(dbox, "dBoxPoolForm").OpenPool);
+                    Assert.True(Dialoge.Feld<Control>(Dialoge.Feld<DBoxBuchungsForm>(dbox, "editBuchungsForm"), "editKonto").Enabled);
+                });
+            }
+        }
+
+        /// <summary>The D-Box section as the main window shows it.</summary>
+        private static DBoxManagementForm ShowDBox()
+        {
+            Form host = new Form { ClientSize = new Size(1400, 800) };
+            DBoxManagementForm dbox = new DBoxManagementForm { TopLevel = false, Dock = DockStyle.Fill };
+            host.Controls.Add(dbox);
+            host.Show();
+            dbox.Show();
+            dbox.SetContent((byte)MainMenuItems.DBOX_ERFASSUNG, 0);
+            Application.DoEvents();
+            return dbox;
         }
     }
 }
