@@ -303,6 +303,13 @@ namespace Lanvitra.Basis.UI.Dialogs
                     // the selected Waehrung object; the displayed rate then reads back from that
                     // object.
                     AppContext.Context.GetKursFromServer(waehrung, kursDate.Value, checkMonthKurs.Checked, (comboNachBasisKurs.SelectedItem as Objekte.Waehrung).m_strKürzel);
+                    // A currency without a rate from the service nor one of the user's is named.
+                    if (waehrung.m_decEigenKurs == null && waehrung.m_decKurs == null)
+                    {
+                        editKurs.Text = "";
+                        Lanravan.UI.MessageBoxEx.Show(this, string.Format(Global.RES("IDS_FOREIGNCURR_NOT_AVAIL"), waehrung.m_strKürzel, kursDate.Value.ToShortDateString()), string.Format(Global.RES("IDS_FOREIGNCURR_NOT_AVAIL_HEAD"), waehrung.m_strKürzel, kursDate.Value.ToShortDateString()), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        return;
+                    }
                     editKurs.Text = (waehrung.m_decEigenKurs != null ? (decimal)waehrung.m_decEigenKurs : (decimal)waehrung.m_decKurs).ToString();
                     BerechnungNachKurs();
                 }
