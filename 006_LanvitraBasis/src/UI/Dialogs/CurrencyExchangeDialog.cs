@@ -183,6 +183,12 @@ namespace Lanvitra.Basis.UI.Dialogs
             if (comboNachBasisKurs.SelectedItem != null && comboVonFremdKurs.SelectedItem != null)
             {
                 Waehrung Kurs = comboVonFremdKurs.SelectedItem as Waehrung;
+                // Without a rate DisplayKurs names the currency again instead of converting.
+                if (Kurs.m_decEigenKurs == null && Kurs.m_decKurs == null)
+                {
+                    DisplayKurs();
+                    return;
+                }
                 decimal decFaktor = 1.0m; // Faktor von Fremdwährung zur Basiswährung
               
                 decimal decBasisBetrag = 0.0m;
