@@ -79,6 +79,9 @@ namespace Lanvitra.Basis.UI.PoolForms
 				else if(fx > fMaxX) 
 					fx = fMaxX;					
 				((TableLayoutPanel)tableLayoutPanel).ColumnStyles[0].Width = fx;
+				// The list row grows with the font height as column 0 with its width (265 designer
+				// pixels at a height of 13), so the list's buttons stay in it.
+				((TableLayoutPanel)tableLayoutPanel).RowStyles[1].Height = 265 * this.CurrentAutoScaleDimensions.Height / 13;
 
 				// Seperator
 				labelSeperator				= new Label();
