@@ -42,7 +42,7 @@ namespace Lanvitra.Basis.OCR
 
         private volatile bool m_bRunning;
         private volatile bool m_bPaused;
-        private SynchronizationContext m_hSync;
+        private Control m_hSync;
         private int m_iLastWartend = -1;
 
         /// <summary>
@@ -51,7 +51,10 @@ namespace Lanvitra.Basis.OCR
         /// </summary>
         public OCRErfassung()
         {
-            m_hSync = SynchronizationContext.Current ?? new WindowsFormsSynchronizationContext();
+            // A control of this thread: Mono's WindowsFormsSynchronizationContext sends to the
+            // first UI thread of the process, whatever thread makes the object.
+            m_hSync = new Control();
+            m_hSync.CreateControl();
             m_bRunning = true;
             Thread hThread = new Thread(Run);
             hThread.IsBackground = true;
@@ -88,7 +91,7 @@ namespace Lanvitra.Basis.OCR
                 {
                     int iID = -1;
                     List<string> listBelege = null;
-                    m_hSync.Send(o => iID = NextBuchung(out listBelege), null);
+                    m_hSync.Invoke(new MethodInvoker(() => iID = NextBuchung(out listBelege)));
                     if (iID == -1)
                         continue;
 
@@ -105,7 +108,7 @@ namespace Lanvitra.Basis.OCR
                             UtilCol.LogException(exc);
                         }
                     }
-                    m_hSync.Send(o => TakeFields(iID, dictTexte), null);
+                    m_hSync.Invoke(new MethodInvoker(() => TakeFields(iID, dictTexte)));
                 }
                 catch (Exception exc)
                 {
