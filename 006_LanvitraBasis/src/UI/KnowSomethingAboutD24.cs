@@ -193,7 +193,7 @@ namespace Lanvitra.Basis.UI
 				{
 					// On .NET Framework a URL opens in the default browser. Start failures are
 					// swallowed.
-					Process.Start(this.callButtonLink);
+					Util.UtilCol.StartProcess(this.callButtonLink, null);
 				}
 			}
 			catch (Exception)

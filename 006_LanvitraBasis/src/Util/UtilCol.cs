@@ -623,7 +623,8 @@ namespace Lanvitra.Basis.Util
 
         /// <summary>
         /// Opens the file with its program (shell). A file without the given extension is opened
-        /// through a copy that has it.
+        /// through a copy that has it. Under Mono on Unix the runtime cannot shell-open a document
+        /// (it tries to run it), so the file or address goes to xdg-open.
         /// </summary>
         public static void StartProcess(string strFile, string strExtension)
         {
@@ -633,7 +634,10 @@ namespace Lanvitra.Basis.Util
                 strOpen = GetTempPath() + Path.GetFileNameWithoutExtension(strFile) + strExtension;
                 CopyOverwriteFile(strFile, strOpen);
             }
-            Process.Start(new ProcessStartInfo(strOpen) { UseShellExecute = true });
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", "\"" + strOpen.Replace('\\', '/') + "\"");
+            else
+                Process.Start(new ProcessStartInfo(strOpen) { UseShellExecute = true });
         }
 
         /// <summary>

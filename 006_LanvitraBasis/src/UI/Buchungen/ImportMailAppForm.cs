@@ -66,7 +66,7 @@ namespace Lanvitra.Basis.UI.Buchungen
 		{
 			try
 			{
-				System.Diagnostics.Process.Start(this.linkApp.Text);
+				Lanvitra.Basis.Util.UtilCol.StartProcess(this.linkApp.Text, null);
 			}
 			catch(Exception)
 			{

@@ -319,7 +319,7 @@ namespace Lanvitra.Basis.UI.Dialogs
         {
           try
           {
-            System.Diagnostics.Process.Start("https://downloads.updateserver.example/Update.exe");
+            UtilCol.StartProcess("https://downloads.updateserver.example/Update.exe", null);
           }
           catch (Exception)
           {
@@ -503,9 +503,9 @@ namespace Lanvitra.Basis.UI.Dialogs
       if (UtilCol.Assert(AppContext.Context != null, "AppContext.Context == null")) return;
 
       // Only one of these checks applies per mode: batch mode needs Options, normal mode needs a
-      // current booking.
+      // current booking, except a simple scan, whose pages its caller takes from the temp folder.
       if (UtilCol.Assert(!m_bOCRScanning || AppContext.Context.Options != null, "AppContext.Context.Options == null")) return;
-      if (UtilCol.Assert(m_bOCRScanning || AppContext.Context.CurrentBuchung != null, "AppContext.Context.CurrentBuchung == null")) return;
+      if (UtilCol.Assert(m_bOCRScanning || m_ScanType == ScanType.SimpleScan || AppContext.Context.CurrentBuchung != null, "AppContext.Context.CurrentBuchung == null")) return;
 
       m_bScanning = true;
 
@@ -561,7 +561,7 @@ namespace Lanvitra.Basis.UI.Dialogs
         string pathname = UtilCol.GetTempPath();
         // bei Erfolg wurde keine pdf Datei geöffnet
 
-        if (nResult == 1 && m_ScanType != ScanType.None)
+        if (nResult == 1 && m_ScanType > ScanType.SimpleScan)
         {
           int iPageAnzahl;
 
@@ -734,7 +734,7 @@ namespace Lanvitra.Basis.UI.Dialogs
       {
         if (MessageBoxEx.Show(this, Global.RES("IDS_SCAN_DLL_NOT_FOUND"), Global.RES("IDS_ERROR"), MessageBoxIcon.Error) != DialogResult.Cancel)
         {
-          System.Diagnostics.Process.Start("https://downloads.updateserver.example/Update.exe");
+          UtilCol.StartProcess("https://downloads.updateserver.example/Update.exe", null);
         }
       }
     }

@@ -236,7 +236,7 @@ namespace Lanvitra.Basis.UI.Extras
                         // SEPALSMHotline.filled.pdf, which is the path opened and later deleted
                         // below.
                         VALVAREXClass.FillPDFwithValues(Application.StartupPath + "\\Hotline\\SEPALSMHotline.pdf", "", fillPDF, "");
-                        Process.Start(Application.StartupPath + "\\Hotline\\SEPALSMHotline.filled.pdf");
+                        UtilCol.StartProcess(Application.StartupPath + "\\Hotline\\SEPALSMHotline.filled.pdf", ".pdf");
                         ScanDialog scan = new ScanDialog(ScanType.SimpleScan);
                         if (scan.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                         {                            
@@ -321,7 +321,7 @@ namespace Lanvitra.Basis.UI.Extras
 
         private void buttonReadAGB_Click(object sender, System.EventArgs e)
         {
-            Process.Start(Application.StartupPath + "\\Hotline\\HotlineAGB.pdf");
+            UtilCol.StartProcess(Application.StartupPath + "\\Hotline\\HotlineAGB.pdf", ".pdf");
         }
 
         #region "Form Generated Code"

@@ -147,7 +147,7 @@ namespace Lanvitra.Basis.UI.Extras
 		private void buttonReadAGB_Click(object sender, System.EventArgs e)
 		{
 			// The terms file is expected under a Hotline folder beside the executable.
-			Process.Start(Application.StartupPath + "\\Hotline\\HotlineAGB.pdf");
+			Util.UtilCol.StartProcess(Application.StartupPath + "\\Hotline\\HotlineAGB.pdf", ".pdf");
 		}
 
 		private void button1_Click(object sender, System.EventArgs e)
