@@ -7,6 +7,7 @@ using Lanravan.UI;
 using Lanvitra.Basis.Datenbank.Basis;
 using Lanvitra.Basis.Objekte;
 using Lanvitra.Basis.UI;
+using Lanvitra.Basis.UI.Dialogs;
 using Lanvitra.Basis.UI.Extras;
 using Lanvitra.Basis.UI.Hilfe;
 using Lanvitra.Basis.Util;
@@ -141,7 +142,7 @@ namespace Lanvitra.Tests.Pools
                     Dialoge.Feld<TextBox>(dialog, "editIBAN").Text = "DE02120300000000202051";
                     Dialoge.Feld<CheckBox>(dialog, "cbAGBs").Checked = true;
                     // asked to print the filled form and scan it signed (what comes after is not answered)
-                    using (new Dialoge().Box("&OK"))
+                    using (new Dialoge().Box("&OK").Then<ScanDialog>(d => d.Close()))
                         Dialoge.Feld<Button>(dialog, "buttonSendHotline").PerformClick();
                 });
             }
@@ -154,15 +155,21 @@ namespace Lanvitra.Tests.Pools
             File.Delete(strFilled);
         }
 
-        [Fact]
-        public void HotlineRegistrationFromTheHelpMenuSendsTheTypedAddress()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void HotlineRegistrationFromTheHelpMenuSendsTheTypedAddress(bool bFirstTime)
         {
             using (ClientFolder client = new ClientFolder())
             using (D24Server.D24StandInServer server = PoolTests.Server(client))
             {
-                // a mandate scanned at an earlier registration: the registration is sent again
+                // a mandate scanned at an earlier registration (the registration is sent again),
+                // or a first time with the signed mandate in the scanner's feeder
                 string strScan = Path.Combine(HotlineOrdner(), "LSMandatScan." + AppContext.Context.Mandant.D24ID + ".jpg");
-                File.WriteAllText(strScan, "Scan");
+                Scanner.FolderScanner.Folder = Directory.CreateDirectory(Path.Combine(client.ProgramFolder, "Einzug")).FullName;
+                AppContext.Context.Options.ScanResolution = 150;
+                using (System.Drawing.Bitmap page = new System.Drawing.Bitmap(20, 30))
+                    page.Save(bFirstTime ? Path.Combine(Scanner.FolderScanner.Folder, "mandat.jpg") : strScan);
                 try
                 {
                     Ui.Sta(() =>
@@ -170,7 +177,7 @@ namespace Lanvitra.Tests.Pools
                         HelpMainForm help = new HelpMainForm();
                         help.Show();
                         // Posted, so the dialogs they open come after the timer's tick.
-                        using (Dialoge dlg = new Dialoge().Then<HotlineDialog>(f => f.BeginInvoke((System.Action)(() =>
+                        Dialoge dlg = new Dialoge().Then<HotlineDialog>(f => f.BeginInvoke((System.Action)(() =>
                         {
                             foreach (string strBox in new[] { "editName1", "editStreet", "editStreetNum", "editPostCode", "editCity", "editPhone", "editMail" })
                                 Dialoge.Feld<TextBox>(f, strBox).Text = strBox.Substring(4);
@@ -183,7 +190,13 @@ namespace Lanvitra.Tests.Pools
                             Dialoge.Feld<CheckBox>(f, "cbAGBs").Checked = true;
                             Dialoge.Feld<Button>(f, "buttonSendHotline").PerformClick();
                             f.Close();
-                        }))).Box("&Ja"))
+                        })));
+                        // first time: print the mandate, scan it (the page of the feeder), done
+                        if (bFirstTime)
+                            dlg.Box("&OK").Then<ScanDialog>(d => Dialoge.Feld<Button>(d, "buttonSave").PerformClick()).Box("&OK");
+                        else
+                            dlg.Box("&Ja");
+                        using (dlg)
                         {
                             // Hilfe → Hotline
                             help.SetContent(10, 5);
