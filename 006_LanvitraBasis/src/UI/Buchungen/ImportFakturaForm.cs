@@ -659,6 +659,8 @@ namespace Lanvitra.Basis.UI.Buchungen
 			this.buttonTemplates.Visible = false;
 			this.buttonWaehrung.Visible = false;
 			this.labelEditor.Visible = false;
+			// Löschen (takes a preview row out) stands in the row of Vorschau and Importieren
+			this.buttonDelete.Location = new System.Drawing.Point(218, 245);
 			//
 			// labelFormat, comboFormat, format buttons, labelInfo
 			//
