@@ -124,5 +124,41 @@ namespace Lanvitra.Tests.Imports
                 AppContext.DDToolFolder = sAlt;
             }
         }
+
+        /// <summary>
+        /// Drag &amp; Drop chosen in the import menu with no pool open: an empty folder shows only
+        /// its message, the documents then handed over are imported after the question alone.
+        /// </summary>
+        [Fact]
+        public void Drag_und_Drop_ohne_offenen_Pool_zeigt_nur_seine_Meldungen()
+        {
+            string sAlt = AppContext.DDToolFolder;
+            string sDokumente = Dokumente();
+            AppContext.DDToolFolder = Path.Combine(sDokumente, "leer");
+            AppContext.ImportModeTEXT = true;
+            try
+            {
+                using (new ClientFolder())
+                {
+                    Directory.CreateDirectory(AppContext.DDToolFolder);
+                    Func<List<string>> fDragDrop = () => Erfassung.Run(() =>
+                    {
+                        BuchungsForm aHost = Erfassung.Show(5, 0);
+                        Part009.Ui.Click(aHost.subMenuForm.Controls.Cast<Control>().Single(c => (int)c.Tag == 4));
+                    }, w => Erfassung.Answer(w, "Ja"));
+
+                    Assert.Contains("keine Dokumente", fDragDrop().Single());
+                    foreach (string sDatei in Directory.GetFiles(sDokumente))
+                        File.Move(sDatei, Path.Combine(AppContext.DDToolFolder, Path.GetFileName(sDatei)));
+                    Assert.Contains("2 Dokumente des Drag & Drop Tools", fDragDrop().Single());
+                    ZweiBelege(AppContext.Context.AdminOptions.PoolNameForOnlineDocs);
+                }
+            }
+            finally
+            {
+                AppContext.DDToolFolder = sAlt;
+                AppContext.ImportModeTEXT = false;
+            }
+        }
     }
 }

@@ -197,6 +197,48 @@ namespace Lanvitra.Tests.OPArea
             }
         }
 
+        /// <summary>
+        /// A column narrowed in the account sheet and in the search list is kept when each is left
+        /// and is there again after a restart (the client opened anew, the user read back).
+        /// </summary>
+        [Fact]
+        public void ColumnWidthsOfTheAccountSheetAndTheSearchListAreKeptAcrossARestart()
+        {
+            using (ClientFolder hClient = OPKontext.Client())
+            {
+                Assert.NotEqual(new[] { 65, 55 }, ColumnWidths(65, 55));
+                hClient.Open();
+                Assert.Equal(new[] { 65, 55 }, ColumnWidths());
+            }
+        }
+
+        /// <summary>
+        /// The widths of the document number column of the account sheet and of the amount column
+        /// of the search list, each shown in turn in the evaluation host (and left again), before
+        /// they are set to the widths given.
+        /// </summary>
+        private static int[] ColumnWidths(params int[] aiNew)
+        {
+            byte[] acSub = { SearchForm.SubKontoblatt, SearchForm.SubSuche };
+            string[] asColumn = { "BelegNummerColumn", "BetragColumn" };
+            int[] aiWidths = new int[2];
+            OPKontext.Run(() =>
+            {
+                AuswertungenForm hHost = new AuswertungenForm();
+                Host(hHost);
+                for (int i = 0; i < 2; i++)
+                {
+                    hHost.SetContent((byte)MainMenuItems.ANALIZE, acSub[i]);
+                    DataGridViewColumn hColumn = OPKontext.Field<DataGridView>(hHost.searchForm.contentForm, "dataGridView").Columns[asColumn[i]];
+                    aiWidths[i] = hColumn.Width;
+                    if (aiNew.Length > 0)
+                        hColumn.Width = aiNew[i];
+                }
+                hHost.SetContent((byte)MainMenuItems.ANALIZE, SearchForm.SubKontoblatt);
+            });
+            return aiWidths;
+        }
+
         [Fact]
         public void SearchListsTheBookingsOfThePoolsWithTheStartArgumentKontoblattWithPool()
         {

@@ -61,6 +61,9 @@ namespace Lanvitra.Basis.Objekte
             "RightOPViewArchiv"
         };
 
+        private string m_strOptionSearchResultsViewColumns;
+        private string m_strOptionKontoblattViewColumns;
+
         public Bearbeiter()
         {
             RightAllowedKassen = new LinkedList<int>();
@@ -138,8 +141,18 @@ namespace Lanvitra.Basis.Objekte
         public string OptionPoolManagementPoolViewColumns { get; set; }
         public string OptionKassePoolViewColumns { get; set; }
         public string OptionBankPoolViewColumns { get; set; }
-        public string OptionSearchResultsViewColumns { get; set; }
-        public string OptionKontoblattViewColumns { get; set; }
+        // A changed column layout marks the user dirty: the search list and the account sheet
+        // save him only then.
+        public string OptionSearchResultsViewColumns
+        {
+            get { return m_strOptionSearchResultsViewColumns; }
+            set { IsDirty |= value != m_strOptionSearchResultsViewColumns; m_strOptionSearchResultsViewColumns = value; }
+        }
+        public string OptionKontoblattViewColumns
+        {
+            get { return m_strOptionKontoblattViewColumns; }
+            set { IsDirty |= value != m_strOptionKontoblattViewColumns; m_strOptionKontoblattViewColumns = value; }
+        }
         public bool ContextEnterPercentInCent { get; set; }
         public bool ContextEnterAmountInCent { get; set; }
         public bool ContextAlwaysInSearchMode { get; set; }

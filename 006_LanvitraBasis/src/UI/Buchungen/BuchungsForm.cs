@@ -852,7 +852,7 @@ namespace Lanvitra.Basis.UI.Buchungen
             }
 
             // Buchungen aus Loadingpool werden geupdated
-            if (AppContext.Context.OpenBuchungen != null)
+            if (AppContext.Context.OpenBuchungen != null && AppContext.Context.OpenBuchungen.Count > 0)
             {
                 // After the switch, the last open transaction again becomes the current one, so
                 // the new edit form shows it.
