@@ -127,6 +127,37 @@ namespace Lanvitra.Tests.Buchungen
         }
 
         /// <summary>
+        /// A supplier invoice saved, then the cash screen (its list shows the entries of the cash
+        /// account 1000): back in Lieferanten the list shows the invoice again.
+        /// </summary>
+        [Fact]
+        public void SupplierInvoiceIsListedAgainAfterTheCashScreen()
+        {
+            using (new ClientFolder())
+            {
+                Erfassung.OpenNewPool(202403, "Kasse März", 1000);
+                List<string> listRows = null;
+                Erfassung.Run(() =>
+                {
+                    BuchungsForm hHost = Erfassung.Show(1, 0);
+                    EditRVLBuchungForm hEdit = Assert.IsType<EditRVLBuchungForm>(hHost.editBuchungsForm);
+                    Erfassung.Enter(hEdit, "editBetrag", 119.00m);
+                    Erfassung.Enter(hEdit, "dateBeleg", new DateTime(2024, 3, 18));
+                    Erfassung.EnterText(hEdit, "editBelegNumber", "ER-7");
+                    Erfassung.EnterKonto(hEdit, "editPersKonto", 70000);
+                    Erfassung.EnterKonto(hEdit, "editSachKonto", 3400);
+                    Erfassung.Press(hEdit, "buttonSave");
+
+                    hHost.SetContent(3, 0);
+                    hHost.SetContent(1, 0);
+                    listRows = Erfassung.PoolRows(hHost);
+                });
+
+                Assert.Contains(listRows, r => r.Contains("ER-7") && r.Contains("119,00"));
+            }
+        }
+
+        /// <summary>
         /// A supplier invoice in US dollars: "Währung umrechnen" lists the currencies, takes the
         /// service's rate of the last day before the invoice date and books the amount in euro.
         /// </summary>

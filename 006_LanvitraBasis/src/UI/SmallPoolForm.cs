@@ -189,7 +189,7 @@ namespace Lanvitra.Basis.UI
 				.Where(b => b.Type != BuchungsType.Hidden);
 			if (m_filter != BuchungsType.Alle)
 				listBuchungen = listBuchungen.Where(b => b.Type == m_filter);
-			if (m_iFinanzkonto > 0)
+			if (m_iFinanzkonto > 0 && (m_filter == BuchungsType.Bank || m_filter == BuchungsType.Kassenbuch))
 				listBuchungen = listBuchungen.Where(b => b.SollKonto == m_iFinanzkonto || b.HabenKonto == m_iFinanzkonto);
 			return listBuchungen.OrderBy(b => b.SortID).ThenBy(b => b.ID == -1 ? int.MaxValue : b.ID).ToList();
 		}
