@@ -108,7 +108,7 @@ namespace Lanvitra.Tests.Pools
         }
 
         [Fact]
-        public void BatchScanAfterANewBasketGoesIntoTheBasket()
+        public void BatchScanAfterANewBasketGoesIntoTheBasketAndStaysOnLeaving()
         {
             using (ClientFolder client = new ClientFolder())
             {
@@ -142,6 +142,18 @@ namespace Lanvitra.Tests.Pools
                     }
                     Pool hKorb = (Pool)grid.Rows[grid.Rows.Count - 2].Tag;
                     Assert.Equal("Belege", hKorb.Name);
+                    Assert.Equal(1, ctx.DBContext.GetBuchungsAnzahl(hKorb.ID));
+
+                    // The D-Box is left as the main window leaves a section: no error, the
+                    // earlier pool (none) is current again and the document stays in the basket.
+                    List<string> listFehler = new List<string>();
+                    System.Threading.ThreadExceptionEventHandler hFehler = (s, e) => listFehler.Add(e.Exception.ToString());
+                    Application.ThreadException += hFehler;
+                    dbox.Parent.Controls.Remove(dbox);
+                    dbox.Close();
+                    Application.ThreadException -= hFehler;
+                    Assert.Empty(listFehler);
+                    Assert.Null(ctx.CurrentPool);
                     Assert.Equal(1, ctx.DBContext.GetBuchungsAnzahl(hKorb.ID));
                 });
             }

@@ -199,7 +199,7 @@ namespace Lanvitra.Basis.UI
 		/// </summary>
 		private void FillList()
 		{
-			if (dataGridBuchungen == null)
+			if (dataGridBuchungen == null || IsDisposed)
 				return;
 
 			m_bUpdating = true;
