@@ -185,7 +185,7 @@ namespace Lanvitra.Basis.UI
 			if (m_hPool == null || AppContext.Context.DBContext == null)
 				return new List<Buchung>();
 
-			IEnumerable<Buchung> listBuchungen = AppContext.Context.GetBuchungen(m_hPool)
+			IEnumerable<Buchung> listBuchungen = AppContext.Context.GetBuchungenWithoutNew(m_hPool)
 				.Where(b => b.Type != BuchungsType.Hidden);
 			if (m_filter != BuchungsType.Alle)
 				listBuchungen = listBuchungen.Where(b => b.Type == m_filter);
