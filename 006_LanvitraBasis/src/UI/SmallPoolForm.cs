@@ -185,11 +185,11 @@ namespace Lanvitra.Basis.UI
 			if (m_hPool == null || AppContext.Context.DBContext == null)
 				return new List<Buchung>();
 
-			IEnumerable<Buchung> listBuchungen = AppContext.Context.GetBuchungen(m_hPool)
+			IEnumerable<Buchung> listBuchungen = AppContext.Context.GetBuchungenWithoutNew(m_hPool)
 				.Where(b => b.Type != BuchungsType.Hidden);
 			if (m_filter != BuchungsType.Alle)
 				listBuchungen = listBuchungen.Where(b => b.Type == m_filter);
-			if (m_iFinanzkonto > 0)
+			if (m_iFinanzkonto > 0 && (m_filter == BuchungsType.Bank || m_filter == BuchungsType.Kassenbuch))
 				listBuchungen = listBuchungen.Where(b => b.SollKonto == m_iFinanzkonto || b.HabenKonto == m_iFinanzkonto);
 			return listBuchungen.OrderBy(b => b.SortID).ThenBy(b => b.ID == -1 ? int.MaxValue : b.ID).ToList();
 		}
@@ -199,7 +199,7 @@ namespace Lanvitra.Basis.UI
 		/// </summary>
 		private void FillList()
 		{
-			if (dataGridBuchungen == null)
+			if (dataGridBuchungen == null || IsDisposed)
 				return;
 
 			m_bUpdating = true;
