@@ -743,11 +743,12 @@ namespace Lanvitra.Basis
         }
 
         /// <summary>
-        /// The bookings of the pool: the stored ones and the not yet stored ones of the open pool.
+        /// The bookings of the pool: the stored ones (those of the open pool as its open bookings)
+        /// and the not yet stored ones of the open pool.
         /// </summary>
         public LinkedList<Buchung> GetBuchungen(Pool hPool)
         {
-            LinkedList<Buchung> list = GetBuchungenWithoutNew(hPool);
+            LinkedList<Buchung> list = new LinkedList<Buchung>(GetBuchungenWithoutNew(hPool).Select(b => OpenBuchungen.FirstOrDefault(o => o.ID == b.ID) ?? b));
             foreach (Buchung hBuchung in OpenBuchungen)
             {
                 if (hBuchung.ID == -1 && hBuchung.PoolID == hPool.ID)

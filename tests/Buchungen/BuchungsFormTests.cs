@@ -475,6 +475,48 @@ namespace Lanvitra.Tests.Buchungen
         }
 
         /// <summary>
+        /// Two cash entries saved (running numbers 18 and 19 after the stand-in's 17); the first
+        /// chosen again shows its number, changed and saved it keeps it, and the next new entry
+        /// takes 20.
+        /// </summary>
+        [Fact]
+        public void ChangedCashEntryKeepsItsRunningNumber()
+        {
+            using (new ClientFolder())
+            {
+                Erfassung.OpenNewPool(202403, "Kasse März", 1000);
+                string strLabel = null;
+                Erfassung.Run(() =>
+                {
+                    BuchungsForm hHost = Erfassung.Show(3, 0);
+                    EditKasseBuchungForm hEdit = Assert.IsType<EditKasseBuchungForm>(hHost.editBuchungsForm);
+                    Action<decimal> save = decBetrag =>
+                    {
+                        Erfassung.Enter(hEdit, "dateBeleg", new DateTime(2024, 3, 5));
+                        Erfassung.Enter(hEdit, "editZugang", decBetrag);
+                        Erfassung.EnterKonto(hEdit, "editKonto", 8400);
+                        Erfassung.EnterText(hEdit, "editBuchungstext", "Barverkauf");
+                        Erfassung.Press(hEdit, "buttonSave");
+                    };
+                    save(50.00m);
+                    save(30.00m);
+
+                    DataGridView hGrid = Erfassung.Field<DataGridView>(hHost.poolForm, "dataGridBuchungen");
+                    hGrid.CurrentCell = hGrid.Rows[1].Cells[0];
+                    strLabel = Erfassung.Field<Label>(hEdit, "labelBeleg").Text;
+                    Erfassung.Enter(hEdit, "editZugang", 60.00m);
+                    Erfassung.Press(hEdit, "buttonSave");
+                    save(20.00m);
+                }, f => f is Lanravan.UI.InputMessageBoxExForm && Erfassung.Answer(f, "OK"));
+
+                List<Lanvitra.Basis.Objekte.Kassenbuch.KassenbuchBuchung> listEntries = AppContext.Context.DBContext.GetKassenbuchBuchungen(2024, 3, 1000).OrderBy(b => b.ID).ToList();
+                Assert.Equal(new[] { 60.00m, 30.00m, 20.00m }, listEntries.Select(b => b.Betrag));
+                Assert.Equal(new[] { 18, 19, 20 }, listEntries.Select(b => b.KassenLfdNr));
+                Assert.EndsWith("18", strLabel);
+            }
+        }
+
+        /// <summary>
         /// Document import (BuchungsForm 5/1): a PDF chosen in the file dialog becomes a preview
         /// booking and, on start, a stored receipt booking of the pool with the PDF archived as
         /// its document.
