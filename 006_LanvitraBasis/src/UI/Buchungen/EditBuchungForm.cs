@@ -721,7 +721,7 @@ namespace Lanvitra.Basis.UI.Buchungen
             //
             // Sized to its text: empty, it covers none of the derived forms' buttons on its line.
             this.labelEditor.AutoSize = true;
-            this.labelEditor.Location = new System.Drawing.Point(219, 200);
+            this.labelEditor.Location = new System.Drawing.Point(4, 205);
             this.labelEditor.Name = "labelEditor";
             this.labelEditor.Size = new System.Drawing.Size(200, 15);
             this.labelEditor.TabIndex = 101;
