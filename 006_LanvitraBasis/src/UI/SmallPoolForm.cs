@@ -185,8 +185,8 @@ namespace Lanvitra.Basis.UI
 			if (m_hPool == null || AppContext.Context.DBContext == null)
 				return new List<Buchung>();
 
-			IEnumerable<Buchung> listBuchungen = AppContext.Context.GetBuchungenWithoutNew(m_hPool)
-				.Where(b => b.Type != BuchungsType.Hidden);
+			IEnumerable<Buchung> listBuchungen = AppContext.Context.GetBuchungen(m_hPool)
+				.Where(b => b.Type != BuchungsType.Hidden && b.ID != -1);
 			if (m_filter != BuchungsType.Alle)
 				listBuchungen = listBuchungen.Where(b => b.Type == m_filter);
 			if (m_iFinanzkonto > 0 && (m_filter == BuchungsType.Bank || m_filter == BuchungsType.Kassenbuch))
