@@ -4,11 +4,14 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using CrystalDecisions.Shared;
+using Lanravan.UI.Controls;
 using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.Objekte.Konten;
 using Lanvitra.Basis.Objekte.OPWesen;
 using Lanvitra.Basis.UI;
+using Lanvitra.Basis.UI.Dialogs;
 using Lanvitra.Basis.UI.OffenePosten;
+using Lanvitra.Tests.Buchungen;
 using Lanvitra.Tests.Data;
 using Xunit;
 using AppContext = Lanvitra.Basis.AppContext;
@@ -82,6 +85,51 @@ namespace Lanvitra.Tests.OPArea
                 SortedDictionary<PersonenKonto, SortedDictionary<string, LinkedList<OP>>> dict = AppContext.Context.GetOP(true);
                 Assert.False(dict.Single(k => k.Key.ID == 10000).Value.ContainsKey("R-1001"));
                 Assert.True(dict.Single(k => k.Key.ID == 10000).Value.ContainsKey("R-1003"));
+            }
+        }
+
+        [Fact]
+        public void SettlingWithABalancingBookingKeepsBothOutOfTheOpenItemsWhenReadAgain()
+        {
+            using (OPKontext.Client())
+            {
+                Erfassung.OpenNewPool(202404, "April");
+                OPKontext.Run(() =>
+                {
+                    OPListForm hForm = new OPListForm(OPListLocation.OP_DEBITOR);
+                    OPKontext.Show(hForm);
+                    ListBox hList = List(hForm);
+                    hList.SetSelected(hList.Items.IndexOf(hList.Items.OfType<OP>().Single(o => o.m_strBelegNumber == "R-1003")), true);
+                    OPKontext.Field<ToolStripMenuItem>(hForm, "menuItemAusziffern").PerformClick();
+
+                    // Read again (as after a restart): neither the invoice nor its balancing booking is open.
+                    OPListForm hAgain = new OPListForm(OPListLocation.OP_DEBITOR);
+                    OPKontext.Show(hAgain);
+                    Assert.DoesNotContain(List(hAgain).Items.OfType<OP>(), o => o.m_strBelegNumber == "R-1003");
+                }, f =>
+                {
+                    if (!(f is OPAdjustDialog))
+                        return false;
+                    OPKontext.Find<SearchKontoTextBox>(f, "editGegenKonto").Value = 1200;
+                    OPKontext.Find<Button>(f, "buttonSave").PerformClick();
+                    return true;
+                });
+            }
+        }
+
+        [Fact]
+        public void ErrorBoxOfTheBalancingDialogIsDisposedOnceClosed()
+        {
+            using (OPKontext.Client())
+            {
+                OPKontext.Run(() =>
+                {
+                    OPAdjustDialog hDlg = new OPAdjustDialog(new LinkedList<OP>(new[] { new OP { m_strBelegNumber = "R-1003" } }), -238.00m, null);
+                    OPKontext.Show(hDlg);
+                    // Without a counter account the dialog shows its error box (closed by the timer).
+                    OPKontext.Find<Button>(hDlg, "buttonSave").PerformClick();
+                    Assert.Empty(hDlg.OwnedForms);
+                });
             }
         }
 

@@ -2959,8 +2959,8 @@ namespace Lanvitra.Basis.Datenbank.Basis
         }
 
         /// <summary>
-        /// Settles the items against each other; a balancing booking not yet stored is stored in
-        /// the pool first (the given one, else the current pool).
+        /// Settles the items and the balancing booking against each other; a balancing booking not
+        /// yet stored is stored in the pool first (the given one, else the current pool).
         /// </summary>
         public override void MarkAsAusgeziffert(LinkedList<OP> listOPs, Buchung hBuchung, int iPoolID)
         {
@@ -2972,6 +2972,8 @@ namespace Lanvitra.Basis.Datenbank.Basis
                     hBuchung.PoolID = AppContext.Context.CurrentPool.ID;
                 SaveBuchung(hBuchung);
             }
+            if (hBuchung != null)
+                MarkAsAusgeziffert(new OP { ID = hBuchung.ID.ToString(), m_bInPool = true });
             foreach (OP hOP in listOPs)
                 MarkAsAusgeziffert(hOP);
         }

@@ -35,8 +35,8 @@ namespace Lanravan.UI
 			                              MessageBoxButtons buttons,
 			                              MessageBoxIcon icon)
 		{
-			// Clearing the old reference neither closes nor disposes the earlier form; the next
-			// line replaces it in any case.
+			// The earlier form was disposed once it closed; clearing the reference only drops it,
+			// the next line replaces it in any case.
 			if (m_hForm != null)
 			{
 				m_hForm = null;
@@ -61,6 +61,7 @@ namespace Lanravan.UI
 			// The edited text is copied back whatever button was pressed, so Cancel still
 			// overwrites the caller's string.
 			strInputValue = m_hForm.InputValue;
+			m_hForm.Dispose();
 
 			if (hOwner != null)
 			{
@@ -103,6 +104,7 @@ namespace Lanravan.UI
 			DialogResult dr = m_hForm.ShowDialog();
 
 			strInputValue = m_hForm.InputValue;
+			m_hForm.Dispose();
 
 			if (hOwner != null)
 			{
@@ -363,6 +365,7 @@ namespace Lanravan.UI
 			// gives 123. Text outside the int range makes Convert.ToInt32 throw, and the typing
 			// filter cannot stop that.
 			iInputValue = (String.IsNullOrWhiteSpace(m_hForm.InputValue)) ? (int?)null : Convert.ToInt32(m_hForm.InputValue);
+			m_hForm.Dispose();
 			if (hOwner != null)
 			{
 				hOwner.Activate();
@@ -405,6 +408,7 @@ namespace Lanravan.UI
 			// The parse runs after every button, Cancel included, so the caller's value is
 			// replaced either way.
 			iInputValue = (String.IsNullOrWhiteSpace(m_hForm.InputValue)) ? (int?)null : Convert.ToInt32(m_hForm.InputValue);
+			m_hForm.Dispose();
 
 			if (hOwner != null)
 			{

@@ -10,8 +10,7 @@ namespace Lanravan.UI
 	{
 		#region 클래스 인스턴스 선언
 		/// <summary>
-		/// Holds only the last form created; replacing it does not close or dispose the earlier
-		/// instance.
+		/// Holds only the last form created; each form is disposed once it has closed.
 		/// </summary>
 		private static Lanravan.UI.MessageBoxExForm m_hForm;
 		#endregion
@@ -53,6 +52,7 @@ namespace Lanravan.UI
 			// Modal call; control comes back here only after the form closes by a button, Esc or
 			// the close label, which the countdown holds back until it has run out.
 			DialogResult dr = m_hForm.ShowDialog();
+			m_hForm.Dispose();
 
 			if (hOwner != null)
 			{
@@ -91,6 +91,7 @@ namespace Lanravan.UI
 			m_hForm.Icon = icon;
 
 			DialogResult dr = m_hForm.ShowDialog();
+			m_hForm.Dispose();
 
 			if (hOwner != null)
 			{
@@ -131,6 +132,7 @@ namespace Lanravan.UI
 			m_hForm.DefaultButton = Default;
 
 			DialogResult dr = m_hForm.ShowDialog();
+			m_hForm.Dispose();
 
 			if (hOwner != null)
 			{
@@ -172,6 +174,7 @@ namespace Lanravan.UI
 			m_hForm.Icon = icon;
 
 			DialogResult dr = m_hForm.ShowDialog();
+			m_hForm.Dispose();
 
 			if (hOwner != null)
 			{
