@@ -174,7 +174,8 @@ namespace Lanvitra.Basis.UI
 		#region Filling
 
 		/// <summary>
-		/// The bookings shown: the import previews, or the pool's bookings of the type and account.
+		/// The bookings shown: the import previews, or the pool's stored bookings of the type (bank and
+		/// cash bookings of the list's account).
 		/// </summary>
 		private IEnumerable<Buchung> GetBuchungen()
 		{
@@ -191,7 +192,7 @@ namespace Lanvitra.Basis.UI
 				listBuchungen = listBuchungen.Where(b => b.Type == m_filter);
 			if (m_iFinanzkonto > 0 && (m_filter == BuchungsType.Bank || m_filter == BuchungsType.Kassenbuch))
 				listBuchungen = listBuchungen.Where(b => b.SollKonto == m_iFinanzkonto || b.HabenKonto == m_iFinanzkonto);
-			return listBuchungen.OrderBy(b => b.SortID).ThenBy(b => b.ID == -1 ? int.MaxValue : b.ID).ToList();
+			return listBuchungen.OrderBy(b => b.SortID).ThenBy(b => b.ID).ToList();
 		}
 
 		/// <summary>
