@@ -1311,12 +1311,13 @@ namespace Lanvitra.Basis
 
         public bool OpenPoolIfOnlyOne(byte cMenuNr)
         {
-            // Opens the pool when exactly one open pool (not closed, not sent) of the user fits the
-            // menu: a cash pool for the cash menu, another pool otherwise.
+            // Opens the pool when exactly one open pool (not closed, not sent, no D-Box basket or
+            // pre-scan pool) of the user fits the menu: a cash pool for the cash menu, another pool
+            // otherwise.
             List<Pool> listPools = new List<Pool>();
             foreach (Pool hPool in Pools)
             {
-                if (hPool.GeschlossenUm.HasValue || hPool.GesendetUm.HasValue)
+                if (hPool.GeschlossenUm.HasValue || hPool.GesendetUm.HasValue || hPool.PoolType != PoolType.Normal)
                     continue;
                 if ((cMenuNr == (byte)MainMenuItems.KASSE) != (hPool.KasseKonto != null))
                     continue;

@@ -13,6 +13,7 @@ using Lanvitra.Basis.UI;
 using Lanvitra.Basis.UI.Buchungen;
 using Lanvitra.Basis.UI.D_Box;
 using Lanvitra.Basis.UI.Dialogs;
+using Lanvitra.Tests.Buchungen;
 using Lanvitra.Tests.Data;
 using Lanvitra.Tests.Part009;
 using Xunit;
@@ -178,6 +179,35 @@ namespace Lanvitra.Tests.Pools
                     row.Selected = true;
                     Assert.Same(row.Tag, Dialoge.Feld<SmallPoolForm>(dbox, "dBoxPoolForm").OpenPool);
                     Assert.True(Dialoge.Feld<Control>(Dialoge.Feld<DBoxBuchungsForm>(dbox, "editBuchungsForm"), "editKonto").Enabled);
+                });
+            }
+        }
+
+        [Fact]
+        public void LeavingTheDBoxForCustomersWithoutAnOpenPoolOpensTheOnlyPool()
+        {
+            using (new ClientFolder())
+            {
+                AppContext ctx = AppContext.Context;
+                Pool hPool = Erfassung.OpenNewPool(202403, "März");
+                ctx.CurrentPool = null;
+                Ui.Sta(() =>
+                {
+                    // No pool is open: D-Box (its inbox is made), then Kunden from the menu opens
+                    // the client's only pool, not the inbox, as Kunden does straight from the start.
+                    MainForm hMain = new MainForm();
+                    ctx.MainForm = hMain;
+                    hMain.Show();
+                    using (Dialoge dlg = new Dialoge())
+                    {
+                        hMain.SetContent((byte)MainMenuItems.DBOX_ERFASSUNG, 0);
+                        hMain.SetContent((byte)MainMenuItems.RE_AN_KUNDE, 0);
+                        Application.DoEvents();
+                        Assert.Empty(dlg.Unerwartet);
+                    }
+                    Assert.Equal(hPool.ID, ctx.CurrentPool.ID);
+                    Assert.Equal((byte)MainMenuItems.RE_AN_KUNDE, hMain.CurrentContentID);
+                    ctx.MainForm = null;
                 });
             }
         }

@@ -180,6 +180,14 @@ namespace Lanvitra.Basis.UI
 					if (Visible)
 						m_curtainForm.Show(this);
 					RemoveHost();
+					// Leaving the D-Box gives back the pool open before it, maybe none: then as above.
+					if (cMenuNr <= (byte)MainMenuItems.BANK && AppContext.Context.CurrentPool == null && !AppContext.Context.OpenPoolIfOnlyOne(cMenuNr))
+					{
+						SelectMenuButton();
+						m_curtainForm.Hide();
+						Lanravan.UI.MessageBoxEx.Show(this, Global.RES("IDS_NO_POOL"), Global.RES("IDS_INFORMATION"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+						return;
+					}
 				}
 
 				if (m_hHost == null)
