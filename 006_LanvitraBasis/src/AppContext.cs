@@ -1144,7 +1144,7 @@ namespace Lanvitra.Basis
         {
             // The pool booking is saved first (an input error throws InputException); then its
             // cash-book entry is written with the running number, the cash book keeping the
-            // balances.
+            // balances, and only then are the screens told (they show the stored balance).
             KasseKonto hKasse = CurrentPool == null ? null : CurrentPool.KasseKonto;
             if (hKasse == null)
                 return false;
@@ -1175,7 +1175,7 @@ namespace Lanvitra.Basis
                     return false;
                 hHistory = new KassenbuchHistory { KassenbuchungID = hEntry.ID, OldDatum = hEntry.Datum, NewDatum = dtDatum, OldBetrag = hEntry.Betrag, NewBetrag = decBetrag, Grund = strGrund, GeaendertVon = CurrentBearbeiter.Kuerzel, GeaendertUm = DateTime.Now };
             }
-            SaveBuchung(hBuchung);
+            SaveBuchung(hBuchung, false);
 
             if (hEntry == null)
             {
@@ -1193,6 +1193,7 @@ namespace Lanvitra.Basis
             DBContext.SaveKassenbuchBuchung(hEntry);
             if (hHistory != null)
                 DBContext.InsertKassenbuchHistory(hHistory);
+            UtilCol.InvokeEventHandler(OnBuchungSaved, this, new BuchungEventArg(hBuchung));
             return true;
         }
 

@@ -548,6 +548,48 @@ namespace Lanvitra.Tests.Buchungen
         }
 
         /// <summary>
+        /// The cash pool read again (as on opening it anew) after an income of 50.00 (balance
+        /// 300.00): an expense of 20.00 saved shows 280.00 for the next entry, and the first entry
+        /// changed to 60.00 shows 290.00, the balances the cash book stores.
+        /// </summary>
+        [Fact]
+        public void NewCashEntryShowsTheStoredBalanceAfterThePoolIsReadAgain()
+        {
+            using (new ClientFolder())
+            {
+                Pool hPool = Erfassung.OpenNewPool(202403, "Kasse März", 1000);
+                Action<EditKasseBuchungForm, string, decimal> save = (hEdit, strBetrag, decBetrag) =>
+                {
+                    Erfassung.Enter(hEdit, "dateBeleg", new DateTime(2024, 3, 5));
+                    Erfassung.Enter(hEdit, strBetrag, decBetrag);
+                    Erfassung.EnterKonto(hEdit, "editKonto", 8400);
+                    Erfassung.EnterText(hEdit, "editBuchungstext", "Kasse");
+                    Erfassung.Press(hEdit, "buttonSave");
+                };
+                Erfassung.Run(() => save(Assert.IsType<EditKasseBuchungForm>(Erfassung.Show(3, 0).editBuchungsForm), "editZugang", 50.00m));
+                AppContext.Context.CurrentPool = null;
+                AppContext.Context.CurrentPool = AppContext.Context.Pools.First(p => p.ID == hPool.ID);
+
+                decimal?[] arrayBestand = new decimal?[2];
+                Erfassung.Run(() =>
+                {
+                    BuchungsForm hHost = Erfassung.Show(3, 0);
+                    EditKasseBuchungForm hEdit = Assert.IsType<EditKasseBuchungForm>(hHost.editBuchungsForm);
+                    save(hEdit, "editAbgang", 20.00m);
+                    arrayBestand[0] = Erfassung.Field<Lanravan.UI.Controls.UnitTextBox>(hEdit, "editBestand").Value;
+                    DataGridView hGrid = Erfassung.Field<DataGridView>(hHost.poolForm, "dataGridBuchungen");
+                    hGrid.CurrentCell = hGrid.Rows[1].Cells[0];
+                    Erfassung.Enter(hEdit, "editZugang", 60.00m);
+                    Erfassung.Press(hEdit, "buttonSave");
+                    arrayBestand[1] = Erfassung.Field<Lanravan.UI.Controls.UnitTextBox>(hEdit, "editBestand").Value;
+                }, f => f is Lanravan.UI.InputMessageBoxExForm && Erfassung.Answer(f, "OK"));
+
+                Assert.Equal(new[] { 310.00m, 290.00m }, AppContext.Context.DBContext.GetKassenbuchBuchungen(2024, 3, 1000).Select(b => b.Bestand));
+                Assert.Equal(new decimal?[] { 280.00m, 290.00m }, arrayBestand);
+            }
+        }
+
+        /// <summary>
         /// Document import (BuchungsForm 5/1): a PDF chosen in the file dialog becomes a preview
         /// booking and, on start, a stored receipt booking of the pool with the PDF archived as
         /// its document.
