@@ -163,13 +163,8 @@ namespace Lanvitra.Basis.UI
 			if (m_hHost != null && m_hHost.CurrentContentID == cMenuNr && m_hHost.CurrentSubContentID == cSubMenuNr)
 				return;
 
-			// The entry sections work on the open pool: without one, the only pool that fits the
-			// section is opened, else the user is told (the import section sees to it itself).
-			if (cMenuNr <= (byte)MainMenuItems.BANK && AppContext.Context.CurrentPool == null && !AppContext.Context.OpenPoolIfOnlyOne(cMenuNr))
-			{
-				Lanravan.UI.MessageBoxEx.Show(this, Global.RES("IDS_NO_POOL"), Global.RES("IDS_INFORMATION"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+			if (!HasPool(cMenuNr))
 				return;
-			}
 
 			using (new WaitCursor())
 			{
@@ -181,13 +176,8 @@ namespace Lanvitra.Basis.UI
 						m_curtainForm.Show(this);
 					RemoveHost();
 					// Leaving the D-Box gives back the pool open before it, maybe none: then as above.
-					if (cMenuNr <= (byte)MainMenuItems.BANK && AppContext.Context.CurrentPool == null && !AppContext.Context.OpenPoolIfOnlyOne(cMenuNr))
-					{
-						SelectMenuButton();
-						m_curtainForm.Hide();
-						Lanravan.UI.MessageBoxEx.Show(this, Global.RES("IDS_NO_POOL"), Global.RES("IDS_INFORMATION"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+					if (!HasPool(cMenuNr))
 						return;
-					}
 				}
 
 				if (m_hHost == null)
@@ -245,6 +235,20 @@ namespace Lanvitra.Basis.UI
 			hHost.Dispose();
 			m_stackStatus.Clear();
 			ShowStatusText();
+		}
+
+		/// <summary>
+		/// The entry sections work on the open pool: without one, the only pool that fits the
+		/// section is opened, else the user is told (the import section sees to it itself).
+		/// </summary>
+		private bool HasPool(byte cMenuNr)
+		{
+			if (cMenuNr > (byte)MainMenuItems.BANK || AppContext.Context.CurrentPool != null || AppContext.Context.OpenPoolIfOnlyOne(cMenuNr))
+				return true;
+			SelectMenuButton();
+			m_curtainForm.Hide();
+			Lanravan.UI.MessageBoxEx.Show(this, Global.RES("IDS_NO_POOL"), Global.RES("IDS_INFORMATION"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+			return false;
 		}
 
 		private void SelectMenuButton()
