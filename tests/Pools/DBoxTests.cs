@@ -197,7 +197,6 @@ namespace Lanvitra.Tests.Pools
                     // the client's only pool, not the inbox, as Kunden does straight from the start.
                     MainForm hMain = new MainForm();
                     ctx.MainForm = hMain;
-                    hMain.Show();
                     using (Dialoge dlg = new Dialoge())
                     {
                         hMain.SetContent((byte)MainMenuItems.DBOX_ERFASSUNG, 0);
