@@ -107,11 +107,7 @@ namespace Lanvitra.Tests.Buchungen
                     BuchungsForm hHost = Erfassung.Show(1, 1);
                     EditGVLBuchungForm hEdit = Assert.IsType<EditGVLBuchungForm>(hHost.editBuchungsForm);
 
-                    Erfassung.Enter(hEdit, "editBetrag", 59.50m);
-                    Erfassung.Enter(hEdit, "dateBeleg", new DateTime(2024, 3, 18));
-                    Erfassung.EnterText(hEdit, "editBelegNumber", "GS-5");
-                    Erfassung.EnterKonto(hEdit, "editPersKonto", 70000);
-                    Erfassung.EnterKonto(hEdit, "editSachKonto", 3400);
+                    EnterSupplierInvoice(hEdit, 59.50m, "GS-5");
                     Erfassung.Enter(hEdit, "editTaxPercent", 19m);
                     Erfassung.Press(hEdit, "buttonSave");
                 });
@@ -141,11 +137,7 @@ namespace Lanvitra.Tests.Buchungen
                 {
                     BuchungsForm hHost = Erfassung.Show(1, 0);
                     EditRVLBuchungForm hEdit = Assert.IsType<EditRVLBuchungForm>(hHost.editBuchungsForm);
-                    Erfassung.Enter(hEdit, "editBetrag", 119.00m);
-                    Erfassung.Enter(hEdit, "dateBeleg", new DateTime(2024, 3, 18));
-                    Erfassung.EnterText(hEdit, "editBelegNumber", "ER-7");
-                    Erfassung.EnterKonto(hEdit, "editPersKonto", 70000);
-                    Erfassung.EnterKonto(hEdit, "editSachKonto", 3400);
+                    EnterSupplierInvoice(hEdit, 119.00m, "ER-7");
                     Erfassung.Press(hEdit, "buttonSave");
 
                     hHost.SetContent(3, 0);
@@ -175,11 +167,7 @@ namespace Lanvitra.Tests.Buchungen
                 {
                     BuchungsForm hHost = Erfassung.Show(1, 0);
                     EditRVLBuchungForm hEdit = Assert.IsType<EditRVLBuchungForm>(hHost.editBuchungsForm);
-                    Erfassung.Enter(hEdit, "editBetrag", 100.00m);
-                    Erfassung.Enter(hEdit, "dateBeleg", new DateTime(2024, 3, 18));
-                    Erfassung.EnterText(hEdit, "editBelegNumber", "US-7");
-                    Erfassung.EnterKonto(hEdit, "editPersKonto", 70000);
-                    Erfassung.EnterKonto(hEdit, "editSachKonto", 3400);
+                    EnterSupplierInvoice(hEdit, 100.00m, "US-7");
                     Erfassung.Press(hEdit, "buttonWaehrung");
                     Erfassung.Press(hEdit, "buttonSave");
                 }, f =>
@@ -708,6 +696,16 @@ namespace Lanvitra.Tests.Buchungen
                 Assert.Equal("ImportMailAppForm", dictScreens["5/3"]);
                 Assert.True(listWindows.Count == 0, string.Join("\n", listWindows));
             }
+        }
+
+        /// <summary>A supplier's invoice or credit of 18.03.2024 from 70000 on 3400 typed into its form.</summary>
+        private static void EnterSupplierInvoice(object hEdit, decimal decBetrag, string strBelegNummer)
+        {
+            Erfassung.Enter(hEdit, "editBetrag", decBetrag);
+            Erfassung.Enter(hEdit, "dateBeleg", new DateTime(2024, 3, 18));
+            Erfassung.EnterText(hEdit, "editBelegNumber", strBelegNummer);
+            Erfassung.EnterKonto(hEdit, "editPersKonto", 70000);
+            Erfassung.EnterKonto(hEdit, "editSachKonto", 3400);
         }
     }
 }
