@@ -25,6 +25,7 @@ namespace Lanravan
 			m_strBoundary = strBoundary;
 			m_hRequest = WebRequest.Create(strURL);
 			m_hRequest.Method = "POST";
+			m_hRequest.ContentType = "multipart/form-data; boundary=" + m_strBoundary;
 			m_hDataStream = m_hRequest.GetRequestStream();
 		}
 
@@ -48,6 +49,7 @@ namespace Lanravan
 			m_hRequest.Credentials =
 				CredentialCache.DefaultCredentials;
 
+			m_hRequest.ContentType = "multipart/form-data; boundary=" + m_strBoundary;
 			m_hDataStream = m_hRequest.GetRequestStream();
 		}
 
@@ -123,7 +125,7 @@ namespace Lanravan
 
 			// write out the footer for the binary data
 
-			string strFooter = EndOfLine + "--" + m_strBoundary + EndOfLine;
+			string strFooter = EndOfLine;
 			byte[] footerData = encoding.GetBytes( strFooter );
 			m_hDataStream.Write(footerData, 0, footerData.Length);
 		}
@@ -166,9 +168,7 @@ namespace Lanravan
 				+ "Content-Disposition: form-data; name=\"" + name + "\"" 
 				+ EndOfLine 
 				+ EndOfLine 
-				+ value + EndOfLine 
-				+ "--" + m_strBoundary 
-				+ EndOfLine;
+				+ value + EndOfLine;
 
 			// now encode the data as a utf-8 buffer & stick it into the stream
 
@@ -189,9 +189,11 @@ namespace Lanravan
 		{
 			// close the data stream & submit the request to the server
 
+			byte[] closeData = new System.Text.UTF8Encoding().GetBytes("--" + m_strBoundary + "--" + EndOfLine);
+			m_hDataStream.Write(closeData, 0, closeData.Length);
+
 			m_hDataStream.Close();
 
-			m_hRequest.ContentType = "multipart/form-data boundary=" + m_strBoundary;
 			m_hRequest.Credentials = CredentialCache.DefaultCredentials;
 
 			HttpWebResponse response =
