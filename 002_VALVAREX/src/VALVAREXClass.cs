@@ -643,8 +643,9 @@ namespace VALVAREX
                         gsProcess.Start();
                         // Both streams are drained before WaitForExit, because a full pipe buffer
                         // would block the process and the wait would then never end.
+                        var errorTask = gsProcess.StandardError.ReadToEndAsync();    //error statement
                         gsProcess.StandardOutput.ReadToEnd();
-                        gsProcess.StandardError.ReadToEnd();    //error statement
+                        errorTask.Wait();
                         gsProcess.WaitForExit();  //important!
                         // The metadata is stamped even if Ghostscript failed. The return value is
                         // then the Ghostscript exit code, where 0 means success; -1 to -5 are
@@ -985,6 +986,7 @@ namespace VALVAREX
                         string password = null;
                         if (chromiumPDF.Document != null)
                             chromiumPDF.Document.Dispose();
+                        chromiumPDF.Document = null;
                         // Retries the load with a password entered by the user until it succeeds,
                         // the dialog is cancelled or another error occurs.
                         while (true)
@@ -1179,7 +1181,11 @@ namespace VALVAREX
 
         public static void GetPDFFieldValues(string pdf, string password)
         {
-            using (UglyToad.PdfPig.PdfDocument pdfDocument = UglyToad.PdfPig.PdfDocument.Open(pdf))
+            ParsingOptions options = new ParsingOptions()
+            {
+                Passwords = new List<String>() { password ?? string.Empty }
+            };
+            using (UglyToad.PdfPig.PdfDocument pdfDocument = UglyToad.PdfPig.PdfDocument.Open(pdf, options))
             {
                 if (!pdfDocument.TryGetForm(out var form))
                 {

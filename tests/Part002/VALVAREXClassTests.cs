@@ -203,6 +203,29 @@ namespace Lanvitra.Tests.Part002
         }
 
         [Fact]
+        public void GetPDFFieldValues_OpensAnEncryptedFormWithItsPassword()
+        {
+            using (var pdfs = new TestPdf())
+            {
+                string path = pdfs.Write("formular.pdf", new[] { "Mandat" }, fieldName: "Text7");
+                Assert.True(VALVAREXClass.DoEncrypt(path, "eigner", "nutzer"));
+
+                var output = new StringWriter();
+                TextWriter console = Console.Out;
+                Console.SetOut(output);
+                try
+                {
+                    VALVAREXClass.GetPDFFieldValues(path, "nutzer");
+                }
+                finally
+                {
+                    Console.SetOut(console);
+                }
+                Assert.StartsWith("Text7: ", output.ToString());
+            }
+        }
+
+        [Fact]
         public void RotatePDF_TurnsLeftIntoAPositiveAngle()
         {
             using (var pdfs = new TestPdf())
