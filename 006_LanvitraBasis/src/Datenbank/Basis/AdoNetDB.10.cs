@@ -38,9 +38,9 @@ namespace Lanvitra.Basis.Datenbank.Basis {
 
                         string strWhere = "";
                         // A delta query that loads only rows edited after the last cache fill is
-                        // used only when a timestamp exists and something is already cached.
+                        // used only when a timestamp exists and this year is already cached.
                         // Otherwise the whole PoolDebitor table is read.
-                        if (m_DebitorCacheTimestamp != null && m_cachedDebitors.Count > 0) {
+                        if (m_DebitorCacheTimestamp != null && m_cachedDebitors.ContainsKey(year)) {
                             strWhere = " WHERE BearbeitetUm > " + GetSqlDateTime(m_DebitorCacheTimestamp);
                         }
 
@@ -67,23 +67,25 @@ namespace Lanvitra.Basis.Datenbank.Basis {
             }
             #endregion
             #region FiBuDebitor
-            // Merging runs only when the pool query returned rows and this year is already cached.
-            // Each fetched pool debitor replaces the cached entry with the same ID, or is appended
-            // if there is none. The timestamp then moves forward, so the next delta load starts
-            // from here.
-            if (dicDebitors.Count > 0 && m_cachedDebitors.ContainsKey(year)) {
+            // Merging runs only when the pool query returned rows and some year is already cached.
+            // Each fetched pool debitor replaces the cached entry with the same ID in every cached
+            // year, or is appended if there is none. The timestamp then moves forward, so the next
+            // delta load starts from here.
+            if (dicDebitors.Count > 0 && m_cachedDebitors.Count > 0) {
                 #region Update
-                foreach (KeyValuePair<int, Debitor> kv in dicDebitors) {
-                    bool found = false;
-                    for (int i = 0; i < m_cachedDebitors[year].Count; i++) {
-                        if (m_cachedDebitors[year][i].ID == kv.Value.ID) {
-                            m_cachedDebitors[year][i] = kv.Value;
-                            found = true;
-                            break;
+                foreach (List<Debitor> cachedList in m_cachedDebitors.Values) {
+                    foreach (KeyValuePair<int, Debitor> kv in dicDebitors) {
+                        bool found = false;
+                        for (int i = 0; i < cachedList.Count; i++) {
+                            if (cachedList[i].ID == kv.Value.ID) {
+                                cachedList[i] = kv.Value;
+                                found = true;
+                                break;
+                            }
                         }
-                    }
-                    if (found == false) {
-                        m_cachedDebitors[year].Add(kv.Value);
+                        if (found == false) {
+                            cachedList.Add(kv.Value);
+                        }
                     }
                 }
                 m_DebitorCacheTimestamp = DateTime.Now;
