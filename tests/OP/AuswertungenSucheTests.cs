@@ -139,6 +139,21 @@ namespace Lanvitra.Tests.OPArea
             }
         }
 
+        [Fact]
+        public void OnlyTheVatReturnPutIntoThePaymentsIsOpen()
+        {
+            using (OPKontext.Client(2024, "[UStVA]\n202403; 1; 10.04.2024; 47.50; F\n202403; 2; 20.04.2024; 52.50; T\n"))
+            {
+                foreach (UStVA hUStVA in AppContext.Context.DBContext.GetUStVAforYear(2024))
+                    AppContext.Context.DBContext.SaveUStVA(hUStVA);
+                AppContext.Context.DBContext.AddUStVAOP(AppContext.Context.DBContext.GetUStVAforYear(2024).Single(u => u.ID == 2));
+
+                List<UStVA> list = AppContext.Context.DBContext.GetUStVAforYear(2024);
+                Assert.False(list.Single(u => u.ID == 1).InOP);
+                Assert.True(list.Single(u => u.ID == 2).InOP);
+            }
+        }
+
         private static Auswertung Evaluation(string strName, AuswertungenType type, int iYear, int iMonth)
         {
             string strFile = Path.Combine(Path.GetTempPath(), "auswertung-" + Guid.NewGuid().ToString("N") + ".png");

@@ -117,7 +117,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
 					// The open-item table keeps month and year as separate integers. The join
 					// converts the last two and first four characters of PERIODE to integers so
 					// they can be compared with Monat and Jahr.
-					cmd2.CommandText = "SELECT PERIODE, [UStVA].ID, Monat, FreigabeDurch, FreigabeUm, GezahltUm FROM " + this.GetSqlLeftOuterJoin("UStVA", "UStVAOP", this.GetSqlIntCast(this.GetSqlRight("[UStVA].PERIODE", 2)) + " = [UStVAOP].Monat AND " + this.GetSqlIntCast(this.GetSqlLeft("[UStVA].PERIODE", 4)) + " = [UStVAOP].Jahr") + " WHERE PERIODE LIKE " + this.GetSqlString(year + "%");
+					cmd2.CommandText = "SELECT PERIODE, [UStVA].ID, Monat, FreigabeDurch, FreigabeUm, GezahltUm FROM " + this.GetSqlLeftOuterJoin("UStVA", "UStVAOP", this.GetSqlIntCast(this.GetSqlRight("[UStVA].PERIODE", 2)) + " = [UStVAOP].Monat AND " + this.GetSqlIntCast(this.GetSqlLeft("[UStVA].PERIODE", 4)) + " = [UStVAOP].Jahr AND [UStVA].ID = [UStVAOP].ID") + " WHERE PERIODE LIKE " + this.GetSqlString(year + "%");
 					using (DbDataReader rdr = cmd2.ExecuteReader())
 					{
 						while (rdr.Read())
@@ -190,7 +190,10 @@ namespace Lanvitra.Basis.Datenbank.Basis
 									ust.GesendetUm = DateTime.ParseExact(rdrFibu[1].ToString(), "ddMMyyyy", Application.CurrentCulture);
 								}
 								ust.Berichtigt = (rdrFibu[2].ToString() == "T");
-								ust.Betrag = (decimal)(rdrFibu.GetDouble(3) / 100);
+								if (!rdrFibu.IsDBNull(3))
+								{
+									ust.Betrag = (decimal)(rdrFibu.GetDouble(3) / 100);
+								}
 								if (rdrFibu[4].ToString() != "")
 								{
 									ust.ZahlDatum = DateTime.ParseExact(rdrFibu[4].ToString(), "ddMMyyyy", Application.CurrentCulture);
@@ -386,20 +389,20 @@ namespace Lanvitra.Basis.Datenbank.Basis
 								// GetAdminOptions converts them back with Enum.ToObject.
 								if (p.PropertyType == typeof(int) || p.PropertyType.IsEnum)
 								{
-									cmd.CommandText = "INSERT INTO AdminOptions (Name, ValueInt) VALUES (" + this.GetSqlString(p.Name) + ", " + ((int)p.GetValue(AppContext.Context.AdminOptions, null)).ToString() + ")";
+									cmd.CommandText = "INSERT INTO AdminOptions (Name, ValueInt) VALUES (" + this.GetSqlString(p.Name) + ", " + ((int)p.GetValue(options, null)).ToString() + ")";
 								}
 								else if (p.PropertyType == typeof(bool))
 								{
-									cmd.CommandText = "INSERT INTO AdminOptions (Name, ValueBool) VALUES (" + this.GetSqlString(p.Name) + ", " + this.GetSqlBoolean((bool)p.GetValue(AppContext.Context.AdminOptions, null)) + ")";
+									cmd.CommandText = "INSERT INTO AdminOptions (Name, ValueBool) VALUES (" + this.GetSqlString(p.Name) + ", " + this.GetSqlBoolean((bool)p.GetValue(options, null)) + ")";
 								}
 								else if (p.PropertyType == typeof(DateTime))
 								{
-									cmd.CommandText = "INSERT INTO AdminOptions (Name, ValueDateTime) VALUES (" + this.GetSqlString(p.Name) + ", " + this.GetSqlDateTime((DateTime)p.GetValue(AppContext.Context.AdminOptions, null)) + ")";
+									cmd.CommandText = "INSERT INTO AdminOptions (Name, ValueDateTime) VALUES (" + this.GetSqlString(p.Name) + ", " + this.GetSqlDateTime((DateTime)p.GetValue(options, null)) + ")";
 								}
 								else if (p.PropertyType == typeof(Dictionary<int, bool>))
 								{
 									List<string> strList = new List<string>();
-									foreach (KeyValuePair<int, bool> kvp in ((Dictionary<int, bool>)p.GetValue(AppContext.Context.AdminOptions, null)))
+									foreach (KeyValuePair<int, bool> kvp in ((Dictionary<int, bool>)p.GetValue(options, null)))
 									{
 										// Each dictionary entry is joined as key, separator,
 										// value, for example "7|$%x#?True". The separator must
@@ -412,7 +415,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
 								{
 									// A null property value is passed on as a null string rather
 									// than the text "null".
-									cmd.CommandText = "INSERT INTO AdminOptions (Name, ValueString) VALUES (" + this.GetSqlString(p.Name) + ", " + this.GetSqlString(p.GetValue(AppContext.Context.AdminOptions, null) == null ? null : p.GetValue(AppContext.Context.AdminOptions, null).ToString()) + ")";
+									cmd.CommandText = "INSERT INTO AdminOptions (Name, ValueString) VALUES (" + this.GetSqlString(p.Name) + ", " + this.GetSqlString(p.GetValue(options, null) == null ? null : p.GetValue(options, null).ToString()) + ")";
 								}
 
 								cmd.ExecuteNonQuery();
@@ -451,19 +454,19 @@ namespace Lanvitra.Basis.Datenbank.Basis
 							{
 								if (p.PropertyType == typeof(int) || p.PropertyType.IsEnum)
 								{
-									cmd.CommandText = "INSERT INTO ComputerOptions (Name, ValueInt) VALUES (" + this.GetSqlString(p.Name) + ", " + ((int)p.GetValue(AppContext.Context.AdminOptions, null)).ToString() + ")";
+									cmd.CommandText = "INSERT INTO ComputerOptions (Name, ValueInt) VALUES (" + this.GetSqlString(p.Name) + ", " + ((int)p.GetValue(options, null)).ToString() + ")";
 								}
 								else if (p.PropertyType == typeof(bool))
 								{
-									cmd.CommandText = "INSERT INTO ComputerOptions (Name, ValueBool) VALUES (" + this.GetSqlString(p.Name) + ", " + this.GetSqlBoolean((bool)p.GetValue(AppContext.Context.AdminOptions, null)) + ")";
+									cmd.CommandText = "INSERT INTO ComputerOptions (Name, ValueBool) VALUES (" + this.GetSqlString(p.Name) + ", " + this.GetSqlBoolean((bool)p.GetValue(options, null)) + ")";
 								}
 								else if (p.PropertyType == typeof(DateTime))
 								{
-									cmd.CommandText = "INSERT INTO ComputerOptions (Name, ValueDateTime) VALUES (" + this.GetSqlString(p.Name) + ", " + this.GetSqlDateTime((DateTime)p.GetValue(AppContext.Context.AdminOptions, null)) + ")";
+									cmd.CommandText = "INSERT INTO ComputerOptions (Name, ValueDateTime) VALUES (" + this.GetSqlString(p.Name) + ", " + this.GetSqlDateTime((DateTime)p.GetValue(options, null)) + ")";
 								}
 								else
 								{
-									cmd.CommandText = "INSERT INTO ComputerOptions (Name, ValueString) VALUES (" + this.GetSqlString(p.Name) + ", " + this.GetSqlString(p.GetValue(AppContext.Context.AdminOptions, null) == null ? null : p.GetValue(AppContext.Context.AdminOptions, null).ToString()) + ")";
+									cmd.CommandText = "INSERT INTO ComputerOptions (Name, ValueString) VALUES (" + this.GetSqlString(p.Name) + ", " + this.GetSqlString(p.GetValue(options, null) == null ? null : p.GetValue(options, null).ToString()) + ")";
 								}
 								cmd.ExecuteNonQuery();
 							}
