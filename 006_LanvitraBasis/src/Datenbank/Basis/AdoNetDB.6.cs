@@ -97,7 +97,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
                     else
                     {
                       hBearbeiter.Name = hDataReader[1].ToString();
-                      if (hBearbeiter.Passwort != hDataReader[2].ToString())
+                      if (hBearbeiter.Passwort != UtilCol.GetMD5(hDataReader[2].ToString()))
                       {
                         if (AppContext.Context.CurrentBearbeiter != null && hBearbeiter.Kuerzel == AppContext.Context.CurrentBearbeiter.Kuerzel)
                         {
@@ -144,7 +144,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
                     hBearbeiter.Kuerzel = hDataReader[0].ToString();
                     hBearbeiter.Name = hDataReader[1].ToString();
                     hBearbeiter.Passwort = UtilCol.GetMD5(hDataReader[2].ToString());
-                    if (hDataReader.IsDBNull(2))
+                    if (hDataReader.IsDBNull(3))
                     {
                       hBearbeiter.SetRightsString(null);
                     }
@@ -571,12 +571,12 @@ namespace Lanvitra.Basis.Datenbank.Basis
         using (DbConnection hFibuDBCon = this.OpenEmptyDbConnection())
         {
           hCommand.Connection = hFibuDBCon;
-          hCommand.CommandText = "DELETE FROM BankDaten";
-          hCommand.ExecuteNonQuery();
 
           using (DbTransaction hTransaction = hFibuDBCon.BeginTransaction())
           {
             hCommand.Transaction = hTransaction;
+            hCommand.CommandText = "DELETE FROM BankDaten";
+            hCommand.ExecuteNonQuery();
             string strLine;
             using (StreamReader sr = new StreamReader(strFileName, System.Text.Encoding.Default))
             {
@@ -674,7 +674,13 @@ namespace Lanvitra.Basis.Datenbank.Basis
         using (DbConnection hPoolDBCon = OpenConnection("pool"))
         {
           hCommand.Connection = hPoolDBCon;
-          hCommand.CommandText = "DELETE FROM Waehrung";
+          List<string> hIDs = new List<string>();
+          foreach (var hEntry in hWaehrungsList)
+          {
+            if (hEntry.m_iID > 0)
+              hIDs.Add(this.AddParameter(hCommand, "@ID" + hIDs.Count, hEntry.m_iID).ParameterName);
+          }
+          hCommand.CommandText = "DELETE FROM Waehrung" + (hIDs.Count > 0 ? " WHERE ID NOT IN (" + string.Join(", ", hIDs) + ")" : "");
           hCommand.ExecuteNonQuery();
         }
       }
