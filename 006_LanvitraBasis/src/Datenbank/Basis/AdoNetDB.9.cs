@@ -243,6 +243,8 @@ namespace Lanvitra.Basis.Datenbank.Basis
                                 whereClause = whereClause + "(Konto >= " + this.GetSqlInt32(iKonto.HasValue && sammelkontoKreditor.ContainsKey(iKonto.Value) ? sammelkontoKreditor[iKonto.Value].KontoVon : AppContext.Context.GetMinKreditor()) + " AND Konto <= " + this.GetSqlInt32(iKonto.HasValue && sammelkontoKreditor.ContainsKey(iKonto.Value) ? sammelkontoKreditor[iKonto.Value].KontoBis : AppContext.Context.GetMaxKreditor()) + ")";
                             if (iKonto.HasValue && !sammelkontoDebitor.ContainsKey(iKonto.Value) && !sammelkontoKreditor.ContainsKey(iKonto.Value))
                                 whereClause = whereClause + "Konto = " + this.GetSqlInt32(iKonto);
+                            if (!iKonto.HasValue)
+                                whereClause = "";
                             string sql = "SELECT DISTINCT " + tableH + ".BUCHNR, " + tableH + ".BEARBEITER, " + tableH + ".BEDATUM, " + tableH + ".BELEG, " + tableH + ".DATUM, " + tableH + ".FAELLIG, " + tableH + ".MEM, " + tableH + ".DOKU, " + tableH + ".EG, " + tableH + ".INFO, ARCHOCR.TXT " + (this.CheckIfColumnExists(tableH, "REFNR", dbConnection) ? ", " + tableH + ".REFNR " : " ") + selectExtra + fromClause + whereClause;
                             cmd.CommandText = sql;
                             bool sammelkontoDebitorCheck = iKonto.HasValue && sammelkontoDebitor.ContainsKey(iKonto.Value);
