@@ -470,6 +470,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
 			{	//kommt auch bei anderen Abfragen vor, d.h durch die sinnlosen Anfragen wird das abgefackelt :-/
 				try
 				{
+					lstPools.Clear();
 					using (DbCommand cmd = this.GetNewCommandObject())
 					using (DbConnection hConnection = OpenConnection(@"pool"))
 					{
