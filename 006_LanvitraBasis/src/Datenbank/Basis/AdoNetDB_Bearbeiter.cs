@@ -269,10 +269,10 @@ namespace Lanvitra.Basis.Datenbank.Basis
                                 // a new transaction on the same connection.
                                 if (RetryAfterSQLFailed(ex))
                                     continue;
-                                // This ends the loop for any failure that RetryAfterSQLFailed does
+                                // This passes on any failure that RetryAfterSQLFailed does
                                 // not accept for a retry. The transaction has already been rolled
                                 // back at this point.
-                                break;
+                                throw;
                             }
                         }
                     }
