@@ -481,6 +481,7 @@ namespace Lanvitra.Basis.Datenbank.Basis.Converter
                     // '2020-03-05 14:07:09', whatever the current culture is.
                     return "'" + reader.GetDateTime(reader.GetOrdinal(col.name)).ToString("yyyy-MM-dd HH:mm:ss") + "'";
 
+                case OleDbType.Currency:
                 case OleDbType.Double:
                 case OleDbType.Numeric:
                     // A culture that uses a decimal comma prints 12,5. That is turned into 12.5 so
