@@ -112,7 +112,7 @@ namespace Lanvitra.Basis.Datenbank.Basis.Converter
                 OleDbCommand readCommand = new OleDbCommand
                 {
                     Connection = itemOleDbConnection,
-                    CommandText = "SELECT TOP 1 * FROM " + entry.Key
+                    CommandText = "SELECT TOP 1 * FROM [" + entry.Key + "]"
                 };
 
                 OleDbDataAdapter itemOleDBDC = new OleDbDataAdapter(readCommand)
@@ -191,12 +191,12 @@ namespace Lanvitra.Basis.Datenbank.Basis.Converter
 
                 // Each table is dropped before it is created, so the script can also run against a
                 // database that already holds these tables.
-                stringBuilder.AppendLine("DROP TABLE IF EXISTS " + itemTable.Key + ";");
+                stringBuilder.AppendLine("DROP TABLE IF EXISTS [" + itemTable.Key + "];");
                 // This marker ends each statement. The script is split on it before execution, so
                 // every piece runs as its own command.
                 stringBuilder.Append("?#x%$|");
 
-                strCreate = "CREATE TABLE " + itemTable.Key + " (";
+                strCreate = "CREATE TABLE [" + itemTable.Key + "] (";
 
                 List<Column> listColCollector = new List<Column>();
 
@@ -222,9 +222,9 @@ namespace Lanvitra.Basis.Datenbank.Basis.Converter
                     if (!isMultiplePrimaryKey)
                     {
 
-                        // An AutoIncrement column also becomes a key column, even if it is not in
-                        // the PrimaryKey index.
-                        if (itemCol.isPK || itemCol.isAutoInc)
+                        // An AutoIncrement column also becomes the key column when the table has
+                        // no other key column.
+                        if (itemCol.isPK || (itemCol.isAutoInc && !itemTable.Value.Any(c => c.isPK)))
                         {
                             strCreate += " PRIMARY KEY";
                         }
@@ -283,7 +283,7 @@ namespace Lanvitra.Basis.Datenbank.Basis.Converter
                         strReferences = strReferences.Remove(strReferences.Length - 2);
 
                         // Constraint zusammenbauen
-                        strConst = "CONSTRAINT " + itemConst.strName + " FOREIGN KEY (" + strForeignKey + ") REFERENCES " + itemConst.strRefTable + "(" + strReferences + ")" +
+                        strConst = "CONSTRAINT " + itemConst.strName + " FOREIGN KEY (" + strForeignKey + ") REFERENCES [" + itemConst.strRefTable + "](" + strReferences + ")" +
                                    (itemConst.strUpdateRule.Equals("NO ACTION") ? "" : " ON UPDATE " + itemConst.strUpdateRule) + (itemConst.strDeleteRule.Equals("NO ACTION") ? "" : " ON DELETE " + itemConst.strDeleteRule);
 
                         // NO ACTION rules are left out because NO ACTION is SQLite's default.
@@ -307,7 +307,7 @@ namespace Lanvitra.Basis.Datenbank.Basis.Converter
 
                 // The column list is built once per table and placed before every row, so each row
                 // becomes its own INSERT statement.
-                string strHead = "INSERT INTO " + itemTable.Key + "(";
+                string strHead = "INSERT INTO [" + itemTable.Key + "](";
 
                 foreach (Column itemCol in itemTable.Value)
                 {
@@ -321,7 +321,7 @@ namespace Lanvitra.Basis.Datenbank.Basis.Converter
                 OleDbCommand readCommand = new OleDbCommand
                 {
                     Connection = itemOleDbConnection,
-                    CommandText = "SELECT * FROM " + itemTable.Key
+                    CommandText = "SELECT * FROM [" + itemTable.Key + "]"
                 };
 
                 using (OleDbDataReader read = readCommand.ExecuteReader())
@@ -352,6 +352,8 @@ namespace Lanvitra.Basis.Datenbank.Basis.Converter
                     }
                 }
             }
+
+            itemOleDbConnection.Dispose();
 
             // Datenbankdatei löschen und neu anlegen
             string[] lines = stringBuilder.ToString().Split(new string[] { "?#x%$|" }, StringSplitOptions.RemoveEmptyEntries);
@@ -502,8 +504,8 @@ namespace Lanvitra.Basis.Datenbank.Basis.Converter
                 default:
                 {
                     // Unmapped Access types get the type name NOTYPE. SQLite accepts any type name
-                    // and gives such a column NUMERIC affinity. Values for these columns are
-                    // written unquoted through the default branch below.
+                    // and gives such a column NUMERIC affinity. Values for most of these columns
+                    // are written unquoted through the default branch below.
                     return "NOTYPE";
                 }
             };
@@ -539,6 +541,7 @@ namespace Lanvitra.Basis.Datenbank.Basis.Converter
                     // of a second are dropped.
                     return "'" + reader.GetDateTime(reader.GetOrdinal(col.name)).ToString("yyyy-MM-dd HH:mm:ss") + "'";
                 }
+                case OleDbType.Single:
                 case OleDbType.Double:
                 case OleDbType.Currency:
                 case OleDbType.Decimal:
@@ -548,10 +551,20 @@ namespace Lanvitra.Basis.Datenbank.Basis.Converter
                     // quoted text is then converted by the column's numeric affinity.
                     return "'" + strValue.Replace(",", ".") + "'";
                 }
+                case OleDbType.Guid:
+                {
+                    return "'" + strValue + "'";
+                }
+                case OleDbType.Binary:
+                case OleDbType.VarBinary:
+                case OleDbType.LongVarBinary:
+                {
+                    return "X'" + BitConverter.ToString((byte[])reader[col.name]).Replace("-", "") + "'";
+                }
                 default:
                 {
-                    // Integer types and all unmapped types are written unquoted, in their ToString
-                    // form.
+                    // Integer types and the other unmapped types are written unquoted, in their
+                    // ToString form.
                     return strValue;
                 }
             };
