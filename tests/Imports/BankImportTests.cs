@@ -63,6 +63,8 @@ namespace Lanvitra.Tests.Imports
         [InlineData(typeof(CAMT53V2Parser), "camt053_v2.xml", "05.03.2024|119.00|RE-1|Kunde AG", "06.03.2024|-50.00|R2|Strom")]
         // (CAMT.052 names the other party in the text, the purpose only in the memo)
         [InlineData(typeof(CAMT52Parser), "camt052.xml", "05.03.2024|119.00||Rechnung RE-1", "06.03.2024|-50.00||Stadtwerke")]
+        // a report without balances, an entry with details but no transaction details
+        [InlineData(typeof(CAMT52Parser), "camt052_ohne_saldo.xml", "05.03.2024|119.00||Rechnung RE-1", "06.03.2024|-50.00||Sammler Stadtwerke")]
         public void Bankformat_liest_die_Datei_in_Vorschaubuchungen(Type tParser, string sDatei, string sErste, string sZweite)
         {
             Parser aParser = (Parser)Activator.CreateInstance(tParser);

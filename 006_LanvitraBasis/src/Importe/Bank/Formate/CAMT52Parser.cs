@@ -205,8 +205,8 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
                                                 // balance. They are set only when at least one
                                                 // nonzero entry is accepted, so a report with no
                                                 // such entries leaves both balances null.
-                                                m_hStartSaldo = report.Bal.First().Amt.Value;
-                                                m_hEndSaldo = report.Bal.Last().Amt.Value;
+                                                m_hStartSaldo = report.Bal?.FirstOrDefault()?.Amt.Value;
+                                                m_hEndSaldo = report.Bal?.LastOrDefault()?.Amt.Value;
                                                 m_listBuchungen.AddLast(hBuchung);
                                             }
                                         }
@@ -373,7 +373,7 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
                             // closing balance, parsed with the invariant culture because the XML
                             // uses a dot as decimal separator, e.g. "1234.56".
                             m_hStartSaldo = decimal.Parse(balance[0].SelectSingleNode("ns:Amt", ns).InnerText,CultureInfo.InvariantCulture);
-                            m_hEndSaldo = decimal.Parse(balance[1].SelectSingleNode("ns:Amt", ns).InnerText, CultureInfo.InvariantCulture);
+                            m_hEndSaldo = balance.Count > 1 ? decimal.Parse(balance[1].SelectSingleNode("ns:Amt", ns).InnerText, CultureInfo.InvariantCulture) : (decimal?)null;
                             m_listBuchungen.AddLast(hBuchung);
                         }
                     }
@@ -689,10 +689,10 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
             if (entry.NtryDtls != null)
             {
                 CAMT52.EntryDetails9 entryDetails9 = entry.NtryDtls[0];
-                CAMT52.EntryTransaction10 entryTransaction10 = entryDetails9.TxDtls[0];
+                CAMT52.EntryTransaction10 entryTransaction10 = entryDetails9.TxDtls.FirstOrDefault();
 
 
-                if (entryTransaction10.RmtInf != null && entryTransaction10.RmtInf.Ustrd != null)
+                if (entryTransaction10 != null && entryTransaction10.RmtInf != null && entryTransaction10.RmtInf.Ustrd != null)
                     foreach (string s in entryTransaction10.RmtInf.Ustrd)
                         sb.AppendLine(s);
 
@@ -701,7 +701,7 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
                 if (entry.AddtlNtryInf != null)
                     sb.AppendLine(entry.AddtlNtryInf);
 
-                if (entryTransaction10.RltdPties != null)
+                if (entryTransaction10 != null && entryTransaction10.RltdPties != null)
                 {
                     if (entry.CdtDbtInd == CAMT52.CreditDebitCode.DBIT)
                     {
