@@ -140,6 +140,19 @@ namespace Lanvitra.Tests.Imports
         }
 
         [Fact]
+        public void DATEV_ASCII_liest_den_Skontosatz_mit_Dezimalkomma()
+        {
+            using (new ImportKontext())
+            {
+            DATEVASCIIParser aParser = new DATEVASCIIParser(true);
+            List<string> vsFenster;
+            Assert.True(Lesen(aParser, ImportKontext.Daten("Faktura", "EXTF_Debitoren_Skonto.csv"), out vsFenster), string.Join("\n", vsFenster));
+            // "2,5" is 2.5 %, not 25 %
+            Assert.Equal(2.5m, Assert.IsType<Debitor>(Assert.Single(aParser.ListPersonenKonten)).SkontoProzent1);
+            }
+        }
+
+        [Fact]
         public void DATEV_DAMO_liest_den_Ordner_mit_CSV_und_INI()
         {
             using (new ImportKontext())

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Text;
 using System.IO;
+using System.Globalization;
 using ALVOTRO;
 using Lanvitra.Basis.Objekte.Buchungen;
 using Lanvitra.Basis.Objekte.Konten;
@@ -66,6 +67,11 @@ namespace Lanvitra.Basis.Importe.DATEV
             catch (Exception ex)
             {
                 MessageBoxEx.Show(Global.RES("IDS_IMPORT_ERROR") + ex.Message, Global.RES("IDS_ERROR"), System.Windows.Forms.MessageBoxIcon.Error);
+                return false;
+            }
+            if (data.Count == 0)
+            {
+                MessageBoxEx.Show(Global.RES("IDS_IMPORT_ERROR"), Global.RES("IDS_ERROR"), System.Windows.Forms.MessageBoxIcon.Error);
                 return false;
             }
             int iLine = 0;
@@ -459,7 +465,7 @@ namespace Lanvitra.Basis.Importe.DATEV
             string sSkonto = "";
             sSkonto = GetString(splitData, GetColumnIndex("Skonto in Prozent (Debitor)", 110));
             if (!string.IsNullOrEmpty(sSkonto))
-                pKonto.m_decSkontoProzent1 = decimal.Parse(sSkonto.Replace(',','.'));
+                pKonto.m_decSkontoProzent1 = decimal.Parse(sSkonto.Replace(',','.'), CultureInfo.InvariantCulture);
             
 
             pKonto.m_strBank = GetString(splitData,GetColumnIndex("Bankbezeichnung 1", 41));
