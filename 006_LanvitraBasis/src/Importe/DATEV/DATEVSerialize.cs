@@ -267,7 +267,7 @@ namespace Lanvitra.Basis.Importe.DATEV
         /// </summary>
         public DATEVStream(string fileName)
         {
-            _stream = new FileStream(fileName, FileMode.Open);
+            _stream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             iByte = 0;
             buffer = new byte[_stream.Length];
             iIndex = 0;
