@@ -407,7 +407,7 @@ namespace Lanvitra.Basis.Importe.Faktura
             hBuchung.SetValues(dBuchungsdatum, dBetrag, iTypedSollKonto, iTypedHabenKonto, strBuchungstxt, strMemo);
 
             // Fälligkeitsdatum aus Konto ermitteln
-            if (iTypedHabenKonto.HasValue && iTypedHabenKonto.IsPersonenKonto())
+            if (dBuchungsdatum.HasValue && iTypedHabenKonto.HasValue && iTypedHabenKonto.IsPersonenKonto())
             {
                 if (iTypedHabenKonto.GetKontoType() == KontoType.Debitor)
                 {
@@ -434,7 +434,7 @@ namespace Lanvitra.Basis.Importe.Faktura
                     }
                 }
             }
-            else if (iTypedSollKonto.HasValue && iTypedSollKonto.IsPersonenKonto())
+            else if (dBuchungsdatum.HasValue && iTypedSollKonto.HasValue && iTypedSollKonto.IsPersonenKonto())
             {
                 if (iTypedSollKonto.GetKontoType() == KontoType.Debitor)
                 {
