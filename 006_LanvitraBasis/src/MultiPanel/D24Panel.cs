@@ -105,7 +105,7 @@ namespace Lanvitra.Basis.MultiPanel
                 return false; //Means without option and no action, we do not open the menu
             if (raisedByMouse == true)
             { //if raised by mouse, we have to find its position
-                Point mousePosition = PointToClient(MousePosition);
+                Point mousePosition = MousePosition;
                 Location = mousePosition;
             }
             else
