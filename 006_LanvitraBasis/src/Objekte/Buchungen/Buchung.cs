@@ -249,7 +249,7 @@ namespace Lanvitra.Basis.Objekte.Buchungen
                                     break;
                                 }
                             }
-                            strBuchungstext = "Repariert " + this.Buchungstext;
+                            strBuchungstext = "Repariert " + (m_listBewegungen.Select(b => b.Buchungstext).FirstOrDefault(t => t != null && t.Length > 0) ?? "");
                         }
 
                         // The list is replaced through the setter so event handlers move to the
@@ -1819,7 +1819,10 @@ namespace Lanvitra.Basis.Objekte.Buchungen
                         File.SetAttributes(strFileName, FileAttributes.Normal);
                     }
 
-                    this.RemoveNebenBelege();
+                    if (i == 0)
+                    {
+                        this.RemoveNebenBelege();
+                    }
                     UtilCol.CreateDirectory(AppContext.Context.Options.PoolArchivPath + PoolID.ToString());
                     string strExtension = UtilCol.GetExtensionWithDAT(strFileName);
                     // i counts only files that exist, so suffixes stay consecutive.
