@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 
 namespace Lanvitra.Basis.Objekte.Konten
 {
@@ -101,6 +102,11 @@ namespace Lanvitra.Basis.Objekte.Konten
                             m_hSEPAMandat = null;
                         else
                             myProp.SetValue(this, prop.GetValue(hNewKonto, null), null);
+                }
+
+                foreach (var field in hNewKonto.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+                {
+                    field.SetValue(this, field.GetValue(hNewKonto));
                 }
             }
             catch (Exception)
