@@ -35,8 +35,8 @@ namespace Lanvitra.Basis.Objekte.Konten
 
         public override int GetHashCode()
         {
-            // Uses the reference hash, so two equal accounts can land in different hash buckets.
-            return base.GetHashCode();
+            // Uses the same fields as Equals, so equal accounts share a hash bucket.
+            unchecked { return (ID * 397) ^ StammdatenPoolID; }
         }
     }
 }
