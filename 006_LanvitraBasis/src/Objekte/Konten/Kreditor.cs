@@ -20,6 +20,9 @@ namespace Lanvitra.Basis.Objekte.Konten
             {
                 Kreditor hNewKonto = AppContext.Context.DBContext.GetKreditor(this.ID);
 
+                this.KundenNummer = hNewKonto.KundenNummer;
+                this.Prioritaet = hNewKonto.Prioritaet;
+
                 var newProps = hNewKonto.GetType().GetProperties();
 
                 foreach (var prop in newProps)
