@@ -302,6 +302,7 @@ namespace Lanvitra.Basis.Objekte
                 else if (Monat == pool.Monat)
                 {
                     if (Nummer > pool.Nummer) return 1;
+                    else if (Nummer == pool.Nummer) return 0;
                     else return -1;
                 }
                 else if (Monat < pool.Monat) return -1;
