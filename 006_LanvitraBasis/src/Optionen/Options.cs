@@ -1672,28 +1672,6 @@ namespace Lanvitra.Basis.Optionen
                 m_iOPRatingPoints = hAO.OPRatingPoints;
                 m_bAllowMultiBankPoolInMonth = hAO.AllowMultiBankPoolInMonth;
 
-                // The -1 in this check is the same marker the registry reads further down use as
-                // their default for a missing fee or interest value. The two database lookups fill
-                // the three fee levels and the six interest values in a fixed order: G1 to G3 come
-                // from indices 0 to 2, and P1 to P3 from indices 3 to 5.
-                if (m_decLastMahnFees1 == -1)
-                {
-                    var MG = AppContext.Context.DBContext.GetMahngebuehren();
-
-                    m_decLastMahnFees1 = MG[0];
-                    m_decLastMahnFees2 = MG[1];
-                    m_decLastMahnFees3 = MG[2];
-
-                    var MZ = AppContext.Context.DBContext.GetMahnzinsen();
-
-                    m_decLastMahnInterestG1 = MZ[0];
-                    m_decLastMahnInterestG2 = MZ[1];
-                    m_decLastMahnInterestG3 = MZ[2];
-                    m_decLastMahnInterestP1 = MZ[3];
-                    m_decLastMahnInterestP2 = MZ[4];
-                    m_decLastMahnInterestP3 = MZ[5];
-                }
-
                 // The SEPA values are copied unchanged. An empty purpose line is replaced by its
                 // template only when the property is read.
                 m_iSEPAVersion = hAO.SEPAVersion;
@@ -1777,6 +1755,28 @@ namespace Lanvitra.Basis.Optionen
             m_decLastMahnInterestP1 = Convert.ToDecimal(AppContext.Context.RegKeyUser.GetValue("MahnInterestP1", -1));
             m_decLastMahnInterestP2 = Convert.ToDecimal(AppContext.Context.RegKeyUser.GetValue("MahnInterestP2", -1));
             m_decLastMahnInterestP3 = Convert.ToDecimal(AppContext.Context.RegKeyUser.GetValue("MahnInterestP3", -1));
+
+            // The -1 in this check is the same marker the registry reads above use as
+            // their default for a missing fee or interest value. The two database lookups fill
+            // the three fee levels and the six interest values in a fixed order: G1 to G3 come
+            // from indices 0 to 2, and P1 to P3 from indices 3 to 5.
+            if (hAO != null && m_decLastMahnFees1 == -1)
+            {
+                var MG = AppContext.Context.DBContext.GetMahngebuehren();
+
+                m_decLastMahnFees1 = MG[0];
+                m_decLastMahnFees2 = MG[1];
+                m_decLastMahnFees3 = MG[2];
+
+                var MZ = AppContext.Context.DBContext.GetMahnzinsen();
+
+                m_decLastMahnInterestG1 = MZ[0];
+                m_decLastMahnInterestG2 = MZ[1];
+                m_decLastMahnInterestG3 = MZ[2];
+                m_decLastMahnInterestP1 = MZ[3];
+                m_decLastMahnInterestP2 = MZ[4];
+                m_decLastMahnInterestP3 = MZ[5];
+            }
 
             m_iImportBelegSettings = Convert.ToInt32(AppContext.Context.RegKeyUser.GetValue("ImportBelegSettings", (int)0));
 
