@@ -2530,6 +2530,11 @@ namespace Lanvitra.Basis.UI.Buchungen
 							hProgDlg.SubTaskProgress = i++;
 							Application.DoEvents();
 
+							if (!hFileSets.Values.Any(s => s.Contains(hFile)))
+							{
+								continue;
+							}
+
 							// SHFileOperation expects pFrom as a list of paths ended by two null
 							// characters, so each single path needs the "\0\0" suffix.
 							hFileOp.pFrom = hFile + "\0\0";
@@ -3249,6 +3254,7 @@ namespace Lanvitra.Basis.UI.Buchungen
 			this.menuItemSteuerwarnung.Name = "menuItemSteuerwarnung";
 			this.menuItemSteuerwarnung.Size = new System.Drawing.Size(233, 22);
 			this.menuItemSteuerwarnung.Text = "Erläuterung ist &Steuerwarnung";
+			this.menuItemSteuerwarnung.Click += new System.EventHandler(this.OnMemoTypeChanged);
 			// 
 			// toolStripSeparator4
 			// 
