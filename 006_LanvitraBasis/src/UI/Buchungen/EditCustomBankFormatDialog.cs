@@ -148,7 +148,8 @@ namespace Lanvitra.Basis.UI.Buchungen
 			editTextMarker.Text = m_hParser.TextMarker;
 			// The edit box holds the 1-based line where reading starts, so anything below 1 is
 			// shown as 1.
-			editSkipFirstXLines.Value = m_hParser.SkipFirstXLines < 1 ? 1 : m_hParser.SkipFirstXLines;
+			int nStartLine = m_hParser.HasHeader ? m_hParser.SkipFirstXLines : m_hParser.SkipFirstXLines + 1;
+			editSkipFirstXLines.Value = nStartLine < 1 ? 1 : nStartLine;
 			editSkipLastXLines.Value = m_hParser.SkipLastXLines;
 			checkHeader.Checked = m_hParser.HasHeader;
 
@@ -257,7 +258,10 @@ namespace Lanvitra.Basis.UI.Buchungen
 						string[] pieces = strLine.Split('"');
 						if((pieces.Length-1)%2 != 0)
 						{
-							strLine += reader.ReadLine();
+							string strNext = reader.ReadLine();
+							if(strNext == null)
+								m_strLines.Add(strLine);
+							strLine = (strNext == null) ? null : strLine + strNext;
 						}
 						else
 						{
