@@ -655,9 +655,9 @@ namespace Lanvitra.Basis.UI.Buchungen
 			// A saved -1 means "not mapped". In that case a header name is tried instead.
 			// SearchForColumn returns a 1-based position, or 0 when nothing matches.
 			comboAmount.SelectedIndex		= (m_hParser.Amount == -1 ? (SearchForColumn("Betrag") > 0 ? SearchForColumn("Betrag") - 1 : 0) : m_hParser.Amount);
-			comboKontoHaben.SelectedIndex	= (m_hParser.KontoHaben == -1 ? (SearchForColumn("Haben") > 0 ? SearchForColumn("Haben") - 1 : 0) : m_hParser.KontoHaben + 1);
-			comboKontoSoll.SelectedIndex	= (m_hParser.KontoSoll == -1 ? (SearchForColumn("Soll") > 0 ? SearchForColumn("Soll") - 1 : 0) : m_hParser.KontoSoll + 1);
-			comboDate.SelectedIndex			= (m_hParser.Date == -1 ? (SearchForColumn("Datum") > 0 ? SearchForColumn("Datum") - 1 : 0) : m_hParser.Date + 1);
+			comboKontoHaben.SelectedIndex	= (m_hParser.KontoHaben == -1 ? (SearchForColumn("Haben") > 0 ? SearchForColumn("Haben") : 0) : m_hParser.KontoHaben + 1);
+			comboKontoSoll.SelectedIndex	= (m_hParser.KontoSoll == -1 ? (SearchForColumn("Soll") > 0 ? SearchForColumn("Soll") : 0) : m_hParser.KontoSoll + 1);
+			comboDate.SelectedIndex			= (m_hParser.Date == -1 ? (SearchForColumn("Datum") > 0 ? SearchForColumn("Datum") : 0) : m_hParser.Date + 1);
 			// The 1-based result of SearchForColumn lines up with combos whose index 0 is the
 			// placeholder. A result of 0 therefore selects "(not available)".
 			comboFaellig.SelectedIndex		= (m_hParser.Faellig == -1 ? SearchForColumn("Faellig") : m_hParser.Faellig + 1);
