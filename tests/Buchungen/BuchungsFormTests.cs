@@ -698,6 +698,39 @@ namespace Lanvitra.Tests.Buchungen
             }
         }
 
+        /// <summary>
+        /// The memo menu of the invoice form: choosing the type the memo already has keeps it,
+        /// choosing "Steuerwarnung" then makes it a tax warning with its prefix.
+        /// </summary>
+        [Fact]
+        public void ChoosingTheMemoTypeItAlreadyHasKeepsTheMemo()
+        {
+            using (new ClientFolder())
+            {
+                Erfassung.OpenNewPool(202403, "Ausgangsrechnungen");
+                Erfassung.Run(() =>
+                {
+                    BuchungsForm hHost = Erfassung.Show(0, 0);
+                    EditRAKBuchungForm hEdit = Assert.IsType<EditRAKBuchungForm>(hHost.editBuchungsForm);
+                    TextBox hMemo = Erfassung.Field<TextBox>(hEdit, "editMemo");
+                    ContextMenuStrip hMenu = Erfassung.Field<ContextMenuStrip>(hEdit, "contextMenuErlaeuterung");
+                    hMemo.Text = "Lieferung offen";
+
+                    hMenu.Show(hMemo, 0, 0);
+                    Erfassung.Field<ToolStripMenuItem>(hEdit, "menuItemNotiz").PerformClick();
+                    hMenu.Close();
+                    Assert.Equal(0, AppContext.Context.CurrentBuchung.MemoType);
+                    Assert.Equal("Lieferung offen", hMemo.Text);
+
+                    hMenu.Show(hMemo, 0, 0);
+                    Erfassung.Field<ToolStripMenuItem>(hEdit, "menuItemSteuerwarnung").PerformClick();
+                    hMenu.Close();
+                    Assert.Equal(2, AppContext.Context.CurrentBuchung.MemoType);
+                    Assert.Equal(Lanvitra.Basis.Global.RES("IDS_MEMO_TAX_WARNING_TEXT") + "Lieferung offen", hMemo.Text);
+                });
+            }
+        }
+
         /// <summary>A supplier's invoice or credit of 18.03.2024 from 70000 on 3400 typed into its form.</summary>
         private static void EnterSupplierInvoice(object hEdit, decimal decBetrag, string strBelegNummer)
         {
