@@ -84,9 +84,12 @@ namespace Lanvitra.Basis.UI
 				m_hCrystalForm.KeyUpChild -= OnKeyUp;
 				m_hCrystalForm.KeyPressChild -= OnKeyPress;
 			}
-			m_hBelegForm.KeyDownChild -= OnKeyDown;
-			m_hBelegForm.KeyUpChild -= OnKeyUp;
-			m_hBelegForm.KeyPressChild -= OnKeyPress;
+			if (m_hBelegForm!=null)
+			{
+				m_hBelegForm.KeyDownChild -= OnKeyDown;
+				m_hBelegForm.KeyUpChild -= OnKeyUp;
+				m_hBelegForm.KeyPressChild -= OnKeyPress;
+			}
 			AppContext.Context.OnCurrentReportChanged -= OnCurrentReportChanged;
 			AppContext.Context.OnBelegChanged -= OnBelegChanged;
 			AppContext.Context.OnAuswertungPageChanged -= OnBelegChanged;
