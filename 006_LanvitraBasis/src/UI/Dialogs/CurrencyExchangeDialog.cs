@@ -264,9 +264,14 @@ namespace Lanvitra.Basis.UI.Dialogs
 
                 // Converting CHF in a Swiss ledger makes no sense against CHF, so the target
                 // switches to EUR (index 1 in the list built by InitializeLists); that change runs
-                // OnNachIndexChanged, which fetches the rate, so DisplayKurs is not called here.
+                // OnNachIndexChanged, which fetches the rate, so DisplayKurs is only called here
+                // when EUR is already selected and no change event fires.
                 if (AppContext.Context.FibuIsCH() && Kurs.m_strKürzel == "CHF")
                 {
+                    if (comboNachBasisKurs.SelectedIndex == 1)
+                    {
+                        DisplayKurs();
+                    }
                     comboNachBasisKurs.SelectedIndex = 1; //EURO Wahl
                 }
                 else
@@ -349,8 +354,10 @@ namespace Lanvitra.Basis.UI.Dialogs
 				Waehrung Kurs	= comboVonFremdKurs.SelectedItem as Waehrung;
 				if(!string.IsNullOrWhiteSpace(editKurs.Text))
 				{
-					// decimal.Parse uses the current culture and throws on text it cannot read.
-					Kurs.m_decEigenKurs = decimal.Parse(editKurs.Text);
+					// decimal.TryParse uses the current culture; unreadable text is treated like an
+					// emptied field.
+					decimal decEigenKurs;
+					Kurs.m_decEigenKurs = decimal.TryParse(editKurs.Text, out decEigenKurs) ? decEigenKurs : 0;
 				}
                 else
                 {
@@ -387,6 +394,7 @@ namespace Lanvitra.Basis.UI.Dialogs
             }
             else
             {
+                m_decEigenBetrag = null;
                 editOrigBetrag.Text = m_hCurrentBuchung.GetBetrag().Value.ToString("0.00");
                 DisplayKurs();
             }
