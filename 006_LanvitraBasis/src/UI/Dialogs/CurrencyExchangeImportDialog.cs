@@ -117,7 +117,16 @@ namespace Lanvitra.Basis.UI.Dialogs
       if(!Kurs.HasValue && string.IsNullOrEmpty(editKurs.Text))
         Kurs = 1;
       else
-        Kurs = decimal.Parse(editKurs.Text);
+      {
+        decimal decKurs;
+        if (!decimal.TryParse(editKurs.Text, out decKurs))
+        {
+          this.DialogResult = DialogResult.None;
+          editKurs.Focus();
+          return;
+        }
+        Kurs = decKurs;
+      }
 
       this.DialogResult = DialogResult.OK;
       Close();
