@@ -288,6 +288,16 @@ namespace Lanvitra.Basis.UI.Dialogs
 		{
 			// A new set starts with the texts of "(STANDARD)"; without a default entry every text
 			// stays at the Mahntext defaults.
+			foreach(object item in listBox.Items)
+			{
+				if (((Mahntext)item).LK == "(NEU)")
+				{
+					listBox.SelectedItem = item;
+					editLK.Focus();
+					return;
+				}
+			}
+
 			Mahntext newMt = new Mahntext();
 			newMt.LK = "(NEU)";
 
@@ -422,6 +432,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 
 			if(e.KeyCode == Keys.F9)
 			{
+				OnLeaveEditField(this, System.EventArgs.Empty);
 				buttonSave.PerformClick();	
 				e.Handled = true;
 			}
