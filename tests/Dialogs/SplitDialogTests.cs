@@ -189,5 +189,34 @@ namespace Lanvitra.Tests.Dialogs
 				AppContext.Context.MainForm = null;
 			});
 		}
+
+		[Fact]
+		public void CashTemplateLosesItsOutflowAmountWhenTheBoxIsEmptied()
+		{
+			DialogUi.Run(client =>
+			{
+				AppContext.Context.MainForm = new MainForm();
+				EditTemplatesDialog templates = new EditTemplatesDialog();
+				templates.Show();
+				Application.DoEvents();
+				DialogUi.Get<TabControl>(templates, "flatTab").SelectedTab = DialogUi.Get<TabPage>(templates, "tabPageKasse");
+				DialogUi.Get<Control>(templates, "editNameKasse").Text = "Porto";
+				DialogUi.Get<Control>(templates, "editTextKasse").Text = "Porto Briefmarken";
+				DialogUi.Get<RadioButton>(templates, "radioAbgangKasse").Checked = true;
+				DialogUi.Get<UnitTextBox>(templates, "editAmountKasse").Value = 12.50m;
+				DialogUi.Click(templates, "buttonAdd");
+				Assert.Contains(AppContext.Context.DBContext.GetTemplates(), t => t.Name == "Porto" && t.Amount == -12.50m);
+
+				// The template chosen again, its amount emptied and applied.
+				DialogUi.Get<BindingSource>(templates, "templateBindingSourceKasse").Position = 0;
+				Application.DoEvents();
+				Assert.True(DialogUi.Get<RadioButton>(templates, "radioAbgangKasse").Checked);
+				DialogUi.Get<UnitTextBox>(templates, "editAmountKasse").Value = null;
+				DialogUi.Click(templates, "buttonAdd");
+				templates.Close();
+				Assert.Contains(AppContext.Context.DBContext.GetTemplates(), t => t.Name == "Porto" && t.Amount == null);
+				AppContext.Context.MainForm = null;
+			});
+		}
 	}
 }

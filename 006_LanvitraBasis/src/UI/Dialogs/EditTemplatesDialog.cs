@@ -833,11 +833,13 @@ namespace Lanvitra.Basis.UI.Dialogs
             }
 
             // The sign follows the direction radio button. With outflow checked, an entry of 12.50
-            // is stored as -12.50. With inflow checked, a null amount is stored as null.
+            // is stored as -12.50. An empty amount is stored as null.
             if (radioZugangKasse.Checked)
                 myCurrent.Amount = editAmountKasse.Value;
             else if (editAmountKasse.Value != null)
                 myCurrent.Amount = Decimal.Negate((decimal)editAmountKasse.Value);
+            else
+                myCurrent.Amount = null;
             myCurrent.Buchungstext = editTextKasse.Text;
             myCurrent.Konto = editKontoKasse.Value;
             myCurrent.Name = editNameKasse.Text;
@@ -900,6 +902,8 @@ namespace Lanvitra.Basis.UI.Dialogs
                 myCurrent.Amount = editAmountBank.Value;
             else if (editAmountBank.Value != null)
                 myCurrent.Amount = Decimal.Negate((decimal)editAmountBank.Value);
+            else
+                myCurrent.Amount = null;
             myCurrent.Buchungstext = editTextBank.Text;
             myCurrent.Konto = editKontoBank.Value;
             myCurrent.Name = editNameBank.Text;
