@@ -235,6 +235,8 @@ namespace Lanvitra.Basis.UI.Dialogs
                     checkHideUnused.Visible = false;
                     checkVorjahrSako.Visible = false;
                     tabKonten.Height = 275;
+                    checkHideUnused.CheckedChanged -= OnHideUnusedChanged;
+                    checkHideUnused.Checked = false;
                 }
                 else
                 {
@@ -303,6 +305,8 @@ namespace Lanvitra.Basis.UI.Dialogs
                     checkHideUnused.Visible = false;
                     checkVorjahrSako.Visible = false;
                     tabKonten.Height = 275;
+                    checkHideUnused.CheckedChanged -= OnHideUnusedChanged;
+                    checkHideUnused.Checked = false;
                 }
                 else
                 {
