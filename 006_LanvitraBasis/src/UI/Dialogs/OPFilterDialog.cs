@@ -442,6 +442,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 				{
 					newFilter.ID = f.ID;
 					comboBoxFilter.SelectedItem = f;
+					ApplyFilter(newFilter);
 					existing = true;
 					break;
 				}
