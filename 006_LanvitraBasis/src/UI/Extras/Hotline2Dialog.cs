@@ -314,6 +314,10 @@ namespace Lanvitra.Basis.UI.Extras
                                                     "Anmeldung fehlgeschlagen!", MessageBoxButtons.OK);
                             return;
                         }
+                        MessageBoxEx.Show(this, "Die Anmeldung zur Hotline war erfolgreich.\nSie erhalten in ca. 5 Minuten eine Kundennummer,\nWelche automatisch im Hotline-Fenster angezeigt wird.",
+                                                    "Anmeldung erfolgreich!", MessageBoxButtons.OK);
+                        DialogResult = System.Windows.Forms.DialogResult.OK;
+                        Close();
                     }
                 }
             }
