@@ -113,6 +113,31 @@ namespace Lanvitra.Tests.Pools
             }
         }
 
+        [Fact]
+        public void HotlineAddressChangedInTheFormIsSavedOverTheEarlierOne()
+        {
+            using (ClientFolder client = new ClientFolder())
+            {
+                AppContext ctx = AppContext.Context;
+                ctx.DBContext.SaveHotlineInfo(new HotlineInfo { Name1 = "Nordlicht", Street = "Hafenweg", StreetNumber = "3", Postcode = "24103", City = "Kiel", Phone = "0431 1234", Mail = "info@nordlicht.example" });
+
+                Ui.Sta(() =>
+                {
+                    HotlineDialog dialog = new HotlineDialog(ctx.DBContext.GetHotlineInfo());
+                    dialog.Show();
+                    Dialoge.Feld<TextBox>(dialog, "editCity").Text = "Lübeck";
+                    // the bank step that follows is left without sending
+                    using (Dialoge dlg = new Dialoge().Then<Hotline2Dialog>(f => f.Close()))
+                    {
+                        Dialoge.Feld<Button>(dialog, "buttonNextSave").PerformClick();
+                        Assert.True(dlg.Fertig);
+                    }
+                });
+
+                Assert.Equal("Lübeck", ctx.DBContext.GetHotlineInfo().City);
+            }
+        }
+
         /// <summary>
         /// Hotline\ as the build puts it next to the program, here next to the test host
         /// (Application.StartupPath): the mandate form and the terms.

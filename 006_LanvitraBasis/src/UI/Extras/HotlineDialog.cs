@@ -127,6 +127,17 @@ namespace Lanvitra.Basis.UI.Extras
 						Mail = this.editMail.Text
 					};
 				}
+				else
+				{
+					info.Name1 = this.editName1.Text;
+					info.Name2 = this.editName2.Text;
+					info.Street = this.editStreet.Text;
+					info.StreetNumber = this.editStreetNum.Text;
+					info.City = this.editCity.Text;
+					info.Postcode = this.editPostCode.Text;
+					info.Phone = this.editPhone.Text;
+					info.Mail = this.editMail.Text;
+				}
 				// The record is saved before the next step opens, so it persists even if that step
 				// is cancelled.
 				AppContext.Context.DBContext.SaveHotlineInfo(info);
