@@ -272,7 +272,7 @@ public partial class OPKreditorPayForm : ContentForm
             }
             opSettings.m_Zahlungsart = zahlungsart;
 
-            if (this.comboBank.SelectedIndex == 0)
+            if (this.comboBank.SelectedIndex <= 0)
             {
                 opSettings.m_hHausbankID = -1;
             }
@@ -363,6 +363,11 @@ public partial class OPKreditorPayForm : ContentForm
             if (AppContext.Context.OPPaySelection is null || AppContext.Context.OPPaySelection.Count <= 0)
             {
                 this.OnClickShow(null, System.EventArgs.Empty);
+            }
+
+            if (AppContext.Context.OPPaySelection is null)
+            {
+                return;
             }
 
             var opTable = Objekte.OPWesen.OP.CreateOPPayDataSetTable();
