@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CrystalDecisions.Shared;
 using Lanravan.UI.Controls;
@@ -113,6 +114,29 @@ namespace Lanvitra.Tests.OPArea
                     OPKontext.Find<SearchKontoTextBox>(f, "editGegenKonto").Value = 1200;
                     OPKontext.Find<Button>(f, "buttonSave").PerformClick();
                     return true;
+                });
+            }
+        }
+
+        [Fact]
+        public void F5MarksEachSelectedUnpaidItemPaid()
+        {
+            using (OPKontext.Client())
+            {
+                OPKontext.Run(() =>
+                {
+                    OPListForm hForm = new OPListForm(OPListLocation.OP_DEBITOR);
+                    OPKontext.Show(hForm);
+                    ListBox hList = List(hForm);
+                    // One invoice, then another, each selected alone and marked with F5.
+                    foreach (string strBeleg in new[] { "R-1003", "R-1002" })
+                    {
+                        OP hOP = hList.Items.OfType<OP>().Single(o => o.m_strBelegNumber == strBeleg);
+                        hList.ClearSelected();
+                        hList.SetSelected(hList.Items.IndexOf(hOP), true);
+                        typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(hList, new object[] { new KeyEventArgs(Keys.F5) });
+                        Assert.True(hOP.m_bIsPayed, strBeleg);
+                    }
                 });
             }
         }

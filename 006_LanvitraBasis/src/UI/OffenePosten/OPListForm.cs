@@ -1988,9 +1988,17 @@ namespace Lanvitra.Basis.UI.OffenePosten
             }
             else if (e.KeyCode == Keys.F5)
             {
-                // F5 runs mark-as-paid with the check state left by the last context menu.
+                // F5 runs mark-as-paid as the menu entry would for the selection: a selection
+                // with an unpaid OP is marked paid, an all-paid one unmarked.
                 if(m_myLocation == OPListLocation.OP_DEBITOR || m_myLocation == OPListLocation.OP_KREDITOR)
+                {
+                    bool bUnbezahlt = false;
+                    foreach (int i in listBox.SelectedIndices)
+                        if (listBox.Items[i] is OP && !((OP)listBox.Items[i]).m_bIsPayed)
+                            bUnbezahlt = true;
+                    menuItemMarkAsPayed.Checked = bUnbezahlt;
                     OnMenuItemMarkAsPayed(this, System.EventArgs.Empty);
+                }
             }
         }
         #endregion
@@ -2275,7 +2283,39 @@ namespace Lanvitra.Basis.UI.OffenePosten
             }
 
             //  Summe All OP
-            if (listBox.Items[listBox.Items.Count - 1] is SummeAll)
+            if (AppContext.Context.FibuIsCH())
+            {
+                // With the Swiss ledger each grand total sums only the rows of its own currency;
+                // UStVA rows count towards CHF.
+                foreach (object hItem in listBox.Items)
+                {
+                    if (!(hItem is SummeAll))
+                        continue;
+                    SummeAll hSummeAll = (SummeAll)hItem;
+                    decimal decWaehrungSum = 0;
+                    int iWaehrungOP = 0;
+                    foreach (object hRow in listBox.Items)
+                    {
+                        if (hRow is OP)
+                        {
+                            string str = string.IsNullOrWhiteSpace(((OP)hRow).m_strWaehrung) ? "CHF" : ((OP)hRow).m_strWaehrung;
+                            if (str == hSummeAll.m_strWährung)
+                            {
+                                decWaehrungSum += GetOPBetrag((OP)hRow);
+                                iWaehrungOP++;
+                            }
+                        }
+                        else if (hRow is UStVA && hSummeAll.m_strWährung == "CHF")
+                        {
+                            decWaehrungSum += ((UStVA)hRow).ZahlBetrag.Value;
+                            iWaehrungOP++;
+                        }
+                    }
+                    hSummeAll.m_decSumme = decWaehrungSum;
+                    hSummeAll.m_iOPCount = iWaehrungOP;
+                }
+            }
+            else if (listBox.Items[listBox.Items.Count - 1] is SummeAll)
             {
                 ((SummeAll)listBox.Items[listBox.Items.Count - 1]).m_decSumme = decKontoSum;
                 ((SummeAll)listBox.Items[listBox.Items.Count - 1]).m_iOPCount = iAllOP;
@@ -2352,7 +2392,12 @@ namespace Lanvitra.Basis.UI.OffenePosten
             ((SummeKonto)listBox.Items[iIndex]).m_decSumme -= decDiffSumme;
 
             //  Summe alle anpassen
-            ((SummeAll)listBox.Items[listBox.Items.Count - 1]).m_decSumme -= decDiffSumme;
+            int iAllIndex = listBox.Items.Count - 1;
+            // In the Swiss layout the grand total of the document's currency is used.
+            if (AppContext.Context.FibuIsCH())
+                while (!(listBox.Items[iAllIndex] is SummeAll) || ((SummeAll)listBox.Items[iAllIndex]).m_strWährung != (string.IsNullOrWhiteSpace(hOP.m_strWaehrung) ? "CHF" : hOP.m_strWaehrung))
+                    iAllIndex--;
+            ((SummeAll)listBox.Items[iAllIndex]).m_decSumme -= decDiffSumme;
 
             //szuchende Pos
             iIndex = listBox.Items.IndexOf(hOP);
@@ -3014,7 +3059,7 @@ namespace Lanvitra.Basis.UI.OffenePosten
                 else
                 {
                     // For a pool OP that pool becomes current for the dialog; hSaveP holds the
-                    // previous one, which is set back once the dialog is confirmed.
+                    // previous one, which is set back once the dialog closes.
                     foreach (Pool hPool in AppContext.Context.Pools)
                     {
                         if (hPool.ID == hPoolID)
@@ -3037,7 +3082,10 @@ namespace Lanvitra.Basis.UI.OffenePosten
                 OPAdjustDialog hOPDialog = new OPAdjustDialog(hOPList, decTotalBetrag, dtDate);
 
                 if (hOPDialog.ShowDialog() == DialogResult.Cancel)
+                {
+                    AppContext.Context.CurrentPool = hSaveP;
                     return;
+                }
 
                 hBuchung = hOPDialog.CreatedBuchung;
                 AppContext.Context.CurrentPool = hSaveP;
@@ -3245,12 +3293,10 @@ namespace Lanvitra.Basis.UI.OffenePosten
                         break;
                 }
 
-                if (i == listBox.Items.Count - 1)
+                if (i == listBox.Items.Count)
                 {
-                    if (listBox.Items.Count > 0)
-                        i = listBox.Items.Count - 1;
-                    else
-                        i = 0;
+                    while (i > 0 && listBox.Items[i - 1] is SummeAll)
+                        i--;
                 }
 
                 listBox.Items.Insert(i, hPersKonto);
@@ -3586,6 +3632,8 @@ namespace Lanvitra.Basis.UI.OffenePosten
         private void mahndatumAnzeigenToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             // Only valid on an OP row.
+            if (!(listBox.Items[m_iContextMenuCallerIndex] is OP))
+                return;
             OP hOP = (OP)listBox.Items[m_iContextMenuCallerIndex];
             ShowOPMahndatumDialog(hOP);
         }
