@@ -354,6 +354,16 @@ namespace Lanvitra.Basis.UI.PoolForms
             Basis.Objekte.Pool pool =
                 (Basis.Objekte.Pool)this.poolBindingSource.Current;
 
+            if (!pool.GeschlossenUm.HasValue &&
+                AppContext.Context.IsPoolLocked(pool.ID))
+            {
+                MessageBoxEx.Show(this, Global.RES("IDS_CANT_CLOSE_POOL_OPENED_BY_OTHER_USER"),
+                    Global.RES("IDS_INFORMATION"),
+                    MessageBoxButtons.OK,
+                    MessageBoxIcon.Information);
+                return;
+            }
+
             // The current pool is matched by ID rather than by reference.
             if ((AppContext.Context.CurrentPool != null) &&
                 (AppContext.Context.CurrentPool.ID == pool.ID))
