@@ -54,7 +54,17 @@ namespace Lanvitra.Basis.UI
 		{
 			// Same start offset as the constructor.
 			m_iRightMostPosition = 15;
+			Control[] removed = new Control[Controls.Count];
+			Controls.CopyTo(removed, 0);
 			Controls.Clear();
+			foreach (Control c in removed)
+			{
+				// Each label from AddMenu owns its own font.
+				Font f = c.Font;
+				toolTip.SetToolTip(c, null);
+				c.Dispose();
+				f.Dispose();
+			}
 		}
 
 		public void AddMenu(int iMenuNr, string strText)
