@@ -383,9 +383,9 @@ namespace Lanvitra.Basis.UI.USt
 
                 // The year being expanded is filled (also when another node is selected).
                 treeView.SelectedNode = e.Node;
-                treeView.SelectedNode.Nodes.Clear();
+                e.Node.Nodes.Clear();
 
-                int year = int.Parse(treeView.SelectedNode.Name);
+                int year = int.Parse(e.Node.Name);
                 List<UStVA> ustvas = AppContext.Context.GetUStVAForYear(year);
                 List<Auswertung> auswertungen = AppContext.Context.GetZMForYear(year);
 
@@ -394,29 +394,29 @@ namespace Lanvitra.Basis.UI.USt
 				// 12 for months.
 				if (isQuartal == true)
 				{
-					AddZMTreeNodes(treeView.SelectedNode, "ZM", auswertungen);
-					AddUStVATreeNodes(treeView.SelectedNode, 0, "Dauerfristver.", ustvas);
-					AddUStVATreeNodes(treeView.SelectedNode, 1, "I.   " + Global.RES("IDS_QUARTER"), ustvas);
-					AddUStVATreeNodes(treeView.SelectedNode, 2, "II.  " + Global.RES("IDS_QUARTER"), ustvas);
-					AddUStVATreeNodes(treeView.SelectedNode, 3, "III. " + Global.RES("IDS_QUARTER"), ustvas);
-					AddUStVATreeNodes(treeView.SelectedNode, 4, "IV. " + Global.RES("IDS_QUARTER"), ustvas);
+					AddZMTreeNodes(e.Node, "ZM", auswertungen);
+					AddUStVATreeNodes(e.Node, 0, "Dauerfristver.", ustvas);
+					AddUStVATreeNodes(e.Node, 1, "I.   " + Global.RES("IDS_QUARTER"), ustvas);
+					AddUStVATreeNodes(e.Node, 2, "II.  " + Global.RES("IDS_QUARTER"), ustvas);
+					AddUStVATreeNodes(e.Node, 3, "III. " + Global.RES("IDS_QUARTER"), ustvas);
+					AddUStVATreeNodes(e.Node, 4, "IV. " + Global.RES("IDS_QUARTER"), ustvas);
 				}
 				else
 				{
-					AddZMTreeNodes(treeView.SelectedNode, "ZM", auswertungen);
-					AddUStVATreeNodes(treeView.SelectedNode, 0, "Dauerfristver.", ustvas);
-					AddUStVATreeNodes(treeView.SelectedNode, 1, Global.RES("IDS_JANUARY"), ustvas);
-					AddUStVATreeNodes(treeView.SelectedNode, 2, Global.RES("IDS_FEBRUARY"), ustvas);
-					AddUStVATreeNodes(treeView.SelectedNode, 3, Global.RES("IDS_MARCH"), ustvas);
-					AddUStVATreeNodes(treeView.SelectedNode, 4, Global.RES("IDS_APRIL"), ustvas);
-					AddUStVATreeNodes(treeView.SelectedNode, 5, Global.RES("IDS_MAY"), ustvas);
-					AddUStVATreeNodes(treeView.SelectedNode, 6, Global.RES("IDS_JUNE"), ustvas);
-					AddUStVATreeNodes(treeView.SelectedNode, 7, Global.RES("IDS_JULY"), ustvas);
-					AddUStVATreeNodes(treeView.SelectedNode, 8, Global.RES("IDS_AUGUST"), ustvas);
-					AddUStVATreeNodes(treeView.SelectedNode, 9, Global.RES("IDS_SEPTEMBER"), ustvas);
-					AddUStVATreeNodes(treeView.SelectedNode, 10, Global.RES("IDS_OCTOBER"), ustvas);
-					AddUStVATreeNodes(treeView.SelectedNode, 11, Global.RES("IDS_NOVEMBER"), ustvas);
-					AddUStVATreeNodes(treeView.SelectedNode, 12, Global.RES("IDS_DECEMBER"), ustvas);
+					AddZMTreeNodes(e.Node, "ZM", auswertungen);
+					AddUStVATreeNodes(e.Node, 0, "Dauerfristver.", ustvas);
+					AddUStVATreeNodes(e.Node, 1, Global.RES("IDS_JANUARY"), ustvas);
+					AddUStVATreeNodes(e.Node, 2, Global.RES("IDS_FEBRUARY"), ustvas);
+					AddUStVATreeNodes(e.Node, 3, Global.RES("IDS_MARCH"), ustvas);
+					AddUStVATreeNodes(e.Node, 4, Global.RES("IDS_APRIL"), ustvas);
+					AddUStVATreeNodes(e.Node, 5, Global.RES("IDS_MAY"), ustvas);
+					AddUStVATreeNodes(e.Node, 6, Global.RES("IDS_JUNE"), ustvas);
+					AddUStVATreeNodes(e.Node, 7, Global.RES("IDS_JULY"), ustvas);
+					AddUStVATreeNodes(e.Node, 8, Global.RES("IDS_AUGUST"), ustvas);
+					AddUStVATreeNodes(e.Node, 9, Global.RES("IDS_SEPTEMBER"), ustvas);
+					AddUStVATreeNodes(e.Node, 10, Global.RES("IDS_OCTOBER"), ustvas);
+					AddUStVATreeNodes(e.Node, 11, Global.RES("IDS_NOVEMBER"), ustvas);
+					AddUStVATreeNodes(e.Node, 12, Global.RES("IDS_DECEMBER"), ustvas);
 				}
             }
         }
