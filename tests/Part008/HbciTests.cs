@@ -58,6 +58,20 @@ namespace Lanvitra.Tests.Part008
         }
 
         [Fact]
+        public void Datum_in_anderer_Kultur_meldet_den_Fehler_statt_zu_werfen()
+        {
+            Init();
+            IntPtr nLaenge = IntPtr.Zero;
+            var vsFenster = Dialoge.Ausfuehren(() =>
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+                LANRAVAN_HBCI.DownloadStatements("Hausbank", Konto, "", "31.01.2024", "", null, ref nLaenge);
+            });
+            Assert.Equal(IntPtr.Zero, nLaenge);
+            Assert.Contains(vsFenster, s => s.Contains("Fehler im DownloadStatements"));
+        }
+
+        [Fact]
         public void Saldo_in_Cent_aus_den_Buchungen_der_Bank()
         {
             Init();

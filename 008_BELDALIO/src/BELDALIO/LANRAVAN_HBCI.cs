@@ -315,6 +315,8 @@ namespace BELDALIO
                 currentStatements = string.Empty;
                 return;
             }
+            try
+            {
             FinContactFolder folder = new FinContactFolder(contactFolderPath, "");
             // Looks the contact up only by name. Unlike TransferSEPA, there is no fallback to
             // account matching.
@@ -436,6 +438,11 @@ namespace BELDALIO
                     resLength = new IntPtr(currentStatements.Length + 1);
                 }
             }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Fehler im DownloadStatements");
+            }
                 
         }
         
@@ -476,8 +483,8 @@ namespace BELDALIO
 
                 if (acctInfo == null)
                     acctInfo = contact.UPD.FindAccount((string)null, strAccount);
-                // acctInfo only confirms that the contact holds the account. The order account is
-                // built below from the contact's bank code and the raw input.
+                // acctInfo is the matched account of the contact and is used as the order account
+                // below.
                 if (acctInfo == null)
                 {
                     MessageBox.Show("Konto " + strAccount + " nicht gefunden!");
@@ -486,7 +493,7 @@ namespace BELDALIO
                 else
                 {
                     string lBankCode = contact.BankCode;
-                    FinAcct fAcct = contact.ProduceOrderAcct(FinAcctTypeClass.KTI, lBankCode, strAccount, "EUR");
+                    FinAcct fAcct = acctInfo.Acct;
                     FinAcctBalBuilder builder = new FinAcctBalBuilder(contact);
                     if (!((FinOrderBuilder)builder).IsSupported)
                         return -1;
