@@ -57,6 +57,13 @@ namespace BELDALIO
 
             BELDALIO.ServicePaypal.TransactionSearchResponseType response = client.TransactionSearch(ref credential, request);
 
+            if (response != null && response.Ack != ServicePaypal.AckCodeType.Success && response.Ack != ServicePaypal.AckCodeType.SuccessWithWarning)
+            {
+                string errText = (response.Errors != null && response.Errors.Length > 0) ? response.Errors[0].ErrorCode : response.Ack.ToString();
+                MessageBox.Show(string.Format("Fehler [3] beim Einlesen der Paypal-Daten:\r\n {0}", errText));
+                return false;
+            }
+
             if (response != null)
                 if (response.Ack == ServicePaypal.AckCodeType.Success || response.Ack == ServicePaypal.AckCodeType.SuccessWithWarning)
                     if (response.PaymentTransactions != null)
@@ -103,7 +110,7 @@ namespace BELDALIO
                 string strText = "";
 
                 DateTime strFromDate = new DateTime();
-                DateTime strToDate = new DateTime();
+                DateTime strToDate = DateTime.Now;
                 if (!string.IsNullOrEmpty(strFrom))
                 {
                     strFromDate = DateTime.Parse(strFrom);
@@ -120,7 +127,10 @@ namespace BELDALIO
                 paypalProgress.Show();
 
                 if (!PaypalRequest(ref mapTransactions, strFromDate, strToDate, user, pass, signature))
+                {
+                    paypalProgress.Close();
                     return;
+                }
 
                 // Minimum is 1, and PerformStep runs once per transaction, so the bar reaches
                 // Maximum after the last one.
