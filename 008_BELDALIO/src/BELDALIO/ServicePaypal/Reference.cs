@@ -513,7 +513,7 @@ namespace BELDALIO.ServicePaypal {
         
         private DiscountInfoType[] cummulativePointsField;
         
-        private TupleType[][] merchantDataField;
+        private TupleType[] merchantDataField;
         
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
@@ -1070,7 +1070,7 @@ namespace BELDALIO.ServicePaypal {
         /// <remarks/>
         [System.Xml.Serialization.XmlArrayAttribute(Order=38)]
         [System.Xml.Serialization.XmlArrayItemAttribute("MerchantDataTuple", typeof(TupleType), IsNullable=false)]
-        public TupleType[][] MerchantData {
+        public TupleType[] MerchantData {
             get {
                 return this.merchantDataField;
             }
