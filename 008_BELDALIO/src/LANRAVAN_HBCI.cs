@@ -727,9 +727,8 @@ public class LANRAVAN_HBCI
             }
 
 
-            // The order account is built from the contact's bank code and the given account
-            // string, in EUR.
-            FinAcct aAcct = aContact.ProduceOrderAcct(FinAcctTypeClass.InternalAcctNbr, aContact.BankCode, strAccount, "EUR");
+            // The order account is the account resolved above.
+            FinAcct aAcct = aFinAcctInfo.Acct;
 
             FinAcctBal aFinAcctBal = new FinAcctBalBuilder(aContact).Build(aAcct, false);
 
