@@ -189,6 +189,7 @@ namespace Lanravan.UI.Controls
             // Draw whole thing to the Surface
             g.DrawImage(pitdFrame, 0, 0);
             newG.Dispose();
+            pitdFrame.Dispose();
         }
     }
 }
