@@ -187,6 +187,7 @@ namespace Lanravan.UI.Controls
         {
             m_pageIdx = 0;
             m_currentRow = 0;
+            m_rowHeaderColumnWidth = 0f;
             m_rowHeights = new float[DgvSource.Rows.Count];
             m_columnWidths = new float[DgvSource.Columns.Count];
             m_columnRanges = new List<int[]>();
@@ -325,7 +326,7 @@ namespace Lanravan.UI.Controls
                 m_columnWidths[StretchToFitColumn] = StretchToFitColumnMinWidth;
 
             #region Calculate Page Breaks  //计算分页符
-            float widthSoFar = 0;
+            float widthSoFar = m_rowHeaderColumnWidth;
             var pageWidth = DocMetrics.PrintableWidth;
             var pageStartIdx = 0;
             var pageEndIdx = 0;
@@ -352,7 +353,7 @@ namespace Lanravan.UI.Controls
                         if (m_columnWidths[i] > pageWidth)
                             m_columnWidths[i] = pageWidth;
 
-                        widthSoFar = m_columnWidths[i];
+                        widthSoFar = m_rowHeaderColumnWidth + m_columnWidths[i];
                         pageStartIdx = i;
                         totalPages++;
                     }
@@ -391,8 +392,7 @@ namespace Lanravan.UI.Controls
             #endregion
 
             #region Calculate Column Ranges and Width For Each Page//计算每页的列范围和宽度
-            // This second pass counts the row header width on every page, so its breaks can fall
-            // at different columns than the first pass.
+            // This second pass counts the row header width on every page, as the first pass does.
             float tmpWidth = m_rowHeaderColumnWidth;
             int startCol = 0;
             for (int i = 0; i < DgvSource.Columns.Count; i++)
@@ -411,7 +411,7 @@ namespace Lanravan.UI.Controls
                         m_columnRanges.Add(new int[] { startCol, i });
                         m_pageWidths.Add(tmpWidth);
                         startCol = i;
-                        tmpWidth = columnWidth;
+                        tmpWidth = m_rowHeaderColumnWidth + columnWidth;
                     }
                 }
             }
@@ -460,11 +460,12 @@ namespace Lanravan.UI.Controls
             if (String.IsNullOrEmpty(DocTitle.Text))
                 return;
 
-            var size = m_graphics.MeasureString(DocTitle.Text, DocTitle.Font);
+            var titleFont = UseDefaultFontIfNull(DocTitle.Font);
+            var size = m_graphics.MeasureString(DocTitle.Text, titleFont);
             var rect = new RectangleF(DocMetrics.LeftMargin, m_currentY, DocMetrics.PrintableWidth, size.Height);
             var format = NewStringFormatWithAlignment(DataGridViewContentAlignment.MiddleCenter);
 
-            m_graphics.DrawString(DocTitle.Text, DocTitle.Font, new SolidBrush(DocTitle.Color), rect, format);
+            m_graphics.DrawString(DocTitle.Text, titleFont, new SolidBrush(DocTitle.Color), rect, format);
 
             m_currentY += size.Height + SpacingAfterHeader;
         }
@@ -485,11 +486,12 @@ namespace Lanravan.UI.Controls
             m_graphics.DrawLine(new Pen(Color.Black), rect.Left, rect.Top, rect.Right, rect.Top);//上
 
             // The row header cell is drawn in the column header row only when row headers are
-            // visible and have a border style. Otherwise the column headers start at the left
-            // margin.
-            if (DgvSource.RowHeadersVisible && DgvSource.RowHeadersBorderStyle != DataGridViewHeaderBorderStyle.None)
+            // visible and have a border style. Visible row headers always shift the column
+            // headers to the right.
+            if (DgvSource.RowHeadersVisible)
             {
-                m_graphics.DrawRectangle(CellBorderPen, m_currentX, m_currentY, m_rowHeaderColumnWidth, m_columnHeaderRowHeight);
+                if (DgvSource.RowHeadersBorderStyle != DataGridViewHeaderBorderStyle.None)
+                    m_graphics.DrawRectangle(CellBorderPen, m_currentX, m_currentY, m_rowHeaderColumnWidth, m_columnHeaderRowHeight);
                 m_currentX += m_rowHeaderColumnWidth;
             }
 
@@ -566,7 +568,8 @@ namespace Lanravan.UI.Controls
             // Image cells are scaled into the padded cell bounds instead of being drawn as text.
             if (cell.ValueType == typeof(Image))
             {
-                m_graphics.DrawImage((Image)cell.Value, cellBounds);
+                if (cell.Value is Image)
+                    m_graphics.DrawImage((Image)cell.Value, cellBounds);
             }
             else
             {
