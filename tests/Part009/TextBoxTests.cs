@@ -51,6 +51,21 @@ namespace Lanvitra.Tests.Part009
 		}
 
 		[Fact]
+		public void DateBefore2000KeepsItsCenturyWhenTheBoxIsEnteredAndLeft()
+		{
+			Ui.Sta(() =>
+			{
+				DateTextBox box = new DateTextBox { Value = new DateTime(1999, 12, 13) };
+				TextBox next = new TextBox();
+				Ui.Show(box, next);
+
+				next.Select();
+
+				Assert.Equal(new DateTime(1999, 12, 13), box.Value);
+			});
+		}
+
+		[Fact]
 		public void AmountTypedInCentsModeIsReadAsCentsAndShownAsMoney()
 		{
 			Ui.Sta(() =>

@@ -165,7 +165,7 @@ namespace Lanravan.UI.Controls
 		}
 
 		/// <summary>
-		/// While focused the date is shown as ddMMyy so it can be edited in the short form, for
+		/// While focused the date is shown as ddMMyy (ddMMyyyy for years outside 2000 to 2099) so it can be edited in the short form, for
 		/// example 050324.
 		/// </summary>
 		protected virtual void OnEnter(object sender, System.EventArgs e)
@@ -326,8 +326,10 @@ namespace Lanravan.UI.Controls
 					Value = DateTime.ParseExact(this.Text, "ddMMyyyy", Application.CurrentCulture);
 				}
 			}
-			catch (FormatException)
+			catch (Exception ex)
 			{
+				if (!(ex is FormatException) && !(ex is OverflowException) && !(ex is ArgumentOutOfRangeException))
+					throw;
 				Value = null;
 				// The message text is in German and says the input could not be converted to a
 				// date.
@@ -352,8 +354,10 @@ namespace Lanravan.UI.Controls
 			// form is used.
 			if (m_bShowFormated)
             	return ((DateTime)dt).ToString(m_strFormat, Application.CurrentCulture);
-            else
+            else if ((((DateTime)dt).Year >= 2000) && (((DateTime)dt).Year <= 2099))
             	return ((DateTime)dt).ToString("ddMMyy", Application.CurrentCulture);
+            else
+            	return ((DateTime)dt).ToString("ddMMyyyy", Application.CurrentCulture);
 		}
 
 		#endregion
