@@ -147,6 +147,7 @@ namespace Lanravan.UI.Controls
 			if (((key >= Keys.D0) && (key <= Keys.D9)) ||
 				((key >= Keys.NumPad0) && (key <= Keys.NumPad9)) ||
 				(key == Keys.Back) ||
+				(key == Keys.OemPeriod) ||
 				(key == Keys.Delete) ||
 				(key == Keys.Left) ||
 				(key == Keys.Right) ||
