@@ -236,16 +236,16 @@ namespace Lanravan.UI.Controls
 				switch (currentState)
 				{
 					case StateEnum.SELECTED:
-						g.FillRectangle(
-							new SolidBrush(SelectedColor), 0, 0, Width, Height);
+						using (SolidBrush brush = new SolidBrush(SelectedColor))
+							g.FillRectangle(brush, 0, 0, Width, Height);
 						break;
 					case StateEnum.HIGHLIGHT:
-						g.FillRectangle(
-							new SolidBrush(HighlightColor), 0, 0, Width, Height);
+						using (SolidBrush brush = new SolidBrush(HighlightColor))
+							g.FillRectangle(brush, 0, 0, Width, Height);
 						break;
 					default:
-						g.FillRectangle(
-							new SolidBrush(BackColor), 0, 0, Width, Height);
+						using (SolidBrush brush = new SolidBrush(BackColor))
+							g.FillRectangle(brush, 0, 0, Width, Height);
 						break;
 				}
 
@@ -253,13 +253,17 @@ namespace Lanravan.UI.Controls
 				// the button is too small for them.
 				if (Width > 2 && Height > 1)
 				{
-					g.FillRectangle(new SolidBrush(m_colorTL), 0, 0, 2, 1);
-					g.FillRectangle(new SolidBrush(m_colorTL), 0, 1, 1, 1);
+					using (SolidBrush brushTL = new SolidBrush(m_colorTL))
+					{
+						g.FillRectangle(brushTL, 0, 0, 2, 1);
+						g.FillRectangle(brushTL, 0, 1, 1, 1);
+					}
 
-					g.FillRectangle(
-						new SolidBrush(m_colorTR), Width - 2, 0, 2, 1);
-					g.FillRectangle(
-						new SolidBrush(m_colorTR), Width - 1, 1, 1, 1);
+					using (SolidBrush brushTR = new SolidBrush(m_colorTR))
+					{
+						g.FillRectangle(brushTR, Width - 2, 0, 2, 1);
+						g.FillRectangle(brushTR, Width - 1, 1, 1, 1);
+					}
 				}
 
 				Size textSize = TextRenderer.MeasureText(g, Text, Font);
@@ -287,8 +291,9 @@ namespace Lanravan.UI.Controls
 					iTop = 0;
 				}
 
-				g.DrawString(Text, Font,
-					new SolidBrush(ForeColor), iLeft, iTop);
+				using (SolidBrush brushText = new SolidBrush(ForeColor))
+					g.DrawString(Text, Font,
+						brushText, iLeft, iTop);
 
 				if (m_iAlertCount > 0)
 				{
@@ -300,16 +305,16 @@ namespace Lanravan.UI.Controls
 					g.SmoothingMode = SmoothingMode.AntiAlias;
 					// Both gradient points have x = 0, so the colour changes only from the
 					// circle's top to its bottom.
-					g.FillEllipse(
+					using (LinearGradientBrush brushAlert =
 						new LinearGradientBrush(new Point(0, iTop),
 																		new Point(0, iTop + m_iAlertSize),
 																		m_colorAlertTop,
-																		m_colorAlertBottom),
-						iLeft, iTop, m_iAlertSize, m_iAlertSize);
+																		m_colorAlertBottom))
+						g.FillEllipse(brushAlert, iLeft, iTop, m_iAlertSize, m_iAlertSize);
 
-					g.DrawEllipse(
-						new Pen(m_colorAlertText, 1), iLeft, iTop, m_iAlertSize,
-						m_iAlertSize);
+					using (Pen penAlert = new Pen(m_colorAlertText, 1))
+						g.DrawEllipse(penAlert, iLeft, iTop, m_iAlertSize,
+							m_iAlertSize);
 
 					SizeF textMeasurement =
 						g.MeasureString(m_iAlertCount.ToString(), m_fontAlertText);
@@ -319,8 +324,9 @@ namespace Lanravan.UI.Controls
 					iLeft += (int) (((m_iAlertSize - textMeasurement.Width) + 1) / 2.0f);
 					iTop += (int) ((m_iAlertSize - textMeasurement.Height) / 2.0f);
 
-					g.DrawString(m_iAlertCount.ToString(), m_fontAlertText,
-						new SolidBrush(m_colorAlertText), iLeft, iTop);
+					using (SolidBrush brushAlertText = new SolidBrush(m_colorAlertText))
+						g.DrawString(m_iAlertCount.ToString(), m_fontAlertText,
+							brushAlertText, iLeft, iTop);
 				}
 			}
 			catch (Exception)
