@@ -326,7 +326,7 @@ namespace Lanravan.UI.Controls
 
 						// Choosing the old item again counts as unchanged and is drawn in the
 						// old-value colour.
-						if(myCB.m_bDeleteOldValue || myCB.Text == null || myCB.SelectedIndex == myCB.OldValueIndex)
+						if(myCB.m_bDeleteOldValue || myCB.Text == null || (myCB.SelectedIndex != -1 && myCB.SelectedIndex == myCB.OldValueIndex))
 							gr.DrawString(myCB.m_strOldValue, myCB.Font, 
 								new SolidBrush(myCB.m_colorOldValue), r, sf);
 						else
