@@ -183,15 +183,21 @@ namespace Lanravan.UI.Controls
             {
                 // With a separator the text is taken as is ("12,50" gives 12.50). Without one it
                 // is read in hundredths ("1250" gives 12.50).
-                if(Text.Contains(m_strDecimalSep))
-                    m_decAmount = Convert.ToDecimal(Text);
-                else
-                    m_decAmount = Convert.ToDecimal(Text) / 100;
+                decimal decValue;
+                if(decimal.TryParse(Text, out decValue))
+                {
+                    if(Text.Contains(m_strDecimalSep))
+                        m_decAmount = decValue;
+                    else
+                        m_decAmount = decValue / 100;
+                }
             }
             else
             {
                 // The '%' is cut off before parsing, so "15 %" gives 15.
-                m_decPercent = Convert.ToDecimal(Text.Substring(0,Text.Length-1).Trim());
+                decimal decValue;
+                if(decimal.TryParse(Text.Substring(0,Text.Length-1).Trim(), out decValue))
+                    m_decPercent = decValue;
             }
             FormatString();
         }
