@@ -111,7 +111,8 @@ namespace Lanravan.UI.Controls
                     BackColor = Color.LightYellow;
                     // The normal MaxLength is kept and lifted to 32767 so that free search text is
                     // not cut off. Leaving search mode restores it.
-                    m_iMaxLength = this.MaxLength;
+                    if (!m_bSearchMode)
+                        m_iMaxLength = this.MaxLength;
                     MaxLength = 32767;
                     m_bSearchMode = value;
                 }
@@ -123,7 +124,8 @@ namespace Lanravan.UI.Controls
                     
                     // The restored color and alignment are those of the normal mode, with numbers
                     // right-aligned.
-                    MaxLength = m_iMaxLength;
+                    if (m_bSearchMode)
+                        MaxLength = m_iMaxLength;
                     m_bSearchMode = value;
                     BackColor = m_originalBackColor;
                     TextAlign = HorizontalAlignment.Right;
