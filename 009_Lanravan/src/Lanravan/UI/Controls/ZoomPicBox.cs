@@ -258,10 +258,10 @@ namespace Lanravan.UI.Controls
 			}
 
 			// Subtract half the control size so point p ends up in the middle of the view.
-			p.X -= this.Width / 2;
-			p.Y -= this.Height / 2;
-			int scrollX = (int)(p.X * dZoom) - AutoScrollPosition.X;
-			int scrollY = (int)(p.Y * dZoom) - AutoScrollPosition.Y;
+			p.X = (int)(p.X * dZoom) - this.Width / 2;
+			p.Y = (int)(p.Y * dZoom) - this.Height / 2;
+			int scrollX = p.X;
+			int scrollY = p.Y;
 			AutoScrollPosition = new Point(scrollX, scrollY);
 		}
 
