@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using System.ComponentModel;
 using Lanravan.UI.Controls;
@@ -215,6 +216,7 @@ namespace Lanvitra.Controls.TextBox_Sonst
 					}
 					Value = Text.Substring(0, 2) + "." + Text.Substring(2, 2) + "." + Text.Substring(4, 4);
 				}
+				DateTime.ParseExact(Value, "dd.MM.yyyy", CultureInfo.InvariantCulture);
 			}
 
 			catch (FormatException)
