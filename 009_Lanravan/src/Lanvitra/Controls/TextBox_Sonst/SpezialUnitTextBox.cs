@@ -209,9 +209,9 @@ namespace Lanvitra.Controls.TextBox_Sonst
 				Text = "";
 			else
 			{
-				// In cents mode the separator is removed for editing: with a comma separator,
-				// "12,50" shows as "1250".
-				if (m_bEnteringCents)
+				// In cents mode the separator is removed for editing when exactly two digits follow
+				// it: with a comma separator, "12,50" shows as "1250".
+				if (m_bEnteringCents && m_decValue.Length - m_decValue.IndexOf(DecimalSeparator) - DecimalSeparator.Length == 2)
 					Text = m_decValue.Replace(DecimalSeparator, "");
 				else
 					Text = m_decValue;
