@@ -393,5 +393,39 @@ namespace Lanvitra.Tests.Pools
                 });
             }
         }
+
+        [Fact]
+        public void PoolPostHasOneBoundaryBetweenPartsAndAClosingOne()
+        {
+            using (ClientFolder client = new ClientFolder())
+            using (System.Net.HttpListener hListener = new System.Net.HttpListener())
+            {
+                System.Net.Sockets.TcpListener hProbe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+                hProbe.Start();
+                string strURL = "http://127.0.0.1:" + ((System.Net.IPEndPoint)hProbe.LocalEndpoint).Port + "/";
+                hProbe.Stop();
+                hListener.Prefixes.Add(strURL);
+                hListener.Start();
+                string strBody = null;
+                System.Threading.Tasks.Task hServer = System.Threading.Tasks.Task.Run(() =>
+                {
+                    System.Net.HttpListenerContext ctx = hListener.GetContext();
+                    using (StreamReader hReader = new StreamReader(ctx.Request.InputStream))
+                        strBody = hReader.ReadToEnd();
+                    ctx.Response.Close();
+                });
+
+                using (Lanvitra.Basis.Web.HttpFormPoster hPoster = new Lanvitra.Basis.Web.HttpFormPoster(strURL + "sendPool.php", "B"))
+                {
+                    hPoster.AddValue("filename", "pool.dat");
+                    hPoster.AddBinary(new byte[] { (byte)'P' }, "pool");
+                    hPoster.GetResponse().Close();
+                }
+                hServer.Wait();
+                Assert.Equal("--B\r\nContent-Disposition: form-data; name=\"filename\"\r\n\r\npool.dat\r\n"
+                    + "--B\r\nContent-Disposition: file; name=\"pool\"; filename=\"temp\"\r\nContent-Type: application/octet-stream\r\n\r\nP\r\n"
+                    + "--B--\r\n", strBody);
+            }
+        }
     }
 }

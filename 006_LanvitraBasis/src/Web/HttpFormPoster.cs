@@ -182,8 +182,8 @@ namespace Lanvitra.Basis.Web
 			}
 
 			m_hDataStream.Write(bytes, iStart, iCount);
-			//this is the boundary text used to delimit the two POST values
-			first = "\r\n--" + m_strBoundary + "\r\n";
+			//the line end that closes the binary part
+			first = "\r\n";
 			data = encoding.GetBytes(first);
 			m_hDataStream.Write(data, 0, data.Length);
 		}
@@ -215,7 +215,7 @@ namespace Lanvitra.Basis.Web
 			string strFirst = "--" + m_strBoundary
 									+ "\r\nContent-Disposition: form-data; name=\"" + name
 									+ "\"\r\n\r\n" + value
-									+ "\r\n--" + m_strBoundary + "\r\n";
+									+ "\r\n";
 			UTF8Encoding encoding = new UTF8Encoding();
 			byte[] bytes = encoding.GetBytes(strFirst);
 			m_hDataStream.Write(bytes, 0, bytes.Length);
@@ -229,7 +229,11 @@ namespace Lanvitra.Basis.Web
 		public HttpWebResponse GetResponse()
 		{
 			if (m_hDataStream != null)
+			{
+				byte[] data = new UTF8Encoding().GetBytes("--" + m_strBoundary + "--\r\n");
+				m_hDataStream.Write(data, 0, data.Length);
 				m_hDataStream.Close();
+			}
 			return m_hRequest.GetResponse() as HttpWebResponse;
 		}
 
