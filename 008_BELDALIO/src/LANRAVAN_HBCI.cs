@@ -85,6 +85,11 @@ public class LANRAVAN_HBCI
                     }
                 }
             }
+            else
+            {
+                MessageBox.Show("Fehler beim Einlesen der Paypal-Daten:\r\n " + ((transactionSearchResponse.Errors != null && transactionSearchResponse.Errors.Length > 0) ? transactionSearchResponse.Errors[0].ErrorCode : transactionSearchResponse.Ack.ToString()));
+                return false;
+            }
         }
         return true;
     }
@@ -112,10 +117,10 @@ public class LANRAVAN_HBCI
             System.Net.ServicePointManager.SecurityProtocol = (System.Net.SecurityProtocolType)System.Security.Authentication.SslProtocols.Tls12;
             String strRes = "";
 
-            // An empty date string leaves the default DateTime (year 1). DateTime.Parse reads the
-            // string in the current culture.
+            // An empty from date leaves the default DateTime (year 1), an empty to date gives now.
+            // DateTime.Parse reads the string in the current culture.
             DateTime dFrom = new DateTime();
-            DateTime dTo = new DateTime();
+            DateTime dTo = DateTime.Now;
             if (!String.IsNullOrEmpty(strFrom)) dFrom = DateTime.Parse(strFrom);
             if (!String.IsNullOrEmpty(strTo)) dTo = DateTime.Parse(strTo);
 
@@ -129,7 +134,10 @@ public class LANRAVAN_HBCI
 
             // Request transactions from Paypal
             if (!PaypalRequest(ref mapTransactions, dFrom, dTo, user, pass, signature))
+            {
+                frmPaypalProgress.Close();
                 return;
+            }
 
             // The bar counts every transaction in the map, including those skipped below, so each
             // loop pass performs one step.
