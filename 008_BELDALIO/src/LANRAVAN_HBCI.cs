@@ -604,6 +604,8 @@ public class LANRAVAN_HBCI
             return;
         }
 
+        try
+        {
         // Here the contact is looked up by name only, with no fallback to account matching.
         FinContactFolder aContactFolder = new FinContactFolder(contactFolderPath, "");
         FinContact aContact = aContactFolder.FindContact(strContact);
@@ -687,6 +689,11 @@ public class LANRAVAN_HBCI
             currentStatements = respData;
             if (resLength.ToInt32() == 0)
                 resLength = new IntPtr(currentStatements.Length + 1);
+        }
+        }
+        catch (Exception Ex)
+        {
+            MessageBox.Show(Ex.Message, "Fehler im DownloadStatements");
         }
         return;
     }
