@@ -1747,9 +1747,8 @@ namespace Lanvitra.Basis.Datenbank.Basis
                 }
             }
 
-            if (m_cachedKreditors.ContainsKey(year))
+            foreach (List<Kreditor> list in m_cachedKreditors.Values)
             {
-                List<Kreditor> list = m_cachedKreditors[year];
                 foreach (Kreditor hKreditor in dicKreditors.Values)
                 {
                     int i = list.FindIndex(k => k.ID == hKreditor.ID);
@@ -1759,7 +1758,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
                         list.Add(hKreditor);
                 }
             }
-            else
+            if (!m_cachedKreditors.ContainsKey(year))
             {
                 List<Kreditor> list = new List<Kreditor>(dicKreditors.Values);
                 if (GetAvailableFibuYears().Contains(year))
