@@ -221,7 +221,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
 								comFibu2.CommandText = "SELECT BETRAG FROM UVAD24 WHERE PERIODE = " + this.GetSqlString(strYear + strMonth) + " AND ID = " + this.GetSqlInt32(iID - 1);
 								using (DbDataReader rdrFibu2 = comFibu2.ExecuteReader())
 								{
-									if (rdrFibu2.Read())
+									if (rdrFibu2.Read() && !rdrFibu2.IsDBNull(0))
 									{
 										// The previous row is the one with ID one lower in the
 										// same period. Its BETRAG is also in hundredths.
