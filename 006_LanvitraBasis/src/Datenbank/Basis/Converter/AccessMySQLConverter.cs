@@ -139,7 +139,7 @@ namespace Lanvitra.Basis.Datenbank.Basis.Converter
                 dbCommando.Connection = conn;
                 // An Access column's AutoIncrement flag comes from the schema that AddWithKey
                 // loads, so one row is enough. An empty table still yields its columns.
-                dbCommando.CommandText = "SELECT TOP 1 * FROM " + kv.Key;
+                dbCommando.CommandText = "SELECT TOP 1 * FROM [" + kv.Key + "]";
                 OleDbDataAdapter da = new OleDbDataAdapter(dbCommando);
                 da.MissingSchemaAction = MissingSchemaAction.AddWithKey;
 
@@ -307,7 +307,7 @@ namespace Lanvitra.Basis.Datenbank.Basis.Converter
 
                 OleDbCommand cmdReader = new OleDbCommand();
                 cmdReader.Connection = conn;
-                cmdReader.CommandText = "SELECT * FROM " + kv.Key;
+                cmdReader.CommandText = "SELECT * FROM [" + kv.Key + "]";
                 int intMaxLineResult = 100;
                 // Rows of archocr are batched 50 at a time instead of 100, which keeps each INSERT
                 // statement for that table smaller.
@@ -366,6 +366,7 @@ namespace Lanvitra.Basis.Datenbank.Basis.Converter
                 }
             }
 
+            conn.Dispose();
 
             //constraints
             foreach (Constraint co in constraints)
