@@ -372,7 +372,7 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
                             // Balance 0 is read as the opening balance and balance 1 as the
                             // closing balance, parsed with the invariant culture because the XML
                             // uses a dot as decimal separator, e.g. "1234.56".
-                            m_hStartSaldo = decimal.Parse(balance[0].SelectSingleNode("ns:Amt", ns).InnerText,CultureInfo.InvariantCulture);
+                            m_hStartSaldo = balance.Count > 0 ? decimal.Parse(balance[0].SelectSingleNode("ns:Amt", ns).InnerText,CultureInfo.InvariantCulture) : (decimal?)null;
                             m_hEndSaldo = balance.Count > 1 ? decimal.Parse(balance[1].SelectSingleNode("ns:Amt", ns).InnerText, CultureInfo.InvariantCulture) : (decimal?)null;
                             m_listBuchungen.AddLast(hBuchung);
                         }
