@@ -414,7 +414,7 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
                 XmlNode txDtls = ntryDtls.SelectSingleNode("ns:TxDtls", ns);
 
                 //Verwendungszweck
-                XmlNodeList vwzList = txDtls.SelectNodes("ns:RmtInf/ns:Ustrd",ns);
+                XmlNodeList vwzList = txDtls?.SelectNodes("ns:RmtInf/ns:Ustrd",ns);
                 if (vwzList != null && vwzList.Count > 0)
                 {
                     foreach (XmlNode zeile in vwzList)
@@ -440,24 +440,24 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
                 //Empfänger / Absender
                 if (cdtDbt == "DBIT")
                 {
-                    string cdtr = txDtls.SelectSingleNode("ns:RltdPties/ns:Cdtr/ns:Pty/ns:Nm",ns)?.InnerText;
+                    string cdtr = txDtls?.SelectSingleNode("ns:RltdPties/ns:Cdtr/ns:Pty/ns:Nm",ns)?.InnerText;
                     if (!string.IsNullOrEmpty(cdtr)) { Empfaenger += " " + cdtr; Buchungstext += " " + cdtr; }
 
-                    string iban = txDtls.SelectSingleNode("ns:RltdPties/ns:CdtrAcct/ns:Id/ns:IBAN",ns)?.InnerText;
+                    string iban = txDtls?.SelectSingleNode("ns:RltdPties/ns:CdtrAcct/ns:Id/ns:IBAN",ns)?.InnerText;
                     if (!string.IsNullOrEmpty(iban)) Empfaenger += " " + iban;
 
-                    string bic = txDtls.SelectSingleNode("ns:RltdAgts/ns:CdtrAgt/ns:FinInstnId/ns:BICFI",ns)?.InnerText;
+                    string bic = txDtls?.SelectSingleNode("ns:RltdAgts/ns:CdtrAgt/ns:FinInstnId/ns:BICFI",ns)?.InnerText;
                     if (!string.IsNullOrEmpty(bic)) Empfaenger += " " + bic;
                 }
                 else
                 {
-                    string dbtr = txDtls.SelectSingleNode("ns:RltdPties/ns:Dbtr/ns:Pty/ns:Nm",ns)?.InnerText;
+                    string dbtr = txDtls?.SelectSingleNode("ns:RltdPties/ns:Dbtr/ns:Pty/ns:Nm",ns)?.InnerText;
                     if (!string.IsNullOrEmpty(dbtr)) { Empfaenger += " " + dbtr; Buchungstext += " " + dbtr; }
 
-                    string iban = txDtls.SelectSingleNode("ns:RltdPties/ns:DbtrAcct/ns:Id/ns:IBAN", ns)?.InnerText;
+                    string iban = txDtls?.SelectSingleNode("ns:RltdPties/ns:DbtrAcct/ns:Id/ns:IBAN", ns)?.InnerText;
                     if (!string.IsNullOrEmpty(iban)) Empfaenger += " " + iban;
 
-                    string bic = txDtls.SelectSingleNode("ns:RltdAgts/ns:DbtrAgt/ns:FinInstnId/ns:BICFI", ns)?.InnerText;
+                    string bic = txDtls?.SelectSingleNode("ns:RltdAgts/ns:DbtrAgt/ns:FinInstnId/ns:BICFI", ns)?.InnerText;
                     if (!string.IsNullOrEmpty(bic)) Empfaenger += " " + bic;
                 }
             }
