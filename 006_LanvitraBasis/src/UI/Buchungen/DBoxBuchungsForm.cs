@@ -1099,7 +1099,7 @@ namespace Lanvitra.Basis.UI.Buchungen
 					editMemo.Text = Global.RES("IDS_MEMO_WARNING_TEXT") + editMemo.Text;
 				}
 			}
-			else
+			else if (menuItemSteuerwarnung.Checked && hBuchung.MemoType != 2)
 			{
 				hBuchung.MemoType = 2;
 
