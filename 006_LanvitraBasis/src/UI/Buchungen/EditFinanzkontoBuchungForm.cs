@@ -3055,7 +3055,7 @@ namespace Lanvitra.Basis.UI.Buchungen
 				if (!editMemo.Text.StartsWith(Global.RES("IDS_MEMO_WARNING_TEXT")))
 					editMemo.Text = Global.RES("IDS_MEMO_WARNING_TEXT") + editMemo.Text;
 			}
-			else
+			else if (menuItemSteuerwarnung.Checked && hBuchung.MemoType != 2)
 			{
 				hBuchung.MemoType = 2;
 				// Entfernt den Erläuterungstext für eine bereits bestehende Warnung...
