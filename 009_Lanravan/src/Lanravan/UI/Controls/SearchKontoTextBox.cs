@@ -100,7 +100,8 @@ namespace Lanravan.UI.Controls
                     Value = null;
                     TextAlign = HorizontalAlignment.Left;
                     BackColor = Color.LightYellow;
-                    m_iMaxLength = this.MaxLength;
+                    if (!m_bSearchMode)
+                        m_iMaxLength = this.MaxLength;
                     MaxLength = 32767;
                     m_bSearchMode = value;
                 }
@@ -110,7 +111,8 @@ namespace Lanravan.UI.Controls
                     if (m_bSearchMode != value && LeavingSearchMode != null)
                         LeavingSearchMode(this, System.EventArgs.Empty);
                     
-                    MaxLength = m_iMaxLength;
+                    if (m_bSearchMode)
+                        MaxLength = m_iMaxLength;
                     m_bSearchMode = value;
                     BackColor = m_originalBackColor;
                     TextAlign = HorizontalAlignment.Right;
