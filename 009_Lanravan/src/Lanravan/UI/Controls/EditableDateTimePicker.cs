@@ -310,7 +310,7 @@ namespace Lanravan.UI.Controls
 
 			if (m_bShowUnformated)
 			{
-				textBox.Text = Value.ToString("ddMMyy", Application.CurrentCulture);
+				textBox.Text = Value.ToString(((Value.Year >= 2000) && (Value.Year <= 2099)) ? "ddMMyy" : "ddMMyyyy", Application.CurrentCulture);
 				textBox.SelectAll();
 			}
 			else
