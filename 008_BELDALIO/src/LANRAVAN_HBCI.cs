@@ -85,6 +85,11 @@ public class LANRAVAN_HBCI
                     }
                 }
             }
+            else
+            {
+                MessageBox.Show("Fehler beim Einlesen der Paypal-Daten:\r\n " + ((transactionSearchResponse.Errors != null && transactionSearchResponse.Errors.Length > 0) ? transactionSearchResponse.Errors[0].ErrorCode : transactionSearchResponse.Ack.ToString()));
+                return false;
+            }
         }
         return true;
     }
@@ -112,10 +117,10 @@ public class LANRAVAN_HBCI
             System.Net.ServicePointManager.SecurityProtocol = (System.Net.SecurityProtocolType)System.Security.Authentication.SslProtocols.Tls12;
             String strRes = "";
 
-            // An empty date string leaves the default DateTime (year 1). DateTime.Parse reads the
-            // string in the current culture.
+            // An empty from date leaves the default DateTime (year 1), an empty to date gives now.
+            // DateTime.Parse reads the string in the current culture.
             DateTime dFrom = new DateTime();
-            DateTime dTo = new DateTime();
+            DateTime dTo = DateTime.Now;
             if (!String.IsNullOrEmpty(strFrom)) dFrom = DateTime.Parse(strFrom);
             if (!String.IsNullOrEmpty(strTo)) dTo = DateTime.Parse(strTo);
 
@@ -129,7 +134,10 @@ public class LANRAVAN_HBCI
 
             // Request transactions from Paypal
             if (!PaypalRequest(ref mapTransactions, dFrom, dTo, user, pass, signature))
+            {
+                frmPaypalProgress.Close();
                 return;
+            }
 
             // The bar counts every transaction in the map, including those skipped below, so each
             // loop pass performs one step.
@@ -596,6 +604,8 @@ public class LANRAVAN_HBCI
             return;
         }
 
+        try
+        {
         // Here the contact is looked up by name only, with no fallback to account matching.
         FinContactFolder aContactFolder = new FinContactFolder(contactFolderPath, "");
         FinContact aContact = aContactFolder.FindContact(strContact);
@@ -680,6 +690,11 @@ public class LANRAVAN_HBCI
             if (resLength.ToInt32() == 0)
                 resLength = new IntPtr(currentStatements.Length + 1);
         }
+        }
+        catch (Exception Ex)
+        {
+            MessageBox.Show(Ex.Message, "Fehler im DownloadStatements");
+        }
         return;
     }
 
@@ -727,9 +742,8 @@ public class LANRAVAN_HBCI
             }
 
 
-            // The order account is built from the contact's bank code and the given account
-            // string, in EUR.
-            FinAcct aAcct = aContact.ProduceOrderAcct(FinAcctTypeClass.InternalAcctNbr, aContact.BankCode, strAccount, "EUR");
+            // The order account is the account resolved above.
+            FinAcct aAcct = aFinAcctInfo.Acct;
 
             FinAcctBal aFinAcctBal = new FinAcctBalBuilder(aContact).Build(aAcct, false);
 

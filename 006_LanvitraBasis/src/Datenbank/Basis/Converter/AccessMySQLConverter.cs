@@ -139,7 +139,7 @@ namespace Lanvitra.Basis.Datenbank.Basis.Converter
                 dbCommando.Connection = conn;
                 // An Access column's AutoIncrement flag comes from the schema that AddWithKey
                 // loads, so one row is enough. An empty table still yields its columns.
-                dbCommando.CommandText = "SELECT TOP 1 * FROM " + kv.Key;
+                dbCommando.CommandText = "SELECT TOP 1 * FROM [" + kv.Key + "]";
                 OleDbDataAdapter da = new OleDbDataAdapter(dbCommando);
                 da.MissingSchemaAction = MissingSchemaAction.AddWithKey;
 
@@ -307,7 +307,7 @@ namespace Lanvitra.Basis.Datenbank.Basis.Converter
 
                 OleDbCommand cmdReader = new OleDbCommand();
                 cmdReader.Connection = conn;
-                cmdReader.CommandText = "SELECT * FROM " + kv.Key;
+                cmdReader.CommandText = "SELECT * FROM [" + kv.Key + "]";
                 int intMaxLineResult = 100;
                 // Rows of archocr are batched 50 at a time instead of 100, which keeps each INSERT
                 // statement for that table smaller.
@@ -366,6 +366,7 @@ namespace Lanvitra.Basis.Datenbank.Basis.Converter
                 }
             }
 
+            conn.Dispose();
 
             //constraints
             foreach (Constraint co in constraints)
@@ -481,6 +482,7 @@ namespace Lanvitra.Basis.Datenbank.Basis.Converter
                     // '2020-03-05 14:07:09', whatever the current culture is.
                     return "'" + reader.GetDateTime(reader.GetOrdinal(col.name)).ToString("yyyy-MM-dd HH:mm:ss") + "'";
 
+                case OleDbType.Currency:
                 case OleDbType.Double:
                 case OleDbType.Numeric:
                     // A culture that uses a decimal comma prints 12,5. That is turned into 12.5 so

@@ -147,6 +147,7 @@ namespace Lanravan.UI.Controls
 			if (((key >= Keys.D0) && (key <= Keys.D9)) ||
 				((key >= Keys.NumPad0) && (key <= Keys.NumPad9)) ||
 				(key == Keys.Back) ||
+				(key == Keys.OemPeriod) ||
 				(key == Keys.Delete) ||
 				(key == Keys.Left) ||
 				(key == Keys.Right) ||
@@ -309,7 +310,7 @@ namespace Lanravan.UI.Controls
 
 			if (m_bShowUnformated)
 			{
-				textBox.Text = Value.ToString("ddMMyy", Application.CurrentCulture);
+				textBox.Text = Value.ToString(((Value.Year >= 2000) && (Value.Year <= 2099)) ? "ddMMyy" : "ddMMyyyy", Application.CurrentCulture);
 				textBox.SelectAll();
 			}
 			else
