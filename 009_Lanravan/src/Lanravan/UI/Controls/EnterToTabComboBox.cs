@@ -87,9 +87,9 @@ namespace Lanravan.UI.Controls
 
 		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
 		{
-			// 0x0100 is WM_KEYDOWN; Enter becomes Tab only while EnterIsTab is set, otherwise the
+			// Enter becomes Tab only while EnterIsTab is set, otherwise the
 			// base handling runs.
-			if ((msg.Msg == 0x0100) && (keyData == Keys.Return) && (m_bEnterIsTab))
+			if ((msg.Msg == Win32.WM_KEYDOWN) && (keyData == Keys.Return) && (m_bEnterIsTab))
 			{
 				SendKeys.Send("\t");
 				return true;

@@ -86,7 +86,7 @@ namespace Lanravan.UI.Controls
 		
 		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
 		{
-			if ((msg.Msg == 0x0100) && (keyData == Keys.Return) && (m_bEnterIsTab))
+			if ((msg.Msg == Win32.WM_KEYDOWN) && (keyData == Keys.Return) && (m_bEnterIsTab))
 			{
 				SendKeys.Send("\t");
 				return true;

@@ -80,8 +80,8 @@ namespace Lanravan.UI.Controls
 		#region protected methods
 		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
 		{
-			// 0x0100 is WM_KEYDOWN; Enter is sent as Tab only while EnterIsTab is set.
-			if ((msg.Msg == 0x0100) && (keyData == Keys.Return) && (m_bEnterIsTab))
+			// Enter is sent as Tab only while EnterIsTab is set.
+			if ((msg.Msg == Win32.WM_KEYDOWN) && (keyData == Keys.Return) && (m_bEnterIsTab))
 			{
 				SendKeys.Send("\t");
 				return true;

@@ -123,7 +123,7 @@ namespace Lanravan.UI.Controls
 			// Wenn das leere Control gezeichnet wird,
 			// den alten Wert grau darüber zeichnen
 			if(m.Msg == Win32.WM_PAINT || m.Msg == 8465 || 
-				m.Msg == 533 || m.Msg == 513 ||
+				m.Msg == 533 || m.Msg == Win32.WM_LBUTTONDOWN ||
 				m.Msg == 515)
 			{
 				if(String.IsNullOrEmpty(Text) && m_dtOldValue != null)
