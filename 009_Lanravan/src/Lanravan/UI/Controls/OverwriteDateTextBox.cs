@@ -165,8 +165,8 @@ namespace Lanravan.UI.Controls
 									{
 										// Centred example: Width 100, text 40 wide gives a cross
 										// from 30 to 70.
-										fLeft = (float)(Width - sz.Width) / 2;
-										fRight = fLeft + (float)sz.Width;
+										fLeft = (Width - sz.Width) / 2;
+										fRight = fLeft + sz.Width;
 									}
 									else if(TextAlign == HorizontalAlignment.Left )
 									{
@@ -175,8 +175,8 @@ namespace Lanravan.UI.Controls
 									}
 									else
 									{
-										fLeft = (float)(Width - 4 - sz.Width);
-										fRight = fLeft + (float)sz.Width;
+										fLeft = Width - 4 - sz.Width;
+										fRight = fLeft + sz.Width;
 									}
 									gr.DrawLine(p, fLeft, 6, fRight, Height - 5);
 									gr.DrawLine(p, fRight, 6, fLeft, Height - 5);

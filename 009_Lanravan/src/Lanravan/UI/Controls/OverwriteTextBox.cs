@@ -147,8 +147,8 @@ namespace Lanravan.UI.Controls
 									float fLeft = 0, fRight = 0;
 									if(TextAlign == HorizontalAlignment.Center)
 									{
-										fLeft = (float)(Width - sz.Width) / 2;
-										fRight = fLeft + (float)sz.Width;
+										fLeft = (Width - sz.Width) / 2;
+										fRight = fLeft + sz.Width;
 									}
 									else if(TextAlign == HorizontalAlignment.Left )
 									{
@@ -159,8 +159,8 @@ namespace Lanravan.UI.Controls
 									{
 										// Right-aligned: 4 px margin from the right edge, e.g.
 										// Width 100, text 40 gives 56 to 96.
-										fLeft = (float)(Width - 4 - sz.Width);
-										fRight = fLeft + (float)sz.Width;
+										fLeft = Width - 4 - sz.Width;
+										fRight = fLeft + sz.Width;
 									}
 									gr.DrawLine(p, fLeft, 6, fRight, Height - 5);
 									gr.DrawLine(p, fRight, 6, fLeft, Height - 5);

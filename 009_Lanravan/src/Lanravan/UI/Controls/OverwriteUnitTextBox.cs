@@ -160,8 +160,8 @@ namespace Lanravan.UI.Controls
 									float fLeft = 0, fRight = 0;
 									if(TextAlign == HorizontalAlignment.Center)
 									{
-										fLeft = (float)(Width - sz.Width) / 2;
-										fRight = fLeft + (float)sz.Width;
+										fLeft = (Width - sz.Width) / 2;
+										fRight = fLeft + sz.Width;
 									}
 									else if(TextAlign == HorizontalAlignment.Left )
 									{
@@ -170,8 +170,8 @@ namespace Lanravan.UI.Controls
 									}
 									else
 									{
-										fLeft = (float)(Width - 4 - sz.Width);
-										fRight = fLeft + (float)sz.Width;
+										fLeft = Width - 4 - sz.Width;
+										fRight = fLeft + sz.Width;
 									}
 									gr.DrawLine(p, fLeft, 6, fRight, Height - 5);
 									gr.DrawLine(p, fRight, 6, fLeft, Height - 5);
