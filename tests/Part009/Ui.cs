@@ -129,7 +129,7 @@ namespace Lanvitra.Tests.Part009
 
 		public static void MouseMove(Control control, int x, int y)
 		{
-			Send(control, 0x0200, 0, (y << 16) | x);
+			Send(control, (int)Lanravan.UI.Controls.Win32.Message.WM_MOUSEMOVE, 0, (y << 16) | x);
 			Application.DoEvents();
 		}
 
@@ -142,8 +142,8 @@ namespace Lanvitra.Tests.Part009
 
 		public static void RightClick(Control control, int x, int y)
 		{
-			Send(control, 0x0204, 2, (y << 16) | x);
-			Send(control, 0x0205, 0, (y << 16) | x);
+			Send(control, (int)Lanravan.UI.Controls.Win32.Message.WM_RBUTTONDOWN, 2, (y << 16) | x);
+			Send(control, (int)Lanravan.UI.Controls.Win32.Message.WM_RBUTTONUP, 0, (y << 16) | x);
 			Application.DoEvents();
 		}
 
