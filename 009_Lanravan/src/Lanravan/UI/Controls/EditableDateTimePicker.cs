@@ -179,7 +179,7 @@ namespace Lanravan.UI.Controls
 		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
 		{
 			// check enter key
-			if ((msg.Msg == 0x0100) && (keyData == Keys.Return))
+			if ((msg.Msg == Win32.WM_KEYDOWN) && (keyData == Keys.Return))
 			{
 				// send keystroke
 				SendKeys.Send("\t");

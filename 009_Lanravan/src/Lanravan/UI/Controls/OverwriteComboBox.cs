@@ -208,7 +208,7 @@ namespace Lanravan.UI.Controls
 			// Repaints over the control after the listed messages, because the base control draws
 			// its own text on them.
 			if(m.Msg != Win32.WM_PAINT && m.Msg != 8465 && 
-				m.Msg != 533 && m.Msg != 513 &&
+				m.Msg != 533 && m.Msg != Win32.WM_LBUTTONDOWN &&
 				m.Msg != 515) return;
 
 			IntPtr hdc = IntPtr.Zero;
@@ -304,7 +304,7 @@ namespace Lanravan.UI.Controls
 				base.WndProc (ref m);
 
 			if(m.Msg != Win32.WM_PAINT && m.Msg != 8465 && 
-				m.Msg != 533 && m.Msg != 513 &&
+				m.Msg != 533 && m.Msg != Win32.WM_LBUTTONDOWN &&
 				m.Msg != 515) return;
 
 				IntPtr hdc = IntPtr.Zero;
