@@ -331,16 +331,16 @@ namespace Lanvitra.Basis.UI.Dialogs
         {
             using (new WaitCursor())
             {
-                // num records the last section below that still has rows. The blocks run Sonstige,
+                // iTabWithRows records the last section below that still has rows. The blocks run Sonstige,
                 // Finanz, Kosten, Erlös, Kreditor, Debitor, so a later block overwrites an earlier
                 // one. When several tabs have rows, the Debitor tab wins and Sonstige has the
-                // lowest priority. If every list is empty, num stays 0 and the switch below
+                // lowest priority. If every list is empty, iTabWithRows stays 0 and the switch below
                 // changes nothing.
-                int num = 0;
-                // flag is set only when the tab that is currently selected ends up empty. Only
+                int iTabWithRows = 0;
+                // bSelectedTabEmpty is set only when the tab that is currently selected ends up empty. Only
                 // then does the dialog jump to another tab, so a tab the user chose and that still
                 // has rows is never switched away from.
-                bool flag = false;
+                bool bSelectedTabEmpty = false;
                 SortableBindingList<Konto> sortableBindingList;
                 // The Sonstige tab exists only for KontoType.Alle or when SwitzerlandUnkownAsSako
                 // is set, the same rule the constructors use to keep that tab. The list is fetched
@@ -398,11 +398,11 @@ namespace Lanvitra.Basis.UI.Dialogs
                     // 6 stands for the Sonstige tab in the switch at the end of this method.
                     if (bindingSourceSonstige.Count > 0)
                     {
-                        num = 6;
+                        iTabWithRows = 6;
                     }
                     else if (tabKonten.SelectedTab == tabSonstige)
                     {
-                        flag = true;
+                        bSelectedTabEmpty = true;
                     }
                     // The caption shows the visible row count after filtering. For example,
                     // "Sonstige(12)".
@@ -452,11 +452,11 @@ namespace Lanvitra.Basis.UI.Dialogs
                     SetColumnWidths(dataGridFinanzkonto);
                     if (bindingSourceFinanzkonto.Count > 0)
                     {
-                        num = 1;
+                        iTabWithRows = 1;
                     }
                     else if (tabKonten.SelectedTab == tabFinanzkonto)
                     {
-                        flag = true;
+                        bSelectedTabEmpty = true;
                     }
                     tabFinanzkonto.Text = Global.RES("IDS_TAB_FINANZKONTEN") + "(" + bindingSourceFinanzkonto.Count + ")";
                 }
@@ -503,11 +503,11 @@ namespace Lanvitra.Basis.UI.Dialogs
                     SetColumnWidths(dataGridKostenkonto);
                     if (bindingSourceKostenkonto.Count > 0)
                     {
-                        num = 2;
+                        iTabWithRows = 2;
                     }
                     else if (tabKonten.SelectedTab == tabKostenkonto)
                     {
-                        flag = true;
+                        bSelectedTabEmpty = true;
                     }
                     tabKostenkonto.Text = Global.RES("IDS_TAB_KOSTENKONTEN") + "(" + bindingSourceKostenkonto.Count + ")";
                 }
@@ -554,11 +554,11 @@ namespace Lanvitra.Basis.UI.Dialogs
                     SetColumnWidths(dataGridErloeskonto);
                     if (bindingSourceErloeskonto.Count > 0)
                     {
-                        num = 3;
+                        iTabWithRows = 3;
                     }
                     else if (tabKonten.SelectedTab == tabErloeskonto)
                     {
-                        flag = true;
+                        bSelectedTabEmpty = true;
                     }
                     tabErloeskonto.Text = Global.RES("IDS_TAB_ERLOESKONTEN") + "(" + bindingSourceErloeskonto.Count + ")";
                 }
@@ -606,18 +606,18 @@ namespace Lanvitra.Basis.UI.Dialogs
                     SetColumnWidths(dataGridKreditor);
                     if (bindingSourceKreditor.Count > 0)
                     {
-                        num = 4;
+                        iTabWithRows = 4;
                     }
                     else if (tabKonten.SelectedTab == tabKreditor)
                     {
-                        flag = true;
+                        bSelectedTabEmpty = true;
                     }
                     tabKreditor.Text = Global.RES("IDS_TAB_LIEFERANTEN") + "(" + bindingSourceKreditor.Count + ")";
                 }
                 if ((m_type & KontoType.Debitor) == KontoType.Debitor)
                 {
                     // Debitoren are fetched without the last-year flag. This is the last block, so
-                    // num = 5 here overrides any earlier tab.
+                    // iTabWithRows = 5 here overrides any earlier tab.
                     if (bForce || (bindingSourceDebitor.Count <= 0 && !tempAllLists.ContainsKey(1)))
                     {
                         sortableBindingList = new SortableBindingList<Konto>();
@@ -658,19 +658,19 @@ namespace Lanvitra.Basis.UI.Dialogs
                     SetColumnWidths(dataGridDebitor);
                     if (bindingSourceDebitor.Count > 0)
                     {
-                        num = 5;
+                        iTabWithRows = 5;
                     }
                     else if (tabKonten.SelectedTab == tabDebitor)
                     {
-                        flag = true;
+                        bSelectedTabEmpty = true;
                     }
                     tabDebitor.Text = Global.RES("IDS_TAB_KUNDEN") + "(" + bindingSourceDebitor.Count + ")";
                 }
                 // Switch away only if the selected tab is empty. The target is the
                 // highest-priority tab that has rows.
-                if (flag)
+                if (bSelectedTabEmpty)
                 {
-                    switch (num)
+                    switch (iTabWithRows)
                     {
                         case 1:
                             tabKonten.SelectedTab = tabFinanzkonto;
