@@ -708,24 +708,23 @@ namespace Lanvitra.Basis.UI.Dialogs
         /// </summary>
         private void FilterList(int typeToFilter)
         {
-            string[] array = textFilter.Text.Split(new char[1] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            string[] strTerms = textFilter.Text.Split(new char[1] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             if (typeToFilter == 31)
             {
                 SortableBindingList<Sachkonto> sortableBindingList = new SortableBindingList<Sachkonto>();
                 foreach (Konto item in tempAllLists[31])
                 {
                     Sachkonto sachkonto = (Sachkonto)item;
-                    if (array.Length == 0)
+                    if (strTerms.Length == 0)
                     {
                         sortableBindingList.Add(sachkonto);
                         continue;
                     }
-                    string[] array2 = array;
-                    foreach (string text in array2)
+                    foreach (string strTerm in strTerms)
                     {
                         // The Contains check keeps a row that matches several terms from being
                         // added more than once. Ledger accounts are matched on Name and ID only.
-                        if (!sortableBindingList.Contains(sachkonto) && (sachkonto.Name.ToLower().Contains(text.ToLower()) || sachkonto.ID.ToString().ToLower().Contains(text.ToLower())))
+                        if (!sortableBindingList.Contains(sachkonto) && (sachkonto.Name.ToLower().Contains(strTerm.ToLower()) || sachkonto.ID.ToString().ToLower().Contains(strTerm.ToLower())))
                         {
                             sortableBindingList.Add(sachkonto);
                         }
@@ -739,15 +738,14 @@ namespace Lanvitra.Basis.UI.Dialogs
                 foreach (Konto item2 in tempAllLists[16])
                 {
                     Sachkonto sachkonto2 = (Sachkonto)item2;
-                    if (array.Length == 0)
+                    if (strTerms.Length == 0)
                     {
                         sortableBindingList2.Add(sachkonto2);
                         continue;
                     }
-                    string[] array3 = array;
-                    foreach (string text2 in array3)
+                    foreach (string strTerm in strTerms)
                     {
-                        if (!sortableBindingList2.Contains(sachkonto2) && (sachkonto2.Name.ToLower().Contains(text2.ToLower()) || sachkonto2.ID.ToString().ToLower().Contains(text2.ToLower())))
+                        if (!sortableBindingList2.Contains(sachkonto2) && (sachkonto2.Name.ToLower().Contains(strTerm.ToLower()) || sachkonto2.ID.ToString().ToLower().Contains(strTerm.ToLower())))
                         {
                             sortableBindingList2.Add(sachkonto2);
                         }
@@ -761,15 +759,14 @@ namespace Lanvitra.Basis.UI.Dialogs
                 foreach (Konto item3 in tempAllLists[4])
                 {
                     Sachkonto sachkonto3 = (Sachkonto)item3;
-                    if (array.Length == 0)
+                    if (strTerms.Length == 0)
                     {
                         sortableBindingList3.Add(sachkonto3);
                         continue;
                     }
-                    string[] array4 = array;
-                    foreach (string text3 in array4)
+                    foreach (string strTerm in strTerms)
                     {
-                        if (!sortableBindingList3.Contains(sachkonto3) && (sachkonto3.Name.ToLower().Contains(text3.ToLower()) || sachkonto3.ID.ToString().ToLower().Contains(text3.ToLower())))
+                        if (!sortableBindingList3.Contains(sachkonto3) && (sachkonto3.Name.ToLower().Contains(strTerm.ToLower()) || sachkonto3.ID.ToString().ToLower().Contains(strTerm.ToLower())))
                         {
                             sortableBindingList3.Add(sachkonto3);
                         }
@@ -783,15 +780,14 @@ namespace Lanvitra.Basis.UI.Dialogs
                 foreach (Konto item4 in tempAllLists[8])
                 {
                     Sachkonto sachkonto4 = (Sachkonto)item4;
-                    if (array.Length == 0)
+                    if (strTerms.Length == 0)
                     {
                         sortableBindingList4.Add(sachkonto4);
                         continue;
                     }
-                    string[] array5 = array;
-                    foreach (string text4 in array5)
+                    foreach (string strTerm in strTerms)
                     {
-                        if (!sortableBindingList4.Contains(sachkonto4) && (sachkonto4.Name.ToLower().Contains(text4.ToLower()) || sachkonto4.ID.ToString().ToLower().Contains(text4.ToLower())))
+                        if (!sortableBindingList4.Contains(sachkonto4) && (sachkonto4.Name.ToLower().Contains(strTerm.ToLower()) || sachkonto4.ID.ToString().ToLower().Contains(strTerm.ToLower())))
                         {
                             sortableBindingList4.Add(sachkonto4);
                         }
@@ -805,17 +801,16 @@ namespace Lanvitra.Basis.UI.Dialogs
                 foreach (Konto item5 in tempAllLists[2])
                 {
                     Kreditor kreditor = (Kreditor)item5;
-                    if (array.Length == 0)
+                    if (strTerms.Length == 0)
                     {
                         sortableBindingList5.Add(kreditor);
                         continue;
                     }
-                    string[] array6 = array;
-                    foreach (string text5 in array6)
+                    foreach (string strTerm in strTerms)
                     {
                         // Supplier and customer accounts are also matched on Name2, Strasse, Ort
                         // and Alpha, but not on PLZ.
-                        if (!sortableBindingList5.Contains(kreditor) && (kreditor.Name1.ToLower().Contains(text5.ToLower()) || kreditor.Name2.ToLower().Contains(text5.ToLower()) || kreditor.Strasse.ToLower().Contains(text5.ToLower()) || kreditor.Ort.ToLower().Contains(text5.ToLower()) || kreditor.Alpha.ToLower().Contains(text5.ToLower()) || kreditor.ID.ToString().ToLower().Contains(text5.ToLower())))
+                        if (!sortableBindingList5.Contains(kreditor) && (kreditor.Name1.ToLower().Contains(strTerm.ToLower()) || kreditor.Name2.ToLower().Contains(strTerm.ToLower()) || kreditor.Strasse.ToLower().Contains(strTerm.ToLower()) || kreditor.Ort.ToLower().Contains(strTerm.ToLower()) || kreditor.Alpha.ToLower().Contains(strTerm.ToLower()) || kreditor.ID.ToString().ToLower().Contains(strTerm.ToLower())))
                         {
                             sortableBindingList5.Add(kreditor);
                         }
@@ -833,15 +828,14 @@ namespace Lanvitra.Basis.UI.Dialogs
             foreach (Konto item6 in tempAllLists[1])
             {
                 Debitor debitor = (Debitor)item6;
-                if (array.Length == 0)
+                if (strTerms.Length == 0)
                 {
                     sortableBindingList6.Add(debitor);
                     continue;
                 }
-                string[] array7 = array;
-                foreach (string text6 in array7)
+                foreach (string strTerm in strTerms)
                 {
-                    if (!sortableBindingList6.Contains(debitor) && (debitor.Name1.ToLower().Contains(text6.ToLower()) || debitor.Name2.ToLower().Contains(text6.ToLower()) || debitor.Strasse.ToLower().Contains(text6.ToLower()) || debitor.Ort.ToLower().Contains(text6.ToLower()) || debitor.Alpha.ToLower().Contains(text6.ToLower()) || debitor.ID.ToString().ToLower().Contains(text6.ToLower())))
+                    if (!sortableBindingList6.Contains(debitor) && (debitor.Name1.ToLower().Contains(strTerm.ToLower()) || debitor.Name2.ToLower().Contains(strTerm.ToLower()) || debitor.Strasse.ToLower().Contains(strTerm.ToLower()) || debitor.Ort.ToLower().Contains(strTerm.ToLower()) || debitor.Alpha.ToLower().Contains(strTerm.ToLower()) || debitor.ID.ToString().ToLower().Contains(strTerm.ToLower())))
                     {
                         sortableBindingList6.Add(debitor);
                     }
