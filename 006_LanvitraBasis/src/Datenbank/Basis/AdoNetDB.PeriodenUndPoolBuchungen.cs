@@ -399,7 +399,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
                                         if (habenKonto.HasValue && ExtensionMethods.GetKontoType(kontoBuchung.HabenKonto) == KontoType.Debitor)
                                         {
                                             KontoBuchung copy = new KontoBuchung();
-                                            copy.CopyFrom((Buchung)kontoBuchung);
+                                            copy.CopyFrom(kontoBuchung);
                                             copy.ReferenceKonto = kontoBuchung.HabenKonto;
                                             // The copy is added before the original posting, so it
                                             // comes first in the result.
@@ -413,7 +413,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
                                         if (sollKonto2.HasValue && ExtensionMethods.GetKontoType(kontoBuchung.SollKonto) == KontoType.Debitor)
                                         {
                                             KontoBuchung copy = new KontoBuchung();
-                                            copy.CopyFrom((Buchung)kontoBuchung);
+                                            copy.CopyFrom(kontoBuchung);
                                             copy.ReferenceKonto = kontoBuchung.SollKonto;
                                             result.Add(copy);
                                         }
@@ -429,7 +429,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
                                         if (habenKonto.HasValue && ExtensionMethods.GetKontoType(kontoBuchung.HabenKonto) == KontoType.Kreditor)
                                         {
                                             KontoBuchung copy = new KontoBuchung();
-                                            copy.CopyFrom((Buchung)kontoBuchung);
+                                            copy.CopyFrom(kontoBuchung);
                                             copy.ReferenceKonto = kontoBuchung.HabenKonto;
                                             result.Add(copy);
                                         }
@@ -441,7 +441,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
                                         if (sollKonto2.HasValue && ExtensionMethods.GetKontoType(kontoBuchung.SollKonto) == KontoType.Kreditor)
                                         {
                                             KontoBuchung copy = new KontoBuchung();
-                                            copy.CopyFrom((Buchung)kontoBuchung);
+                                            copy.CopyFrom(kontoBuchung);
                                             copy.ReferenceKonto = kontoBuchung.SollKonto;
                                             result.Add(copy);
                                         }
@@ -610,7 +610,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
                     try
                     {
                         cmd.Connection = dbConnection;
-                        cmd.CommandText = "SELECT LASTBUCH FROM PERIODE WHERE PERIODE IS NOT NULL AND PERIODE = " + this.GetSqlString(string.Format("{0:d4}", (object)(periode % 10000)));
+                        cmd.CommandText = "SELECT LASTBUCH FROM PERIODE WHERE PERIODE IS NOT NULL AND PERIODE = " + this.GetSqlString(string.Format("{0:d4}", periode % 10000));
                         using (DbDataReader dbDataReader = cmd.ExecuteReader())
                         {
                             if (dbDataReader.Read())
