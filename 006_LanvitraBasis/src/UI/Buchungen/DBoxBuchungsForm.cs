@@ -151,7 +151,7 @@ namespace Lanvitra.Basis.UI.Buchungen
 			// explicit call in the else branch is not needed there.
 			if (AppContext.Context.CurrentBuchung != null &&
 			    AppContext.Context.CurrentBuchung.Type != GetBuchungsType() &&
-			    (byte) AppContext.Context.CurrentBuchung.Type != 0)
+			    AppContext.Context.CurrentBuchung.Type != BuchungsType.Unknown)
 			{
 				AppContext.Context.CurrentBuchung = AppContext.Context.OpenBuchungen.Last.Value;
 			}
