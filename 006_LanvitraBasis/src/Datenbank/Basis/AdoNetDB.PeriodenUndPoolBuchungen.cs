@@ -94,16 +94,12 @@ namespace Lanvitra.Basis.Datenbank.Basis
                             KontoType kontoType2 = ExtensionMethods.GetKontoType(kontoBuchung.SollKonto);
                             foreach (Bewegung bewegung in kontoBuchung.Bewegungen)
                             {
-                                int? konto;
                                 if (bewegung.Konto.HasValue)
                                 {
                                     // A movement on a cash account is not also checked against the
                                     // bank accounts. hasBank is therefore set only by other
                                     // movements.
-                                    LinkedList<int> linkedList = kassekonten;
-                                    konto = bewegung.Konto;
-                                    int kontoNr = konto.Value;
-                                    if (linkedList.Contains(kontoNr))
+                                    if (kassekonten.Contains(bewegung.Konto.Value))
                                     {
                                         hasKasse = true;
                                         continue;
@@ -111,10 +107,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
                                 }
                                 if (bewegung.Konto.HasValue)
                                 {
-                                    LinkedList<int> linkedList = bankkonten;
-                                    konto = bewegung.Konto;
-                                    int kontoNr = konto.Value;
-                                    if (linkedList.Contains(kontoNr))
+                                    if (bankkonten.Contains(bewegung.Konto.Value))
                                         hasBank = true;
                                 }
                             }
@@ -154,13 +147,9 @@ namespace Lanvitra.Basis.Datenbank.Basis
                                     bool allowed = false;
                                     foreach (Bewegung bewegung in kontoBuchung.Bewegungen)
                                     {
-                                        int? konto = bewegung.Konto;
-                                        if (konto.HasValue)
+                                        if (bewegung.Konto.HasValue)
                                         {
-                                            LinkedList<int> rightAllowedKassen = AppContext.Context.CurrentBearbeiter.RightAllowedKassen;
-                                            konto = bewegung.Konto;
-                                            int kontoNr = konto.Value;
-                                            if (rightAllowedKassen.Contains(kontoNr))
+                                            if (AppContext.Context.CurrentBearbeiter.RightAllowedKassen.Contains(bewegung.Konto.Value))
                                             {
                                                 allowed = true;
                                                 break;
@@ -180,13 +169,9 @@ namespace Lanvitra.Basis.Datenbank.Basis
                                         allowed = true;
                                     foreach (Bewegung bewegung in kontoBuchung.Bewegungen)
                                     {
-                                        int? konto = bewegung.Konto;
-                                        if (konto.HasValue)
+                                        if (bewegung.Konto.HasValue)
                                         {
-                                            LinkedList<int> rightAllowedBanken = AppContext.Context.CurrentBearbeiter.RightAllowedBanken;
-                                            konto = bewegung.Konto;
-                                            int kontoNr = konto.Value;
-                                            if (rightAllowedBanken.Contains(kontoNr))
+                                            if (AppContext.Context.CurrentBearbeiter.RightAllowedBanken.Contains(bewegung.Konto.Value))
                                             {
                                                 allowed = true;
                                                 break;
@@ -296,13 +281,9 @@ namespace Lanvitra.Basis.Datenbank.Basis
                                 KontoType kontoType2 = ExtensionMethods.GetKontoType(kontoBuchung.SollKonto);
                                 foreach (Bewegung bewegung in kontoBuchung.Bewegungen)
                                 {
-                                    int? konto;
                                     if (bewegung.Konto.HasValue)
                                     {
-                                        LinkedList<int> linkedList = kassekonten;
-                                        konto = bewegung.Konto;
-                                        int kontoNr = konto.Value;
-                                        if (linkedList.Contains(kontoNr))
+                                        if (kassekonten.Contains(bewegung.Konto.Value))
                                         {
                                             hasKasse = true;
                                             continue;
@@ -310,10 +291,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
                                     }
                                     if (bewegung.Konto.HasValue)
                                     {
-                                        LinkedList<int> linkedList = bankkonten;
-                                        konto = bewegung.Konto;
-                                        int kontoNr = konto.Value;
-                                        if (linkedList.Contains(kontoNr))
+                                        if (bankkonten.Contains(bewegung.Konto.Value))
                                             hasBank = true;
                                     }
                                 }
@@ -345,13 +323,9 @@ namespace Lanvitra.Basis.Datenbank.Basis
                                         bool allowed = false;
                                         foreach (Bewegung bewegung in kontoBuchung.Bewegungen)
                                         {
-                                            int? konto = bewegung.Konto;
-                                            if (konto.HasValue)
+                                            if (bewegung.Konto.HasValue)
                                             {
-                                                LinkedList<int> rightAllowedKassen = AppContext.Context.CurrentBearbeiter.RightAllowedKassen;
-                                                konto = bewegung.Konto;
-                                                int kontoNr = konto.Value;
-                                                if (rightAllowedKassen.Contains(kontoNr))
+                                                if (AppContext.Context.CurrentBearbeiter.RightAllowedKassen.Contains(bewegung.Konto.Value))
                                                 {
                                                     allowed = true;
                                                     break;
@@ -368,13 +342,9 @@ namespace Lanvitra.Basis.Datenbank.Basis
                                             allowed = true;
                                         foreach (Bewegung bewegung in kontoBuchung.Bewegungen)
                                         {
-                                            int? konto = bewegung.Konto;
-                                            if (konto.HasValue)
+                                            if (bewegung.Konto.HasValue)
                                             {
-                                                LinkedList<int> rightAllowedBanken = AppContext.Context.CurrentBearbeiter.RightAllowedBanken;
-                                                konto = bewegung.Konto;
-                                                int kontoNr = konto.Value;
-                                                if (rightAllowedBanken.Contains(kontoNr))
+                                                if (AppContext.Context.CurrentBearbeiter.RightAllowedBanken.Contains(bewegung.Konto.Value))
                                                 {
                                                     allowed = true;
                                                     break;
