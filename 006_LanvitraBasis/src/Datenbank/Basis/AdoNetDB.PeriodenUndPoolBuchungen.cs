@@ -127,17 +127,13 @@ namespace Lanvitra.Basis.Datenbank.Basis
                                     // With restricted search, a customer or supplier side needs
                                     // the matching invoice or credit note right. This applies only
                                     // when the posting touches neither cash nor bank.
-                                    int? habenKonto = kontoBuchung.HabenKonto;
-                                    if (habenKonto.HasValue && ExtensionMethods.GetKontoType(kontoBuchung.HabenKonto) == KontoType.Kreditor && (!AppContext.Context.CurrentBearbeiter.RightRechnungVonLieferant && !hasKasse) && !hasBank)
+                                    if (kontoBuchung.HabenKonto.HasValue && ExtensionMethods.GetKontoType(kontoBuchung.HabenKonto) == KontoType.Kreditor && (!AppContext.Context.CurrentBearbeiter.RightRechnungVonLieferant && !hasKasse) && !hasBank)
                                         continue;
-                                    int? sollKonto = kontoBuchung.SollKonto;
-                                    if (sollKonto.HasValue && ExtensionMethods.GetKontoType(kontoBuchung.SollKonto) == KontoType.Kreditor && (!AppContext.Context.CurrentBearbeiter.RightGutschriftVonLieferant && !hasKasse) && !hasBank)
+                                    if (kontoBuchung.SollKonto.HasValue && ExtensionMethods.GetKontoType(kontoBuchung.SollKonto) == KontoType.Kreditor && (!AppContext.Context.CurrentBearbeiter.RightGutschriftVonLieferant && !hasKasse) && !hasBank)
                                         continue;
-                                    habenKonto = kontoBuchung.HabenKonto;
-                                    if (habenKonto.HasValue && ExtensionMethods.GetKontoType(kontoBuchung.HabenKonto) == KontoType.Debitor && (!AppContext.Context.CurrentBearbeiter.RightGutschriftAnKunde && !hasKasse) && !hasBank)
+                                    if (kontoBuchung.HabenKonto.HasValue && ExtensionMethods.GetKontoType(kontoBuchung.HabenKonto) == KontoType.Debitor && (!AppContext.Context.CurrentBearbeiter.RightGutschriftAnKunde && !hasKasse) && !hasBank)
                                         continue;
-                                    sollKonto = kontoBuchung.SollKonto;
-                                    if (sollKonto.HasValue && ExtensionMethods.GetKontoType(kontoBuchung.SollKonto) == KontoType.Debitor && (!AppContext.Context.CurrentBearbeiter.RightRechnungAnKunde && !hasKasse) && !hasBank)
+                                    if (kontoBuchung.SollKonto.HasValue && ExtensionMethods.GetKontoType(kontoBuchung.SollKonto) == KontoType.Debitor && (!AppContext.Context.CurrentBearbeiter.RightRechnungAnKunde && !hasKasse) && !hasBank)
                                         continue;
                                 }
                                 // Without the right to all cash accounts, at least one movement
@@ -303,17 +299,13 @@ namespace Lanvitra.Basis.Datenbank.Basis
                                     }
                                     else if (!AppContext.Context.CurrentBearbeiter.RightAllSearch && AppContext.Context.CurrentBearbeiter.RightSearch)
                                     {
-                                        int? habenKonto = kontoBuchung.HabenKonto;
-                                        if (habenKonto.HasValue && ExtensionMethods.GetKontoType(kontoBuchung.HabenKonto) == KontoType.Kreditor && (!AppContext.Context.CurrentBearbeiter.RightRechnungVonLieferant && !hasKasse) && !hasBank)
+                                        if (kontoBuchung.HabenKonto.HasValue && ExtensionMethods.GetKontoType(kontoBuchung.HabenKonto) == KontoType.Kreditor && (!AppContext.Context.CurrentBearbeiter.RightRechnungVonLieferant && !hasKasse) && !hasBank)
                                             continue;
-                                        int? sollKonto = kontoBuchung.SollKonto;
-                                        if (sollKonto.HasValue && ExtensionMethods.GetKontoType(kontoBuchung.SollKonto) == KontoType.Kreditor && (!AppContext.Context.CurrentBearbeiter.RightGutschriftVonLieferant && !hasKasse) && !hasBank)
+                                        if (kontoBuchung.SollKonto.HasValue && ExtensionMethods.GetKontoType(kontoBuchung.SollKonto) == KontoType.Kreditor && (!AppContext.Context.CurrentBearbeiter.RightGutschriftVonLieferant && !hasKasse) && !hasBank)
                                             continue;
-                                        habenKonto = kontoBuchung.HabenKonto;
-                                        if (habenKonto.HasValue && ExtensionMethods.GetKontoType(kontoBuchung.HabenKonto) == KontoType.Debitor && (!AppContext.Context.CurrentBearbeiter.RightGutschriftAnKunde && !hasKasse) && !hasBank)
+                                        if (kontoBuchung.HabenKonto.HasValue && ExtensionMethods.GetKontoType(kontoBuchung.HabenKonto) == KontoType.Debitor && (!AppContext.Context.CurrentBearbeiter.RightGutschriftAnKunde && !hasKasse) && !hasBank)
                                             continue;
-                                        sollKonto = kontoBuchung.SollKonto;
-                                        if (sollKonto.HasValue && ExtensionMethods.GetKontoType(kontoBuchung.SollKonto) == KontoType.Debitor && (!AppContext.Context.CurrentBearbeiter.RightRechnungAnKunde && !hasKasse) && !hasBank)
+                                        if (kontoBuchung.SollKonto.HasValue && ExtensionMethods.GetKontoType(kontoBuchung.SollKonto) == KontoType.Debitor && (!AppContext.Context.CurrentBearbeiter.RightRechnungAnKunde && !hasKasse) && !hasBank)
                                         {
                                             continue;
                                         }
@@ -361,12 +353,10 @@ namespace Lanvitra.Basis.Datenbank.Basis
                                 // twice.
                                 if (sammelkontoDebitorCheck)
                                 {
-                                    int? sollKonto = kontoBuchung.SollKonto;
-                                    if (sollKonto.HasValue && ExtensionMethods.GetKontoType(kontoBuchung.SollKonto) == KontoType.Debitor)
+                                    if (kontoBuchung.SollKonto.HasValue && ExtensionMethods.GetKontoType(kontoBuchung.SollKonto) == KontoType.Debitor)
                                     {
                                         kontoBuchung.ReferenceKonto = kontoBuchung.SollKonto;
-                                        int? habenKonto = kontoBuchung.HabenKonto;
-                                        if (habenKonto.HasValue && ExtensionMethods.GetKontoType(kontoBuchung.HabenKonto) == KontoType.Debitor)
+                                        if (kontoBuchung.HabenKonto.HasValue && ExtensionMethods.GetKontoType(kontoBuchung.HabenKonto) == KontoType.Debitor)
                                         {
                                             KontoBuchung copy = new KontoBuchung();
                                             copy.CopyFrom(kontoBuchung);
@@ -379,8 +369,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
                                     else
                                     {
                                         kontoBuchung.ReferenceKonto = kontoBuchung.HabenKonto;
-                                        int? sollKonto2 = kontoBuchung.SollKonto;
-                                        if (sollKonto2.HasValue && ExtensionMethods.GetKontoType(kontoBuchung.SollKonto) == KontoType.Debitor)
+                                        if (kontoBuchung.SollKonto.HasValue && ExtensionMethods.GetKontoType(kontoBuchung.SollKonto) == KontoType.Debitor)
                                         {
                                             KontoBuchung copy = new KontoBuchung();
                                             copy.CopyFrom(kontoBuchung);
@@ -391,12 +380,10 @@ namespace Lanvitra.Basis.Datenbank.Basis
                                 }
                                 else if (sammelkontoKreditorCheck)
                                 {
-                                    int? sollKonto = kontoBuchung.SollKonto;
-                                    if (sollKonto.HasValue && ExtensionMethods.GetKontoType(kontoBuchung.SollKonto) == KontoType.Kreditor)
+                                    if (kontoBuchung.SollKonto.HasValue && ExtensionMethods.GetKontoType(kontoBuchung.SollKonto) == KontoType.Kreditor)
                                     {
                                         kontoBuchung.ReferenceKonto = kontoBuchung.SollKonto;
-                                        int? habenKonto = kontoBuchung.HabenKonto;
-                                        if (habenKonto.HasValue && ExtensionMethods.GetKontoType(kontoBuchung.HabenKonto) == KontoType.Kreditor)
+                                        if (kontoBuchung.HabenKonto.HasValue && ExtensionMethods.GetKontoType(kontoBuchung.HabenKonto) == KontoType.Kreditor)
                                         {
                                             KontoBuchung copy = new KontoBuchung();
                                             copy.CopyFrom(kontoBuchung);
@@ -407,8 +394,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
                                     else
                                     {
                                         kontoBuchung.ReferenceKonto = kontoBuchung.HabenKonto;
-                                        int? sollKonto2 = kontoBuchung.SollKonto;
-                                        if (sollKonto2.HasValue && ExtensionMethods.GetKontoType(kontoBuchung.SollKonto) == KontoType.Kreditor)
+                                        if (kontoBuchung.SollKonto.HasValue && ExtensionMethods.GetKontoType(kontoBuchung.SollKonto) == KontoType.Kreditor)
                                         {
                                             KontoBuchung copy = new KontoBuchung();
                                             copy.CopyFrom(kontoBuchung);
