@@ -90,8 +90,8 @@ namespace Lanvitra.Basis.Datenbank.Basis
                             KontoBuchung kontoBuchung = this.GetKontoBuchung(iBuchnr, iKonto, (iKonto.HasValue && sammelkontoDebitor.ContainsKey(iKonto.Value)), iKonto.HasValue && sammelkontoKreditor.ContainsKey(iKonto.Value), dbConnection);
                             bool hasKasse = false;
                             bool hasBank = false;
-                            KontoType kontoType1 = ExtensionMethods.GetKontoType(kontoBuchung.HabenKonto);
-                            KontoType kontoType2 = ExtensionMethods.GetKontoType(kontoBuchung.SollKonto);
+                            KontoType habenKontoType = ExtensionMethods.GetKontoType(kontoBuchung.HabenKonto);
+                            KontoType sollKontoType = ExtensionMethods.GetKontoType(kontoBuchung.SollKonto);
                             foreach (Bewegung bewegung in kontoBuchung.Bewegungen)
                             {
                                 if (bewegung.Konto.HasValue)
@@ -113,7 +113,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
                             }
                             // The rights checks below run only when this condition holds. Postings
                             // that do not meet it are added without any rights filtering.
-                            if (kontoType1 != KontoType.Debitor && AppContext.Context.CurrentBearbeiter.RightGutschriftAnKunde && AppContext.Context.CurrentBearbeiter.RightRechnungAnKunde || kontoType2 != KontoType.Kreditor && AppContext.Context.CurrentBearbeiter.RightRechnungVonLieferant && AppContext.Context.CurrentBearbeiter.RightGutschriftVonLieferant)
+                            if (habenKontoType != KontoType.Debitor && AppContext.Context.CurrentBearbeiter.RightGutschriftAnKunde && AppContext.Context.CurrentBearbeiter.RightRechnungAnKunde || sollKontoType != KontoType.Kreditor && AppContext.Context.CurrentBearbeiter.RightRechnungVonLieferant && AppContext.Context.CurrentBearbeiter.RightGutschriftVonLieferant)
                             {
                                 // Drops postings by payment kind. A posting touching only cash
                                 // needs the cash book right and the payment search right. One
@@ -273,8 +273,8 @@ namespace Lanvitra.Basis.Datenbank.Basis
                                 this.CreateBewegungenFromBuchung(dbConnection, kontoBuchung, index.ToString(), dictDebitor);
                                 bool hasKasse = false;
                                 bool hasBank = false;
-                                KontoType kontoType1 = ExtensionMethods.GetKontoType(kontoBuchung.HabenKonto);
-                                KontoType kontoType2 = ExtensionMethods.GetKontoType(kontoBuchung.SollKonto);
+                                KontoType habenKontoType = ExtensionMethods.GetKontoType(kontoBuchung.HabenKonto);
+                                KontoType sollKontoType = ExtensionMethods.GetKontoType(kontoBuchung.SollKonto);
                                 foreach (Bewegung bewegung in kontoBuchung.Bewegungen)
                                 {
                                     if (bewegung.Konto.HasValue)
@@ -291,7 +291,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
                                             hasBank = true;
                                     }
                                 }
-                                if (kontoType1 != KontoType.Debitor && AppContext.Context.CurrentBearbeiter.RightGutschriftAnKunde && AppContext.Context.CurrentBearbeiter.RightRechnungAnKunde || kontoType2 != KontoType.Kreditor && AppContext.Context.CurrentBearbeiter.RightRechnungVonLieferant && AppContext.Context.CurrentBearbeiter.RightGutschriftVonLieferant)
+                                if (habenKontoType != KontoType.Debitor && AppContext.Context.CurrentBearbeiter.RightGutschriftAnKunde && AppContext.Context.CurrentBearbeiter.RightRechnungAnKunde || sollKontoType != KontoType.Kreditor && AppContext.Context.CurrentBearbeiter.RightRechnungVonLieferant && AppContext.Context.CurrentBearbeiter.RightGutschriftVonLieferant)
                                 {
                                     if (hasKasse && !hasBank && (noSearchPayments || !rightKassenbuch) || hasBank && !hasKasse && (noSearchPayments || !rightBank) || hasBank & hasKasse && (noSearchPayments || !rightKassenbuch && !rightBank) || !hasBank && !hasKasse && !rightRechnungen)
                                     {
