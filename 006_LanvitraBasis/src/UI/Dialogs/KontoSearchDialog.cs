@@ -341,7 +341,7 @@ namespace Lanvitra.Basis.UI.Dialogs
                 // then does the dialog jump to another tab, so a tab the user chose and that still
                 // has rows is never switched away from.
                 bool bSelectedTabEmpty = false;
-                SortableBindingList<Konto> sortableBindingList;
+                SortableBindingList<Konto> cachedList;
                 // The Sonstige tab exists only for KontoType.Alle or when SwitzerlandUnkownAsSako
                 // is set, the same rule the constructors use to keep that tab. The list is fetched
                 // with KontoType.Unknown.
@@ -352,7 +352,7 @@ namespace Lanvitra.Basis.UI.Dialogs
                     // exists, an empty result is filtered again instead of being fetched again.
                     if (bForce || (bindingSourceSonstige.Count <= 0 && !tempAllLists.ContainsKey(31)))
                     {
-                        sortableBindingList = new SortableBindingList<Konto>();
+                        cachedList = new SortableBindingList<Konto>();
                         // Remove before Add, because Dictionary.Add throws on a key that is
                         // already present when a forced reload replaces the cache.
                         tempAllLists.Remove(31);
@@ -362,26 +362,26 @@ namespace Lanvitra.Basis.UI.Dialogs
                         // accounts back until a forced reload with the box cleared.
                         if (checkHideUnused.Checked)
                         {
-                            SortableBindingList<Sachkonto> sortableBindingList2 = new SortableBindingList<Sachkonto>();
-                            foreach (Sachkonto item in sachkonten)
+                            SortableBindingList<Sachkonto> usedList = new SortableBindingList<Sachkonto>();
+                            foreach (Sachkonto sachkonto in sachkonten)
                             {
-                                if (item.IsBebucht)
+                                if (sachkonto.IsBebucht)
                                 {
-                                    sortableBindingList2.Add(item);
-                                    sortableBindingList.Add(item);
+                                    usedList.Add(sachkonto);
+                                    cachedList.Add(sachkonto);
                                 }
                             }
-                            bindingSourceSonstige.DataSource = sortableBindingList2;
-                            tempAllLists.Add(31, sortableBindingList);
+                            bindingSourceSonstige.DataSource = usedList;
+                            tempAllLists.Add(31, cachedList);
                         }
                         else
                         {
                             bindingSourceSonstige.DataSource = sachkonten;
-                            foreach (Sachkonto item2 in sachkonten)
+                            foreach (Sachkonto sachkonto in sachkonten)
                             {
-                                sortableBindingList.Add(item2);
+                                cachedList.Add(sachkonto);
                             }
-                            tempAllLists.Add(31, sortableBindingList);
+                            tempAllLists.Add(31, cachedList);
                         }
                     }
                     else
@@ -414,31 +414,31 @@ namespace Lanvitra.Basis.UI.Dialogs
                     // FilterList must use the same key.
                     if (bForce || (bindingSourceFinanzkonto.Count <= 0 && !tempAllLists.ContainsKey(16)))
                     {
-                        sortableBindingList = new SortableBindingList<Konto>();
+                        cachedList = new SortableBindingList<Konto>();
                         tempAllLists.Remove(16);
-                        SortableBindingList<Sachkonto> sachkonten2 = AppContext.Context.DBContext.GetSachkonten(KontoType.Finanzkonto, (bWithoutText ? null : textFilter.Text), checkVorjahrSako.Checked);
+                        SortableBindingList<Sachkonto> sachkonten = AppContext.Context.DBContext.GetSachkonten(KontoType.Finanzkonto, (bWithoutText ? null : textFilter.Text), checkVorjahrSako.Checked);
                         if (checkHideUnused.Checked)
                         {
-                            SortableBindingList<Sachkonto> sortableBindingList3 = new SortableBindingList<Sachkonto>();
-                            foreach (Sachkonto item3 in sachkonten2)
+                            SortableBindingList<Sachkonto> usedList = new SortableBindingList<Sachkonto>();
+                            foreach (Sachkonto sachkonto in sachkonten)
                             {
-                                if (item3.IsBebucht)
+                                if (sachkonto.IsBebucht)
                                 {
-                                    sortableBindingList3.Add(item3);
-                                    sortableBindingList.Add(item3);
+                                    usedList.Add(sachkonto);
+                                    cachedList.Add(sachkonto);
                                 }
                             }
-                            bindingSourceFinanzkonto.DataSource = sortableBindingList3;
-                            tempAllLists.Add(16, sortableBindingList);
+                            bindingSourceFinanzkonto.DataSource = usedList;
+                            tempAllLists.Add(16, cachedList);
                         }
                         else
                         {
-                            bindingSourceFinanzkonto.DataSource = sachkonten2;
-                            foreach (Sachkonto item4 in sachkonten2)
+                            bindingSourceFinanzkonto.DataSource = sachkonten;
+                            foreach (Sachkonto sachkonto in sachkonten)
                             {
-                                sortableBindingList.Add(item4);
+                                cachedList.Add(sachkonto);
                             }
-                            tempAllLists.Add(16, sortableBindingList);
+                            tempAllLists.Add(16, cachedList);
                         }
                     }
                     else
@@ -465,31 +465,31 @@ namespace Lanvitra.Basis.UI.Dialogs
                     // This uses the same cache rule, under key 4.
                     if (bForce || (bindingSourceKostenkonto.Count <= 0 && !tempAllLists.ContainsKey(4)))
                     {
-                        sortableBindingList = new SortableBindingList<Konto>();
+                        cachedList = new SortableBindingList<Konto>();
                         tempAllLists.Remove(4);
-                        SortableBindingList<Sachkonto> sachkonten3 = AppContext.Context.DBContext.GetSachkonten(KontoType.Kostenkonto, (bWithoutText ? null : textFilter.Text), checkVorjahrSako.Checked);
+                        SortableBindingList<Sachkonto> sachkonten = AppContext.Context.DBContext.GetSachkonten(KontoType.Kostenkonto, (bWithoutText ? null : textFilter.Text), checkVorjahrSako.Checked);
                         if (checkHideUnused.Checked)
                         {
-                            SortableBindingList<Sachkonto> sortableBindingList4 = new SortableBindingList<Sachkonto>();
-                            foreach (Sachkonto item5 in sachkonten3)
+                            SortableBindingList<Sachkonto> usedList = new SortableBindingList<Sachkonto>();
+                            foreach (Sachkonto sachkonto in sachkonten)
                             {
-                                if (item5.IsBebucht)
+                                if (sachkonto.IsBebucht)
                                 {
-                                    sortableBindingList4.Add(item5);
-                                    sortableBindingList.Add(item5);
+                                    usedList.Add(sachkonto);
+                                    cachedList.Add(sachkonto);
                                 }
                             }
-                            bindingSourceKostenkonto.DataSource = sortableBindingList4;
-                            tempAllLists.Add(4, sortableBindingList);
+                            bindingSourceKostenkonto.DataSource = usedList;
+                            tempAllLists.Add(4, cachedList);
                         }
                         else
                         {
-                            bindingSourceKostenkonto.DataSource = sachkonten3;
-                            foreach (Sachkonto item6 in sachkonten3)
+                            bindingSourceKostenkonto.DataSource = sachkonten;
+                            foreach (Sachkonto sachkonto in sachkonten)
                             {
-                                sortableBindingList.Add(item6);
+                                cachedList.Add(sachkonto);
                             }
-                            tempAllLists.Add(4, sortableBindingList);
+                            tempAllLists.Add(4, cachedList);
                         }
                     }
                     else
@@ -516,31 +516,31 @@ namespace Lanvitra.Basis.UI.Dialogs
                     // This uses the same cache rule, under key 8.
                     if (bForce || (bindingSourceErloeskonto.Count <= 0 && !tempAllLists.ContainsKey(8)))
                     {
-                        sortableBindingList = new SortableBindingList<Konto>();
+                        cachedList = new SortableBindingList<Konto>();
                         tempAllLists.Remove(8);
-                        SortableBindingList<Sachkonto> sachkonten4 = AppContext.Context.DBContext.GetSachkonten(KontoType.Erloeskonto, (bWithoutText ? null : textFilter.Text), checkVorjahrSako.Checked);
+                        SortableBindingList<Sachkonto> sachkonten = AppContext.Context.DBContext.GetSachkonten(KontoType.Erloeskonto, (bWithoutText ? null : textFilter.Text), checkVorjahrSako.Checked);
                         if (checkHideUnused.Checked)
                         {
-                            SortableBindingList<Sachkonto> sortableBindingList5 = new SortableBindingList<Sachkonto>();
-                            foreach (Sachkonto item7 in sachkonten4)
+                            SortableBindingList<Sachkonto> usedList = new SortableBindingList<Sachkonto>();
+                            foreach (Sachkonto sachkonto in sachkonten)
                             {
-                                if (item7.IsBebucht)
+                                if (sachkonto.IsBebucht)
                                 {
-                                    sortableBindingList5.Add(item7);
-                                    sortableBindingList.Add(item7);
+                                    usedList.Add(sachkonto);
+                                    cachedList.Add(sachkonto);
                                 }
                             }
-                            bindingSourceErloeskonto.DataSource = sortableBindingList5;
-                            tempAllLists.Add(8, sortableBindingList);
+                            bindingSourceErloeskonto.DataSource = usedList;
+                            tempAllLists.Add(8, cachedList);
                         }
                         else
                         {
-                            bindingSourceErloeskonto.DataSource = sachkonten4;
-                            foreach (Sachkonto item8 in sachkonten4)
+                            bindingSourceErloeskonto.DataSource = sachkonten;
+                            foreach (Sachkonto sachkonto in sachkonten)
                             {
-                                sortableBindingList.Add(item8);
+                                cachedList.Add(sachkonto);
                             }
-                            tempAllLists.Add(8, sortableBindingList);
+                            tempAllLists.Add(8, cachedList);
                         }
                     }
                     else
@@ -568,31 +568,31 @@ namespace Lanvitra.Basis.UI.Dialogs
                     // only the ledger account tabs.
                     if (bForce || (bindingSourceKreditor.Count <= 0 && !tempAllLists.ContainsKey(2)))
                     {
-                        sortableBindingList = new SortableBindingList<Konto>();
+                        cachedList = new SortableBindingList<Konto>();
                         tempAllLists.Remove(2);
                         SortableBindingList<Kreditor> kreditoren = AppContext.Context.DBContext.GetKreditoren(bWithoutText ? null : textFilter.Text);
                         if (checkHideUnused.Checked)
                         {
-                            SortableBindingList<Kreditor> sortableBindingList6 = new SortableBindingList<Kreditor>();
-                            foreach (Kreditor item9 in kreditoren)
+                            SortableBindingList<Kreditor> usedList = new SortableBindingList<Kreditor>();
+                            foreach (Kreditor kreditor in kreditoren)
                             {
-                                if (item9.IsBebucht)
+                                if (kreditor.IsBebucht)
                                 {
-                                    sortableBindingList6.Add(item9);
-                                    sortableBindingList.Add(item9);
+                                    usedList.Add(kreditor);
+                                    cachedList.Add(kreditor);
                                 }
                             }
-                            bindingSourceKreditor.DataSource = sortableBindingList6;
-                            tempAllLists.Add(2, sortableBindingList);
+                            bindingSourceKreditor.DataSource = usedList;
+                            tempAllLists.Add(2, cachedList);
                         }
                         else
                         {
                             bindingSourceKreditor.DataSource = kreditoren;
-                            foreach (Kreditor item10 in kreditoren)
+                            foreach (Kreditor kreditor in kreditoren)
                             {
-                                sortableBindingList.Add(item10);
+                                cachedList.Add(kreditor);
                             }
-                            tempAllLists.Add(2, sortableBindingList);
+                            tempAllLists.Add(2, cachedList);
                         }
                     }
                     else
@@ -620,31 +620,31 @@ namespace Lanvitra.Basis.UI.Dialogs
                     // iTabWithRows = 5 here overrides any earlier tab.
                     if (bForce || (bindingSourceDebitor.Count <= 0 && !tempAllLists.ContainsKey(1)))
                     {
-                        sortableBindingList = new SortableBindingList<Konto>();
+                        cachedList = new SortableBindingList<Konto>();
                         tempAllLists.Remove(1);
                         SortableBindingList<Debitor> debitoren = AppContext.Context.DBContext.GetDebitoren(bWithoutText ? null : textFilter.Text);
                         if (checkHideUnused.Checked)
                         {
-                            SortableBindingList<Debitor> sortableBindingList7 = new SortableBindingList<Debitor>();
-                            foreach (Debitor item11 in debitoren)
+                            SortableBindingList<Debitor> usedList = new SortableBindingList<Debitor>();
+                            foreach (Debitor debitor in debitoren)
                             {
-                                if (item11.IsBebucht)
+                                if (debitor.IsBebucht)
                                 {
-                                    sortableBindingList7.Add(item11);
-                                    sortableBindingList.Add(item11);
+                                    usedList.Add(debitor);
+                                    cachedList.Add(debitor);
                                 }
                             }
-                            bindingSourceDebitor.DataSource = sortableBindingList7;
-                            tempAllLists.Add(1, sortableBindingList);
+                            bindingSourceDebitor.DataSource = usedList;
+                            tempAllLists.Add(1, cachedList);
                         }
                         else
                         {
                             bindingSourceDebitor.DataSource = debitoren;
-                            foreach (Debitor item12 in debitoren)
+                            foreach (Debitor debitor in debitoren)
                             {
-                                sortableBindingList.Add(item12);
+                                cachedList.Add(debitor);
                             }
-                            tempAllLists.Add(1, sortableBindingList);
+                            tempAllLists.Add(1, cachedList);
                         }
                     }
                     else
