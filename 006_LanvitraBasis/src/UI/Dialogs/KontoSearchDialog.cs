@@ -711,112 +711,112 @@ namespace Lanvitra.Basis.UI.Dialogs
             string[] strTerms = textFilter.Text.Split(new char[1] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             if (typeToFilter == 31)
             {
-                SortableBindingList<Sachkonto> sortableBindingList = new SortableBindingList<Sachkonto>();
-                foreach (Konto item in tempAllLists[31])
+                SortableBindingList<Sachkonto> filteredSachkonten = new SortableBindingList<Sachkonto>();
+                foreach (Konto konto in tempAllLists[31])
                 {
-                    Sachkonto sachkonto = (Sachkonto)item;
+                    Sachkonto sachkonto = (Sachkonto)konto;
                     if (strTerms.Length == 0)
                     {
-                        sortableBindingList.Add(sachkonto);
+                        filteredSachkonten.Add(sachkonto);
                         continue;
                     }
                     foreach (string strTerm in strTerms)
                     {
                         // The Contains check keeps a row that matches several terms from being
                         // added more than once. Ledger accounts are matched on Name and ID only.
-                        if (!sortableBindingList.Contains(sachkonto) && (sachkonto.Name.ToLower().Contains(strTerm.ToLower()) || sachkonto.ID.ToString().ToLower().Contains(strTerm.ToLower())))
+                        if (!filteredSachkonten.Contains(sachkonto) && (sachkonto.Name.ToLower().Contains(strTerm.ToLower()) || sachkonto.ID.ToString().ToLower().Contains(strTerm.ToLower())))
                         {
-                            sortableBindingList.Add(sachkonto);
+                            filteredSachkonten.Add(sachkonto);
                         }
                     }
                 }
-                bindingSourceSonstige.DataSource = sortableBindingList;
+                bindingSourceSonstige.DataSource = filteredSachkonten;
             }
             if (typeToFilter == 16)
             {
-                SortableBindingList<Sachkonto> sortableBindingList2 = new SortableBindingList<Sachkonto>();
-                foreach (Konto item2 in tempAllLists[16])
+                SortableBindingList<Sachkonto> filteredSachkonten = new SortableBindingList<Sachkonto>();
+                foreach (Konto konto in tempAllLists[16])
                 {
-                    Sachkonto sachkonto2 = (Sachkonto)item2;
+                    Sachkonto sachkonto = (Sachkonto)konto;
                     if (strTerms.Length == 0)
                     {
-                        sortableBindingList2.Add(sachkonto2);
+                        filteredSachkonten.Add(sachkonto);
                         continue;
                     }
                     foreach (string strTerm in strTerms)
                     {
-                        if (!sortableBindingList2.Contains(sachkonto2) && (sachkonto2.Name.ToLower().Contains(strTerm.ToLower()) || sachkonto2.ID.ToString().ToLower().Contains(strTerm.ToLower())))
+                        if (!filteredSachkonten.Contains(sachkonto) && (sachkonto.Name.ToLower().Contains(strTerm.ToLower()) || sachkonto.ID.ToString().ToLower().Contains(strTerm.ToLower())))
                         {
-                            sortableBindingList2.Add(sachkonto2);
+                            filteredSachkonten.Add(sachkonto);
                         }
                     }
                 }
-                bindingSourceFinanzkonto.DataSource = sortableBindingList2;
+                bindingSourceFinanzkonto.DataSource = filteredSachkonten;
             }
             if (typeToFilter == 4)
             {
-                SortableBindingList<Sachkonto> sortableBindingList3 = new SortableBindingList<Sachkonto>();
-                foreach (Konto item3 in tempAllLists[4])
+                SortableBindingList<Sachkonto> filteredSachkonten = new SortableBindingList<Sachkonto>();
+                foreach (Konto konto in tempAllLists[4])
                 {
-                    Sachkonto sachkonto3 = (Sachkonto)item3;
+                    Sachkonto sachkonto = (Sachkonto)konto;
                     if (strTerms.Length == 0)
                     {
-                        sortableBindingList3.Add(sachkonto3);
+                        filteredSachkonten.Add(sachkonto);
                         continue;
                     }
                     foreach (string strTerm in strTerms)
                     {
-                        if (!sortableBindingList3.Contains(sachkonto3) && (sachkonto3.Name.ToLower().Contains(strTerm.ToLower()) || sachkonto3.ID.ToString().ToLower().Contains(strTerm.ToLower())))
+                        if (!filteredSachkonten.Contains(sachkonto) && (sachkonto.Name.ToLower().Contains(strTerm.ToLower()) || sachkonto.ID.ToString().ToLower().Contains(strTerm.ToLower())))
                         {
-                            sortableBindingList3.Add(sachkonto3);
+                            filteredSachkonten.Add(sachkonto);
                         }
                     }
                 }
-                bindingSourceKostenkonto.DataSource = sortableBindingList3;
+                bindingSourceKostenkonto.DataSource = filteredSachkonten;
             }
             if (typeToFilter == 8)
             {
-                SortableBindingList<Sachkonto> sortableBindingList4 = new SortableBindingList<Sachkonto>();
-                foreach (Konto item4 in tempAllLists[8])
+                SortableBindingList<Sachkonto> filteredSachkonten = new SortableBindingList<Sachkonto>();
+                foreach (Konto konto in tempAllLists[8])
                 {
-                    Sachkonto sachkonto4 = (Sachkonto)item4;
+                    Sachkonto sachkonto = (Sachkonto)konto;
                     if (strTerms.Length == 0)
                     {
-                        sortableBindingList4.Add(sachkonto4);
+                        filteredSachkonten.Add(sachkonto);
                         continue;
                     }
                     foreach (string strTerm in strTerms)
                     {
-                        if (!sortableBindingList4.Contains(sachkonto4) && (sachkonto4.Name.ToLower().Contains(strTerm.ToLower()) || sachkonto4.ID.ToString().ToLower().Contains(strTerm.ToLower())))
+                        if (!filteredSachkonten.Contains(sachkonto) && (sachkonto.Name.ToLower().Contains(strTerm.ToLower()) || sachkonto.ID.ToString().ToLower().Contains(strTerm.ToLower())))
                         {
-                            sortableBindingList4.Add(sachkonto4);
+                            filteredSachkonten.Add(sachkonto);
                         }
                     }
                 }
-                bindingSourceErloeskonto.DataSource = sortableBindingList4;
+                bindingSourceErloeskonto.DataSource = filteredSachkonten;
             }
             if (typeToFilter == 2)
             {
-                SortableBindingList<Kreditor> sortableBindingList5 = new SortableBindingList<Kreditor>();
-                foreach (Konto item5 in tempAllLists[2])
+                SortableBindingList<Kreditor> filteredKreditoren = new SortableBindingList<Kreditor>();
+                foreach (Konto konto in tempAllLists[2])
                 {
-                    Kreditor kreditor = (Kreditor)item5;
+                    Kreditor kreditor = (Kreditor)konto;
                     if (strTerms.Length == 0)
                     {
-                        sortableBindingList5.Add(kreditor);
+                        filteredKreditoren.Add(kreditor);
                         continue;
                     }
                     foreach (string strTerm in strTerms)
                     {
                         // Supplier and customer accounts are also matched on Name2, Strasse, Ort
                         // and Alpha, but not on PLZ.
-                        if (!sortableBindingList5.Contains(kreditor) && (kreditor.Name1.ToLower().Contains(strTerm.ToLower()) || kreditor.Name2.ToLower().Contains(strTerm.ToLower()) || kreditor.Strasse.ToLower().Contains(strTerm.ToLower()) || kreditor.Ort.ToLower().Contains(strTerm.ToLower()) || kreditor.Alpha.ToLower().Contains(strTerm.ToLower()) || kreditor.ID.ToString().ToLower().Contains(strTerm.ToLower())))
+                        if (!filteredKreditoren.Contains(kreditor) && (kreditor.Name1.ToLower().Contains(strTerm.ToLower()) || kreditor.Name2.ToLower().Contains(strTerm.ToLower()) || kreditor.Strasse.ToLower().Contains(strTerm.ToLower()) || kreditor.Ort.ToLower().Contains(strTerm.ToLower()) || kreditor.Alpha.ToLower().Contains(strTerm.ToLower()) || kreditor.ID.ToString().ToLower().Contains(strTerm.ToLower())))
                         {
-                            sortableBindingList5.Add(kreditor);
+                            filteredKreditoren.Add(kreditor);
                         }
                     }
                 }
-                bindingSourceKreditor.DataSource = sortableBindingList5;
+                bindingSourceKreditor.DataSource = filteredKreditoren;
             }
             // Customers are handled last. Any other key returns here without touching the customer
             // grid.
@@ -824,24 +824,24 @@ namespace Lanvitra.Basis.UI.Dialogs
             {
                 return;
             }
-            SortableBindingList<Debitor> sortableBindingList6 = new SortableBindingList<Debitor>();
-            foreach (Konto item6 in tempAllLists[1])
+            SortableBindingList<Debitor> filteredDebitoren = new SortableBindingList<Debitor>();
+            foreach (Konto konto in tempAllLists[1])
             {
-                Debitor debitor = (Debitor)item6;
+                Debitor debitor = (Debitor)konto;
                 if (strTerms.Length == 0)
                 {
-                    sortableBindingList6.Add(debitor);
+                    filteredDebitoren.Add(debitor);
                     continue;
                 }
                 foreach (string strTerm in strTerms)
                 {
-                    if (!sortableBindingList6.Contains(debitor) && (debitor.Name1.ToLower().Contains(strTerm.ToLower()) || debitor.Name2.ToLower().Contains(strTerm.ToLower()) || debitor.Strasse.ToLower().Contains(strTerm.ToLower()) || debitor.Ort.ToLower().Contains(strTerm.ToLower()) || debitor.Alpha.ToLower().Contains(strTerm.ToLower()) || debitor.ID.ToString().ToLower().Contains(strTerm.ToLower())))
+                    if (!filteredDebitoren.Contains(debitor) && (debitor.Name1.ToLower().Contains(strTerm.ToLower()) || debitor.Name2.ToLower().Contains(strTerm.ToLower()) || debitor.Strasse.ToLower().Contains(strTerm.ToLower()) || debitor.Ort.ToLower().Contains(strTerm.ToLower()) || debitor.Alpha.ToLower().Contains(strTerm.ToLower()) || debitor.ID.ToString().ToLower().Contains(strTerm.ToLower())))
                     {
-                        sortableBindingList6.Add(debitor);
+                        filteredDebitoren.Add(debitor);
                     }
                 }
             }
-            bindingSourceDebitor.DataSource = sortableBindingList6;
+            bindingSourceDebitor.DataSource = filteredDebitoren;
         }
 
         /// <summary>
