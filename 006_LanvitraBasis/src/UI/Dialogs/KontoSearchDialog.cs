@@ -912,8 +912,7 @@ namespace Lanvitra.Basis.UI.Dialogs
         /// </summary>
         private void OnRowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
         {
-            DataGridViewPaintParts dataGridViewPaintParts = ~DataGridViewPaintParts.Focus;
-            e.PaintParts &= dataGridViewPaintParts;
+            e.PaintParts &= ~DataGridViewPaintParts.Focus;
         }
 
         /// <summary>
