@@ -899,8 +899,8 @@ namespace Lanvitra.Basis.UI.Dialogs
                     MessageBoxEx.Show(this, Global.RES("IDS_NO_RIGHT_TO_CREATE_KREDITOR"), Global.RES("IDS_RIGHTS_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
-                PersonenKonto personenKonto2 = (PersonenKonto)bindingSourceKreditor.Current;
-                editPersKontoDialog = ((personenKonto2 != null) ? new EditKreditorDialog(personenKonto2.ID) : new EditKreditorDialog());
+                PersonenKonto personenKonto = (PersonenKonto)bindingSourceKreditor.Current;
+                editPersKontoDialog = ((personenKonto != null) ? new EditKreditorDialog(personenKonto.ID) : new EditKreditorDialog());
             }
             editPersKontoDialog.ShowDialog();
             UpdateList(bForce: true, bWithoutText: true);
