@@ -75,8 +75,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
                         // account condition is added.
                         if (iKonto.HasValue && !sammelkontoDebitor.ContainsKey(iKonto.Value) && !sammelkontoKreditor.ContainsKey(iKonto.Value))
                             sql = sql + " AND Konto = " + this.GetSqlInt32(iKonto);
-                        string cmdText = "SELECT DISTINCT " + sql;
-                        cmd.CommandText = cmdText;
+                        cmd.CommandText = "SELECT DISTINCT " + sql;
                         // The IDs are collected and the reader is closed before GetKontoBuchung
                         // runs. GetKontoBuchung issues its own queries on the same connection.
                         List<int> intList = new List<int>();
