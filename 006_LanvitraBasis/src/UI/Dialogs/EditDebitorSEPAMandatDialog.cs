@@ -65,10 +65,10 @@ namespace Lanvitra.Basis.UI.Dialogs
                 };
                 // New mandates for these payment types start as recurring-after-use (25), others
                 // as one-off (10).
-                if (this.m_hDebitor.Zahlungsart == (byte)16 || this.m_hDebitor.Zahlungsart == (byte)32)
-                    this.m_hDebitorSEPAM.LSTyp = (byte)25;
+                if (this.m_hDebitor.Zahlungsart == (byte)Lanvitra.Basis.Enums.Zahlungsart.LASTSCHRIFT || this.m_hDebitor.Zahlungsart == (byte)Lanvitra.Basis.Enums.Zahlungsart.DTA)
+                    this.m_hDebitorSEPAM.LSTyp = (int)DebitorSEPAMandat.LSTypes.WIEDERHOL;
                 else
-                    this.m_hDebitorSEPAM.LSTyp = (byte)10;
+                    this.m_hDebitorSEPAM.LSTyp = (int)DebitorSEPAMandat.LSTypes.EINMAL;
                 this.m_hDebitorSEPAM.FirmenLS = false;
                 this.m_hDebitorSEPAM.DebitorKonto = hDebitor.ID;
             }
@@ -78,7 +78,7 @@ namespace Lanvitra.Basis.UI.Dialogs
             this.radioEinmal.Enabled = true;
             if (this.m_bOldOne)
             {
-                if ((int)this.m_hDebitorSEPAM.LSTyp == 25 || (int)this.m_hDebitorSEPAM.LSTyp == 30)
+                if (this.m_hDebitorSEPAM.LSTyp == (int)DebitorSEPAMandat.LSTypes.WIEDERHOL || this.m_hDebitorSEPAM.LSTyp == (int)DebitorSEPAMandat.LSTypes.LETZTE)
                 {
                     this.radioLetztmalig.Enabled = true;
                     this.radioEinmal.Enabled = false;
@@ -99,13 +99,13 @@ namespace Lanvitra.Basis.UI.Dialogs
             // Recurring maps to 20 while the mandate was never used and to 25 afterwards;
             // last-time (30) is checked after and overrides the others.
             if (this.radioEinmal.Checked)
-                this.m_hDebitor.SEPAMandat.LSTyp = (byte)10;
+                this.m_hDebitor.SEPAMandat.LSTyp = (int)DebitorSEPAMandat.LSTypes.EINMAL;
             else if (this.radioWieder.Checked && !this.m_hDebitor.SEPAMandat.LetzteVerwendung.HasValue)
-                this.m_hDebitor.SEPAMandat.LSTyp = (byte)20;
+                this.m_hDebitor.SEPAMandat.LSTyp = (int)DebitorSEPAMandat.LSTypes.ERSTE;
             else if (this.radioWieder.Checked)
-                this.m_hDebitor.SEPAMandat.LSTyp = (byte)25;
+                this.m_hDebitor.SEPAMandat.LSTyp = (int)DebitorSEPAMandat.LSTypes.WIEDERHOL;
             if (this.radioLetztmalig.Checked)
-                this.m_hDebitor.SEPAMandat.LSTyp = (byte)30;
+                this.m_hDebitor.SEPAMandat.LSTyp = (int)DebitorSEPAMandat.LSTypes.LETZTE;
             this.m_hDebitor.SEPAMandat.FirmenLS = this.checkFirmenLS.Checked;
             this.m_hDebitor.SEPAMandat.Unterschrieben = this.editRQDate.Value;
             // Debtor is saved before the mandate so the mandate is stored against the current
@@ -158,9 +158,9 @@ namespace Lanvitra.Basis.UI.Dialogs
             this.editMandatID.Text = this.m_hDebitorSEPAM.MandatReferenz;
             // Type 22 (same mandate after a bank change) is recurring, as the mandate form below
             // prints it.
-            if ((int)this.m_hDebitorSEPAM.LSTyp == 10)
+            if (this.m_hDebitorSEPAM.LSTyp == (int)DebitorSEPAMandat.LSTypes.EINMAL)
                 this.radioEinmal.Checked = true;
-            else if ((int)this.m_hDebitorSEPAM.LSTyp == 30)
+            else if (this.m_hDebitorSEPAM.LSTyp == (int)DebitorSEPAMandat.LSTypes.LETZTE)
                 this.radioLetztmalig.Checked = true;
             else
                 this.radioWieder.Checked = true;
@@ -213,7 +213,7 @@ namespace Lanvitra.Basis.UI.Dialogs
             CrystalReportsDocument reportsDocument = new CrystalReportsDocument();
             // Existing direct-debit customers choosing recurring get the conversion letter, which
             // needs full name, address and bank data; all others get the mandate form.
-            if (this.radioWieder.Checked && ((int)this.m_hDebitor.Zahlungsart == 16 || (int)this.m_hDebitor.Zahlungsart == 64))
+            if (this.radioWieder.Checked && (this.m_hDebitor.Zahlungsart == (byte)Lanvitra.Basis.Enums.Zahlungsart.LASTSCHRIFT || this.m_hDebitor.Zahlungsart == (byte)Lanvitra.Basis.Enums.Zahlungsart.ABBUCHUNG))
             {
                 if (string.IsNullOrEmpty(this.m_hDebitor.DisplayName) || string.IsNullOrEmpty(this.m_hDebitor.Strasse) || (string.IsNullOrEmpty(this.m_hDebitor.Bank) || string.IsNullOrEmpty(this.m_hDebitor.IBAN)) || (string.IsNullOrEmpty(this.m_hDebitor.PLZ) || string.IsNullOrEmpty(this.m_hDebitor.Ort)))
                 {
@@ -258,9 +258,9 @@ namespace Lanvitra.Basis.UI.Dialogs
                     reportsDocument.DataDefinition.FormulaFields["PlzUndOrt"].Text = Global.MAKE_CRYSTAL_TEXT(this.m_hDebitor.PLZ + " " + this.m_hDebitor.Ort);
                     reportsDocument.DataDefinition.FormulaFields["Strasse"].Text = Global.MAKE_CRYSTAL_TEXT(this.m_hDebitor.Strasse);
                     reportsDocument.DataDefinition.FormulaFields["VornameName"].Text = Global.MAKE_CRYSTAL_TEXT(this.m_hDebitor.DisplayName);
-                    if ((int)this.m_hDebitorSEPAM.LSTyp == 10)
+                    if (this.m_hDebitorSEPAM.LSTyp == (int)DebitorSEPAMandat.LSTypes.EINMAL)
                         reportsDocument.DataDefinition.FormulaFields["Zahlungsart"].Text = Global.MAKE_CRYSTAL_TEXT("Einmalig");
-                    if ((int)this.m_hDebitorSEPAM.LSTyp == 20 || (int)this.m_hDebitorSEPAM.LSTyp == 25 || (int)this.m_hDebitorSEPAM.LSTyp == 22)
+                    if (this.m_hDebitorSEPAM.LSTyp == (int)DebitorSEPAMandat.LSTypes.ERSTE || this.m_hDebitorSEPAM.LSTyp == (int)DebitorSEPAMandat.LSTypes.WIEDERHOL || this.m_hDebitorSEPAM.LSTyp == (int)DebitorSEPAMandat.LSTypes.SMNDA)
                         reportsDocument.DataDefinition.FormulaFields["Zahlungsart"].Text = Global.MAKE_CRYSTAL_TEXT("Wiederkehrend");
                 }
             }
@@ -273,7 +273,7 @@ namespace Lanvitra.Basis.UI.Dialogs
             // After the conversion letter actually prints, an unsigned recurring mandate for those
             // payment types is treated as signed today, saved again and locked like a loaded
             // signed mandate.
-            if (!this.radioWieder.Checked || this.m_hDebitor.Zahlungsart != (byte)16 && (int)this.m_hDebitor.Zahlungsart != 64 || this.editRQDate.Value.HasValue)
+            if (!this.radioWieder.Checked || this.m_hDebitor.Zahlungsart != (byte)Lanvitra.Basis.Enums.Zahlungsart.LASTSCHRIFT && this.m_hDebitor.Zahlungsart != (byte)Lanvitra.Basis.Enums.Zahlungsart.ABBUCHUNG || this.editRQDate.Value.HasValue)
                 return;
             this.editRQDate.Value = new DateTime?(DateTime.Now);
             this.OnLeaveRQDate((object)null, System.EventArgs.Empty);
