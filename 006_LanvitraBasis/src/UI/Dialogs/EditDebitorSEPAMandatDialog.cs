@@ -127,11 +127,11 @@ namespace Lanvitra.Basis.UI.Dialogs
         {
             // Deleting only deactivates the stored mandate, then detaches it from the debtor and
             // closes with Cancel.
-            if (this.m_hDebitor.SEPAMandat != null && Lanravan.UI.MessageBoxEx.Show((Form)this, "Wenn Sie das SEPA-Mandat löschen, müssen Sie ein neues erzeugen.\nSie benötigen ebenfalls eine neue Einzugsermächtigung falls Sie diese für das Mandat\nschon erhalten haben.", Global.RES("IDS_WARNING"), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+            if (this.m_hDebitor.SEPAMandat != null && Lanravan.UI.MessageBoxEx.Show(this, "Wenn Sie das SEPA-Mandat löschen, müssen Sie ein neues erzeugen.\nSie benötigen ebenfalls eine neue Einzugsermächtigung falls Sie diese für das Mandat\nschon erhalten haben.", Global.RES("IDS_WARNING"), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
             {
                 this.m_hDebitor.SEPAMandat.Aktiv = false;
                 AppContext.Context.SaveDebitorSEPAMandat(this.m_hDebitor, false);
-                this.m_hDebitor.SEPAMandat = (DebitorSEPAMandat)null;
+                this.m_hDebitor.SEPAMandat = null;
                 this.DialogResult = DialogResult.Cancel;
                 this.Close();
             }
@@ -191,7 +191,7 @@ namespace Lanvitra.Basis.UI.Dialogs
             this.buttonVorschlag.Enabled = string.IsNullOrEmpty(this.editMandatID.Text);
             if (!this.buttonVorschlag.Enabled)
                 return;
-            this.OnVorschlagClick((object)null, System.EventArgs.Empty);
+            this.OnVorschlagClick(null, System.EventArgs.Empty);
         }
 
         private void OnVorschlagClick(object sender, System.EventArgs e)
@@ -202,14 +202,14 @@ namespace Lanvitra.Basis.UI.Dialogs
             // box and built only from allowed characters.
             string str = this.m_hDebitor.ID.ToString() + (AppContext.Context.FibuIsAT() ? "A" : "D") + DateTime.Now.ToString("ddMMyyyyssfff");
             this.editMandatID.Text = str;
-            this.OnLeaveMandatID((object)this, System.EventArgs.Empty);
+            this.OnLeaveMandatID(this, System.EventArgs.Empty);
         }
 
         private void OnEinzugDrucken(object sender, System.EventArgs e)
         {
             // Saves first so the report reads the stored reference and debit type; a new mandate
             // is attached to the debtor here.
-            this.OnSave((object)null, System.EventArgs.Empty);
+            this.OnSave(null, System.EventArgs.Empty);
             CrystalReportsDocument reportsDocument = new CrystalReportsDocument();
             // Existing direct-debit customers choosing recurring get the conversion letter, which
             // needs full name, address and bank data; all others get the mandate form.
@@ -232,7 +232,7 @@ namespace Lanvitra.Basis.UI.Dialogs
                 table.Columns.Add("Bank", typeof(string));
                 table.Columns.Add("DateUmstellung", typeof(string));
                 table.Columns.Add("MandatRef", typeof(string));
-                table.Rows.Add((object)AppContext.Context.Options.SEPAGlaeubigerID, (object)this.m_hDebitor.DisplayName, (object)"", (object)this.m_hDebitor.Strasse, (object)this.m_hDebitor.PLZ, (object)this.m_hDebitor.Ort, (object)this.m_hDebitor.IBAN, (object)this.m_hDebitor.BIC, (object)this.m_hDebitor.Bank, (object)DateTime.Now.ToString("dd.MM.yyyy"), (object)this.m_hDebitorSEPAM.MandatReferenz);
+                table.Rows.Add(AppContext.Context.Options.SEPAGlaeubigerID, this.m_hDebitor.DisplayName, "", this.m_hDebitor.Strasse, this.m_hDebitor.PLZ, this.m_hDebitor.Ort, this.m_hDebitor.IBAN, this.m_hDebitor.BIC, this.m_hDebitor.Bank, DateTime.Now.ToString("dd.MM.yyyy"), this.m_hDebitorSEPAM.MandatReferenz);
                 DataSet ds = new DataSet();
                 ds.Tables.Add(table);
                 using (new WaitCursor())
@@ -266,7 +266,7 @@ namespace Lanvitra.Basis.UI.Dialogs
             }
             // Cancelling the printer choice leaves the mandate saved but unprinted and skips the
             // signing-date update below.
-            if (this.printDialog.ShowDialog((IWin32Window)this) != DialogResult.OK)
+            if (this.printDialog.ShowDialog(this) != DialogResult.OK)
                 return;
             reportsDocument.PrintOptions.PrinterName = this.printDialog.PrinterSettings.PrinterName;
             reportsDocument.PrintToPrinter(1, false, 0, 0);
@@ -276,8 +276,8 @@ namespace Lanvitra.Basis.UI.Dialogs
             if (!this.radioWieder.Checked || this.m_hDebitor.Zahlungsart != (byte)Lanvitra.Basis.Enums.Zahlungsart.LASTSCHRIFT && this.m_hDebitor.Zahlungsart != (byte)Lanvitra.Basis.Enums.Zahlungsart.ABBUCHUNG || this.editRQDate.Value.HasValue)
                 return;
             this.editRQDate.Value = new DateTime?(DateTime.Now);
-            this.OnLeaveRQDate((object)null, System.EventArgs.Empty);
-            this.OnSave((object)null, System.EventArgs.Empty);
+            this.OnLeaveRQDate(null, System.EventArgs.Empty);
+            this.OnSave(null, System.EventArgs.Empty);
             this.m_bOldOne = true;
             if (this.editRQDate.Value.HasValue)
             {
