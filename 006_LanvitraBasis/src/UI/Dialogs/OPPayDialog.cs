@@ -192,22 +192,22 @@ namespace Lanvitra.Basis.UI.Dialogs
 		private void SetContextDateOptions(int value)
 		{
 			Bearbeiter currentBearbeiter = AppContext.Context.CurrentBearbeiter;
-			int num = 21;
+			int iDateOptions = 21;
 			try
 			{
-				string text = currentBearbeiter.ContextZahlungsDateOptions.ToString();
-				if (text.Length == 1)
+				string strDateOptions = currentBearbeiter.ContextZahlungsDateOptions.ToString();
+				if (strDateOptions.Length == 1)
 				{
-					text = "2" + text;
+					strDateOptions = "2" + strDateOptions;
 				}
-				text = text.Substring(0, 1) + value.ToString();
+				strDateOptions = strDateOptions.Substring(0, 1) + value.ToString();
 				// The result falls back to 21 if the text does not parse.
-				int.TryParse(text, out num);
+				int.TryParse(strDateOptions, out iDateOptions);
 			}
 			catch (Exception)
 			{
 			}
-			currentBearbeiter.ContextZahlungsDateOptions = num;
+			currentBearbeiter.ContextZahlungsDateOptions = iDateOptions;
 			AppContext.Context.DBContext.SaveBearbeiter(currentBearbeiter);
 		}
 
@@ -222,12 +222,12 @@ namespace Lanvitra.Basis.UI.Dialogs
 			int result = 1;
 			try
 			{
-				string text = currentBearbeiter.ContextZahlungsDateOptions.ToString();
-				if (text.Length == 1)
+				string strDateOptions = currentBearbeiter.ContextZahlungsDateOptions.ToString();
+				if (strDateOptions.Length == 1)
 				{
-					text = "2" + text;
+					strDateOptions = "2" + strDateOptions;
 				}
-				int.TryParse(text.Substring(1, 1), out result);
+				int.TryParse(strDateOptions.Substring(1, 1), out result);
 			}
 			catch (Exception)
 			{
@@ -297,22 +297,22 @@ namespace Lanvitra.Basis.UI.Dialogs
 		/// <summary>
 		/// Exports the report into numbered PDFs in the temp folder, one page each: file k
 		/// (counting from 0) holds page k+1. The loop has no exit condition and ends only when the export
-		/// throws a PrintException, so num ends up as the count of files written. Afterwards each
+		/// throws a PrintException, so iPageCount ends up as the count of files written. Afterwards each
 		/// file is renamed using the page map.
 		/// </summary>
 		private void ExportSingleFiles(CrystalReportsDocument hReportDocument)
 		{
-			int num = 0;
+			int iPageCount = 0;
 			try
 			{
 				for (;;)
 				{
 					DiskFileDestinationOptions diskFileDestinationOptions = ExportOptions.CreateDiskFileDestinationOptions();
 					PdfRtfWordFormatOptions pdfRtfWordFormatOptions = ExportOptions.CreatePdfRtfWordFormatOptions();
-					pdfRtfWordFormatOptions.FirstPageNumber = num + 1;
-					pdfRtfWordFormatOptions.LastPageNumber = num + 1;
+					pdfRtfWordFormatOptions.FirstPageNumber = iPageCount + 1;
+					pdfRtfWordFormatOptions.LastPageNumber = iPageCount + 1;
 					pdfRtfWordFormatOptions.UsePageRange = true;
-					diskFileDestinationOptions.DiskFileName = UtilCol.GetTempPath() + "~op" + num.ToString() + ".pdf";
+					diskFileDestinationOptions.DiskFileName = UtilCol.GetTempPath() + "~op" + iPageCount.ToString() + ".pdf";
 					ExportOptions exportOptions = new ExportOptions
 					{
 						ExportFormatType = ExportFormatType.PortableDocFormat,
@@ -321,7 +321,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 						ExportDestinationOptions = diskFileDestinationOptions
 					};
 					hReportDocument.Export(exportOptions);
-					num++;
+					iPageCount++;
 				}
 			}
 			catch (PrintException)
@@ -331,14 +331,14 @@ namespace Lanvitra.Basis.UI.Dialogs
 			// name, so concurrent runs on different machines or processes use separate sections.
 			// Key i is the 1-based page number.
 			StringBuilder stringBuilder = new StringBuilder(100);
-			string text = Application.StartupPath + "\\pagemap.ini";
-			if (!File.Exists(text))
+			string strPageMapFile = Application.StartupPath + "\\pagemap.ini";
+			if (!File.Exists(strPageMapFile))
 			{
 				// Falls back to a relative path, resolved against the current directory, when no
 				// map exists next to the executable.
-				text = "pagemap.ini";
+				strPageMapFile = "pagemap.ini";
 			}
-			for (int i = 1; i < num + 1; i++)
+			for (int i = 1; i < iPageCount + 1; i++)
 			{
 				NativeMethods.GetPrivateProfileString(string.Concat(new string[]
 				{
@@ -346,27 +346,27 @@ namespace Lanvitra.Basis.UI.Dialogs
 					global::System.Diagnostics.Process.GetCurrentProcess().Id.ToString(),
 					"_",
 					Environment.MachineName
-				}), i.ToString(), "0", stringBuilder, 2147483647, text);
+				}), i.ToString(), "0", stringBuilder, 2147483647, strPageMapFile);
 				if (stringBuilder.Length != 0)
 				{
-					string text2 = stringBuilder.ToString();
+					string strPageName = stringBuilder.ToString();
 					try
 					{
 						// Keeps only the text before the first '.'. If there is no '.', Substring
 						// throws, and the catch keeps the whole value.
-						text2 = text2.Substring(0, text2.IndexOf('.'));
+						strPageName = strPageName.Substring(0, strPageName.IndexOf('.'));
 					}
 					catch (Exception)
 					{
 					}
-					int num2 = 0;
+					int iSuffix = 0;
 					// Counts up a suffix until the name is free, so two pages that map to the same
 					// name do not overwrite each other, e.g. ~op_X_0.pdf, then ~op_X_1.pdf.
-					while (File.Exists(UtilCol.GetTempPath() + "~op_" + text2 + "_" + num2.ToString() + ".pdf"))
+					while (File.Exists(UtilCol.GetTempPath() + "~op_" + strPageName + "_" + iSuffix.ToString() + ".pdf"))
 					{
-						num2++;
+						iSuffix++;
 					}
-					UtilCol.MoveFile(UtilCol.GetTempPath() + "~op" + (i - 1).ToString() + ".pdf", UtilCol.GetTempPath() + "~op_" + text2 + "_" + num2.ToString() + ".pdf");
+					UtilCol.MoveFile(UtilCol.GetTempPath() + "~op" + (i - 1).ToString() + ".pdf", UtilCol.GetTempPath() + "~op_" + strPageName + "_" + iSuffix.ToString() + ".pdf");
 				}
 			}
 		}
@@ -422,18 +422,18 @@ namespace Lanvitra.Basis.UI.Dialogs
 				MessageBoxEx.Show(this, Global.RES("IDS_NO_HAUSBANK_FOUND"), Global.RES("IDS_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
-			DateTime value;
+			DateTime dtPayDate;
 			// An empty execution date means today. The same resolved value is stored as the last
 			// payment date and printed on the report forms.
 			if (this.dateExecute.Value == null)
 			{
-				value = DateTime.Now;
+				dtPayDate = DateTime.Now;
 			}
 			else
 			{
-				value = this.dateExecute.Value.Value;
+				dtPayDate = this.dateExecute.Value.Value;
 			}
-			AppContext.Context.LastOPPayDate = new DateTime?(value);
+			AppContext.Context.LastOPPayDate = new DateTime?(dtPayDate);
 			this.saveFileDialog.InitialDirectory = "";
 			using (new WaitCursor())
 			{
@@ -470,7 +470,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 				AppContext.Context.Options.SaveRegistryOptions();
 				if (this.m_hOPPaySelectionDict != null)
 				{
-					string text = "";
+					string strMissingBankIDs = "";
 					// Payee bank details are not checked for cheques. For SEPA only the IBAN is
 					// required, and outside CH only. For the other methods outside CH both account
 					// number and BLZ are required.
@@ -486,7 +486,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 								{
 									if (key.Konto == null || key.Konto.Length == 0 || key.BLZ == null || key.BLZ.Length == 0)
 									{
-										text = text + key.ID.ToString() + ", ";
+										strMissingBankIDs = strMissingBankIDs + key.ID.ToString() + ", ";
 									}
 								}
 								else
@@ -495,7 +495,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 									// post office and at least one selected item has a valid
 									// reference number. It is also required when there is no IBAN
 									// but a BLZ is set.
-									bool flag = false;
+									bool bHasRefNr = false;
 									using (SortedDictionary<string, LinkedList<OP>>.Enumerator enumerator2 = keyValuePair.Value.GetEnumerator())
 									{
 										while (enumerator2.MoveNext())
@@ -505,38 +505,38 @@ namespace Lanvitra.Basis.UI.Dialogs
 											{
 												if (UtilCol.CheckForValidRefNr(op.m_strRefNr))
 												{
-													flag = true;
+													bHasRefNr = true;
 													break;
 												}
 											}
-											if (flag)
+											if (bHasRefNr)
 											{
 												break;
 											}
 										}
 									}
-									if (CDTAch.EmpfaengerIstBeiPost(key) && flag && (key.Konto == null || key.Konto.Length == 0))
+									if (CDTAch.EmpfaengerIstBeiPost(key) && bHasRefNr && (key.Konto == null || key.Konto.Length == 0))
 									{
-										text = text + key.ID.ToString() + ", ";
+										strMissingBankIDs = strMissingBankIDs + key.ID.ToString() + ", ";
 									}
 									else if (string.IsNullOrEmpty(key.IBAN) && !string.IsNullOrEmpty(key.BLZ) && (key.Konto == null || key.Konto.Length == 0))
 									{
-										text = text + key.ID.ToString() + ", ";
+										strMissingBankIDs = strMissingBankIDs + key.ID.ToString() + ", ";
 									}
 								}
 							}
 							else if (!AppContext.Context.FibuIsCH() && (key.IBAN == null || key.IBAN.Length == 0))
 							{
-								text = text + key.ID.ToString() + ", ";
+								strMissingBankIDs = strMissingBankIDs + key.ID.ToString() + ", ";
 							}
 						}
 						// Strips the trailing ", " from the collected list of account IDs before
 						// it is shown. The payment then does not start while any payee is missing
 						// data.
-						if (text.Length > 0)
+						if (strMissingBankIDs.Length > 0)
 						{
-							text = text.Substring(0, text.Length - 2);
-							MessageBoxEx.Show(this, Global.RES("IDS_NO_BANK_DATA_FOUND") + text, Global.RES("IDS_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+							strMissingBankIDs = strMissingBankIDs.Substring(0, strMissingBankIDs.Length - 2);
+							MessageBoxEx.Show(this, Global.RES("IDS_NO_BANK_DATA_FOUND") + strMissingBankIDs, Global.RES("IDS_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 							return;
 						}
 					}
@@ -546,9 +546,9 @@ namespace Lanvitra.Basis.UI.Dialogs
 				// suffixes in the rename step.
 				try
 				{
-					foreach (string text2 in UtilCol.GetFiles(UtilCol.GetTempPath(), "*.pdf"))
+					foreach (string strFile in UtilCol.GetFiles(UtilCol.GetTempPath(), "*.pdf"))
 					{
-						UtilCol.DeleteFile(text2);
+						UtilCol.DeleteFile(strFile);
 					}
 				}
 				catch (Exception)
@@ -565,7 +565,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 					Mandant mandant = AppContext.Context.DBContext.GetMandant();
 					crystalReportsDocument.DataDefinition.FormulaFields["AuftrBank"].Text = Global.MAKE_CRYSTAL_TEXT(hausbankKonto.Bankname);
 					crystalReportsDocument.DataDefinition.FormulaFields["AuftrBIC"].Text = Global.MAKE_CRYSTAL_TEXT(hausbankKonto.BIC);
-					crystalReportsDocument.DataDefinition.FormulaFields["Datum"].Text = Global.MAKE_CRYSTAL_TEXT(value.ToString("d"));
+					crystalReportsDocument.DataDefinition.FormulaFields["Datum"].Text = Global.MAKE_CRYSTAL_TEXT(dtPayDate.ToString("d"));
 					crystalReportsDocument.DataDefinition.FormulaFields["KontoInhaber"].Text = Global.MAKE_CRYSTAL_TEXT(mandant.DisplayName);
 					crystalReportsDocument.DataDefinition.FormulaFields["IBANInhaber"].Text = Global.MAKE_CRYSTAL_TEXT(hausbankKonto.IBAN);
 					this.ExportSingleFiles(crystalReportsDocument);
@@ -585,7 +585,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 					crystalReportsDocument2.DataDefinition.FormulaFields["MandantOrt"].Text = Global.MAKE_CRYSTAL_TEXT(mandant2.Ort);
 					crystalReportsDocument2.DataDefinition.FormulaFields["AuftrBank"].Text = Global.MAKE_CRYSTAL_TEXT(hausbankKonto2.Bankname);
 					crystalReportsDocument2.DataDefinition.FormulaFields["AuftrBLZ"].Text = Global.MAKE_CRYSTAL_TEXT((hausbankKonto2.BLZ ?? "").PadLeft(8, '0'));
-					crystalReportsDocument2.DataDefinition.FormulaFields["Datum"].Text = Global.MAKE_CRYSTAL_TEXT(value.ToString("d"));
+					crystalReportsDocument2.DataDefinition.FormulaFields["Datum"].Text = Global.MAKE_CRYSTAL_TEXT(dtPayDate.ToString("d"));
 					crystalReportsDocument2.DataDefinition.FormulaFields["KontoInhaber"].Text = Global.MAKE_CRYSTAL_TEXT(AppContext.Context.GetScheckAbsender());
 					crystalReportsDocument2.DataDefinition.FormulaFields["KontoInhaberKonto"].Text = Global.MAKE_CRYSTAL_TEXT(hausbankKonto2.IBAN);
 					// An empty start-number field prints cheques starting from 0.
@@ -627,7 +627,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 					{
 						// DialogResult is set only on success or failure of the writer. Cancelling
 						// the save dialog returns before Close, so the dialog stays open.
-						if (Payment.WriteDTA_Switzerland(this.saveFileDialog.FileName, false, value, this.dateExecute.Value, true, false, (HausbankKonto)this.comboBank.SelectedItem, this.m_hOPPaySelectionDict, this.m_hUStVAList, PayType.DTA_INLAND_KRED))
+						if (Payment.WriteDTA_Switzerland(this.saveFileDialog.FileName, false, dtPayDate, this.dateExecute.Value, true, false, (HausbankKonto)this.comboBank.SelectedItem, this.m_hOPPaySelectionDict, this.m_hUStVAList, PayType.DTA_INLAND_KRED))
 						{
 							AppContext.Context.CopyDTAToArchiv(this.saveFileDialog.FileName, ".zg");
 							MessageBoxEx.Show(this, Global.RES("IDS_DTA_SUCCESSFUL"), Global.RES("IDS_INFORMATION"), MessageBoxIcon.Asterisk);
@@ -661,7 +661,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 						Application.DoEvents();
 						if (AppContext.Context.FibuIsAT())
 						{
-							if (Payment.WriteEdifactAusland(this.saveFileDialog.FileName, true, value, this.dateExecute.Value.Value, (HausbankKonto)this.comboBank.SelectedItem, this.m_hOPPaySelectionDict, PayType.DTA_AUSLAND_KRED))
+							if (Payment.WriteEdifactAusland(this.saveFileDialog.FileName, true, dtPayDate, this.dateExecute.Value.Value, (HausbankKonto)this.comboBank.SelectedItem, this.m_hOPPaySelectionDict, PayType.DTA_AUSLAND_KRED))
 							{
 								AppContext.Context.CopyDTAToArchiv(this.saveFileDialog.FileName, ".zg");
 								MessageBoxEx.Show(this, Global.RES("IDS_DTA_SUCCESSFUL_PRINT"), Global.RES("IDS_INFORMATION"), MessageBoxIcon.Asterisk);
@@ -672,7 +672,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 								base.DialogResult = DialogResult.Cancel;
 							}
 						}
-						else if (Payment.WriteDTAAusland(this.saveFileDialog.FileName, true, value, this.dateExecute.Value, (HausbankKonto)this.comboBank.SelectedItem, this.m_hOPPaySelectionDict, PayType.DTA_AUSLAND_KRED))
+						else if (Payment.WriteDTAAusland(this.saveFileDialog.FileName, true, dtPayDate, this.dateExecute.Value, (HausbankKonto)this.comboBank.SelectedItem, this.m_hOPPaySelectionDict, PayType.DTA_AUSLAND_KRED))
 						{
 							AppContext.Context.CopyDTAToArchiv(this.saveFileDialog.FileName, ".zg");
 							MessageBoxEx.Show(this, Global.RES("IDS_DTA_SUCCESSFUL_PRINT"), Global.RES("IDS_INFORMATION"), MessageBoxIcon.Asterisk);
@@ -699,7 +699,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 					Application.DoEvents();
 					if (AppContext.Context.FibuIsCH())
 					{
-						if (Payment.WriteDTA_Switzerland(this.saveFileDialog.FileName, false, value, this.dateExecute.Value, true, false, (HausbankKonto)this.comboBank.SelectedItem, this.m_hOPPaySelectionDict, this.m_hUStVAList, PayType.ONLINE_INLAND_KRED))
+						if (Payment.WriteDTA_Switzerland(this.saveFileDialog.FileName, false, dtPayDate, this.dateExecute.Value, true, false, (HausbankKonto)this.comboBank.SelectedItem, this.m_hOPPaySelectionDict, this.m_hUStVAList, PayType.ONLINE_INLAND_KRED))
 						{
 							AppContext.Context.CopyDTAToArchiv(this.saveFileDialog.FileName, ".zg");
 							MessageBoxEx.Show(this, Global.RES("IDS_DTA_SUCCESSFUL"), Global.RES("IDS_INFORMATION"), MessageBoxIcon.Asterisk);
@@ -730,7 +730,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 						Application.DoEvents();
 						if (AppContext.Context.FibuIsAT())
 						{
-							if (Payment.WriteEdifactAusland(this.saveFileDialog.FileName, false, value, this.dateExecute.Value.Value, (HausbankKonto)this.comboBank.SelectedItem, this.m_hOPPaySelectionDict, PayType.ONLINE_AUSLAND_KRED))
+							if (Payment.WriteEdifactAusland(this.saveFileDialog.FileName, false, dtPayDate, this.dateExecute.Value.Value, (HausbankKonto)this.comboBank.SelectedItem, this.m_hOPPaySelectionDict, PayType.ONLINE_AUSLAND_KRED))
 							{
 								AppContext.Context.CopyDTAToArchiv(this.saveFileDialog.FileName, ".zg");
 								MessageBoxEx.Show(this, Global.RES("IDS_DTA_SUCCESSFUL"), Global.RES("IDS_INFORMATION"), MessageBoxIcon.Asterisk);
@@ -741,7 +741,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 								base.DialogResult = DialogResult.Cancel;
 							}
 						}
-						else if (Payment.WriteDTAAusland(this.saveFileDialog.FileName, false, value, this.dateExecute.Value, (HausbankKonto)this.comboBank.SelectedItem, this.m_hOPPaySelectionDict, PayType.ONLINE_AUSLAND_KRED))
+						else if (Payment.WriteDTAAusland(this.saveFileDialog.FileName, false, dtPayDate, this.dateExecute.Value, (HausbankKonto)this.comboBank.SelectedItem, this.m_hOPPaySelectionDict, PayType.ONLINE_AUSLAND_KRED))
 						{
 							AppContext.Context.CopyDTAToArchiv(this.saveFileDialog.FileName, ".zg");
 							MessageBoxEx.Show(this, Global.RES("IDS_DTA_SUCCESSFUL"), Global.RES("IDS_INFORMATION"), MessageBoxIcon.Asterisk);
