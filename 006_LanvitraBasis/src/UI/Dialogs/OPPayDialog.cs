@@ -119,19 +119,18 @@ namespace Lanvitra.Basis.UI.Dialogs
 			this.buttonStart.Enabled = false;
 			List<HausbankKonto> list = AppContext.Context.GetHausbanken();
 			this.comboBank.DisplayMember = "DisplayName";
-			foreach (object obj in list)
+			foreach (HausbankKonto hausbankKonto in list)
 			{
-				HausbankKonto hausbankKonto = (HausbankKonto)obj;
 				this.comboBank.Items.Add(hausbankKonto);
 				this.buttonStart.Enabled = true;
 			}
 			if (this.m_SuggestedBankID != -1)
 			{
-				foreach (object obj2 in this.comboBank.Items)
+				foreach (HausbankKonto hausbankKonto in this.comboBank.Items)
 				{
-					if (((HausbankKonto)obj2).ID == this.m_SuggestedBankID)
+					if (hausbankKonto.ID == this.m_SuggestedBankID)
 					{
-						this.comboBank.SelectedItem = obj2;
+						this.comboBank.SelectedItem = hausbankKonto;
 						break;
 					}
 				}
