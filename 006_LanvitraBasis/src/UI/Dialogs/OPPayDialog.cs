@@ -345,7 +345,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 					global::System.Diagnostics.Process.GetCurrentProcess().Id.ToString(),
 					"_",
 					Environment.MachineName
-				}), i.ToString(), "0", stringBuilder, 2147483647, strPageMapFile);
+				}), i.ToString(), "0", stringBuilder, int.MaxValue, strPageMapFile);
 				if (stringBuilder.Length != 0)
 				{
 					string strPageName = stringBuilder.ToString();
