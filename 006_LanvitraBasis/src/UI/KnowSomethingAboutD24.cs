@@ -305,29 +305,29 @@ namespace Lanvitra.Basis.UI
 			string text = textToDraw;
 			Font font = new Font("Microsoft Sans Serif", 10.5f);
 			Brush brush = new SolidBrush(Color.FromArgb(118, 129, 143));
-			float num = 5.5f;
+			float fLineSpacing = 5.5f;
 			using (Graphics graphics = this.labelKnowText.CreateGraphics())
 			{
 				SizeF sizeF = graphics.MeasureString("A", font);
-				float x = 0;
-				float num2 = 0f;
-				string[] array = text.Split(' ');
-				foreach (string text2 in array)
+				float fAddedHeight = 0;
+				float fLineWidth = 0f;
+				string[] strWords = text.Split(' ');
+				foreach (string strWord in strWords)
 				{
-					string text3 = text2 + " ";
+					string strWordWithSpace = strWord + " ";
 					// A line break is counted only when the word is too wide even without its
 					// trailing space. Each break adds one line height plus the spacing of 5.5.
-					if ((float)labelKnowText.Size.Width < num2 + graphics.MeasureString(text3, font).Width && (float)this.labelKnowText.Size.Width < num2 + graphics.MeasureString(text3.Trim(), font).Width)
+					if ((float)labelKnowText.Size.Width < fLineWidth + graphics.MeasureString(strWordWithSpace, font).Width && (float)this.labelKnowText.Size.Width < fLineWidth + graphics.MeasureString(strWordWithSpace.Trim(), font).Width)
 					{
-						x += sizeF.Height + num;
-						num2 = 0f;
-						graphics.DrawString(text3, font, brush, num2, x);
+						fAddedHeight += sizeF.Height + fLineSpacing;
+						fLineWidth = 0f;
+						graphics.DrawString(strWordWithSpace, font, brush, fLineWidth, fAddedHeight);
 					}
-					num2 += graphics.MeasureString(text3, font).Width;
+					fLineWidth += graphics.MeasureString(strWordWithSpace, font).Width;
 				}
 				// The extra height for the wrapped lines is added to the current size, minus the
-				// label height, plus 30. For example, Height 453, label 359 and x = 60 give 184.
-				float result = (float)base.Height + x - (float)this.labelKnowText.Height + 30f;
+				// label height, plus 30. For example, Height 453, label 359 and fAddedHeight = 60 give 184.
+				float result = (float)base.Height + fAddedHeight - (float)this.labelKnowText.Height + 30f;
 				return result;
 			}
 		}
