@@ -141,11 +141,7 @@ namespace Lanvitra.Basis.UI
 			catch (Exception)
 			{
 				// Any error stops the rotation for good, because the timer is never restarted.
-				Timer obj = this.timer;
-				if (obj != null)
-				{
-					obj.Stop();
-				}
+				this.timer?.Stop();
 			}
 		}
 		/// <summary>
@@ -302,7 +298,6 @@ namespace Lanvitra.Basis.UI
 			{
 				return -1;
 			}
-			string text = textToDraw;
 			Font font = new Font("Microsoft Sans Serif", 10.5f);
 			Brush brush = new SolidBrush(Color.FromArgb(118, 129, 143));
 			float fLineSpacing = 5.5f;
@@ -311,7 +306,7 @@ namespace Lanvitra.Basis.UI
 				SizeF sizeF = graphics.MeasureString("A", font);
 				float fAddedHeight = 0;
 				float fLineWidth = 0f;
-				string[] strWords = text.Split(' ');
+				string[] strWords = textToDraw.Split(' ');
 				foreach (string strWord in strWords)
 				{
 					string strWordWithSpace = strWord + " ";
@@ -327,8 +322,7 @@ namespace Lanvitra.Basis.UI
 				}
 				// The extra height for the wrapped lines is added to the current size, minus the
 				// label height, plus 30. For example, Height 453, label 359 and fAddedHeight = 60 give 184.
-				float result = (float)base.Height + fAddedHeight - (float)this.labelKnowText.Height + 30f;
-				return result;
+				return (float)base.Height + fAddedHeight - (float)this.labelKnowText.Height + 30f;
 			}
 		}
 
