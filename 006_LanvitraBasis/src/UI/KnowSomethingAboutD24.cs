@@ -151,7 +151,7 @@ namespace Lanvitra.Basis.UI
 		public void SetControlPositions(Control basis)
 		{
 			this.Location = new Point(0, 0);
-			KnowSomethingAboutD24.heightOfControl = (float)basis.Height * 0.3f;
+			KnowSomethingAboutD24.heightOfControl = basis.Height * 0.3f;
 			// This overwrites the 30 % value set just above, so the height comes only from the
 			// measured text.
 			KnowSomethingAboutD24.heightOfControl = this.GetCurrentNeededHight();
@@ -170,7 +170,7 @@ namespace Lanvitra.Basis.UI
 			// becomes fully transparent.
 			for (int i = 255; i > 0; i -= 50)
 			{
-				this.BackColor = Color.FromArgb(i, (int)BackColor.R, (int)BackColor.G, (int)BackColor.B);
+				this.BackColor = Color.FromArgb(i, BackColor.R, BackColor.G, BackColor.B);
 				this.labelKnowText.BackColor = Color.FromArgb(i, this.BackColor.R, this.BackColor.G, this.BackColor.B);
 				this.labelKnowTitle.BackColor = Color.FromArgb(i, this.BackColor.R, this.BackColor.G, this.BackColor.B);
 				this.buttonAction.BackColor = Color.FromArgb(i, this.BackColor.R, this.BackColor.G, this.BackColor.B);
@@ -312,7 +312,7 @@ namespace Lanvitra.Basis.UI
 					string strWordWithSpace = strWord + " ";
 					// A line break is counted only when the word is too wide even without its
 					// trailing space. Each break adds one line height plus the spacing of 5.5.
-					if ((float)labelKnowText.Size.Width < fLineWidth + graphics.MeasureString(strWordWithSpace, font).Width && (float)this.labelKnowText.Size.Width < fLineWidth + graphics.MeasureString(strWordWithSpace.Trim(), font).Width)
+					if (labelKnowText.Size.Width < fLineWidth + graphics.MeasureString(strWordWithSpace, font).Width && this.labelKnowText.Size.Width < fLineWidth + graphics.MeasureString(strWordWithSpace.Trim(), font).Width)
 					{
 						fAddedHeight += sizeF.Height + fLineSpacing;
 						fLineWidth = 0f;
@@ -322,7 +322,7 @@ namespace Lanvitra.Basis.UI
 				}
 				// The extra height for the wrapped lines is added to the current size, minus the
 				// label height, plus 30. For example, Height 453, label 359 and fAddedHeight = 60 give 184.
-				return (float)base.Height + fAddedHeight - (float)this.labelKnowText.Height + 30f;
+				return base.Height + fAddedHeight - this.labelKnowText.Height + 30f;
 			}
 		}
 
