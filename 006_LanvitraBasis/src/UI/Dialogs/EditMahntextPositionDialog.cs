@@ -168,31 +168,31 @@ namespace Lanvitra.Basis.UI.Dialogs
 			{
 				// e is relative to the dragged control, which moves with the mouse. Adding the
 				// offset from the grab point keeps the same spot of the control under the cursor.
-				int num = hMovingControl.Location.X + e.X - iStartX;
-				int num2 = hMovingControl.Location.Y + e.Y - iStartY;
-				if (num < 0)
+				int iNewX = hMovingControl.Location.X + e.X - iStartX;
+				int iNewY = hMovingControl.Location.Y + e.Y - iStartY;
+				if (iNewX < 0)
 				{
-					num = 0;
+					iNewX = 0;
 				}
-				if (num2 < 0)
+				if (iNewY < 0)
 				{
-					num2 = 0;
+					iNewY = 0;
 				}
 				// The control is clamped to stay fully inside its paper panel. Header and footer
 				// panels are both 44 px high, so the header height also bounds the footer.
-				num = Math.Min(num, ((Control)panelMainPaper).Width - hMovingControl.Width);
+				iNewX = Math.Min(iNewX, ((Control)panelMainPaper).Width - hMovingControl.Width);
 				if (hMovingControl == labelKopf || hMovingControl == labelFuss)
 				{
-					num2 = Math.Min(num2, ((Control)panelHeadPaper).Height - hMovingControl.Height);
+					iNewY = Math.Min(iNewY, ((Control)panelHeadPaper).Height - hMovingControl.Height);
 				}
 				else
 				{
-					num2 = Math.Min(num2, ((Control)panelMainPaper).Height - hMovingControl.Height);
+					iNewY = Math.Min(iNewY, ((Control)panelMainPaper).Height - hMovingControl.Height);
 				}
-				hMovingControl.Location = new Point(num, num2);
+				hMovingControl.Location = new Point(iNewX, iNewY);
 			}
 			Control c = (Control)sender;
-			bool flag = c == panelBlock || c.Parent == panelBlock;
+			bool bInBlock = c == panelBlock || c.Parent == panelBlock;
 			if (c == labelKopf)
 			{
 				// All read-outs use 21.0476 preview pixels per centimetre. For example, 444 px is
@@ -205,7 +205,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 				// value.
 				labelKoordinaten.Text = "X: " + decimal.Round(new decimal((e.X + c.Location.X) / 21.0476), 2).ToString() + " cm \r\nY: " + decimal.Round(new decimal((e.Y + c.Location.Y) / 21.0476 + 27.7), 2).ToString() + " cm \r\n";
 			}
-			else if (flag && bMoving)
+			else if (bInBlock && bMoving)
 			{
 				// While the block is dragged, the read-out shows its top-left corner rather than
 				// the cursor. The +2 cm accounts for the header band above the main paper.
@@ -265,31 +265,31 @@ namespace Lanvitra.Basis.UI.Dialogs
 
 		private void ShowPaper()
 		{
-			string text = AppContext.Context.MandantPath + "\\Briefpapier.png";
-			if (System.IO.File.Exists(text))
+			string strPaperFile = AppContext.Context.MandantPath + "\\Briefpapier.png";
+			if (System.IO.File.Exists(strPaperFile))
 			{
-				Image image = Image.FromStream(UtilCol.FileToStream(text));
+				Image image = Image.FromStream(UtilCol.FileToStream(strPaperFile));
 				float horizontalResolution = image.HorizontalResolution;
 				float verticalResolution = image.VerticalResolution;
-				Image image2 = new Bitmap(image, 444, 44);
-				Graphics graphics = Graphics.FromImage(image2);
+				Image imageHead = new Bitmap(image, 444, 44);
+				Graphics graphics = Graphics.FromImage(imageHead);
 				// The source rectangles are in image pixels, computed as resolution times inches.
 				// 8.26771654 in is 21 cm wide and 0.787401575 in is 2 cm high, so this takes the 0
 				// to 2 cm header band. A file without correct DPI metadata therefore cuts out the
 				// wrong bands.
 				graphics.DrawImage(image, new Rectangle(0, 0, 444, 44), 0, 0, (int)(horizontalResolution * 8.26771654), (int)(verticalResolution * 0.787401575), GraphicsUnit.Pixel);
-				Image image3 = new Bitmap(image, 444, 541);
-				graphics = Graphics.FromImage(image3);
+				Image imageMain = new Bitmap(image, 444, 541);
+				graphics = Graphics.FromImage(imageMain);
 				// Main band: from 2 cm down, 10.1181102 in (25.7 cm) high, scaled into the 444×541
 				// panel.
 				graphics.DrawImage(image, new Rectangle(0, 0, 444, 541), 0, (int)(verticalResolution * 0.787401575), (int)(horizontalResolution * 8.26771654), (int)(verticalResolution * 10.1181102), GraphicsUnit.Pixel);
-				Image image4 = new Bitmap(image, 444, 44);
-				graphics = Graphics.FromImage(image4);
+				Image imageFooter = new Bitmap(image, 444, 44);
+				graphics = Graphics.FromImage(imageFooter);
 				// Footer band: from 27.7 cm down, 2 cm high.
 				graphics.DrawImage(image, new Rectangle(0, 0, 444, 44), 0, (int)(verticalResolution * 10.9055118), (int)(horizontalResolution * 8.26771654), (int)(verticalResolution * 0.787401575), GraphicsUnit.Pixel);
-				((Control)panelHeadPaper).BackgroundImage = image2;
-				((Control)panelMainPaper).BackgroundImage = image3;
-				((Control)panelFooterPaper).BackgroundImage = image4;
+				((Control)panelHeadPaper).BackgroundImage = imageHead;
+				((Control)panelMainPaper).BackgroundImage = imageMain;
+				((Control)panelFooterPaper).BackgroundImage = imageFooter;
 				// Transparent backgrounds let the letterhead show through the draggable elements.
 				panelBlock.BackColor = Color.Transparent;
 				labelKundennummer.BackColor = Color.Transparent;
@@ -305,15 +305,15 @@ namespace Lanvitra.Basis.UI.Dialogs
 			ScanDialog scanDialog = new ScanDialog(ScanType.SimpleScan);
 			if (((Form)scanDialog).ShowDialog() == DialogResult.OK)
 			{
-				string text = AppContext.Context.MandantPath + "\\Briefpapier.png";
+				string strPaperFile = AppContext.Context.MandantPath + "\\Briefpapier.png";
 				try
 				{
 					// The existing letterhead is removed first, which also clears the panel
 					// backgrounds. If no temp scan matches, the index throws, and the catch
 					// reports it. In that case the old letterhead is already gone.
 					buttonDeletePaper_Click(sender, e);
-					string text2 = UtilCol.GetFiles(UtilCol.GetTempPath(), "~scan00.*")[0];
-					UtilCol.CopyOverwriteFile(text2, text);
+					string strScanFile = UtilCol.GetFiles(UtilCol.GetTempPath(), "~scan00.*")[0];
+					UtilCol.CopyOverwriteFile(strScanFile, strPaperFile);
 				}
 				catch (Exception ex)
 				{
@@ -327,7 +327,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 		{
 			if (openFileDialog.ShowDialog() == DialogResult.OK)
 			{
-				string text = AppContext.Context.MandantPath + "\\Briefpapier.png";
+				string strPaperFile = AppContext.Context.MandantPath + "\\Briefpapier.png";
 				try
 				{
 					// Only a lower-case ".pdf" ending is rejected here. The file dialog filter
@@ -338,7 +338,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 						return;
 					}
 					buttonDeletePaper_Click(sender, e);
-					UtilCol.CopyOverwriteFile(openFileDialog.FileName, text);
+					UtilCol.CopyOverwriteFile(openFileDialog.FileName, strPaperFile);
 				}
 				catch (Exception ex)
 				{
@@ -396,17 +396,17 @@ namespace Lanvitra.Basis.UI.Dialogs
 
 		private void buttonDeletePaper_Click(object sender, System.EventArgs e)
 		{
-			string text = AppContext.Context.MandantPath + "\\Briefpapier.png";
+			string strPaperFile = AppContext.Context.MandantPath + "\\Briefpapier.png";
 			try
 			{
 				// Backgrounds are cleared before the file is deleted. Afterwards ShowPaper finds
 				// no file and leaves the panels blank.
-				if (System.IO.File.Exists(text))
+				if (System.IO.File.Exists(strPaperFile))
 				{
 					((Control)panelHeadPaper).BackgroundImage = null;
 					((Control)panelMainPaper).BackgroundImage = null;
 					((Control)panelFooterPaper).BackgroundImage = null;
-					UtilCol.DeleteFile(text);
+					UtilCol.DeleteFile(strPaperFile);
 				}
 			}
 			catch (Exception ex)
