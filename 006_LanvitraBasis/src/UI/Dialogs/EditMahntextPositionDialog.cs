@@ -180,14 +180,14 @@ namespace Lanvitra.Basis.UI.Dialogs
 				}
 				// The control is clamped to stay fully inside its paper panel. Header and footer
 				// panels are both 44 px high, so the header height also bounds the footer.
-				iNewX = Math.Min(iNewX, ((Control)panelMainPaper).Width - hMovingControl.Width);
+				iNewX = Math.Min(iNewX, panelMainPaper.Width - hMovingControl.Width);
 				if (hMovingControl == labelKopf || hMovingControl == labelFuss)
 				{
-					iNewY = Math.Min(iNewY, ((Control)panelHeadPaper).Height - hMovingControl.Height);
+					iNewY = Math.Min(iNewY, panelHeadPaper.Height - hMovingControl.Height);
 				}
 				else
 				{
-					iNewY = Math.Min(iNewY, ((Control)panelMainPaper).Height - hMovingControl.Height);
+					iNewY = Math.Min(iNewY, panelMainPaper.Height - hMovingControl.Height);
 				}
 				hMovingControl.Location = new Point(iNewX, iNewY);
 			}
@@ -243,11 +243,11 @@ namespace Lanvitra.Basis.UI.Dialogs
 
 		private void OnMoveOverPaper(object sender, MouseEventArgs e)
 		{
-			if (sender == (object)panelHeadPaper)
+			if (sender == panelHeadPaper)
 			{
 				labelKoordinaten.Text = "X: " + decimal.Round(new decimal(e.X / 21.0476), 2).ToString() + " cm \r\nY: " + decimal.Round(new decimal(e.Y / 21.0476), 2).ToString() + " cm \r\n";
 			}
-			else if (sender == (object)panelFooterPaper)
+			else if (sender == panelFooterPaper)
 			{
 				labelKoordinaten.Text = "X: " + decimal.Round(new decimal(e.X / 21.0476), 2).ToString() + " cm \r\nY: " + decimal.Round(new decimal(e.Y / 21.0476 + 27.7), 2).ToString() + " cm \r\n";
 			}
@@ -287,9 +287,9 @@ namespace Lanvitra.Basis.UI.Dialogs
 				graphics = Graphics.FromImage(imageFooter);
 				// Footer band: from 27.7 cm down, 2 cm high.
 				graphics.DrawImage(image, new Rectangle(0, 0, 444, 44), 0, (int)(verticalResolution * 10.9055118), (int)(horizontalResolution * 8.26771654), (int)(verticalResolution * 0.787401575), GraphicsUnit.Pixel);
-				((Control)panelHeadPaper).BackgroundImage = imageHead;
-				((Control)panelMainPaper).BackgroundImage = imageMain;
-				((Control)panelFooterPaper).BackgroundImage = imageFooter;
+				panelHeadPaper.BackgroundImage = imageHead;
+				panelMainPaper.BackgroundImage = imageMain;
+				panelFooterPaper.BackgroundImage = imageFooter;
 				// Transparent backgrounds let the letterhead show through the draggable elements.
 				panelBlock.BackColor = Color.Transparent;
 				labelKundennummer.BackColor = Color.Transparent;
@@ -303,7 +303,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 		private void OnScan(object sender, System.EventArgs e)
 		{
 			ScanDialog scanDialog = new ScanDialog(ScanType.SimpleScan);
-			if (((Form)scanDialog).ShowDialog() == DialogResult.OK)
+			if (scanDialog.ShowDialog() == DialogResult.OK)
 			{
 				string strPaperFile = AppContext.Context.MandantPath + "\\Briefpapier.png";
 				try
@@ -403,9 +403,9 @@ namespace Lanvitra.Basis.UI.Dialogs
 				// no file and leaves the panels blank.
 				if (System.IO.File.Exists(strPaperFile))
 				{
-					((Control)panelHeadPaper).BackgroundImage = null;
-					((Control)panelMainPaper).BackgroundImage = null;
-					((Control)panelFooterPaper).BackgroundImage = null;
+					panelHeadPaper.BackgroundImage = null;
+					panelMainPaper.BackgroundImage = null;
+					panelFooterPaper.BackgroundImage = null;
 					UtilCol.DeleteFile(strPaperFile);
 				}
 			}
