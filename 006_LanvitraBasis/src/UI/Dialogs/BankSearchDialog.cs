@@ -98,31 +98,31 @@ namespace Lanvitra.Basis.UI.Dialogs
 
 		private void SetColumnWidths(DataGridView hDGView)
 		{
-			bool flag = false;
+			bool bScrollBarVisible = false;
 			foreach (Control control in hDGView.Controls)
 			{
 				if (control is VScrollBar)
 				{
-					flag = control.Visible;
+					bScrollBarVisible = control.Visible;
 					break;
 				}
 			}
 			// Name gets whatever width the other visible columns leave. For example, 504 − 17
 			// (scrollbar) − 4 × 100 = 87 is not over 100, so Name keeps its width.
-			int num = hDGView.ClientSize.Width - (flag ? SystemInformation.VerticalScrollBarWidth : 0);
+			int iNameWidth = hDGView.ClientSize.Width - (bScrollBarVisible ? SystemInformation.VerticalScrollBarWidth : 0);
 			int count = hDGView.Columns.Count;
 			for (int i = 0; i < count; i++)
 			{
 				if (hDGView.Columns[i].Visible && !(hDGView.Columns[i].HeaderText == "Name"))
 				{
-					num -= hDGView.Columns[i].Width;
+					iNameWidth -= hDGView.Columns[i].Width;
 				}
 			}
 			for (int j = 0; j < count; j++)
 			{
-				if (hDGView.Columns[j].Visible && hDGView.Columns[j].HeaderText == "Name" && num > 100)
+				if (hDGView.Columns[j].Visible && hDGView.Columns[j].HeaderText == "Name" && iNameWidth > 100)
 				{
-					hDGView.Columns[j].Width = num;
+					hDGView.Columns[j].Width = iNameWidth;
 				}
 			}
 		}

@@ -186,10 +186,10 @@ public class EditPoolDialog : Lanravan.Controls.UI.Dialog
 		// existing pool selects its own period.
 		for (int i = 0; i < 25; i++)
 		{
-			int num = this.comboPeriode.Items.Add(y + "-" + ((m < 10) ? ("0" + m) : m.ToString()));
+			int iIndex = this.comboPeriode.Items.Add(y + "-" + ((m < 10) ? ("0" + m) : m.ToString()));
 			if ((this.m_hPool == null && i == 12) || (this.m_hPool != null && m == this.m_hPool.Monat % 100 && y == this.m_hPool.Monat / 100))
 			{
-				this.comboPeriode.SelectedIndex = num;
+				this.comboPeriode.SelectedIndex = iIndex;
 			}
 			m = (m % 12) + 1;
 			if (m == 1) ++y;
@@ -406,15 +406,15 @@ public class EditPoolDialog : Lanravan.Controls.UI.Dialog
 			// The next running number is one above the highest Nummer already used in the chosen
 			// period, or 1 if the period has no pool yet. The number is only a preview, because
 			// save computes it again.
-			int num = 1;
+			int iNextNumber = 1;
 			foreach (Pool pP in AppContext.Context.Pools)
 			{
-				if (pP.Monat == this.m_iYear * 100 + this.m_iMonth && pP.Nummer >= num)
+				if (pP.Monat == this.m_iYear * 100 + this.m_iMonth && pP.Nummer >= iNextNumber)
 				{
-					num = pP.Nummer + 1;
+					iNextNumber = pP.Nummer + 1;
 				}
 			}
-			this.editNumber.Text = num.ToString();
+			this.editNumber.Text = iNextNumber.ToString();
 			// Periods are turned into month counts so that a distance across a year boundary works
 			// out: a period of the current year's month 1 and the previous year's month 11 lie 2
 			// apart, not 90.
@@ -447,18 +447,18 @@ public class EditPoolDialog : Lanravan.Controls.UI.Dialog
 		{
 			this.OnLeaveName(this, EventArgs.Empty);
 		}
-		bool flag = false;
+		bool bUserChecked = false;
 		foreach (KeyValuePair<Bearbeiter, CheckBox> hP in this.m_hDictBearbeiterCheck)
 		{
 			if (hP.Value.Checked)
 			{
-				flag = true;
+				bUserChecked = true;
 				break;
 			}
 		}
 		// At least one user box has to be ticked. The "all" box alone does not count, but ticking
 		// it ticks every user box anyway.
-		if (!flag)
+		if (!bUserChecked)
 		{
 			MessageBoxEx.Show(this, Global.RES("IDS_ERROR_CHECK_USER"), Global.RES("IDS_INPUT_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			return;

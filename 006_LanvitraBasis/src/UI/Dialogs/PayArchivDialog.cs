@@ -201,10 +201,10 @@ namespace Lanvitra.Basis.UI.Dialogs
 
 		private void OnMouseDoubleClickList(object sender, MouseEventArgs e)
 		{
-			int num = this.listBox.IndexFromPoint(e.X, e.Y);
+			int iIndex = this.listBox.IndexFromPoint(e.X, e.Y);
 			// IndexFromPoint returns -1 for a point outside the items, and 65535 is also treated
 			// as no hit, so a double click on empty space does nothing.
-			if (num == -1 || num == 65535)
+			if (iIndex == -1 || iIndex == 65535)
 			{
 				return;
 			}
