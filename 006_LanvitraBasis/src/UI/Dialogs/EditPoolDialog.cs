@@ -76,7 +76,7 @@ public class EditPoolDialog : Lanravan.Controls.UI.Dialog
 			this.toolTip.SetToolTip(this.buttonSave, Global.RES("IDS_SAVE_TOOLTIP"));
 			this.toolTip.SetToolTip(this.buttonCancel, Global.RES("IDS_CANCEL_TOOLTIP"));
 			this.editNumber.Text = hPool.Nummer.ToString();
-			(this.comboPeriode as Control).Enabled = false;
+			this.comboPeriode.Enabled = false;
 			// Monat packs year and month as year * 100 + month, so a stored value of 202403 splits
 			// into month 3 and year 2024.
 			this.m_iMonth = hPool.Monat % 100;
@@ -84,7 +84,7 @@ public class EditPoolDialog : Lanravan.Controls.UI.Dialog
 			this.comboPeriode.Text = $"{this.m_iYear:D4}-{this.m_iMonth:D2}";
 
 			this.checkKasse.Enabled = false;
-			(this.comboKasse as Control).Enabled = false;
+			this.comboKasse.Enabled = false;
 			this.comboKasse.DisplayMember = "DisplayName";
 			if (hPool.KasseKonto != null)
 			{
@@ -124,7 +124,7 @@ public class EditPoolDialog : Lanravan.Controls.UI.Dialog
 			if (hKassen.Count == 0)
 			{
 				this.checkKasse.Enabled = false;
-				(this.comboKasse as Control).Enabled = false;
+				this.comboKasse.Enabled = false;
 				this.comboKasse.Items.Add(Global.RES("IDS_NO_KASSE_FOUND"));
 				this.comboKasse.SelectedIndex = 0;
 			}
@@ -138,7 +138,7 @@ public class EditPoolDialog : Lanravan.Controls.UI.Dialog
 		else if (!allowKasse)
 		{
 			this.checkKasse.Enabled = false;
-			(this.comboKasse as Control).Enabled = false;
+			this.comboKasse.Enabled = false;
 		}
 		this.editName.Text = name;
 		this.m_iMonth = month;
@@ -165,7 +165,7 @@ public class EditPoolDialog : Lanravan.Controls.UI.Dialog
 		if (hKassen.Count == 0)
 		{
 			this.checkKasse.Enabled = false;
-			(this.comboKasse as Control).Enabled = false;
+			this.comboKasse.Enabled = false;
 			this.comboKasse.Items.Add(Global.RES("IDS_NO_KASSE_FOUND"));
 			this.comboKasse.SelectedIndex = 0;
 		}
@@ -717,7 +717,7 @@ public class EditPoolDialog : Lanravan.Controls.UI.Dialog
 			}
 			else
 			{
-				(this.comboKasse as Control).Focus();
+				this.comboKasse.Focus();
 			}
 		}
 	}
