@@ -209,10 +209,10 @@ namespace Lanvitra.Basis.UI.OffenePosten
         private void OnJumpChanged(object sender, System.EventArgs e)
         {
             // Jumps on every keystroke. Enter moves on to the next match for the same text.
-            bool flag = AppContext.Context.JumpToOP(this.textBoxJump.Text);
+            bool bFound = AppContext.Context.JumpToOP(this.textBoxJump.Text);
             // The match colour is the same green as the field's normal background, so only a
             // failed search shows as salmon.
-            this.textBoxJump.BackColor = (flag ? Color.FromArgb(239, 243, 231) : Color.Salmon);
+            this.textBoxJump.BackColor = (bFound ? Color.FromArgb(239, 243, 231) : Color.Salmon);
         }
 
         private void buttonAdvanced_Click(object sender, System.EventArgs e)
@@ -257,8 +257,8 @@ namespace Lanvitra.Basis.UI.OffenePosten
         {
             if (e.KeyChar == '\r')
             {
-                bool flag = AppContext.Context.JumpToNextOP(this.textBoxJump.Text);
-                this.textBoxJump.BackColor = (flag ? Color.FromArgb(239, 243, 231) : Color.Salmon);
+                bool bFound = AppContext.Context.JumpToNextOP(this.textBoxJump.Text);
+                this.textBoxJump.BackColor = (bFound ? Color.FromArgb(239, 243, 231) : Color.Salmon);
             }
         }
 
