@@ -703,15 +703,15 @@ namespace Lanvitra.Basis.UI.D_Box
                     // this month, and 1 when the month has no pools yet.
                     if (newPool_.ID == -1)
                     {
-                        int num = 1;
+                        int iNextNumber = 1;
                         foreach (Pool pool in AppContext.Context.Pools)
                         {
-                            if (pool.Monat == DateTime.Now.Year * 100 + DateTime.Now.Month && pool.Nummer >= num)
+                            if (pool.Monat == DateTime.Now.Year * 100 + DateTime.Now.Month && pool.Nummer >= iNextNumber)
                             {
-                                num = pool.Nummer + 1;
+                                iNextNumber = pool.Nummer + 1;
                             }
                         }
-                        newPool_.Nummer = num;
+                        newPool_.Nummer = iNextNumber;
                     }
                     newPool_.GeschlossenUm = DateTime.Now;
                     // The pool is saved before the documents move, so that it has an ID they can
