@@ -256,7 +256,7 @@ public abstract partial class AdoNetDB : DatabaseBridge
                         // skipped completely.
                         try
                         {
-                            string strDate = (string)hReader[6].ToString();
+                            string strDate = hReader[6].ToString();
                             // The document date is stored as ddMMyy. The two-digit year is widened
                             // with a fixed pivot: under 30 means 20xx, and otherwise 19xx. For
                             // example, "150324" becomes "15032024".
@@ -265,7 +265,7 @@ public abstract partial class AdoNetDB : DatabaseBridge
                             strDate = strDate.Substring(0, 4) + (zweistellig < 30 ? "20" : "19") + strDate.Substring(4);
                             hOP.m_dtDate = DateTime.ParseExact(strDate, "ddMMyyyy", Application.CurrentCulture);
 
-                            strDate = (string)hReader[7].ToString();
+                            strDate = hReader[7].ToString();
                             // If there is no discount due date, the document date is used instead.
                             if (string.IsNullOrEmpty(strDate))
                             {
@@ -281,7 +281,7 @@ public abstract partial class AdoNetDB : DatabaseBridge
                                 hOP.m_dtFaelligSkonto = DateTime.ParseExact(strDate, "yyyyMMdd", Application.CurrentCulture);
                             }
 
-                            strDate = (string)hReader[8].ToString();
+                            strDate = hReader[8].ToString();
                             zweistellig = Convert.ToInt32(strDate.Substring(0, 2));
                             strDate = (zweistellig < 30 ? "20" : "19") + strDate;
                             hOP.m_dtFaelligBrutto = DateTime.ParseExact(strDate, "yyyyMMdd", Application.CurrentCulture);
@@ -331,7 +331,7 @@ public abstract partial class AdoNetDB : DatabaseBridge
                         // stored as ddMMyy, and an empty value means no dunning yet.
                         if (bDebitorNotKreditor)
                         {
-                            string strDate = (string)hReader[16].ToString();
+                            string strDate = hReader[16].ToString();
                             try
                             {
                                 hOP.m_dtMahn1 = strDate.Length == 0 ? null : new DateTime(DateTime.ParseExact(strDate, "ddMMyy", Application.CurrentCulture).Ticks).ToNullable<DateTime>();
@@ -347,7 +347,7 @@ public abstract partial class AdoNetDB : DatabaseBridge
 								}
 							}
 
-                            strDate = (string)hReader[17].ToString();
+                            strDate = hReader[17].ToString();
                             try
                             {
                                 hOP.m_dtMahn2 = strDate.Length == 0 ? null : new DateTime(DateTime.ParseExact(strDate, "ddMMyy", Application.CurrentCulture).Ticks).ToNullable<DateTime>();
@@ -360,7 +360,7 @@ public abstract partial class AdoNetDB : DatabaseBridge
 								}
 							}
 
-                            strDate = (string)hReader[18].ToString();
+                            strDate = hReader[18].ToString();
                             try
                             {
                                 hOP.m_dtMahn3 = strDate.Length == 0 ? null : new DateTime(DateTime.ParseExact(strDate, "ddMMyy", Application.CurrentCulture).Ticks).ToNullable<DateTime>();

@@ -245,8 +245,8 @@ namespace Lanvitra.Basis.Datenbank.Basis
 						bool bIsKassenBuchung = false;
 						bool bIsBankBuchung = false;
 
-						KontoType kontoTypeHaben = ((KontoBuchung)objKB).HabenKonto.GetKontoType();
-						KontoType kontoTypeSoll = ((KontoBuchung)objKB).SollKonto.GetKontoType();
+						KontoType kontoTypeHaben = objKB.HabenKonto.GetKontoType();
+						KontoType kontoTypeSoll = objKB.SollKonto.GetKontoType();
 
 						foreach (Bewegung objBew in objKB.Bewegungen)
 						{
@@ -302,28 +302,28 @@ namespace Lanvitra.Basis.Datenbank.Basis
 							{
 								if (AppContext.Context.CurrentBearbeiter.RightSearch)
 								{
-									if (objKB.HabenKonto != null && ((KontoBuchung)objKB).HabenKonto.GetKontoType() == KontoType.Kreditor && !AppContext.Context.CurrentBearbeiter.RightRechnungVonLieferant &&
+									if (objKB.HabenKonto != null && objKB.HabenKonto.GetKontoType() == KontoType.Kreditor && !AppContext.Context.CurrentBearbeiter.RightRechnungVonLieferant &&
 										!bIsKassenBuchung && !bIsBankBuchung)
 									{
 										// Not allowed to see: Kreditor Haben
 										continue;
 									}
 
-									if (objKB.SollKonto != null && ((KontoBuchung)objKB).SollKonto.GetKontoType() == KontoType.Kreditor && !AppContext.Context.CurrentBearbeiter.RightGutschriftVonLieferant &&
+									if (objKB.SollKonto != null && objKB.SollKonto.GetKontoType() == KontoType.Kreditor && !AppContext.Context.CurrentBearbeiter.RightGutschriftVonLieferant &&
 										!bIsKassenBuchung && !bIsBankBuchung)
 									{
 										// Not allowed to see: Kreditor Soll
 										continue;
 									}
 
-									if (objKB.HabenKonto != null && ((KontoBuchung)objKB).HabenKonto.GetKontoType() == KontoType.Debitor && !AppContext.Context.CurrentBearbeiter.RightGutschriftAnKunde &&
+									if (objKB.HabenKonto != null && objKB.HabenKonto.GetKontoType() == KontoType.Debitor && !AppContext.Context.CurrentBearbeiter.RightGutschriftAnKunde &&
 										!bIsKassenBuchung && !bIsBankBuchung)
 									{
 										// Not allowed to see: Debitor Haben
 										continue;
 									}
 
-									if (objKB.SollKonto != null && ((KontoBuchung)objKB).SollKonto.GetKontoType() == KontoType.Debitor && !AppContext.Context.CurrentBearbeiter.RightRechnungAnKunde &&
+									if (objKB.SollKonto != null && objKB.SollKonto.GetKontoType() == KontoType.Debitor && !AppContext.Context.CurrentBearbeiter.RightRechnungAnKunde &&
 										!bIsKassenBuchung && !bIsBankBuchung)
 									{
 										// Not allowed to see: Debitor Soll
@@ -600,11 +600,11 @@ namespace Lanvitra.Basis.Datenbank.Basis
 												// The SQL filters on periods only, so exact day
 												// limits are checked here on each booking date.
 												if (dateFrom != null)
-													if (((KontoBuchung)objKB).Datum.Value < dateFrom)
+													if (objKB.Datum.Value < dateFrom)
 														continue;
 
 												if (dateTo != null)
-													if (((KontoBuchung)objKB).Datum.Value > dateTo)
+													if (objKB.Datum.Value > dateTo)
 														continue;
 
 												// A Doku value of exactly 255 characters is treated
@@ -642,8 +642,8 @@ namespace Lanvitra.Basis.Datenbank.Basis
 											bool bIsKassenBuchung = false;
 											bool bIsBankBuchung = false;
 
-											KontoType kontoTypeHaben = ((KontoBuchung)objKB).HabenKonto.GetKontoType();
-											KontoType kontoTypeSoll = ((KontoBuchung)objKB).SollKonto.GetKontoType();
+											KontoType kontoTypeHaben = objKB.HabenKonto.GetKontoType();
+											KontoType kontoTypeSoll = objKB.SollKonto.GetKontoType();
 
 											foreach (Bewegung objBew in objKB.Bewegungen)
 											{
@@ -685,28 +685,28 @@ namespace Lanvitra.Basis.Datenbank.Basis
 												{
 													if (AppContext.Context.CurrentBearbeiter.RightSearch)
 													{
-														if (objKB.HabenKonto != null && ((KontoBuchung)objKB).HabenKonto.GetKontoType() == KontoType.Kreditor && !AppContext.Context.CurrentBearbeiter.RightRechnungVonLieferant &&
+														if (objKB.HabenKonto != null && objKB.HabenKonto.GetKontoType() == KontoType.Kreditor && !AppContext.Context.CurrentBearbeiter.RightRechnungVonLieferant &&
 															!bIsKassenBuchung && !bIsBankBuchung)
 														{
 															// Not allowed to see: Kreditor Haben
 															continue;
 														}
 
-														if (objKB.SollKonto != null && ((KontoBuchung)objKB).SollKonto.GetKontoType() == KontoType.Kreditor && !AppContext.Context.CurrentBearbeiter.RightGutschriftVonLieferant &&
+														if (objKB.SollKonto != null && objKB.SollKonto.GetKontoType() == KontoType.Kreditor && !AppContext.Context.CurrentBearbeiter.RightGutschriftVonLieferant &&
 															!bIsKassenBuchung && !bIsBankBuchung)
 														{
 															// Not allowed to see: Kreditor Soll
 															continue;
 														}
 
-														if (objKB.HabenKonto != null && ((KontoBuchung)objKB).HabenKonto.GetKontoType() == KontoType.Debitor && !AppContext.Context.CurrentBearbeiter.RightGutschriftAnKunde &&
+														if (objKB.HabenKonto != null && objKB.HabenKonto.GetKontoType() == KontoType.Debitor && !AppContext.Context.CurrentBearbeiter.RightGutschriftAnKunde &&
 															!bIsKassenBuchung && !bIsBankBuchung)
 														{
 															// Not allowed to see: Debitor Haben
 															continue;
 														}
 
-														if (objKB.SollKonto != null && ((KontoBuchung)objKB).SollKonto.GetKontoType() == KontoType.Debitor && !AppContext.Context.CurrentBearbeiter.RightRechnungAnKunde &&
+														if (objKB.SollKonto != null && objKB.SollKonto.GetKontoType() == KontoType.Debitor && !AppContext.Context.CurrentBearbeiter.RightRechnungAnKunde &&
 															!bIsKassenBuchung && !bIsBankBuchung)
 														{
 															// Not allowed to see: Debitor Soll
