@@ -78,16 +78,16 @@ namespace Lanvitra.Basis.UI.PoolForms
 					fx = fMinX;					
 				else if(fx > fMaxX) 
 					fx = fMaxX;					
-				((TableLayoutPanel)tableLayoutPanel).ColumnStyles[0].Width = fx;
+				tableLayoutPanel.ColumnStyles[0].Width = fx;
 				// The list row grows with the font height as column 0 with its width (265 designer
 				// pixels at a height of 13), so the list's buttons stay in it.
-				((TableLayoutPanel)tableLayoutPanel).RowStyles[1].Height = 265 * this.CurrentAutoScaleDimensions.Height / 13;
+				tableLayoutPanel.RowStyles[1].Height = 265 * this.CurrentAutoScaleDimensions.Height / 13;
 
 				// Seperator
 				labelSeperator				= new Label();
 				// The divider is a separate Label placed over the layout at the column-0 width; it
 				// moves during the drag, and the column follows only on mouse-up.
-				labelSeperator.Location		= new System.Drawing.Point((int)((TableLayoutPanel)tableLayoutPanel).ColumnStyles[0].Width, 30);
+				labelSeperator.Location		= new System.Drawing.Point((int)tableLayoutPanel.ColumnStyles[0].Width, 30);
 				labelSeperator.Size			= new System.Drawing.Size(5, this.Height - 30);
 				labelSeperator.TabStop		= false; 
 				labelSeperator.Cursor		= Cursors.SizeWE;
@@ -146,9 +146,9 @@ namespace Lanvitra.Basis.UI.PoolForms
 				poolForm.KeyPressChild			+= new KeyPressEventHandler(OnKeyPress);
 				m_hChildForms.Add(poolForm);
 				
-				((TableLayoutPanel)tableLayoutPanel).Controls.Add(subMenuForm, 0, 0); ((TableLayoutPanel)tableLayoutPanel).SetColumnSpan(subMenuForm, 2);
-				((TableLayoutPanel)tableLayoutPanel).Controls.Add(poolForm, 0, 2);
-				((TableLayoutPanel)tableLayoutPanel).Controls.Add(belegForm, 1, 1); ((TableLayoutPanel)tableLayoutPanel).SetRowSpan(belegForm, 2);
+				tableLayoutPanel.Controls.Add(subMenuForm, 0, 0); tableLayoutPanel.SetColumnSpan(subMenuForm, 2);
+				tableLayoutPanel.Controls.Add(poolForm, 0, 2);
+				tableLayoutPanel.Controls.Add(belegForm, 1, 1); tableLayoutPanel.SetRowSpan(belegForm, 2);
 
 				subMenuForm.AddMenu(0, Global.RES("IDS_MENU_POOL_SELECT"), Global.RES("IDS_MENU_POOL_SELECT_TOOLTIP"));
 				subMenuForm.AddMenu(1, Global.RES("IDS_MENU_POOL_SEND"), Global.RES("IDS_MENU_POOL_SEND_TOOLTIP"));
@@ -278,7 +278,7 @@ namespace Lanvitra.Basis.UI.PoolForms
 				// is created, so no events arrive from a closed list.
 				if(contentForm != null)
 				{
-					((TableLayoutPanel)tableLayoutPanel).Controls.Remove(contentForm);
+					tableLayoutPanel.Controls.Remove(contentForm);
 
 					contentForm.Close();
 					contentForm.OnPushStatusText	-= new PushStatusTextEventHandler(OnPushStatusText);
@@ -320,7 +320,7 @@ namespace Lanvitra.Basis.UI.PoolForms
 				contentForm.KeyUpChild			+= new KeyEventHandler(OnKeyUp);
 				contentForm.KeyPressChild		+= new KeyPressEventHandler(OnKeyPress);
 				
-				((TableLayoutPanel)tableLayoutPanel).Controls.Add(contentForm, 0, 1);
+				tableLayoutPanel.Controls.Add(contentForm, 0, 1);
 
 				tableLayoutPanel.ResumeLayout();
 
@@ -436,7 +436,7 @@ namespace Lanvitra.Basis.UI.PoolForms
 			// Visibility, column width and the saved user option are all updated only on release,
 			// so a drag that is not finished leaves the layout and the stored setting unchanged.
 			belegForm.Visible = !(labelSeperator.Location == new System.Drawing.Point(this.Width - 5,30));
-			((TableLayoutPanel)tableLayoutPanel).ColumnStyles[0].Width = labelSeperator.Location.X;
+			tableLayoutPanel.ColumnStyles[0].Width = labelSeperator.Location.X;
 			labelSeperator.BackColor = System.Drawing.Color.Transparent;
 			AppContext.Context.CurrentBearbeiter.OptionPoolSeperatorX = labelSeperator.Location.X;
 			AppContext.Context.SaveCurrentBearbeiter();
