@@ -502,7 +502,7 @@ namespace Lanvitra.Basis.UI.D_Box
                 if (AppContext.Context.CurrentPool == null ||
                     (AppContext.Context.CurrentPool != null &&
                       AppContext.Context.CurrentPool.PoolType != PoolType.Vorabscan &&
-                      (byte)AppContext.Context.CurrentPool.PoolType != 0))
+                      AppContext.Context.CurrentPool.PoolType != PoolType.Normal))
                     AppContext.Context.CurrentPool = oldPool;
             }
             else
@@ -519,7 +519,7 @@ namespace Lanvitra.Basis.UI.D_Box
                 // Changes to a pre-scan pool or a type 0 pool are not shown in the inbox batch
                 // list.
                 if (AppContext.Context.CurrentPool.PoolType == PoolType.Vorabscan ||
-                        (byte)AppContext.Context.CurrentPool.PoolType == 0)
+                        AppContext.Context.CurrentPool.PoolType == PoolType.Normal)
                     return;
             }
 
