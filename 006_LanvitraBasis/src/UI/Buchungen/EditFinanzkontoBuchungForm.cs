@@ -302,7 +302,7 @@ namespace Lanvitra.Basis.UI.Buchungen
 				// open booking. Setting it raises OnCurrentBuchungChanged, which was subscribed
 				// just above. Otherwise the handler is called by hand so that the fields get
 				// filled.
-				if (AppContext.Context.CurrentBuchung != null && AppContext.Context.CurrentBuchung.Type != GetBuchungsType() && AppContext.Context.CurrentBuchung.Type != (byte)0)
+				if (AppContext.Context.CurrentBuchung != null && AppContext.Context.CurrentBuchung.Type != GetBuchungsType() && AppContext.Context.CurrentBuchung.Type != BuchungsType.Unknown)
 					AppContext.Context.CurrentBuchung = AppContext.Context.OpenBuchungen.Last.Value;
 				else
 					OnCurrentBuchungChanged(this, new Lanvitra.Basis.EventArgs.BuchungEventArg(AppContext.Context.CurrentBuchung));
