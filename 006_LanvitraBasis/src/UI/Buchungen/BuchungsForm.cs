@@ -867,13 +867,13 @@ namespace Lanvitra.Basis.UI.Buchungen
         /// </summary>
         protected void OnCurrentFinanzkontoChanged(object sender, System.EventArgs e)
         {
-            if (this.CurrentContentID == 3 && this.CurrentSubContentID == 0)
+            if (this.CurrentContentID == (byte)MainMenuItems.KASSE && this.CurrentSubContentID == 0)
             {
                 this.poolForm.Finanzkonto = AppContext.Context.CurrentKasseKonto;
             }
-            else if ((this.CurrentContentID == 3 && this.CurrentSubContentID == 1) ||
-                (this.CurrentContentID == 4 && this.CurrentSubContentID == 0) ||
-                (this.CurrentContentID == 4 && this.poolForm.Filter == BuchungsType.ImportBankPreview))
+            else if ((this.CurrentContentID == (byte)MainMenuItems.KASSE && this.CurrentSubContentID == 1) ||
+                (this.CurrentContentID == (byte)MainMenuItems.BANK && this.CurrentSubContentID == 0) ||
+                (this.CurrentContentID == (byte)MainMenuItems.BANK && this.poolForm.Filter == BuchungsType.ImportBankPreview))
             {
                 this.poolForm.Finanzkonto = AppContext.Context.CurrentBankKonto;
             }
