@@ -843,7 +843,7 @@ namespace Lanvitra.Basis.UI.Buchungen
         /// </summary>
         protected void OnSubMenuButtonClick(object sender, Lanvitra.Basis.EventArgs.EventArgs<int> e)
         {
-            this.SetContent((byte)this.CurrentContentID, (byte)e.Value);
+            this.SetContent(this.CurrentContentID, (byte)e.Value);
 
             if (this.editBuchungsForm != null)
             {

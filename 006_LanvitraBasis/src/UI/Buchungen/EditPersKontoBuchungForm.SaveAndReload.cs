@@ -682,7 +682,7 @@ namespace Lanvitra.Basis.UI.Buchungen
             if (menuItemUseDefaultDatum.Checked && GetContextDateOptions() != 1)
             {
                 SetContextDateOptions(1);
-                ((EnterToTabTextBox)dateBeleg).WantsDefault = true;
+                dateBeleg.WantsDefault = true;
                 Buchung buchung = GetMyLastBuchung();
                 if (buchung != null)
                 {
@@ -694,14 +694,14 @@ namespace Lanvitra.Basis.UI.Buchungen
             else if (menuItemUseNowDatum.Checked && GetContextDateOptions() != 2)
             {
                 SetContextDateOptions(2);
-                ((EnterToTabTextBox)dateBeleg).WantsDefault = false;
+                dateBeleg.WantsDefault = false;
                 dateBeleg.Value = System.DateTime.Now;
                 OnLeaveBelegDate(dateBeleg, System.EventArgs.Empty);
             }
             else
             {
                 SetContextDateOptions(0);
-                ((EnterToTabTextBox)dateBeleg).WantsDefault = false;
+                dateBeleg.WantsDefault = false;
             }
             // Due dates depend on the receipt date, so they are recomputed after any change to the
             // date option.
@@ -736,7 +736,7 @@ namespace Lanvitra.Basis.UI.Buchungen
             if (menuItemUseDefaultBetrag.Checked && GetContextAmountOptions() != 1)
             {
                 SetContextAmountOptions(1);
-                ((EnterToTabTextBox)editBetrag).WantsDefault = true;
+                editBetrag.WantsDefault = true;
                 Buchung buchung = GetMyLastBuchung();
                 if (buchung != null)
                 {
@@ -747,7 +747,7 @@ namespace Lanvitra.Basis.UI.Buchungen
             else
             {
                 SetContextAmountOptions(0);
-                ((EnterToTabTextBox)editBetrag).WantsDefault = false;
+                editBetrag.WantsDefault = false;
             }
         }
 
