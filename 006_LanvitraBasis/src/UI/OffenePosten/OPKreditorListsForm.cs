@@ -73,7 +73,7 @@ namespace Lanvitra.Basis.UI.OffenePosten
             // Both bounds accept at most the personal-account length of the chart of accounts.
             this.editOPTo.MaxLength = AppContext.Context.KtoRahmen.m_iPersonenkontoLength;
             this.editOPFrom.MaxLength = AppContext.Context.KtoRahmen.m_iPersonenkontoLength;
-            this.toolTip.SetToolTip((Control)this.textBoxJump, Global.RES("IDS_OP_KRED_JUMP_TOOLTIP"));
+            this.toolTip.SetToolTip(this.textBoxJump, Global.RES("IDS_OP_KRED_JUMP_TOOLTIP"));
         }
 
         public override bool CanClose()
