@@ -575,36 +575,36 @@ namespace Lanvitra.Basis.UI.Dialogs
 				if (this.radioButtonScheck.Checked)
 				{
 					this.PaymentType = OPPayDialog.PaymentTypeLocal.SCHECK;
-					CrystalReportsDocument crystalReportsDocument2 = new CrystalReportsDocument();
-					crystalReportsDocument2.Load(Application.StartupPath + "\\Berichte\\ScheckIBAN.rpt");
-					DataSet opHelpTableDataSet2 = AppContext.Context.DBContext.GetOPHelpTableDataSet(this.m_hOPPaySelectionDict, this.m_hUStVAList, false, true, true);
-					crystalReportsDocument2.Database.Tables[0].SetDataSource(opHelpTableDataSet2.Tables["OPZahlungHilfstabelle"]);
-					HausbankKonto hausbankKonto2 = (HausbankKonto)this.comboBank.SelectedItem;
-					Mandant mandant2 = AppContext.Context.DBContext.GetMandant();
-					crystalReportsDocument2.DataDefinition.FormulaFields["MandantOrt"].Text = Global.MAKE_CRYSTAL_TEXT(mandant2.Ort);
-					crystalReportsDocument2.DataDefinition.FormulaFields["AuftrBank"].Text = Global.MAKE_CRYSTAL_TEXT(hausbankKonto2.Bankname);
-					crystalReportsDocument2.DataDefinition.FormulaFields["AuftrBLZ"].Text = Global.MAKE_CRYSTAL_TEXT((hausbankKonto2.BLZ ?? "").PadLeft(8, '0'));
-					crystalReportsDocument2.DataDefinition.FormulaFields["Datum"].Text = Global.MAKE_CRYSTAL_TEXT(dtPayDate.ToString("d"));
-					crystalReportsDocument2.DataDefinition.FormulaFields["KontoInhaber"].Text = Global.MAKE_CRYSTAL_TEXT(AppContext.Context.GetScheckAbsender());
-					crystalReportsDocument2.DataDefinition.FormulaFields["KontoInhaberKonto"].Text = Global.MAKE_CRYSTAL_TEXT(hausbankKonto2.IBAN);
+					CrystalReportsDocument crystalReportsDocument = new CrystalReportsDocument();
+					crystalReportsDocument.Load(Application.StartupPath + "\\Berichte\\ScheckIBAN.rpt");
+					DataSet opHelpTableDataSet = AppContext.Context.DBContext.GetOPHelpTableDataSet(this.m_hOPPaySelectionDict, this.m_hUStVAList, false, true, true);
+					crystalReportsDocument.Database.Tables[0].SetDataSource(opHelpTableDataSet.Tables["OPZahlungHilfstabelle"]);
+					HausbankKonto hausbankKonto = (HausbankKonto)this.comboBank.SelectedItem;
+					Mandant mandant = AppContext.Context.DBContext.GetMandant();
+					crystalReportsDocument.DataDefinition.FormulaFields["MandantOrt"].Text = Global.MAKE_CRYSTAL_TEXT(mandant.Ort);
+					crystalReportsDocument.DataDefinition.FormulaFields["AuftrBank"].Text = Global.MAKE_CRYSTAL_TEXT(hausbankKonto.Bankname);
+					crystalReportsDocument.DataDefinition.FormulaFields["AuftrBLZ"].Text = Global.MAKE_CRYSTAL_TEXT((hausbankKonto.BLZ ?? "").PadLeft(8, '0'));
+					crystalReportsDocument.DataDefinition.FormulaFields["Datum"].Text = Global.MAKE_CRYSTAL_TEXT(dtPayDate.ToString("d"));
+					crystalReportsDocument.DataDefinition.FormulaFields["KontoInhaber"].Text = Global.MAKE_CRYSTAL_TEXT(AppContext.Context.GetScheckAbsender());
+					crystalReportsDocument.DataDefinition.FormulaFields["KontoInhaberKonto"].Text = Global.MAKE_CRYSTAL_TEXT(hausbankKonto.IBAN);
 					// An empty start-number field prints cheques starting from 0.
 					if (this.editCheckNumber.Value == null)
 					{
-						crystalReportsDocument2.DataDefinition.FormulaFields["ScheckNrStart"].Text = "0";
+						crystalReportsDocument.DataDefinition.FormulaFields["ScheckNrStart"].Text = "0";
 					}
 					else
 					{
-						crystalReportsDocument2.DataDefinition.FormulaFields["ScheckNrStart"].Text = this.editCheckNumber.Value.Value.ToString();
+						crystalReportsDocument.DataDefinition.FormulaFields["ScheckNrStart"].Text = this.editCheckNumber.Value.Value.ToString();
 					}
-					this.ExportSingleFiles(crystalReportsDocument2);
-					AppContext.Context.CurrentReport = crystalReportsDocument2;
+					this.ExportSingleFiles(crystalReportsDocument);
+					AppContext.Context.CurrentReport = crystalReportsDocument;
 					// The next cheque number is the start number plus the report's last page
 					// number, which treats each page as one cheque. For example, start 100 with 3
 					// pages stores 103 for this house bank.
 					ReportPageRequestContext reportPageRequestContext = new ReportPageRequestContext();
-					int lastPageNumber = crystalReportsDocument2.FormatEngine.GetLastPageNumber(reportPageRequestContext);
-					hausbankKonto2.LastCheckNumber = Convert.ToInt32(this.editCheckNumber.Value) + lastPageNumber;
-					AppContext.Context.DBContext.SaveLastCheckNr(hausbankKonto2.ID, hausbankKonto2.LastCheckNumber);
+					int lastPageNumber = crystalReportsDocument.FormatEngine.GetLastPageNumber(reportPageRequestContext);
+					hausbankKonto.LastCheckNumber = Convert.ToInt32(this.editCheckNumber.Value) + lastPageNumber;
+					AppContext.Context.DBContext.SaveLastCheckNr(hausbankKonto.ID, hausbankKonto.LastCheckNumber);
 					base.DialogResult = DialogResult.OK;
 				}
 				else if (this.radioButtonDTAInland.Checked)
