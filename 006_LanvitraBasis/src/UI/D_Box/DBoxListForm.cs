@@ -765,16 +765,16 @@ namespace Lanvitra.Basis.UI.D_Box
 
                     // Moves the basket's saved documents into an existing pool chosen by the user.
                     // Only PoolID is changed, and the documents are saved in one call.
-                    PoolSelectionDialog poolSelectDailog = new PoolSelectionDialog("Belege aus Korb " + names.First(), DateTime.Now.Year, DateTime.Now.Month, true);
-                    poolSelectDailog.setInfoLabel(Global.RES("IDS_DBOX_TO_POOL"));
+                    PoolSelectionDialog poolSelectDialog = new PoolSelectionDialog("Belege aus Korb " + names.First(), DateTime.Now.Year, DateTime.Now.Month, true);
+                    poolSelectDialog.setInfoLabel(Global.RES("IDS_DBOX_TO_POOL"));
 
-                    if (poolSelectDailog.ShowDialog() == DialogResult.OK && poolSelectDailog.SelectedPool != null)
+                    if (poolSelectDialog.ShowDialog() == DialogResult.OK && poolSelectDialog.SelectedPool != null)
                     {
-                        string message = string.Format("Sollen die Blege aus Körbchen {0} in Pool {1} überführt werden?", names.First(), poolSelectDailog.SelectedPool.Name);
+                        string message = string.Format("Sollen die Blege aus Körbchen {0} in Pool {1} überführt werden?", names.First(), poolSelectDialog.SelectedPool.Name);
                         DialogResult result = MessageBoxEx.Show(this, message, "Belege überführen", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                         if (result == DialogResult.Yes)
                         {
-                            Pool selectedPool = poolSelectDailog.SelectedPool;
+                            Pool selectedPool = poolSelectDialog.SelectedPool;
                             LinkedList<Buchung> bucList = AppContext.Context.GetBuchungenWithoutNew(dBoxPool);
                             List<Buchung> buchungen = new List<Buchung>();
                             foreach (Buchung book in bucList)
