@@ -30,9 +30,9 @@ namespace Lanravan.Erfassung
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected sealed override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected sealed override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -172,15 +172,15 @@ namespace Lanravan.Erfassung
             {
                 // The flag turns true only after Start returns, so if Start throws, the base
                 // context is disposed before the exception leaves the constructor.
-                bool initializer = false;
+                bool started = false;
                 try
                 {
                     Erfassung.Instance.Start(args);
-                    initializer = true;
+                    started = true;
                 }
                 finally
                 {
-                    if (!initializer)
+                    if (!started)
                     {
                         base.Dispose(true);
                     }
@@ -223,7 +223,7 @@ namespace Lanravan.Erfassung
                         if (e.Exception.Message.Equals("Kein zulässiges Lesezeichen.") || (e.Exception.Message.Equals("Datensatz ist gelöscht.") || e.Exception.Message.Contains("Anzahl der Dateisperrungen überschritten")))
                         {
                             MessageBoxEx.Show(Global.RES("IDS_UNEXPECTED_ERROR") + "LANVITRA versucht nun automatisch die Daten zu reparieren!", Global.RES("IDS_ERROR"));
-                            string str;
+                            string clientCode;
                             string mdbFile;
                             bool repaired;
                             using (WaitCursor cursor = new WaitCursor())
@@ -231,7 +231,7 @@ namespace Lanravan.Erfassung
                                 Mandant mandant = AppContext.Context.Mandant;
                                 // Worked example: OfficeID 42 and D24ID 7 give "000420007". This
                                 // code is appended to the failure message.
-                                str = string.Format("{0:D5}{1:D4}", mandant.OfficeID, mandant.D24ID);
+                                clientCode = string.Format("{0:D5}{1:D4}", mandant.OfficeID, mandant.D24ID);
                                 mdbFile = AppContext.Context.MandantPath + @"\Pool.mdb";
                                 repaired = UtilCol.CompaqAccessDB(mdbFile, ".tmp");
                                 if (repaired)
@@ -250,7 +250,7 @@ namespace Lanravan.Erfassung
                             }
                             else
                             {
-                                MessageBoxEx.Show("Die Reparatur war nicht erfolgreich.\nFalls Sie LANVITRA im Netzwerk verewnden, bitten Sie die anderen Nutzer LANVITRA zu beenden.\n" + ("Danach müssen Sie im Anmeldefenster mit der rechten Maustaste die Funktion \"Datenbank reparieren\" ausführen." + str));
+                                MessageBoxEx.Show("Die Reparatur war nicht erfolgreich.\nFalls Sie LANVITRA im Netzwerk verewnden, bitten Sie die anderen Nutzer LANVITRA zu beenden.\n" + ("Danach müssen Sie im Anmeldefenster mit der rechten Maustaste die Funktion \"Datenbank reparieren\" ausführen." + clientCode));
                                 SendBugReport(true);
                             }
                             Environment.Exit(0);
@@ -262,13 +262,13 @@ namespace Lanravan.Erfassung
                     MessageBoxEx.Show(Global.RES("IDS_UNEXPECTED_ERROR") + e.Exception.Message, Global.RES("IDS_ERROR"), MessageBoxIcon.Hand);
                     SendBugReport(true);
                 }
-                catch (Exception exception2)
+                catch (Exception handlerException)
                 {
                     // This runs if handling the exception failed. The raw exception is shown, and
                     // the finally block exits the process even if the dialog itself throws.
                     try
                     {
-                        MessageBox.Show(exception2.ToString(), "unerwarteter Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show(handlerException.ToString(), "unerwarteter Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                     finally
                     {
@@ -295,9 +295,9 @@ namespace Lanravan.Erfassung
             }
 
             [HandleProcessCorruptedStateExceptions]
-            protected sealed override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+            protected sealed override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
             {
-                if (A_0)
+                if (disposing)
                 {
                     try
                     {
