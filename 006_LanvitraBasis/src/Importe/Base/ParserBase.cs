@@ -154,27 +154,27 @@ namespace Lanvitra.Basis.Importe.Base {
                 PositiveSign = "+",
                 NegativeSign = "-"
             };
-            string text = aFields[i];
-            if (string.IsNullOrWhiteSpace(text)) {
+            string strAmount = aFields[i];
+            if (string.IsNullOrWhiteSpace(strAmount)) {
                 return null;
             }
             // Endings decide the sign: "S" is positive, "H" makes the value negative, e.g.
             // "12,50H" gives -12.50.
-            if (text.EndsWith("S")) {
-                text = text.Substring(0, text.Length - 1);
-            } else if (text.EndsWith("H")) {
-                text = text.Substring(0, text.Length - 1);
-                text = "-" + text;
+            if (strAmount.EndsWith("S")) {
+                strAmount = strAmount.Substring(0, strAmount.Length - 1);
+            } else if (strAmount.EndsWith("H")) {
+                strAmount = strAmount.Substring(0, strAmount.Length - 1);
+                strAmount = "-" + strAmount;
             }
-            string value = text;
+            string value = strAmount;
 
             try {
-                decimal num = decimal.Parse(value, NumberStyles.Currency, numberFormatInfo);
+                decimal decAmount = decimal.Parse(value, NumberStyles.Currency, numberFormatInfo);
                 // With AmountInCent, "1250" becomes 12.50.
                 if (AmountInCent) {
-                    return num / new decimal(100);
+                    return decAmount / new decimal(100);
                 }
-                return num;
+                return decAmount;
             } catch (Exception) {
                 throw new Exception(string.Format(Global.RES("IDS_AMOUNT_PARSE_ERROR"), i + 1, aFields[i]));
             }
