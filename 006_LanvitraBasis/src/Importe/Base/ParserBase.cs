@@ -166,10 +166,8 @@ namespace Lanvitra.Basis.Importe.Base {
                 strAmount = strAmount.Substring(0, strAmount.Length - 1);
                 strAmount = "-" + strAmount;
             }
-            string value = strAmount;
-
             try {
-                decimal decAmount = decimal.Parse(value, NumberStyles.Currency, numberFormatInfo);
+                decimal decAmount = decimal.Parse(strAmount, NumberStyles.Currency, numberFormatInfo);
                 // With AmountInCent, "1250" becomes 12.50.
                 if (AmountInCent) {
                     return decAmount / new decimal(100);
