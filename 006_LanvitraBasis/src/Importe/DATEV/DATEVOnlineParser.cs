@@ -103,14 +103,14 @@ namespace Lanvitra.Basis.Importe.DATEV
             foreach (OnlineDocumentPart docPart in head.m_documentParts)
             {
                 FilesUsed.Add(strTempPath + docPart.fileBuch);
-                invoice _object = null;
-                LedgerImport _object2 = null;
-                if (isLexOnline == 0 && DeserializeBuchFileObjectLex(strTempPath + docPart.fileBuch, ref _object))
+                invoice invoiceImport = null;
+                LedgerImport ledgerImport = null;
+                if (isLexOnline == 0 && DeserializeBuchFileObjectLex(strTempPath + docPart.fileBuch, ref invoiceImport))
                 {
                     m_iBuchNr++;
                     try
                     {
-                        DATEVBuchung dBuch = ReadNextDatevBuchungLex(_object, head);
+                        DATEVBuchung dBuch = ReadNextDatevBuchungLex(invoiceImport, head);
                         Buchung b = ConvertDATEVBuchung(null, dBuch, m_iBuchNr);
                         if (b == null)
                             continue;
@@ -143,13 +143,13 @@ namespace Lanvitra.Basis.Importe.DATEV
                         return false;
                     }
                 }
-                else if (DeserializeBuchFileObjectLedger(strTempPath + docPart.fileBuch, ref _object2))
+                else if (DeserializeBuchFileObjectLedger(strTempPath + docPart.fileBuch, ref ledgerImport))
                 {
                     isLexOnline = 1;
                     m_iBuchNr++;
                     try
                     {
-                        DATEVBuchung dBuch = ReadNextDatevBuchungLedger(_object2, head);
+                        DATEVBuchung dBuch = ReadNextDatevBuchungLedger(ledgerImport, head);
                         Buchung b = ConvertDATEVBuchung(null, dBuch, m_iBuchNr);
                         if (b == null)
                             continue;
@@ -252,20 +252,20 @@ namespace Lanvitra.Basis.Importe.DATEV
         protected HeaderOnline ReadDATEVHeader(string file)
         {
             HeaderOnline head = new HeaderOnline();
-            archive _object = null;
-            if (!DeserializeMainFileObject(file, ref _object))
+            archive archiveImport = null;
+            if (!DeserializeMainFileObject(file, ref archiveImport))
             {
                 MessageBoxEx.Show(Global.RES("IDS_SPLIT_LINE_ERROR"), Global.RES("IDS_ERROR"), MessageBoxIcon.Hand);
                 return null;
             }
-            head.m_strVersion = _object.version;
+            head.m_strVersion = archiveImport.version;
             head.m_strAnw_Nr = "21";
-            if (_object.header.consultantNumber != null)
-                head.m_strBerater_Nr = _object.header.consultantNumber;
+            if (archiveImport.header.consultantNumber != null)
+                head.m_strBerater_Nr = archiveImport.header.consultantNumber;
             head.m_strWKZ = AppContext.Context.FibuIsCH() ? "CHF" : "EUR";
             head.m_dtWritschaftsJahr = DateTime.Now;
             head.m_documentParts = new List<OnlineDocumentPart>();
-            foreach (var doc in _object.content)
+            foreach (var doc in archiveImport.content)
             {
                 OnlineDocumentPart docPart = new OnlineDocumentPart();
                 docPart.fileGuid = doc.guid;
