@@ -321,7 +321,7 @@ namespace Lanvitra.Basis.UI.Buchungen
 			}
 
 			// The acquisition shortcut focuses whichever scan button matches the current OCR mode.
-			if (BasisUtilCol.TOCRAvailable() && AppContext.OCRErfassung != null && SwtichAcquisitionMode(e.KeyData))
+			if (BasisUtilCol.TOCRAvailable() && AppContext.OCRErfassung != null && SwitchAcquisitionMode(e.KeyData))
 			{
 				if (!AppContext.Context.Options.OCRAcquisition)
 				{

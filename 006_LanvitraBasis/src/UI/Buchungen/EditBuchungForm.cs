@@ -362,7 +362,7 @@ namespace Lanvitra.Basis.UI.Buchungen
         /// Switches between single and batch text recognition (OCR) when keyData is the switch key
         /// (F11); true when it switched.
         /// </summary>
-        protected bool SwtichAcquisitionMode(Keys keyData)
+        protected bool SwitchAcquisitionMode(Keys keyData)
         {
             if (keyData != Keys.F11)
             {

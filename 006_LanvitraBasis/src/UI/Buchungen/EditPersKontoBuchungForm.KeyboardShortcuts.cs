@@ -44,8 +44,8 @@ namespace Lanvitra.Basis.UI.Buchungen
 			{
 				// The mode toggle is only tried when the text-recognition engine and the
 				// scanned-entry context both exist; the options flag read below is the state after
-				// SwtichAcquisitionMode has run.
-				if (UtilCol.TOCRAvailable() && AppContext.OCRErfassung != null && SwtichAcquisitionMode(e.KeyData))
+				// SwitchAcquisitionMode has run.
+				if (UtilCol.TOCRAvailable() && AppContext.OCRErfassung != null && SwitchAcquisitionMode(e.KeyData))
 				{
 					if (!AppContext.Context.Options.OCRAcquisition)
 						this.editBetrag.Focus(); // vom OCR-Modus zur normalen Erfassung					

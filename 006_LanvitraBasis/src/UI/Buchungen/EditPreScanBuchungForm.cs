@@ -211,7 +211,7 @@ namespace Lanvitra.Basis.UI.Buchungen
 			{
 				// Only a key that switches the acquisition mode moves focus: to the amount field
 				// for manual entry, to the scan button for OCR entry.
-				if (SwtichAcquisitionMode(e.KeyData) == true) 
+				if (SwitchAcquisitionMode(e.KeyData) == true) 
 				{
 					if (!AppContext.Context.Options.OCRAcquisition) 
 					{                    
