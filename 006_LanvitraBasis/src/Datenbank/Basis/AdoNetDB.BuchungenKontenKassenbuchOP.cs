@@ -1713,6 +1713,25 @@ namespace Lanvitra.Basis.Datenbank.Basis
         }
 
         /// <summary>
+        /// Puts each changed account into every cached year: it replaces the entry with its ID, or
+        /// is appended when the year has none.
+        /// </summary>
+        private static void MergeIntoCachedYears<T>(Dictionary<int, List<T>> cache, IEnumerable<T> changed) where T : Konto
+        {
+            foreach (List<T> list in cache.Values)
+            {
+                foreach (T hKonto in changed)
+                {
+                    int i = list.FindIndex(k => k.ID == hKonto.ID);
+                    if (i >= 0)
+                        list[i] = hKonto;
+                    else
+                        list.Add(hKonto);
+                }
+            }
+        }
+
+        /// <summary>
         /// The suppliers of the ledger year and the pool; pool rows win (cached like GetDebitors,
         /// with update the pool rows changed since the last load are read again).
         /// </summary>
@@ -1747,17 +1766,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
                 }
             }
 
-            foreach (List<Kreditor> list in m_cachedKreditors.Values)
-            {
-                foreach (Kreditor hKreditor in dicKreditors.Values)
-                {
-                    int i = list.FindIndex(k => k.ID == hKreditor.ID);
-                    if (i >= 0)
-                        list[i] = hKreditor;
-                    else
-                        list.Add(hKreditor);
-                }
-            }
+            MergeIntoCachedYears(m_cachedKreditors, dicKreditors.Values);
             if (!m_cachedKreditors.ContainsKey(year))
             {
                 List<Kreditor> list = new List<Kreditor>(dicKreditors.Values);

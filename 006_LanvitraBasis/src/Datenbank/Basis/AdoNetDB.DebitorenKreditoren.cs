@@ -73,21 +73,7 @@ namespace Lanvitra.Basis.Datenbank.Basis {
             // delta load starts from here.
             if (dicDebitors.Count > 0 && m_cachedDebitors.Count > 0) {
                 #region Update
-                foreach (List<Debitor> cachedList in m_cachedDebitors.Values) {
-                    foreach (KeyValuePair<int, Debitor> kv in dicDebitors) {
-                        bool found = false;
-                        for (int i = 0; i < cachedList.Count; i++) {
-                            if (cachedList[i].ID == kv.Value.ID) {
-                                cachedList[i] = kv.Value;
-                                found = true;
-                                break;
-                            }
-                        }
-                        if (found == false) {
-                            cachedList.Add(kv.Value);
-                        }
-                    }
-                }
+                MergeIntoCachedYears(m_cachedDebitors, dicDebitors.Values);
                 m_DebitorCacheTimestamp = DateTime.Now;
                 #endregion 
             }
