@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using Lanvitra.Basis;
@@ -350,6 +351,33 @@ namespace Lanvitra.Tests.Data
                 AdoNetSQLite db = new AdoNetSQLite(client.Ledger.Nummer.ToString());
                 Assert.Empty(db.GetAvailableFibuYears());
                 Assert.False(db.ReOpenFiBuDB());
+            }
+        }
+
+        /// <summary>
+        /// While another user of the client is reading the pool database, the client options
+        /// cannot be written: the save fails, and the e-mail address
+        /// does not reach the ledger export.
+        /// </summary>
+        [Fact]
+        public void ClientOptionsThatCannotBeWrittenAreNotReportedAsSaved()
+        {
+            using (ClientFolder client = new ClientFolder())
+            {
+                AppContext.Context.Options.SEPAGlaeubigerID = "DE98ZZZ09999999999";
+                AppContext.Context.Options.MandantMail = "buero@example.de";
+                using (SQLiteConnection con = new SQLiteConnection("Data Source=" + Path.Combine(client.MandantFolder, "pool.db3")))
+                {
+                    con.Open();
+                    using (SQLiteTransaction trans = con.BeginTransaction(true))
+                    using (SQLiteCommand cmd = new SQLiteCommand("SELECT COUNT(*) FROM Optionen", con, trans))
+                    {
+                        cmd.ExecuteScalar();
+                        Assert.ThrowsAny<Exception>(() => AppContext.Context.Options.SaveApplicationOptions());
+                    }
+                }
+                Assert.Equal("", AppContext.Context.DBContext.GetApplicationOptions().SEPAGlaeubigerID);
+                Assert.Null(AppContext.Context.DBContext.GetFibuEMailMandant(AppContext.Context.Options.MandantID));
             }
         }
     }

@@ -304,8 +304,8 @@ namespace Lanvitra.Basis.Datenbank.Basis
                             cmd.Transaction = trans;
 
                             // The options table holds at most one row. It is emptied and refilled
-                            // inside one transaction. Any failure rolls back and is swallowed, so
-                            // the caller is not told the save failed.
+                            // inside one transaction. Any failure rolls back and is passed on to
+                            // the caller.
                             cmd.CommandText = "DELETE FROM Optionen";
                             cmd.ExecuteNonQuery();
 
@@ -341,6 +341,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
                         catch (Exception)
                         {
                             trans.Rollback();
+                            throw;
                         }
 
                     }
