@@ -222,6 +222,9 @@ namespace Lanvitra.Basis.Datenbank.Basis
 
             try
             {
+                // The marker is looked at once, before the first client folder: converting the
+                // program folder's Access files deletes it.
+                bool bConvertAccess = File.Exists(Application.StartupPath + @"\empty.mdb");
                 // check and convert mdb to sqlite folders
                 foreach (string sDir in Directory.GetDirectories(ProgramPath))
                 {
@@ -236,7 +239,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
                             // The presence of empty.mdb marks an installation that has not been
                             // converted yet. Each Access file is converted to a .db3 file with the
                             // same name and then deleted, so that it is not converted again.
-                            if (File.Exists(Application.StartupPath + @"\empty.mdb"))
+                            if (bConvertAccess)
                             {
                                 // load accounts from old access files
                                 foreach (string file in Directory.GetFiles(Application.StartupPath, "*.mdb"))
