@@ -394,7 +394,7 @@ namespace Lanvitra.Basis.Datenbank.Basis.Converter
                     }
                     catch (Exception)
                     {
-
+                        throw;
                     }
                 }
 
