@@ -103,6 +103,35 @@ namespace Lanvitra.Tests.Dialogs
 		}
 
 		[Fact]
+		public void ForeignTransferOfAnAustrianClientWithoutExecutionDateIsDatedToday()
+		{
+			DialogUi.Run(client =>
+			{
+				using (ClientFolder at = new ClientFolder(File.ReadAllText(ClientFolder.DescriptionFile).Replace("install.system.version = 2024.01", "install.system.version = 2024.01 A")))
+				{
+					Kreditor hKreditor = AppContext.Context.DBContext.GetKreditor(70000);
+					hKreditor.Konto = "532013000";
+					hKreditor.BLZ = "37040044";
+					AppContext.Context.DBContext.SaveKreditor(hKreditor);
+
+					string strFile = Path.Combine(at.ProgramFolder, "DTAZV1");
+					OPPayDialog dlg = new OPPayDialog(Selection(false, 70000), null, 1);
+					dlg.Show();
+					Application.DoEvents();
+					DialogUi.Get<RadioButton>(dlg, "radioButtonDTAAusland").Checked = true;
+					// The user empties the execution date: it means today.
+					DialogUi.Get<DateTextBox>(dlg, "dateExecute").Value = null;
+					DialogUi.AnswerFileDialog(strFile);
+					DialogUi.AnswerMessage("&OK");
+					DialogUi.Click(dlg, "buttonStart");
+
+					Assert.Equal(DialogResult.OK, dlg.DialogResult);
+					Assert.Contains("DTM+203:" + DateTime.Now.ToString("yyyyMMdd") + ":102", File.ReadAllText(strFile));
+				}
+			});
+		}
+
+		[Fact]
 		public void DirectDebitRunWritesPain008UnderTheMandate()
 		{
 			DialogUi.Run(client =>

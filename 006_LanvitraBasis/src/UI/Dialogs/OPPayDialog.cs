@@ -660,7 +660,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 						Application.DoEvents();
 						if (AppContext.Context.FibuIsAT())
 						{
-							if (Payment.WriteEdifactAusland(this.saveFileDialog.FileName, true, dtPayDate, this.dateExecute.Value.Value, (HausbankKonto)this.comboBank.SelectedItem, this.m_hOPPaySelectionDict, PayType.DTA_AUSLAND_KRED))
+							if (Payment.WriteEdifactAusland(this.saveFileDialog.FileName, true, dtPayDate, dtPayDate, (HausbankKonto)this.comboBank.SelectedItem, this.m_hOPPaySelectionDict, PayType.DTA_AUSLAND_KRED))
 							{
 								AppContext.Context.CopyDTAToArchiv(this.saveFileDialog.FileName, ".zg");
 								MessageBoxEx.Show(this, Global.RES("IDS_DTA_SUCCESSFUL_PRINT"), Global.RES("IDS_INFORMATION"), MessageBoxIcon.Asterisk);
@@ -729,7 +729,7 @@ namespace Lanvitra.Basis.UI.Dialogs
 						Application.DoEvents();
 						if (AppContext.Context.FibuIsAT())
 						{
-							if (Payment.WriteEdifactAusland(this.saveFileDialog.FileName, false, dtPayDate, this.dateExecute.Value.Value, (HausbankKonto)this.comboBank.SelectedItem, this.m_hOPPaySelectionDict, PayType.ONLINE_AUSLAND_KRED))
+							if (Payment.WriteEdifactAusland(this.saveFileDialog.FileName, false, dtPayDate, dtPayDate, (HausbankKonto)this.comboBank.SelectedItem, this.m_hOPPaySelectionDict, PayType.ONLINE_AUSLAND_KRED))
 							{
 								AppContext.Context.CopyDTAToArchiv(this.saveFileDialog.FileName, ".zg");
 								MessageBoxEx.Show(this, Global.RES("IDS_DTA_SUCCESSFUL"), Global.RES("IDS_INFORMATION"), MessageBoxIcon.Asterisk);
