@@ -859,7 +859,8 @@ namespace Lanvitra.Basis.UI.Dialogs
             // the server and throws on failure.
             using (SmtpClient smtp = new SmtpClient("smtp.mail.example", 587))
             {
-                smtp.Credentials = new NetworkCredential("user@mail.example", "<PASSWORD>");
+                // The account comes from the settings MahnMailUser and MahnMailPassword (appSettings).
+                smtp.Credentials = new NetworkCredential(System.Configuration.ConfigurationManager.AppSettings["MahnMailUser"], System.Configuration.ConfigurationManager.AppSettings["MahnMailPassword"]);
                 smtp.EnableSsl = true;
                 smtp.Send(mail);
             }
