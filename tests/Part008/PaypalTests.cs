@@ -98,5 +98,17 @@ namespace Lanvitra.Tests.Part008
                 Assert.Contains("invalid_client", sFenster);
             }
         }
+
+        [Fact]
+        public void SOAP_Fehlerschwere_liest_jeden_Wert_des_Schemas()
+        {
+            // The severity of an error entry of the SOAP answer, as the XmlSerializer reads it.
+            System.Xml.Serialization.XmlSerializer aSerializer = new System.Xml.Serialization.XmlSerializer(typeof(BELDALIO.ServicePaypal.SeverityCodeType));
+            foreach (string sWert in new[] { "Warning", "Error", "PartialFailure", "CustomCode" })
+            {
+                object oSchwere = aSerializer.Deserialize(new System.IO.StringReader("<SeverityCodeType>" + sWert + "</SeverityCodeType>"));
+                Assert.Equal(sWert, oSchwere.ToString());
+            }
+        }
     }
 }

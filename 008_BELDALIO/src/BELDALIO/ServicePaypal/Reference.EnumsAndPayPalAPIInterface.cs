@@ -650,7 +650,7 @@ namespace BELDALIO.ServicePaypal {
         Error,
         
         /// <remarks/>
-        PartialSuccess,
+        PartialFailure,
         
         /// <remarks/>
         CustomCode,
