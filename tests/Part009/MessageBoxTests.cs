@@ -128,6 +128,25 @@ namespace Lanvitra.Tests.Part009
 		}
 
 		[Fact]
+		public void NumberBoxGivesNoNumberForDigitsBeyondTheIntRange()
+		{
+			Ui.Sta(() =>
+			{
+				Ui.WhenShown<InputMessageBoxExForm>(form =>
+				{
+					Ui.Type(form.Controls.OfType<EnterToTabTextBox>().Single(), "99999999999");
+					ButtonOf(form, "A&bbrechen").PerformClick();
+				});
+
+				int? iAnzahl = 2;
+				DialogResult result = InputMessageBoxEx.Show(null, ref iAnzahl, "Anzahl der Kopien:", "Drucken", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+
+				Assert.Equal(DialogResult.Cancel, result);
+				Assert.Null(iAnzahl);
+			});
+		}
+
+		[Fact]
 		public void DialogClosesOnEscapeOnlyWhenClosingIsAllowed()
 		{
 			Ui.Sta(() =>

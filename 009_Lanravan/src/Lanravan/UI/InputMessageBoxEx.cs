@@ -362,9 +362,9 @@ namespace Lanravan.UI
 			DialogResult dr = m_hForm.ShowDialog();
 
 			// Blank or whitespace-only text gives null; otherwise the text is parsed, so "123"
-			// gives 123. Text outside the int range makes Convert.ToInt32 throw, and the typing
-			// filter cannot stop that.
-			iInputValue = (String.IsNullOrWhiteSpace(m_hForm.InputValue)) ? (int?)null : Convert.ToInt32(m_hForm.InputValue);
+			// gives 123. Text outside the int range, which the typing filter cannot stop, gives
+			// null as well.
+			iInputValue = int.TryParse(m_hForm.InputValue, out int iValue) ? iValue : (int?)null;
 			m_hForm.Dispose();
 			if (hOwner != null)
 			{
