@@ -143,6 +143,19 @@ namespace Lanvitra.Tests.Part009
 
 				Assert.Equal(DialogResult.Cancel, result);
 				Assert.Null(iAnzahl);
+
+				// The same with the button texts of the caller.
+				Ui.WhenShown<InputMessageBoxExForm>(form =>
+				{
+					Ui.Type(form.Controls.OfType<EnterToTabTextBox>().Single(), "99999999999");
+					ButtonOf(form, "Verwerfen").PerformClick();
+				});
+
+				iAnzahl = 2;
+				result = InputMessageBoxEx.Show(null, ref iAnzahl, "Anzahl der Kopien:", "Drucken", "Drucken", "Verwerfen", null);
+
+				Assert.Equal(DialogResult.Yes, result);
+				Assert.Null(iAnzahl);
 			});
 		}
 

@@ -407,7 +407,7 @@ namespace Lanravan.UI
 
 			// The parse runs after every button, Cancel included, so the caller's value is
 			// replaced either way.
-			iInputValue = (String.IsNullOrWhiteSpace(m_hForm.InputValue)) ? (int?)null : Convert.ToInt32(m_hForm.InputValue);
+			iInputValue = int.TryParse(m_hForm.InputValue, out int iValue) ? iValue : (int?)null;
 			m_hForm.Dispose();
 
 			if (hOwner != null)
