@@ -740,5 +740,35 @@ namespace Lanvitra.Tests.Buchungen
             Erfassung.EnterKonto(hEdit, "editPersKonto", 70000);
             Erfassung.EnterKonto(hEdit, "editSachKonto", 3400);
         }
+
+        /// <summary>
+        /// The cash screen of a day cash book (1000 from March 2024) opened by a user without the
+        /// open-items rights: the button closes the day and is usable on the new entry.
+        /// </summary>
+        [Fact]
+        public void DayCashBookEnablesTheCloseDayButtonOnOpening()
+        {
+            using (new ClientFolder())
+            {
+                Lanvitra.Basis.Objekte.Konten.KasseKonto hKasse = AppContext.Context.DBContext.GetKasseKonto(1000);
+                hKasse.TageskasseAbPeriode = 202403;
+                hKasse.TageskasseGegenkonto = 8400;
+                AppContext.Context.DBContext.SaveKasseKonto(hKasse);
+                AppContext.Context.CurrentBearbeiter.RightOPKunden = false;
+                AppContext.Context.CurrentBearbeiter.RightOPLieferanten = false;
+                Erfassung.OpenNewPool(202403, "Kasse März", 1000);
+                string strText = null;
+                bool bEnabled = false;
+                Erfassung.Run(() =>
+                {
+                    EditKasseBuchungForm hEdit = Assert.IsType<EditKasseBuchungForm>(Erfassung.Show(3, 0).editBuchungsForm);
+                    Button hButton = Erfassung.Field<Button>(hEdit, "buttonOP");
+                    strText = hButton.Text;
+                    bEnabled = hButton.Enabled;
+                });
+                Assert.Equal(Lanvitra.Basis.Global.RES("IDS_FINALIZE_DAY"), strText);
+                Assert.True(bEnabled);
+            }
+        }
     }
 }

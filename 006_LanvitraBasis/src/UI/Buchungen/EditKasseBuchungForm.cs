@@ -944,7 +944,6 @@ namespace Lanvitra.Basis.UI.Buchungen
         {
             m_iFinanzkonto = AppContext.Context.CurrentKasseKonto;
 
-            ReloadCurrentBuchung();
             this.m_bIsTagesKasse = false;
 
             if (m_iFinanzkonto == -1)
@@ -984,6 +983,10 @@ namespace Lanvitra.Basis.UI.Buchungen
                     buttonOP.Click += new EventHandler(OnSearchOP);
                 }
             }
+
+            // Reloaded once the day cash flag of this account is known: the reload enables the
+            // button by it.
+            ReloadCurrentBuchung();
         }
 
         private void OnKasseChanged(object sender, System.EventArgs e)
