@@ -427,5 +427,50 @@ namespace Lanvitra.Tests.Pools
                     + "--B--\r\n", strBody);
             }
         }
+
+        /// <summary>
+        /// "Kassenbestand und laufende Nr. ändern" of a cash pool with the running number box
+        /// emptied and saved: the balance and a running number of 0 are stored.
+        /// </summary>
+        [Fact]
+        public void EmptiedRunningNumberOfTheCashIsSavedAsZero()
+        {
+            using (new ClientFolder())
+            {
+                Pool hPool = Erfassung.OpenNewPool(202403, "Kasse März", 1000);
+                AppContext.Context.AdminOptions.KasseKontoValidatedByUser.Add(hPool.KasseKonto.ID, true);
+                Exception hFehler = null;
+                Ui.Sta(() =>
+                {
+                    PoolManagementListForm list = new PoolManagementListForm();
+                    list.Show();
+                    Application.DoEvents();
+                    DataGridView grid = Dialoge.Feld<DataGridView>(list, "dataGridPools");
+                    Rectangle rect = grid.GetCellDisplayRectangle(grid.Columns["PoolName"].Index, 0, false);
+                    Ui.RightClick(grid, rect.X + 5, rect.Y + 5);
+                    using (Dialoge dlg = new Dialoge().Then<ChangeKasseLaufBestandDialog>(d =>
+                    {
+                        Dialoge.Feld<TextBox>(d, "editLaufendNr").Text = "";
+                        try
+                        {
+                            Dialoge.Feld<Button>(d, "buttonSave").PerformClick();
+                        }
+                        catch (Exception ex)
+                        {
+                            hFehler = ex;
+                            d.Close();
+                        }
+                    }))
+                    {
+                        Dialoge.Feld<ToolStripMenuItem>(list, "menuItemChangeKasseLastNumber").PerformClick();
+                        Assert.True(dlg.Fertig);
+                        Assert.Empty(dlg.Unerwartet);
+                    }
+                });
+                Assert.Null(hFehler);
+                Lanvitra.Basis.Objekte.Konten.KasseKonto hKasse = AppContext.Context.DBContext.GetKasseKonto(1000);
+                Assert.Equal(new object[] { 250.00m, 0, 0 }, new object[] { hKasse.LastBestand, hKasse.LastNumber, hKasse.KassenbuchLaufNrYears[2024] });
+            }
+        }
     }
 }

@@ -64,9 +64,9 @@ namespace Lanvitra.Basis.UI.Dialogs
 		private void buttonSave_Click(object sender, System.EventArgs e)
 		{
 			_currentPool.KasseKonto.LastBestand = editBestand.Value;
-			// int.Parse throws on an empty or non-numeric box; NummericsOnly limits the characters
-			// the box accepts.
-			_currentPool.KasseKonto.LastNumber = int.Parse(editLaufendNr.Text);
+			// An empty box counts as 0, as an empty Bestand is stored empty; NummericsOnly limits
+			// the characters the box accepts.
+			_currentPool.KasseKonto.LastNumber = editLaufendNr.Text.Length == 0 ? 0 : int.Parse(editLaufendNr.Text);
 
 			// The year map is keyed by GetAbwYearForPeriode(...) / 100, as in the constructor.
 			int iYear = AppContext.Context.GetAbwYearForPeriode(_currentPool.Monat.ToString()) / 100;
