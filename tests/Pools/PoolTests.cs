@@ -429,6 +429,44 @@ namespace Lanvitra.Tests.Pools
         }
 
         /// <summary>
+        /// Eigenschaften of a cash pool: the cash account shown stays locked with its box, and
+        /// the pool keeps its name.
+        /// </summary>
+        [Fact]
+        public void PropertiesOfACashPoolKeepTheCashAccountLocked()
+        {
+            using (new ClientFolder())
+            {
+                Erfassung.OpenNewPool(202403, "Kasse März", 1000);
+                bool bComboEnabled = true, bCheckEnabled = true, bChecked = false;
+                string strName = null;
+                Ui.Sta(() =>
+                {
+                    PoolManagementListForm list = new PoolManagementListForm();
+                    list.Show();
+                    Application.DoEvents();
+                    DataGridView grid = Dialoge.Feld<DataGridView>(list, "dataGridPools");
+                    Rectangle rect = grid.GetCellDisplayRectangle(grid.Columns["PoolName"].Index, 0, false);
+                    Ui.RightClick(grid, rect.X + 5, rect.Y + 5);
+                    using (Dialoge dlg = new Dialoge().Then<EditPoolDialog>(d =>
+                    {
+                        bComboEnabled = Dialoge.Feld<ComboBox>(d, "comboKasse").Enabled;
+                        bCheckEnabled = Dialoge.Feld<CheckBox>(d, "checkKasse").Enabled;
+                        bChecked = Dialoge.Feld<CheckBox>(d, "checkKasse").Checked;
+                        strName = Dialoge.Feld<TextBox>(d, "editName").Text;
+                        Dialoge.Feld<Button>(d, "buttonCancel").PerformClick();
+                    }))
+                    {
+                        Dialoge.Feld<ToolStripMenuItem>(list, "menuItemEdit").PerformClick();
+                        Assert.True(dlg.Fertig);
+                        Assert.Empty(dlg.Unerwartet);
+                    }
+                });
+                Assert.Equal(new object[] { false, false, true, "Kasse März" }, new object[] { bComboEnabled, bCheckEnabled, bChecked, strName });
+            }
+        }
+
+        /// <summary>
         /// "Kassenbestand und laufende Nr. ändern" of a cash pool with the running number box
         /// emptied and saved: the balance and a running number of 0 are stored.
         /// </summary>

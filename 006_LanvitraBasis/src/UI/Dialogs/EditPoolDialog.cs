@@ -86,13 +86,15 @@ public class EditPoolDialog : Lanravan.Controls.UI.Dialog
 			this.checkKasse.Enabled = false;
 			this.comboKasse.Enabled = false;
 			this.comboKasse.DisplayMember = "DisplayName";
+			// The box is locked here, so its handler (combo enabled, cash pool name, version check)
+			// is taken off before the box is ticked for the pool's cash account.
+			this.checkKasse.CheckedChanged -= new System.EventHandler(this.OnKasseCheckChanged);
 			if (hPool.KasseKonto != null)
 			{
 				this.checkKasse.Checked = true;
 				this.comboKasse.Items.Add(hPool.KasseKonto);
 				this.comboKasse.SelectedIndex = 0;
 			}
-			// Set after the cash box, whose tick puts the cash pool name in, as for a given name.
 			this.editName.Text = hPool.Name;
 		}
 	}
