@@ -467,6 +467,70 @@ namespace Lanvitra.Tests.Pools
         }
 
         /// <summary>
+        /// A new cash pool whose balance and running number the user confirms first (OK) and then
+        /// answers "Nein" when asked whether they are really correct: no pool is made and nothing
+        /// counts as checked.
+        /// </summary>
+        [Fact]
+        public void CashPoolIsNotCreatedWhenTheBalanceIsNotConfirmed()
+        {
+            using (new ClientFolder())
+            {
+                AppContext.Context.CurrentBearbeiter.RightCreatePool = true;
+                List<string> listUnerwartet = null;
+                Ui.Sta(() =>
+                {
+                    PoolManagementListForm list = new PoolManagementListForm();
+                    list.Show();
+                    EditPoolDialog hDialog = null;
+                    using (Dialoge dlg = new Dialoge()
+                        .Then<EditPoolDialog>(d =>
+                        {
+                            hDialog = d;
+                            d.BeginInvoke((Action)(() =>
+                            {
+                                ComboBox periode = Dialoge.Feld<ComboBox>(d, "comboPeriode");
+                                periode.Text = "2024-03";
+                                DialogUi.Leave(periode);
+                                Dialoge.Feld<CheckBox>(d, "checkKasse").Checked = true;
+                                Dialoge.Feld<Button>(d, "buttonSave").PerformClick();
+                            }));
+                        })
+                        .Box("&Ja")
+                        .Then<Lanravan.UI.MessageBoxExForm>(f =>
+                        {
+                            // The check of balance and number is confirmed once its countdown has
+                            // run out.
+                            Timer hWait = new Timer { Interval = 250 };
+                            hWait.Tick += (s, e) =>
+                            {
+                                Button hOK = Dialoge.Controls<Button>(f).FirstOrDefault(b => b.Enabled && b.Text.Replace("&", "") == "OK");
+                                if (hOK == null)
+                                    return;
+                                hWait.Stop();
+                                hOK.PerformClick();
+                            };
+                            hWait.Start();
+                        })
+                        .Then<Lanravan.UI.MessageBoxExForm>(f =>
+                        {
+                            Dialoge.Controls<Button>(f).First(b => b.Text == "&Nein").PerformClick();
+                            hDialog.BeginInvoke((Action)hDialog.Close);
+                        }))
+                    {
+                        Dialoge.Feld<Button>(list, "buttonCreate").PerformClick();
+                        Assert.True(dlg.Fertig);
+                        listUnerwartet = dlg.Unerwartet;
+                    }
+                    list.Close();
+                });
+                Assert.DoesNotContain(AppContext.Context.DBContext.GetPools(), p => p.Monat == 202403);
+                Assert.False(AppContext.Context.AdminOptions.KasseKontoValidatedByUser.ContainsKey(AppContext.Context.DBContext.GetKasseKonto(1000).ID));
+                Assert.Empty(listUnerwartet);
+            }
+        }
+
+        /// <summary>
         /// "Kassenbestand und laufende Nr. ändern" of a cash pool with the running number box
         /// emptied and saved: the balance and a running number of 0 are stored.
         /// </summary>

@@ -534,14 +534,19 @@ public class EditPoolDialog : Lanravan.Controls.UI.Dialog
 					}
 					if (MessageBoxEx.ShowDuration(15, "Bitte stellen Sie nun sicher, dass der Bestand und die laufende Kassenbuchnummer für die Kasse \"(" + hK.ID + ") " + hK.Sachkonto + "\" aktuell sind!\nDurch die Umstellung der Kasse nach GoBD wird LANVITRA Fibu nun selbst Bestand und die laufende Nummer verwalten.\nPrüfen Sie daher den Bestand der Kasse sowie die laufende Kassenbuchnummerierung noch einmal!\nIm Programm wurde für die Kasse ein Bestand von " + lastbestand.ToString("C") + " festgestellt!\nZudem wurde die laufende Kassenbuchnummer " + hK.LastNumber.ToString() + " zuletzt vergeben!\n\nWenn diese beiden Werte nicht korrekt sein sollten, halten Sie bitte nochmals Rücksprache mit Ihrem Dienstleister!\nDieser kann durch einen Datenexport die laufende Kassenbuchnummerierung sowie den Bestand einmalig korrigieren!\nSollten Sie die Richtigkeit dieser Werte festgestellt haben, können Sie mit \"OK\" die neue Kasse (GoBD) verwenden!", "Prüfung Bestand und laufende Kassenbuchnummer", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.OK)
 					{
-						// If the user answers No here, nothing is stored as validated, yet saving
-						// goes on below. The dialog appears again the next time.
+						// If the user answers No here, nothing is stored as validated and no pool is
+						// created, as when the check above is cancelled; it comes again on the next
+						// save.
 						if (MessageBoxEx.Show("Ist der Bestand und die letzte Kassenbuchnummer wirklich korrekt?\nBestand: " + lastbestand.ToString("C") + "\nlaufende Kassenbuchnummer: " + hK.LastNumber.ToString(), "Prüfung Bestand und laufende Kassenbuchnummer", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 						{
 							hK.LastBestand = lastbestand;
 							AppContext.Context.AdminOptions.KasseKontoValidatedByUser.Add(hK.ID, true);
 							AppContext.Context.DBContext.SaveKasseKonto(hK);
 							AppContext.Context.SaveAdminOptions();
+						}
+						else
+						{
+							return;
 						}
 					}
 					else
