@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Lanravan.UI;
 
@@ -105,6 +106,15 @@ namespace Lanvitra.Tests.Pools
             }
             throw new MissingFieldException(obj.GetType().Name, strName);
         }
+
+        /// <summary>
+        /// Sets the file-system user of the calling thread (Linux setfsuid) and returns the one it
+        /// had: a test run as root takes an ordinary user's (65534), so that a folder without
+        /// rights is denied to it as to the program's users, and 0 gives root's back. Run as
+        /// another user nothing changes.
+        /// </summary>
+        [DllImport("libc", EntryPoint = "setfsuid")]
+        public static extern int Dateisystembenutzer(int iUid);
 
         public void Dispose()
         {

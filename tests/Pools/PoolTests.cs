@@ -574,5 +574,75 @@ namespace Lanvitra.Tests.Pools
                 Assert.Equal(new object[] { 250.00m, 0, 0 }, new object[] { hKasse.LastBestand, hKasse.LastNumber, hKasse.KassenbuchLaufNrYears[2024] });
             }
         }
+
+        /// <summary>
+        /// "Belegarchiv importieren" (Daten empfangen) from a folder holding a folder the user may
+        /// not read (access denied) and, listed after it, a receipt archive of the client
+        /// (client number\24\ARCHIV): the archive is found and its receipt copied into the
+        /// client's archive of 2024.
+        /// </summary>
+        [Fact]
+        public void ArchiveImportSearchesOnAfterAFolderWithoutAccess()
+        {
+            using (ClientFolder client = new ClientFolder())
+            {
+                string strRoot = Path.Combine(client.ProgramFolder, "Sicherung");
+                string strGesperrt = Path.Combine(strRoot, "Gesperrt");
+                Directory.CreateDirectory(strGesperrt);
+                System.Diagnostics.Process.Start("chmod", "000 " + strGesperrt).WaitForExit();
+                // The archive folder is named so that the folder list comes to it after the
+                // folder without access.
+                string strFolder = null;
+                for (int i = 0; strFolder == null; i++)
+                {
+                    string strName = Path.Combine(strRoot, "Stick" + i);
+                    Directory.CreateDirectory(strName);
+                    List<string> listOrder = Directory.GetDirectories(strRoot).ToList();
+                    if (listOrder.IndexOf(strName) > listOrder.IndexOf(strGesperrt))
+                        strFolder = strName;
+                    else
+                        Directory.Delete(strName);
+                }
+                string strArchiv = Path.Combine(strFolder, string.Format("{0:D4}", AppContext.Context.Mandant.FiBuID), "24", "ARCHIV");
+                Directory.CreateDirectory(strArchiv);
+                File.WriteAllText(Path.Combine(strArchiv, "2024-0001.pdf"), "Beleg");
+                // The program's user may write into the client's archive.
+                string strZiel = AppContext.Context.Options.ArchivPath + @"Belege\2024";
+                Lanvitra.Basis.Util.UtilCol.CreateDirectory(strZiel);
+                System.Diagnostics.Process.Start("chmod", "-R 777 " + client.ProgramFolder).WaitForExit();
+                System.Diagnostics.Process.Start("chmod", "000 " + strGesperrt).WaitForExit();
+
+                List<string> listTexte = null;
+                Ui.Sta(() =>
+                {
+                    PoolReceiveListForm receive = new PoolReceiveListForm();
+                    receive.Show();
+                    Dialoge.Feld<FolderBrowserDialog>(receive, "folderBrowser").SelectedPath = strRoot;
+                    try
+                    {
+                        using (Dialoge dlg = new Dialoge()
+                            .Box("&OK")
+                            .Then<Form>(f =>
+                            {
+                                // The search runs as an ordinary user, not as root.
+                                Dialoge.Dateisystembenutzer(65534);
+                                Dialoge.Controls<Button>(f).First(b => b.Text == "OK").PerformClick();
+                            })
+                            .Box("&OK"))
+                        {
+                            Dialoge.Feld<Button>(receive, "buttonImport").PerformClick();
+                            Assert.True(dlg.Fertig);
+                            listTexte = dlg.Texte;
+                        }
+                    }
+                    finally
+                    {
+                        Dialoge.Dateisystembenutzer(0);
+                    }
+                    receive.Close();
+                });
+                Assert.True(File.Exists(Path.Combine(strZiel.Replace('\\', '/'), "2024-0001.pdf")), string.Join(" | ", listTexte));
+            }
+        }
     }
 }

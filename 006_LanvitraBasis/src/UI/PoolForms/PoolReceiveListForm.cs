@@ -223,9 +223,11 @@ namespace Lanvitra.Basis.UI.PoolForms
 					pd.SubTaskProgressMaximum = Directory.GetDirectories(strRootFolder).Length;
 					pd.TaskProgressMaximum = Directory.GetDirectories(strRootFolder).Length;
 
-					try
+					foreach (string dir in Directory.GetDirectories(strRootFolder))
 					{
-						foreach (string dir in Directory.GetDirectories(strRootFolder))
+						// A folder that cannot be read (access denied) is skipped; the search goes
+						// on with the next one, as in the walk below it.
+						try
 						{
 							DirectoryInfo info = new DirectoryInfo(dir);
 							// Hidden folders are skipped at every level of this walk.
@@ -241,9 +243,9 @@ namespace Lanvitra.Basis.UI.PoolForms
 								Application.DoEvents();
 							}
 						}
+						catch (Exception)
+						{ }
 					}
-					catch (Exception)
-					{ }
 				}
 				return results;
 			}
