@@ -137,6 +137,18 @@ namespace Lanvitra.Tests.Imports
         }
 
         [Fact]
+        public void Automatische_Erkennung_meldet_eine_offene_Anfuehrung_in_der_letzten_Zeile()
+        {
+            AutomatischeErkennung aParser = new AutomatischeErkennung();
+            bool fOK;
+            List<string> vsFenster;
+            Lesen(aParser, "unbekannt_offen.csv", out fOK, out vsFenster);
+            Assert.False(fOK);
+            Assert.Contains("07.03.2024;\"Tankstelle;Aral;-61,20", aParser.ErrorLog);
+            Assert.NotEmpty(vsFenster);
+        }
+
+        [Fact]
         public void Unlesbare_Zeile_bricht_ab_und_steht_im_Fehlerprotokoll()
         {
             StarMoney11Parser aParser = new StarMoney11Parser();

@@ -49,9 +49,10 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 				{
 					// An odd number of double quotes means a quoted field runs on to the next
 					// physical line, so that line is joined to this one before it is stored. The
-					// line break itself is not kept.
+					// line break itself is not kept. At the end of the file the line is stored as
+					// it is.
 					int iTexteZuvor = strLine.Split('"').Length - 1;
-					if ((iTexteZuvor % 2) != 0)
+					if ((iTexteZuvor % 2) != 0 && tr.Peek() >= 0)
 					{
 						strLine = strLine + tr.ReadLine();
 					}
