@@ -190,7 +190,8 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 				int iKtoNr = 0;
 				string strConstant = string.Empty;
 				CSVColumnInfo hInfo = aColInfos[iCol];
-				int iCount = lColLists[iCol].Count;
+				// A column that no sampled row reaches has no list and counts as empty.
+				int iCount = lColLists[iCol] == null ? 0 : lColLists[iCol].Count;
 				for (int idn = 0; idn < iCount; idn++)
 				{
 					string strVal = lColLists[iCol][idn];
