@@ -248,13 +248,14 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 								return false;
 							}
 							// Every statement of a Swiss file is read, and one booking is made per
-							// transaction detail, so a batched entry yields several bookings.
+							// transaction detail, so a batched entry yields several bookings. An entry
+							// without details (e.g. a fee) is booked once with its own amount.
 							foreach (var stmtCH in docCH.BkToCstmrStmt.Stmt)
 							foreach (CAMT53_CHV2.ReportEntry4 entry in stmtCH.Ntry ?? new CAMT53_CHV2.ReportEntry4[0])
 							{
-								foreach (CAMT53_CHV2.EntryDetails3 entryDet in entry.NtryDtls)
+								foreach (CAMT53_CHV2.EntryDetails3 entryDet in entry.NtryDtls ?? new[] { new CAMT53_CHV2.EntryDetails3() })
 								{
-									foreach (CAMT53_CHV2.EntryTransaction4 entrytrans in entryDet.TxDtls)
+									foreach (CAMT53_CHV2.EntryTransaction4 entrytrans in entryDet.TxDtls ?? new[] { new CAMT53_CHV2.EntryTransaction4 { Amt = entry.Amt } })
 									{
 										buchung = new Buchung();
 										if (ReadCHBuchungen(entry, entryDet, entrytrans, buchung))
