@@ -568,7 +568,9 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 			StringBuilder sbBLAGText = new StringBuilder();
 			string strHelpBLTxt = string.Empty;
 			string strSenderRecipient = string.Empty;
-			if (entry.NtryDtls != null)
+			// The details are read into lists that start empty, so an entry without details or
+			// without a transaction (e.g. a fee) keeps only its amount and date.
+			if (entry.NtryDtls.Count > 0 && entry.NtryDtls[0].TxDtls.Count > 0)
 			{
 				CAMT53.EntryDetails9 entryDet = entry.NtryDtls[0];
 				// The German reader also takes only the first detail and transaction; without Refs
