@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -9,6 +10,7 @@ using GetMyInvoicesServer;
 using Lanvitra.Basis;
 using Lanvitra.Basis.Enums;
 using Lanvitra.Basis.Importe.Bank.Formate;
+using Lanvitra.Basis.Importe.DATEV;
 using Lanvitra.Basis.Importe.Faktura.Formate.InternalFormat;
 using Lanvitra.Basis.Objekte.Buchungen;
 using Lanvitra.Basis.Objekte.Konten;
@@ -173,6 +175,20 @@ namespace Lanvitra.Tests.Imports
                 {
                     SmallInvoiceCH.APISite = sAlt;
                 }
+            }
+        }
+
+        [Fact]
+        public void DATEV_Online_ZIP_mit_abgeschnittenem_document_xml_meldet_den_Fehler_und_bricht_ab()
+        {
+            using (new ImportKontext())
+            {
+                string sZip = Path.Combine(Path.GetTempPath(), "Imports-" + Guid.NewGuid().ToString("N") + ".zip");
+                ZipFile.CreateFromDirectory(ImportKontext.Daten("Faktura", "OnlineAbgeschnitten"), sZip);
+                bool fOK = true;
+                List<string> vsFenster = ImportKontext.Ausfuehren(() => fOK = new DATEVOnlineParser().ReadFile(sZip));
+                Assert.False(fOK);
+                Assert.Single(vsFenster);
             }
         }
 

@@ -99,6 +99,8 @@ namespace Lanvitra.Basis.Importe.DATEV
             CreateAndLoadDatevConf();
 
             HeaderOnline head = ReadDATEVHeader(strBuchFilename);
+            if (head == null)
+                return false;
             m_iBuchNr = 0;
             foreach (OnlineDocumentPart docPart in head.m_documentParts)
             {
