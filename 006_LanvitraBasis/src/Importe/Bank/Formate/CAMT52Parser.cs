@@ -268,13 +268,14 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
                             }
                                 // In the Swiss layout each transaction detail of an entry becomes
                                 // its own booking, so a batch entry with several transactions
-                                // produces several bookings sharing the entry's booking date.
+                                // produces several bookings sharing the entry's booking date. An
+                                // entry without details (e.g. a fee) is booked once with its own amount.
                                 foreach (var stmtCH in docCH.BkToCstmrStmt.Stmt)
                                 foreach (CAMT53_CHV2.ReportEntry4 _zahler in stmtCH.Ntry ?? new CAMT53_CHV2.ReportEntry4[0])
                                 {
-                                    foreach (CAMT53_CHV2.EntryDetails3 details in _zahler.NtryDtls)
+                                    foreach (CAMT53_CHV2.EntryDetails3 details in _zahler.NtryDtls ?? new[] { new CAMT53_CHV2.EntryDetails3() })
                                     {
-                                        foreach (CAMT53_CHV2.EntryTransaction4 transaction in details.TxDtls)
+                                        foreach (CAMT53_CHV2.EntryTransaction4 transaction in details.TxDtls ?? new[] { new CAMT53_CHV2.EntryTransaction4 { Amt = _zahler.Amt } })
                                         {
                                             hBuchung = new Buchung();
                                             if (this.ReadCHBuchungen(_zahler, details, transaction, hBuchung))
