@@ -86,6 +86,7 @@ namespace Lanvitra.Tests.Imports
         // entries without details or without transaction details (a fee, interest) are booked with their own amount
         [InlineData("CH", typeof(CAMT53Parser), "camt053_ch_gebuehr.xml", new[] { "05.03.2024|100.00|N1|Berg AG", "07.03.2024|-5.00|GEB|", "08.03.2024|0.80|ZINS|" })]
         [InlineData("CH", typeof(CAMT52Parser), "camt053_ch_gebuehr.xml", new[] { "05.03.2024|100.00|N1|Berg AG", "07.03.2024|-5.00|GEB|", "08.03.2024|0.80|ZINS|" })]
+        [InlineData("CH", typeof(CAMT53V2Parser), "camt053_ch_gebuehr.xml", new[] { "05.03.2024|100.00|N1|Berg AG", "07.03.2024|-5.00|GEB|", "08.03.2024|0.80|ZINS|" })]
         // Austrian ledger: the Austrian camt.053.001.02
         [InlineData("A", typeof(CAMT53V2Parser), "camt053_at.xml", new[] { "05.03.2024|250.00|AT-E2E-1|Alpen Handel GmbH" })]
         public void CAMT_nach_dem_Land_der_Fibu(string sLand, Type tParser, string sDatei, string[] vsErwartet)

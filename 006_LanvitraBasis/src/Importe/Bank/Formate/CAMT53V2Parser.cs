@@ -220,13 +220,14 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 
 							// Every statement of a Swiss file is read. Each transaction detail
 							// becomes its own booking, so one batched entry yields several
-							// bookings.
+							// bookings. An entry without details (e.g. a fee) is booked once with
+							// its own amount.
 							foreach (var stmtCH in camt_ch.BkToCstmrStmt.Stmt)
 							foreach (CAMT53_CHV2.ReportEntry4 zahlungen in stmtCH.Ntry ?? new CAMT53_CHV2.ReportEntry4[0])
 							{
-								foreach (CAMT53_CHV2.EntryDetails3 zahlungsdetails in zahlungen.NtryDtls)
+								foreach (CAMT53_CHV2.EntryDetails3 zahlungsdetails in zahlungen.NtryDtls ?? new[] { new CAMT53_CHV2.EntryDetails3() })
 								{
-									foreach (CAMT53_CHV2.EntryTransaction4 zahler in zahlungsdetails.TxDtls)
+									foreach (CAMT53_CHV2.EntryTransaction4 zahler in zahlungsdetails.TxDtls ?? new[] { new CAMT53_CHV2.EntryTransaction4 { Amt = zahlungen.Amt } })
 									{
 										hBuchung = new Buchung();
 										if (ReadCHBuchungen(zahlungen, zahlungsdetails, zahler, hBuchung))
