@@ -178,15 +178,18 @@ namespace Lanvitra.Tests.Imports
             }
         }
 
-        [Fact]
-        public void DATEV_Online_ZIP_mit_abgeschnittenem_document_xml_meldet_den_Fehler_und_bricht_ab()
+        [Theory]
+        [InlineData(typeof(DATEVOnlineParser))]
+        // the receipts import reads the same document.xml
+        [InlineData(typeof(DATEVBelegeImportParser))]
+        public void DATEV_Online_ZIP_mit_abgeschnittenem_document_xml_meldet_den_Fehler_und_bricht_ab(Type tParser)
         {
             using (new ImportKontext())
             {
                 string sZip = Path.Combine(Path.GetTempPath(), "Imports-" + Guid.NewGuid().ToString("N") + ".zip");
                 ZipFile.CreateFromDirectory(ImportKontext.Daten("Faktura", "OnlineAbgeschnitten"), sZip);
                 bool fOK = true;
-                List<string> vsFenster = ImportKontext.Ausfuehren(() => fOK = new DATEVOnlineParser().ReadFile(sZip));
+                List<string> vsFenster = ImportKontext.Ausfuehren(() => fOK = ((DATEVOnlineParser)Activator.CreateInstance(tParser)).ReadFile(sZip));
                 Assert.False(fOK);
                 Assert.Single(vsFenster);
             }

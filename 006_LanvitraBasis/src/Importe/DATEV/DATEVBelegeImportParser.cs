@@ -96,6 +96,8 @@ namespace Lanvitra.Basis.Importe.DATEV
                 return false;
 
             HeaderOnline header = ReadDATEVHeader(strXMLPath);
+            if (header == null)
+                return false;
 
             m_iBuchNr = 0;
 
