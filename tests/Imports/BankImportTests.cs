@@ -65,6 +65,8 @@ namespace Lanvitra.Tests.Imports
         [InlineData(typeof(CAMT52Parser), "camt052.xml", "05.03.2024|119.00||Rechnung RE-1", "06.03.2024|-50.00||Stadtwerke")]
         // a report without balances, an entry with details but no transaction details
         [InlineData(typeof(CAMT52Parser), "camt052_ohne_saldo.xml", "05.03.2024|119.00||Rechnung RE-1", "06.03.2024|-50.00||Sammler Stadtwerke")]
+        // a fee entry without details
+        [InlineData(typeof(CAMT52Parser), "camt052_gebuehr.xml", "05.03.2024|119.00||Rechnung RE-1", "07.03.2024|-4.90||")]
         // a statement without entries, a fee entry without details
         [InlineData(typeof(CAMT53Parser), "camt053_v8_gebuehr.xml", "05.03.2024|119.00|R1|Kunde AG", "07.03.2024|-4.90||")]
         // automatic detection: a header column that no row fills

@@ -687,7 +687,9 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
             string Buchungstext = string.Empty;
             string Empfaenger = string.Empty;
 
-            if (entry.NtryDtls != null)
+            // The details are read into a list that starts empty, so an entry without details
+            // (e.g. a fee) keeps only its amount and date.
+            if (entry.NtryDtls.Count > 0)
             {
                 CAMT52.EntryDetails9 entryDetails9 = entry.NtryDtls[0];
                 CAMT52.EntryTransaction10 entryTransaction10 = entryDetails9.TxDtls.FirstOrDefault();
