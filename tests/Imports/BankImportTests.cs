@@ -146,27 +146,18 @@ namespace Lanvitra.Tests.Imports
             Assert.DoesNotContain("DE0212", vBuchungen[0].Buchungstext);
         }
 
-        [Fact]
-        public void Automatische_Erkennung_meldet_eine_offene_Anfuehrung_in_der_letzten_Zeile()
+        [Theory]
+        [InlineData(typeof(StarMoney11Parser), "starmoney11_kaputt.csv", "35.03.2024;Stadtwerke")]
+        // the last line has an open quote: it stays as it is and ends the detection
+        [InlineData(typeof(AutomatischeErkennung), "unbekannt_offen.csv", "07.03.2024;\"Tankstelle;Aral;-61,20")]
+        public void Unlesbare_Zeile_bricht_ab_und_steht_im_Fehlerprotokoll(Type tParser, string sDatei, string sZeile)
         {
-            AutomatischeErkennung aParser = new AutomatischeErkennung();
+            Parser aParser = (Parser)Activator.CreateInstance(tParser);
             bool fOK;
             List<string> vsFenster;
-            Lesen(aParser, "unbekannt_offen.csv", out fOK, out vsFenster);
+            Lesen(aParser, sDatei, out fOK, out vsFenster);
             Assert.False(fOK);
-            Assert.Contains("07.03.2024;\"Tankstelle;Aral;-61,20", aParser.ErrorLog);
-            Assert.NotEmpty(vsFenster);
-        }
-
-        [Fact]
-        public void Unlesbare_Zeile_bricht_ab_und_steht_im_Fehlerprotokoll()
-        {
-            StarMoney11Parser aParser = new StarMoney11Parser();
-            bool fOK;
-            List<string> vsFenster;
-            Lesen(aParser, "starmoney11_kaputt.csv", out fOK, out vsFenster);
-            Assert.False(fOK);
-            Assert.Contains("35.03.2024;Stadtwerke", aParser.ErrorLog);
+            Assert.Contains(sZeile, aParser.ErrorLog);
             Assert.NotEmpty(vsFenster);
         }
     }

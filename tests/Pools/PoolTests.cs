@@ -115,6 +115,45 @@ namespace Lanvitra.Tests.Pools
             }
         }
 
+        /// <summary>
+        /// The boxes of "Anlegen" for a cash pool: the period is chosen, the cash box ticked and
+        /// the dialog saved (posted, so the boxes it opens come after the timer's tick), and the
+        /// period far from today is confirmed. onDialog is handed the dialog first.
+        /// </summary>
+        private static Dialoge NewCashPool(string strPeriode, Action<EditPoolDialog> onDialog)
+        {
+            return new Dialoge()
+                .Then<EditPoolDialog>(d =>
+                {
+                    onDialog?.Invoke(d);
+                    d.BeginInvoke((Action)(() =>
+                    {
+                        ComboBox periode = Dialoge.Feld<ComboBox>(d, "comboPeriode");
+                        periode.Text = strPeriode;
+                        DialogUi.Leave(periode);
+                        Dialoge.Feld<CheckBox>(d, "checkKasse").Checked = true;
+                        Dialoge.Feld<Button>(d, "buttonSave").PerformClick();
+                    }));
+                })
+                .Box("&Ja");
+        }
+
+        /// <summary>Clicks the box's button once its countdown has run out, then runs after.</summary>
+        private static void ClickWhenEnabled(Form f, string strText, Action after)
+        {
+            Timer hWait = new Timer { Interval = 250 };
+            hWait.Tick += (s, e) =>
+            {
+                Button hButton = Dialoge.Controls<Button>(f).FirstOrDefault(b => b.Enabled && b.Text.Replace("&", "") == strText);
+                if (hButton == null)
+                    return;
+                hWait.Stop();
+                hButton.PerformClick();
+                after?.Invoke();
+            };
+            hWait.Start();
+        }
+
         [Fact]
         public void CashPoolOfTheClientsYearIsCreatedAndOpensTheCashBook()
         {
@@ -134,20 +173,7 @@ namespace Lanvitra.Tests.Pools
                     // cash box; the period far from today is confirmed.
                     PoolManagementListForm list = new PoolManagementListForm();
                     list.Show();
-                    using (Dialoge dlg = new Dialoge()
-                        .Then<EditPoolDialog>(d =>
-                        {
-                            // Posted, so the boxes it opens come after the timer's tick.
-                            d.BeginInvoke((Action)(() =>
-                            {
-                                ComboBox periode = Dialoge.Feld<ComboBox>(d, "comboPeriode");
-                                periode.Text = "2024-03";
-                                DialogUi.Leave(periode);
-                                Dialoge.Feld<CheckBox>(d, "checkKasse").Checked = true;
-                                Dialoge.Feld<Button>(d, "buttonSave").PerformClick();
-                            }));
-                        })
-                        .Box("&Ja"))
+                    using (Dialoge dlg = NewCashPool("2024-03", null))
                     {
                         Dialoge.Feld<Button>(list, "buttonCreate").PerformClick();
                         Pool hNeu = (Pool)Dialoge.Feld<BindingSource>(list, "poolBindingSource").Current;
@@ -274,36 +300,13 @@ namespace Lanvitra.Tests.Pools
                     PoolManagementListForm list = new PoolManagementListForm();
                     list.Show();
                     EditPoolDialog hDialog = null;
-                    using (Dialoge dlg = new Dialoge()
-                        .Then<EditPoolDialog>(d =>
-                        {
-                            hDialog = d;
-                            d.BeginInvoke((Action)(() =>
-                            {
-                                ComboBox periode = Dialoge.Feld<ComboBox>(d, "comboPeriode");
-                                periode.Text = "2024-01";
-                                DialogUi.Leave(periode);
-                                Dialoge.Feld<CheckBox>(d, "checkKasse").Checked = true;
-                                Dialoge.Feld<Button>(d, "buttonSave").PerformClick();
-                            }));
-                        })
-                        .Box("&Ja")
+                    using (Dialoge dlg = NewCashPool("2024-01", d => hDialog = d)
                         .Then<Lanravan.UI.MessageBoxExForm>(f =>
                         {
                             // The check of balance and number is cancelled once its countdown has
                             // run out, and the dialog closed.
                             strBox = string.Join(" ", Dialoge.Controls<TextBoxBase>(f).Select(t => t.Text));
-                            Timer hWait = new Timer { Interval = 250 };
-                            hWait.Tick += (s, e) =>
-                            {
-                                Button hCancel = Dialoge.Controls<Button>(f).FirstOrDefault(b => b.Enabled && b.Text.Replace("&", "") == "Abbrechen");
-                                if (hCancel == null)
-                                    return;
-                                hWait.Stop();
-                                hCancel.PerformClick();
-                                hDialog.BeginInvoke((Action)hDialog.Close);
-                            };
-                            hWait.Start();
+                            ClickWhenEnabled(f, "Abbrechen", () => hDialog.BeginInvoke((Action)hDialog.Close));
                         }))
                     {
                         Dialoge.Feld<Button>(list, "buttonCreate").PerformClick();
@@ -483,34 +486,12 @@ namespace Lanvitra.Tests.Pools
                     PoolManagementListForm list = new PoolManagementListForm();
                     list.Show();
                     EditPoolDialog hDialog = null;
-                    using (Dialoge dlg = new Dialoge()
-                        .Then<EditPoolDialog>(d =>
-                        {
-                            hDialog = d;
-                            d.BeginInvoke((Action)(() =>
-                            {
-                                ComboBox periode = Dialoge.Feld<ComboBox>(d, "comboPeriode");
-                                periode.Text = "2024-03";
-                                DialogUi.Leave(periode);
-                                Dialoge.Feld<CheckBox>(d, "checkKasse").Checked = true;
-                                Dialoge.Feld<Button>(d, "buttonSave").PerformClick();
-                            }));
-                        })
-                        .Box("&Ja")
+                    using (Dialoge dlg = NewCashPool("2024-03", d => hDialog = d)
                         .Then<Lanravan.UI.MessageBoxExForm>(f =>
                         {
                             // The check of balance and number is confirmed once its countdown has
                             // run out.
-                            Timer hWait = new Timer { Interval = 250 };
-                            hWait.Tick += (s, e) =>
-                            {
-                                Button hOK = Dialoge.Controls<Button>(f).FirstOrDefault(b => b.Enabled && b.Text.Replace("&", "") == "OK");
-                                if (hOK == null)
-                                    return;
-                                hWait.Stop();
-                                hOK.PerformClick();
-                            };
-                            hWait.Start();
+                            ClickWhenEnabled(f, "OK", null);
                         })
                         .Then<Lanravan.UI.MessageBoxExForm>(f =>
                         {
