@@ -380,5 +380,30 @@ namespace Lanvitra.Tests.Data
                 Assert.Null(AppContext.Context.DBContext.GetFibuEMailMandant(AppContext.Context.Options.MandantID));
             }
         }
+
+        /// <summary>
+        /// When the bookings of a pool cannot be deleted, the pool is not deleted either.
+        /// </summary>
+        [Fact]
+        public void PoolWhoseBookingsCannotBeDeletedStays()
+        {
+            using (ClientFolder client = new ClientFolder())
+            {
+                Pool hPool = NewPool(202403, "März");
+                Buchung hBuchung = new Buchung { PoolID = hPool.ID, Type = BuchungsType.Sonstige, Datum = new DateTime(2024, 3, 8) };
+                hBuchung.SetValues(new DateTime(2024, 3, 8), 10.00m, 4930, 1200, "Briefmarken", null);
+                AppContext.Context.DBContext.SaveBuchung(hBuchung);
+                using (SQLiteConnection con = new SQLiteConnection("Data Source=" + Path.Combine(client.MandantFolder, "pool.db3")))
+                using (SQLiteCommand cmd = new SQLiteCommand("CREATE TRIGGER t BEFORE DELETE ON PoolBuchung BEGIN SELECT RAISE(ABORT,'nein'); END;", con))
+                {
+                    con.Open();
+                    cmd.ExecuteNonQuery();
+                }
+
+                Assert.ThrowsAny<Exception>(() => AppContext.Context.DBContext.DeletePool(hPool));
+                Assert.Single(AppContext.Context.DBContext.GetPools().Where(p => p.ID == hPool.ID));
+                Assert.Equal(1, AppContext.Context.DBContext.GetBuchungsAnzahl(hPool.ID));
+            }
+        }
     }
 }

@@ -165,7 +165,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
             {
                 // The delete is retried while RetryAfterSQLFailed allows it. Each attempt runs in
                 // its own transaction that is rolled back on failure. A failure that is not
-                // retried falls through to the log line, so the pool row below is still deleted.
+                // retried is passed on to the caller, so the pool row below is not deleted.
                 do
                 {
                     using (DbCommand cmd = GetNewCommandObject())
@@ -191,6 +191,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
 
                                 if (RetryAfterSQLFailed(ex))
                                     continue;
+                                throw;
                             }
                             // Löschen der Buchungen protokollieren
                             UtilCol.Log.WriteMessage("DELETE FROM PoolBuchung WHERE PoolID=" + hPool.ID.ToString() + (bSuccess ? string.Empty : " (failed)"));
@@ -200,7 +201,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
                     }
                 } while (true);
 
-                // This runs after the bookings are removed, whether or not that removal succeeded.
+                // This runs only after the bookings were removed.
                 CheckIfOPChangesStillValidAfterPoolChange();
 
                 // Pool löschen
