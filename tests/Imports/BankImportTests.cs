@@ -71,6 +71,8 @@ namespace Lanvitra.Tests.Imports
         [InlineData(typeof(CAMT53Parser), "camt053_v8_gebuehr.xml", "05.03.2024|119.00|R1|Kunde AG", "07.03.2024|-4.90||")]
         // automatic detection: a header column that no row fills
         [InlineData(typeof(AutomatischeErkennung), "unbekannt_kurz.csv", "01.03.2024|-850.00|Miete März|Hausverwaltung GmbH", "05.03.2024|1190.00|RE 4711|Kunde AG")]
+        // automatic detection, no amount column named: every row ends with a separator, a debit has its minus behind
+        [InlineData(typeof(AutomatischeErkennung), "unbekannt_semikolon.csv", "05.03.2024|1190.00|RE 4711 Kunde AG|RE 4711", "06.03.2024|-850.00|Miete März Hausverwaltung GmbH|Miete März")]
         public void Bankformat_liest_die_Datei_in_Vorschaubuchungen(Type tParser, string sDatei, string sErste, string sZweite)
         {
             Parser aParser = (Parser)Activator.CreateInstance(tParser);

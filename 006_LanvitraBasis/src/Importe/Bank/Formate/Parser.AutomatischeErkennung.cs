@@ -502,7 +502,7 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
                 // Nach Spalte ohne Textfilter suchen die so ähnlich aussieht wie ein Betrag
 		        if (string.IsNullOrWhiteSpace(strBetragName))
 		        {
-			        for (int idn = 0; idn < aFields.Count; idn++)
+			        for (int idn = 0; idn < aFields.Count && idn < aColInfos.Length; idn++)
 			        {
 				        CSVColumnInfo hColInfo = aColInfos[idn];
 				        if (hColInfo.m_bIsBetrag && !hColInfo.m_bIsConstant && !hColInfo.m_bIsBICorBLZ && !hColInfo.m_bIsIBANorKtoNr)
@@ -519,7 +519,7 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 		        {
 			        // Alternativer Betrag Field Suchen:
 					var sFilter = new Regex(@"^\d\d*\d*(\.\d\d\d)*,?(\d\d?)?$");
-					for (int idn = 0; idn < aFields.Count; idn++)
+					for (int idn = 0; idn < aFields.Count && idn < aColInfos.Length; idn++)
 					{
 						CSVColumnInfo hColInfo = aColInfos[idn];
 						if (!hColInfo.m_bIsConstant && !hColInfo.m_bIsBICorBLZ && !hColInfo.m_bIsIBANorKtoNr)
@@ -539,7 +539,7 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 				{
 					// Alternativer Betrag Field Suchen:
 					var sFilter = new Regex(@"^\d\d*\d*(,\d\d\d)*\.(\d\d?)?$");
-					for (int idn = 0; idn < aFields.Count; idn++)
+					for (int idn = 0; idn < aFields.Count && idn < aColInfos.Length; idn++)
 					{
 						CSVColumnInfo hColInfo = aColInfos[idn];
 						if (!hColInfo.m_bIsConstant && !hColInfo.m_bIsBICorBLZ && !hColInfo.m_bIsIBANorKtoNr)
@@ -558,7 +558,7 @@ namespace Lanvitra.Basis.Importe.Bank.Formate
 				if (string.IsNullOrWhiteSpace(strDateName))
 				{
 					// Datum
-					for (int iCol = 0; iCol < aFields.Count; iCol++)
+					for (int iCol = 0; iCol < aFields.Count && iCol < aColInfos.Length; iCol++)
 					{
 						CSVColumnInfo hColInfo = aColInfos[iCol];
 						if (hColInfo.m_bIsDatum)
