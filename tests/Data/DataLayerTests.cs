@@ -354,6 +354,19 @@ namespace Lanvitra.Tests.Data
             }
         }
 
+        [Fact]
+        public void DateBuiltFromYearMonthAndDayIsThatDay()
+        {
+            using (ClientFolder client = new ClientFolder(bOpen: false))
+            using (SQLiteConnection con = new SQLiteConnection("Data Source=:memory:"))
+            {
+                AdoNetSQLite db = new AdoNetSQLite(client.Ledger.Nummer.ToString());
+                string strDate = (string)typeof(AdoNetSQLite).GetMethod("GetSqlCreateDate", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(db, new object[] { "2024", "3", "5" });
+                con.Open();
+                Assert.Equal("2024-03-05 00:00:00", new SQLiteCommand("SELECT " + strDate, con).ExecuteScalar());
+            }
+        }
+
         /// <summary>
         /// While another user of the client is reading the pool database, the client options
         /// cannot be written: the save fails, and the e-mail address

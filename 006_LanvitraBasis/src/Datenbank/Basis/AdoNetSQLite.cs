@@ -451,7 +451,7 @@ namespace Lanvitra.Basis.Datenbank.Basis
 
         protected override string GetSqlCreateDate(string year, string month, string day)
         {
-            return "DATETIME(" + year + "+'-'+" + month + "+'-'+" + day + ")";
+            return "DATETIME(printf('%04d-%02d-%02d', " + year + ", " + month + ", " + day + "))";
         }
 
         protected override string GetSqlIfThenElse(string condition, string trueValue, string falseValue)
