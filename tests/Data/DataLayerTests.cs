@@ -367,6 +367,20 @@ namespace Lanvitra.Tests.Data
             }
         }
 
+        [Fact]
+        public void AlterColumnChangesTheTypeAndKeepsTheValue()
+        {
+            using (ClientFolder client = new ClientFolder())
+            using (SQLiteConnection con = new SQLiteConnection("Data Source=" + Path.Combine(client.MandantFolder, "alter.db3")))
+            {
+                con.Open();
+                new SQLiteCommand("CREATE TABLE T (ID INTEGER, Betrag INTEGER); INSERT INTO T VALUES (1, 5)", con).ExecuteNonQuery();
+                AppContext.Context.DBContext.AlterColumn(con, "T", new Tuple<string, string>("Betrag", "MONEY"));
+                Assert.Equal("MONEY", new SQLiteCommand("SELECT type FROM pragma_table_info('T') WHERE name = 'Betrag'", con).ExecuteScalar());
+                Assert.Equal(5m, new SQLiteCommand("SELECT Betrag FROM T WHERE ID = 1", con).ExecuteScalar());
+            }
+        }
+
         /// <summary>
         /// While another user of the client is reading the pool database, the client options
         /// cannot be written: the save fails, and the e-mail address

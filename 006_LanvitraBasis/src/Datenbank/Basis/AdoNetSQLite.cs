@@ -840,7 +840,13 @@ namespace Lanvitra.Basis.Datenbank.Basis
             using (SQLiteCommand cmd = new SQLiteCommand())
             {
                 cmd.Connection = (SQLiteConnection)con;
-                cmd.CommandText = "ALTER TABLE " + table + " ALTER COLUMN " + column.Item1 + " " + column.Item2 + ";";
+                // SQLite has no ALTER COLUMN: the column is renamed, added anew with the new type, given
+                // the old values, and the renamed one dropped (the column moves to the end of the table;
+                // a column in an index, key or constraint cannot be dropped: the drop fails and leaves both).
+                cmd.CommandText = "ALTER TABLE " + table + " RENAME COLUMN " + column.Item1 + " TO " + column.Item1 + "_alt; "
+                    + "ALTER TABLE " + table + " ADD COLUMN " + column.Item1 + " " + column.Item2 + "; "
+                    + "UPDATE " + table + " SET " + column.Item1 + " = " + column.Item1 + "_alt; "
+                    + "ALTER TABLE " + table + " DROP COLUMN " + column.Item1 + "_alt;";
                 cmd.ExecuteNonQuery();
             }
         }
