@@ -138,6 +138,18 @@ namespace Lanvitra.Tests.Pools
                 .Box("&Ja");
         }
 
+        /// <summary>Pool verwalten, shown, with a right-click on the first pool's row.</summary>
+        private static PoolManagementListForm PoolListRightClickedOnFirstRow()
+        {
+            PoolManagementListForm list = new PoolManagementListForm();
+            list.Show();
+            Application.DoEvents();
+            DataGridView grid = Dialoge.Feld<DataGridView>(list, "dataGridPools");
+            Rectangle rect = grid.GetCellDisplayRectangle(grid.Columns["PoolName"].Index, 0, false);
+            Ui.RightClick(grid, rect.X + 5, rect.Y + 5);
+            return list;
+        }
+
         /// <summary>Clicks the box's button once its countdown has run out, then runs after.</summary>
         private static void ClickWhenEnabled(Form f, string strText, Action after)
         {
@@ -208,12 +220,7 @@ namespace Lanvitra.Tests.Pools
                 {
                     // Pool verwalten: a right-click on the pool's row, then "Eigenschaften" with
                     // the pool's name, renamed and saved.
-                    PoolManagementListForm list = new PoolManagementListForm();
-                    list.Show();
-                    Application.DoEvents();
-                    DataGridView grid = Dialoge.Feld<DataGridView>(list, "dataGridPools");
-                    Rectangle rect = grid.GetCellDisplayRectangle(grid.Columns["PoolName"].Index, 0, false);
-                    Ui.RightClick(grid, rect.X + 5, rect.Y + 5);
+                    PoolManagementListForm list = PoolListRightClickedOnFirstRow();
                     Assert.True(Dialoge.Feld<ContextMenuStrip>(list, "contextMenu").Visible);
                     using (Dialoge dlg = new Dialoge().Then<EditPoolDialog>(d =>
                     {
@@ -445,12 +452,7 @@ namespace Lanvitra.Tests.Pools
                 string strName = null;
                 Ui.Sta(() =>
                 {
-                    PoolManagementListForm list = new PoolManagementListForm();
-                    list.Show();
-                    Application.DoEvents();
-                    DataGridView grid = Dialoge.Feld<DataGridView>(list, "dataGridPools");
-                    Rectangle rect = grid.GetCellDisplayRectangle(grid.Columns["PoolName"].Index, 0, false);
-                    Ui.RightClick(grid, rect.X + 5, rect.Y + 5);
+                    PoolManagementListForm list = PoolListRightClickedOnFirstRow();
                     using (Dialoge dlg = new Dialoge().Then<EditPoolDialog>(d =>
                     {
                         bComboEnabled = Dialoge.Feld<ComboBox>(d, "comboKasse").Enabled;
@@ -525,12 +527,7 @@ namespace Lanvitra.Tests.Pools
                 Exception hFehler = null;
                 Ui.Sta(() =>
                 {
-                    PoolManagementListForm list = new PoolManagementListForm();
-                    list.Show();
-                    Application.DoEvents();
-                    DataGridView grid = Dialoge.Feld<DataGridView>(list, "dataGridPools");
-                    Rectangle rect = grid.GetCellDisplayRectangle(grid.Columns["PoolName"].Index, 0, false);
-                    Ui.RightClick(grid, rect.X + 5, rect.Y + 5);
+                    PoolManagementListForm list = PoolListRightClickedOnFirstRow();
                     using (Dialoge dlg = new Dialoge().Then<ChangeKasseLaufBestandDialog>(d =>
                     {
                         Dialoge.Feld<TextBox>(d, "editLaufendNr").Text = "";
